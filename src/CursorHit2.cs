@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public partial class CursorHit2 : MonoBehaviour
+{
+    public HeadLookController headLook;
+	
+    void LateUpdate()
+    {
+        if (headLook)
+        {
+            // LateUpdate runs after animation, so the look target set here is fresh in the same
+            // frame.
+            headLook.target = transform.position + setpos;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public partial class tieqiu : MonoBehaviour
+{
+    public float speed = 3.0F;
+    public float jumpSpeed = 8.0F;
+    public float gravity = 20.0F;
+    void Update()
+    {
+        // Speed rises by 3 per second without limit, so the ball keeps speeding up until it hits
+        // tieqiushifang.
+        speed += Time.deltaTime * 3;
+        CharacterController controller = GetComponent<CharacterController>();
+        if (controller.isGrounded)
+        {
+            // Forward motion is set only on the ground; in the air the last heading is kept and
+            // only gravity adds to it.
+            moveDirection = new Vector3(0, 0, Time.deltaTime * 10);
+            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection *= speed;
+        }
+        moveDirection.y -= gravity * Time.deltaTime;
+        controller.Move(moveDirection * Time.deltaTime);
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.name == "tieqiushifang")
+        {
+            Destroy(this.gameObject);
+        }
+
+    }
+}

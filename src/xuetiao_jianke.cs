@@ -1,0 +1,57 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+/// <summary>
+/// Starts disabled. It hides only for dazhaoui or ui.
+/// </summary>
+public class xuetiao_jianke : MonoBehaviour
+{
+	private void Start()
+	{
+		base.enabled = false;
+	}
+
+	private void OnGUI()
+	{
+		if (zhuangtai.dazhaoui)
+        {
+			return;
+        }
+		if (zhuangtai.ui)
+        {
+			return;
+        }
+		float num = Screen.width * 1f / 1920f * 1f;
+		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_boss.width / 2 * num * 1f, (float)Screen.height - (this.xt_boss.height + 70 - 40) * num, (float)this.xt_boss.width * num * 1f, (float)this.xt_boss.height * num * 1.2f), this.xt_boss);
+		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_life.width / 2 * num * 1f, (float)Screen.height - (this.xt_life.height + 105 - 40) * num, (float)this.xt_life.width * num * (this.life * 0.01f) * 1f, (float)this.xt_life.height * num * 1.2f), this.xt_life);
+	}
+
+	private void Update()
+	{
+		if (zhuangtai.hard == 1)
+		{
+			// JiankeHit must be on this GameObject. At hard 1, 900 health gives about 100 percent.
+			this.life = 0.1111f * (float)base.gameObject.GetComponent<JiankeHit>().life;
+		}
+		if (zhuangtai.hard == 2)
+		{
+			this.life = 0.083f * (float)base.gameObject.GetComponent<JiankeHit>().life;
+		}
+		if (zhuangtai.hard == 3)
+		{
+			this.life = 0.0625f * (float)base.gameObject.GetComponent<JiankeHit>().life;
+		}
+		// Clamping keeps a negative health value from producing a negative rectangle width.
+		if (this.life < 0f)
+		{
+			this.life = 0f;
+		}
+	}
+
+	public Texture2D xt_boss;
+
+	public Texture2D xt_life;
+
+	private GUIStyle sty;
+
+	public float life = 100f;
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public partial class ysgongji1 : MonoBehaviour
+{
+
+    public GameObject guai;
+    void Start()
+    {
+      
+    }
+    void Update()
+    {
+        // Each frame the effect follows guai at a fixed offset. If guai is null or destroyed, the
+        // effect stays where it last was.
+        if(guai!=null)
+        {
+            this.gameObject.transform.position = guai.transform.position + pos;
+        }
+       
+    }
+}
