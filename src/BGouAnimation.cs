@@ -30,6 +30,7 @@ public partial class BGouAnimation : MonoBehaviour
     private float movebug;
     private float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos;
 
     void Start()
     {

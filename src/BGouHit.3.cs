@@ -5,12 +5,8 @@ using DG.Tweening;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Facepunch.Steamworks;
-using DG.Tweening.Plugins.Options;
 using UnityEngine.Events;
-using Kino;
 using UnityEngine.Video;
-using LiteDB;
-using UnityStandardAssets.CrossPlatformInput;
 
 public partial class BGouHit : MonoBehaviour {
     public static int jiannum = 0;

@@ -100,6 +100,7 @@ public partial class BGouHit : MonoBehaviour {
     public GameObject shuaguai;
 
     public GameObject daoguang;
+    Quaternion cc;
     // Use this for initialization
     void Start () {
         if (xiangjitarget == null)

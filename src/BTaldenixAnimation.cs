@@ -30,6 +30,7 @@ public partial class BTaldenixAnimation : MonoBehaviour
 	float movebug;
     float huoshaojiange;
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	void Start()
 	{

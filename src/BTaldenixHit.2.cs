@@ -515,4 +515,9 @@ public partial class BTaldenixHit : MonoBehaviour {
 		#endregion
 	}
 
+	// The hit sound prefab is spawned at this enemy.
+	void otherxiaoyin(GameObject yinxiao)
+	{
+		Instantiate(yinxiao, transform.position, transform.rotation);
+	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Sqrt_Information;
 using UnityEngine;
 using UnityEngine.AI;
 

@@ -13,6 +13,8 @@ public partial class BTaldenixHit : MonoBehaviour {
     public float lifexuetiaoyanchi;//用于各种血条
     private GameObject fuhuofu;
     public Transform shoujibianse;
+    Quaternion cc;
+    Vector3 posold;
     void Start()
     {
         if (xiangjitarget == null)

@@ -46,6 +46,7 @@ public partial class BianfuAnimation : MonoBehaviour
 	public float huoshaopd;
 	private float huoshaojiange;
 	public float suijiqishen;
+	Vector3 chushipos, moveDirection;
 
 	void Start()
 	{

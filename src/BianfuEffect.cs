@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Xml.Serialization;
 using InControl;
 using UnityEngine.SceneManagement;
-using Kino;
-using JsonFx.Json;
 using Facepunch.Steamworks;
 using UnityEngine.AI;
 using DG.Tweening;

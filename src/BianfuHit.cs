@@ -84,6 +84,7 @@ public partial class BianfuHit : MonoBehaviour{
 	public GameObject shuaguai;
 
 	public float oldy;
+	Quaternion cc;
 
 	private void Start(){
 		if(xiangjitarget==null){

@@ -59,6 +59,8 @@ public partial class Broken : MonoBehaviour {
     public int life;
 
     private int pdyh; // 声明pdyh变量
+    Quaternion cc, cc_rotation;
+    Vector3 brokejiaodu;
 
     /// <summary>
     /// life is 16 hits at one point each with fjwuqi 0 or 1, or 8 hits at two points each with any

@@ -32,6 +32,7 @@ public partial class BXmyxunluo : MonoBehaviour
     private Quaternion cc;
     private int texiaonum;
     private int gantannum;
+    Vector3 budongpos, budongrot, faxianpos;
 
     void Start()
     {

@@ -13,6 +13,7 @@ public partial class CameraShake : MonoBehaviour
     private float multiple = 2;//摄像机震动幅度
     private int num1 = 1;
     public int targetFrameRate = 300;
+    Vector3 oldrot, oldPos, oldPoscc, oldrotcc;
 
     void Awake()
     {

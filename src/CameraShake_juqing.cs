@@ -19,6 +19,7 @@ public partial class CameraShake_juqing : MonoBehaviour
     public float bs = 5f;
     float timecc = 0;
     public bool mainshake;
+    Vector3 oldrot, oldPos, oldPoscc, oldrotcc;
     void Start()
     {
         oldPos = transform.localPosition;

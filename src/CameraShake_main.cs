@@ -8,6 +8,7 @@ public partial class CameraShake_main : MonoBehaviour
     float multiple = 2;
     int num1 = 1;
     float numccc = 0;
+    Vector3 oldrot, oldPos, oldPoscc, oldrotcc;
     void Start()
     {
         oldPos = transform.localPosition;

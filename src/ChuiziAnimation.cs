@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityStandardAssets.CrossPlatformInput;
 
 public partial class ChuiziAnimation : MonoBehaviour
 {
@@ -372,6 +371,7 @@ public partial class ChuiziAnimation : MonoBehaviour
 	private float huoshaojiange;
 
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	public enum Hero_State
 	{

@@ -4,20 +4,6 @@ public partial class ChuiziHit : MonoBehaviour
 {
     static public float life_h1 = 10000, life_h2 = 10000, life_h3 = 10000;
 
-    public enum Hero_Hit
-    {
-        hit0,
-        hit1,
-        hit2,
-        hit3,
-        hit10,
-        hitfukong,
-        hit6,
-        hit7,
-        hitxiapi,
-        hitdazhao,
-        fangyushouji,
-    }
 
     public void huoshao()
     {

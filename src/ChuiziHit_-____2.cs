@@ -69,6 +69,7 @@ public partial class ChuiziHit : MonoBehaviour
     public static int jiannum = 0;
     public GameObject jian_dingshen;
     public GameObject jingyuan;
+    Quaternion cc;
     
     // Use this for initialization
     void Start()

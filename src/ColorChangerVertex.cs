@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
 /// Each frame recolours every vertex from time and its distance to the mesh origin, so vertices at

@@ -3,6 +3,7 @@ using UnityEngine;
 public partial class CursorHit : MonoBehaviour
 {
     public HeadLookController headLook;
+    public Vector3 setpos;
 	
     void LateUpdate()
     {

@@ -18,6 +18,7 @@ public partial class CursorHit_npc : MonoBehaviour
     private int shuohuanum;
     private float zhuanshentime;
     public float lookjuli = 6.0f;
+    public Vector3 setpos;
 
     // Use this for initialization
     void Start ()

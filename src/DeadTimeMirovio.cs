@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Audio;
 using UnityEngine.UI;
-using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
 /// Destruction is scheduled in Awake, so deadTime must be set before the object wakes.

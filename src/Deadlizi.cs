@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Audio;
 using UnityEngine.UI;
-using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
 /// Stops emission once deadTime seconds have passed; particles already emitted finish on their own.

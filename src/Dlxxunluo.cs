@@ -32,6 +32,8 @@ public partial class Dlxxunluo : MonoBehaviour
     public bool lookren;
     private int texiaonum;
     private int gantannum;
+    Vector3 budongpos, budongrot, faxianpos;
+    Quaternion cc;
     private void Start()
     {
         base.gameObject.AddComponent<AudioSource>();

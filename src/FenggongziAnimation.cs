@@ -47,6 +47,7 @@ public partial class FenggongziAnimation : MonoBehaviour
     public float huoshaopd;
     float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos;
     /*动画状态设定函数 */
     void Start()
     {

@@ -83,6 +83,7 @@ public partial class FenggongziHit : MonoBehaviour
     public GameObject jian_dingshen;
     public GameObject jingyuan;
     private int shoujipeiyinpd;
+    Quaternion cc;
 
     /// <summary>
     /// Hit cooldown windows start at 0.3 s. The landing-combo value is 0.35 s.

@@ -67,6 +67,7 @@ public partial class FjAnimation : MonoBehaviour
 
     //女角色
     public bool girl;
+    Vector3 chushipos;
     void Start()
     {
         moveDirection = Vector3.zero;
@@ -777,6 +778,12 @@ public partial class FjAnimation : MonoBehaviour
 
 
         }
+    }
+
+    // Used by the ultimate (FjAttack.dazhao1_2): the same turn toward the target as zhuan().
+    public void zhuan2()
+    {
+        zhuan();
     }
 
     //面对目标

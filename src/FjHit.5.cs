@@ -182,19 +182,4 @@ public partial class FjHit : MonoBehaviour
 	
 	public static int jiannum;
 
-	public enum Hero_Hit
-	{
-		hit0,
-		hit1,
-		hit2,
-		hit3,
-		hit10,
-		hitfukong,
-		hit6,
-		hit7,
-		hitxiapi,
-		fangyushouji,
-		fangyuzhongshouji,
-		die
-	}
 }

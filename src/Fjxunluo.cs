@@ -35,6 +35,7 @@ public partial class Fjxunluo : MonoBehaviour {
 	public bool lookren;
 	int texiaonum;
 	int gantannum;
+	Vector3 budongpos, budongrot, faxianpos;
 
 	void Start () {
 		if(fj==null)

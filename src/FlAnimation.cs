@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using GameData;
 using DG.Tweening;
 
 public partial class FlAnimation : MonoBehaviour
@@ -79,6 +78,7 @@ public partial class FlAnimation : MonoBehaviour
 	private float hunduntimecc;
 
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	/// <summary>
 	/// Runs once: sets the random get-up speed factor, records the spawn position, and swaps in the

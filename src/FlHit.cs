@@ -79,6 +79,7 @@ public partial class FlHit : MonoBehaviour
     private float oldlife;
     public GameObject jingyuan;
     public GameObject shuaguai;
+    Quaternion cc;
 
     void Start()
     {

@@ -89,7 +89,7 @@ public class Flmuisc : MonoBehaviour
 				chufa_pengzhuang = true;
 				// Only the light combo steps and zuhe2 get a random swing sound on collider
 				// enable. The other states rely on the timed windows in the switch.
-				if (ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_2 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_3 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_4 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_5 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.zuhe2)
+				if (ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_1 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_2 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_3 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_4 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_5 || ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.zuhe2)
 				{
 					GameObject gameObject = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 					// The int overload of Random.Range excludes its upper bound, so any index of
@@ -138,7 +138,7 @@ public class Flmuisc : MonoBehaviour
 					gameObject.GetComponent<yinxiaoover>().ren = ren;
 					// The animation name mirrors the states tested above. Adding a state there
 					// without a branch here leaves animationname unset.
-					if (ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1)
+					if (ren.GetComponent<FlAttack>().state == FlAttack.Hero_Attack.attack1_1)
 					{
 						gameObject.GetComponent<yinxiaoover>().animationname = "putonggongji1";
 					}

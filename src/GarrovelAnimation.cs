@@ -44,6 +44,7 @@ public partial class GarrovelAnimation : MonoBehaviour
 	private float huoshaojiange;  //火烧伤害间隔
 	public float suijiqishen; //随机起身
 	private Vector3 moveDirection = Vector3.zero;
+	Vector3 chushipos;
 
 	private void Start()
 	{

@@ -77,7 +77,7 @@ public class GarrovelAttack : MonoBehaviour
         fazhentiao=29,
         fazhen=30,
         enter001=31,
-        huanwuqi=32
+        huanwuqi=32, idle=33, none=34
     }
 
     // Use this for initialization

@@ -2,7 +2,6 @@ using UnityEngine;
 using ralretix;
 using DG.Tweening;
 using System;
-using XYFramework.UI;
 using UnityEngine.UI;
 /// <summary>
 /// 动作总控制

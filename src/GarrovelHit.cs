@@ -35,6 +35,7 @@ public partial class GarrovelHit : MonoBehaviour {
     bool hit10lookpd;
 
     public GameObject shoujiyinxiao;//受击音效
+    Quaternion cc;
     /// <summary>
     /// A MonoBehaviour constructor runs before Unity deserializes the component. Public fields set
     /// here, such as life, are replaced by inspector values, while private ones, such as the min

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityStandardAssets.ImageEffects;
 
 public 
-#nullable disable
 class Glogfogstop : MonoBehaviour
 {
   public GameObject camera;

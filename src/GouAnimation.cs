@@ -1,5 +1,4 @@
 using UnityEngine;
-using HighlightingSystem;
 using UnityEngine.AI;
 
 public partial class GouAnimation : MonoBehaviour
@@ -55,6 +54,8 @@ public partial class GouAnimation : MonoBehaviour
     public float huoshaopd;
     private float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
+    public Vector3 angularVelocity;
 
     void Start()
     {

@@ -6,6 +6,7 @@ public partial class GouEffect : MonoBehaviour
     bool chufa;
     public GameObject zibao;
     public GameObject zibaoxunhuan;
+    Quaternion cc;
     /// <summary>
     /// cc is declared in the other part of this partial class.
     /// </summary>

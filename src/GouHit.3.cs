@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class GouHit : MonoBehaviour {
     //导入Hero_Hit
-    public enum Hero_Hit{hit0, hit1, hit2, hit3, hit10, hitfukong, hit6, hit7, hitxiapi, hitdazhao, fangyushouji, fangyuzhongshouji}
 
     public static int jiannum = 0;
 

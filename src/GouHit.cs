@@ -18,7 +18,7 @@ public partial class GouHit : MonoBehaviour {
 		 	
 		hitdazhao,     
 		fangyushouji,
-		fangyuzhongshouji,
+		fangyuzhongshouji, typeOne,
 
 	}
 
@@ -112,6 +112,8 @@ public partial class GouHit : MonoBehaviour {
 	public GameObject[] jian;
 	public GameObject jian_dingshen;
 	float oldlife;
+	Quaternion cc;
+	Vector3 posold;
 
 	void Start(){
 	

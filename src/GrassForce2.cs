@@ -21,6 +21,8 @@ public partial class GrassForce2 : MonoBehaviour {
 	public float bingtimecc = 1.0f;
 	bool caotexiaopd = false;
 	float bs1 = 100;
+	Vector3 Relative;
+	Vector3[] verticesold;
 	
 	void Start()
 	{

@@ -13,6 +13,8 @@ public partial class GrassForce2_houzi : MonoBehaviour {
 	float dis1=0;
 	bool caotexiaopd = false;
 	float bs1 = 45;
+	Vector3 Relative;
+	Vector3[] verticesold;
 	
 	void Start()
 	{

@@ -8,6 +8,8 @@ public partial class GrassForce2_run : MonoBehaviour {
 	float dis=0;
 	float dis1=0;
 	float bs1 = 45;
+	Vector3 Relative;
+	Vector3[] verticesold;
 	
 	void Start()
 	{

@@ -77,6 +77,7 @@ public partial class HfAnimation : MonoBehaviour
 	private float hunduntimecc;
 
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	private void Start()
 	{

@@ -75,6 +75,7 @@ public partial class HfHit : MonoBehaviour
     public GameObject jingyuan;
     public GameObject shuaguai;
     public bool xiaoshi = false;
+    Quaternion cc;
 
     /// <summary>
     /// Start fills in missing scene references, makes sure Obj_shake and xuetiao_hf exist, and sets

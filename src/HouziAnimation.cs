@@ -62,6 +62,7 @@ public partial class HouziAnimation : MonoBehaviour
     private float huoshaojiange;
 
     public float suijiqishen;
+    Vector3 chushipos;
 
     private void Start()
     {

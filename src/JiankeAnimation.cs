@@ -36,6 +36,7 @@ public partial class JiankeAnimation : MonoBehaviour {
     public float huoshaopd;
     private float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
     // Use this for initialization
     void Start()
     {

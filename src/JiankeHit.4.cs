@@ -5,20 +5,6 @@ public partial class JiankeHit : MonoBehaviour
     /// <summary>
     /// Hit reaction kinds; the names are used as they stand.
     /// </summary>
-    public enum Hero_Hit
-    {
-        hit0,
-        hit1,
-        hit2,
-        hit3,
-        hit10,
-        hitfukong,
-        hit6,
-        hit7,
-        hitxiapi,
-        hitdazhao,
-        fangyushouji,
-    }
     public void huoshao()
     {tmpd3 = false;
           tm3 = 0;

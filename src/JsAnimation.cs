@@ -62,6 +62,7 @@ public partial class JsAnimation : MonoBehaviour
     private float huoshaojiange;
 
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
   
     void Start()
     {

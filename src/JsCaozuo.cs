@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.AI;
 using DG.Tweening;
-using Module.Battle;
 
 /// <summary>
 /// Drives one enemy each frame through spawn entrance, hold-back checks, then distance bands: over

@@ -4091,15 +4091,15 @@ public partial class JsHit : MonoBehaviour
             life -= 8f;
             // Shows one of 12 stuck-arrow props in a ring. jiannum cycles 0..11, so the 13th hit
             // reuses slot 0. The array needs at least 12 entries.
-            this.jian[this.jiannum].active = true;
-            this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-            if (this.jiannum == 11)
+            this.jian[jiannum].active = true;
+            this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+            if (jiannum == 11)
             {
-                this.jiannum = 0;
+                jiannum = 0;
             }
             else
             {
-                this.jiannum++;
+                jiannum++;
             }
             this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "jian_nv2");
             this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();
@@ -4322,15 +4322,15 @@ public partial class JsHit : MonoBehaviour
                     dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                 }
                 life -= 8f;
-                this.jian[this.jiannum].active = true;
-                this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                if (this.jiannum == 11)
+                this.jian[jiannum].active = true;
+                this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                if (jiannum == 11)
                 {
-                    this.jiannum = 0;
+                    jiannum = 0;
                 }
                 else
                 {
-                    this.jiannum++;
+                    jiannum++;
                 }
                 zhuangtai.nuqi_nv2 += 0.2f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.5f, "huali_nv2");
@@ -4614,15 +4614,15 @@ public partial class JsHit : MonoBehaviour
                     this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                 }
                 life -= 10f;
-                this.jian[this.jiannum].active = true;
-                this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                if (this.jiannum == 11)
+                this.jian[jiannum].active = true;
+                this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                if (jiannum == 11)
                 {
-                    this.jiannum = 0;
+                    jiannum = 0;
                 }
                 else
                 {
-                    this.jiannum++;
+                    jiannum++;
                 }
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "dazhao_nv2");
                 this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();
@@ -4719,15 +4719,15 @@ public partial class JsHit : MonoBehaviour
                 }
                 // The nv2 ultimate deals 160 before bonuses.
                 life -= 160f;
-                this.jian[this.jiannum].active = true;
-                this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                if (this.jiannum == 11)
+                this.jian[jiannum].active = true;
+                this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                if (jiannum == 11)
                 {
-                    this.jiannum = 0;
+                    jiannum = 0;
                 }
                 else
                 {
-                    this.jiannum++;
+                    jiannum++;
                 }
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "dazhao_nv2");
                 this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();

@@ -56,6 +56,7 @@ public partial class JsHit : MonoBehaviour
     float oldlife;
     public GameObject jingyuan;
     public GameObject shuaguai;
+    Quaternion cc;
     // Start is called before the first frame update
     void Start()
     {

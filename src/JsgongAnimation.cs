@@ -65,6 +65,7 @@ public partial class JsgongAnimation : MonoBehaviour
         die,
     }
     public float suijiqishen;
+    Vector3 chushipos;
     // Use this for initialization
     void Start()
     {

@@ -1,5 +1,4 @@
 using System;
-using LocalModel;
 using UnityEngine;
 
 /// <summary>

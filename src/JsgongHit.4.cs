@@ -10,20 +10,6 @@ public partial class JsgongHit : MonoBehaviour {
 	public static float life_h2 = 10000f;
 	public static float life_h3 = 10000f;
 	
-	public enum Hero_Hit
-    {
-        hit0,         //后仰硬直
-		hit1,			//三段伤害方法1  气刃擦过
-        hit2,         //三段伤害方法2  掌心爆炸
-        hit3,       //三段伤害方法3  身体穿刺翻飞
-        hit10,
-        hitfukong, //滚地硬直
-		hit6,
-		hit7,
-		hitxiapi,
-		hitdazhao,
-        
-    }
 
 	/// <summary>
 	/// One burn tick: costs one life, adds one to the combo and resets its countdown to 1, then

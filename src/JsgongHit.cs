@@ -43,6 +43,9 @@ public partial class JsgongHit : MonoBehaviour
     public Hero_Hit state = Hero_Hit.hit0;
     private Transform target_ren;
     public int qtesuiji=0;
+    Quaternion cc;
+    [System.Serializable] public class GeneralEffects { public GameObject WalkClothes_Attack_Dust_Particle, WalkClothes_Attack_Dust_Particle_L; }
+    public GeneralEffects generalEffects = new GeneralEffects();
     // Use this for initialization
     void Start()
     {

@@ -29,7 +29,7 @@ public class Jsgongmuisc : MonoBehaviour
         {
             switch (ren.GetComponent<JsgongAttack>().state)
             {
-                case JsgongAttack.Hero_Attack.attack0:
+                case JsgongAttack.Hero_Attack.attack1:
                     // chufa lets one sound start per window; without it a new sound object would
                     // spawn every frame while the clip time is between 0.1 and 0.3.
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.1f && ren.GetComponent<Animation>()["gongji01"].time < 0.3f && !chufa)

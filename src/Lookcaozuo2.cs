@@ -1,9 +1,7 @@
-using SCSM;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using InControl;
-using Steamworks;
 
 /// <summary>
 /// Drives one character's head-look limits and which cursor component is active, switching on
@@ -67,7 +65,7 @@ public class Lookcaozuo2 : MonoBehaviour
 				}
 				// While not in the Normal state, the angles are zeroed at once, but the object
 				// hides only after more than 1 second of accumulated lookpdtime.
-				if (target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nan2> ().state != ActionFSM.Normal) {
+				if (target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nan2> ().state != PersonAnimation_nan2.Hero_State.idle) {
 					lookxiangji_nan2.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 0;
 					lookxiangji_nan2.GetComponent<HeadLookController> ().segments [0].maxBendingAngle = 0;
 					lookxiangji_nan2.GetComponent<HeadLookController> ().segments [1].maxAngleDifference = 0;
@@ -86,7 +84,7 @@ public class Lookcaozuo2 : MonoBehaviour
 					// Head-look re-enables only after more than 2 seconds in Normal and with
 					// xxdaijipd above 6.
 					if (kaiqitime>2&&target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nan2> ().xxdaijipd > 6) {
-						if (nan2.GetComponent<PersonAnimation_nan2> ().state == ActionFSM.Normal&&nan2.GetComponent<Animation> ().IsPlaying ("zhanlidaiji")) {
+						if (nan2.GetComponent<PersonAnimation_nan2> ().state == PersonAnimation_nan2.Hero_State.idle&&nan2.GetComponent<Animation> ().IsPlaying ("zhanlidaiji")) {
 							lookpdtime = 0;
 							lookxiangji_nan2.SetActive (true);
 							lookxiangji_nan2.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 80;
@@ -127,7 +125,7 @@ public class Lookcaozuo2 : MonoBehaviour
 			// Reset to 6 so that on becoming selected again the first comparison with 5 already
 			// picks CursorHit.
 			mousemovetime = 6;
-			if (nan2.GetComponent<PersonAnimation_nan2> ().state == ActionFSM.Normal&&nan2.GetComponent<Animation> ().IsPlaying ("zhanlidaiji")) {
+			if (nan2.GetComponent<PersonAnimation_nan2> ().state == PersonAnimation_nan2.Hero_State.idle&&nan2.GetComponent<Animation> ().IsPlaying ("zhanlidaiji")) {
 				lookpdtime = 0;
 				lookxiangji_nan2.SetActive (true);
 				lookxiangji_nan2.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 80;

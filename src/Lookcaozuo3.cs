@@ -1,9 +1,7 @@
-using SCSM;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using InControl;
-using Steamworks;
 
 /// <summary>
 /// Same scheme as for nv1, matched on the name "welnetro" with CursorHit3. Its own static mousemovetime
@@ -69,7 +67,7 @@ public class Lookcaozuo3 : MonoBehaviour
 
 				// Outside Normal, the limits drop to 0 immediately, and the look object hides once
 				// lookpdtime passes 1 second.
-				if (target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nv1> ().state != ActionFSM.Normal) {
+				if (target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nv1> ().state != PersonAnimation_nv1.Hero_State.idle) {
 					lookxiangji_nv1.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 0;
 					lookxiangji_nv1.GetComponent<HeadLookController> ().segments [0].maxBendingAngle = 0;
 					lookxiangji_nv1.GetComponent<HeadLookController> ().segments [1].maxAngleDifference = 0;
@@ -87,7 +85,7 @@ public class Lookcaozuo3 : MonoBehaviour
 					// Unlike the nan2 variant, there is no xxdaijipd condition, only the 2-second
 					// delay.
 					if (kaiqitime>2) {
-						if (nv1.GetComponent<PersonAnimation_nv1> ().state == ActionFSM.Normal && nv1.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
+						if (nv1.GetComponent<PersonAnimation_nv1> ().state == PersonAnimation_nv1.Hero_State.idle && nv1.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
 							lookxiangji_nv1.SetActive (true);
 							lookpdtime = 0;
 							lookxiangji_nv1.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 10;
@@ -125,7 +123,7 @@ public class Lookcaozuo3 : MonoBehaviour
 			}
 			// 6 keeps the timer past the threshold while not selected.
 			mousemovetime = 6;
-			if (nv1.GetComponent<PersonAnimation_nv1> ().state == ActionFSM.Normal&&nv1.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
+			if (nv1.GetComponent<PersonAnimation_nv1> ().state == PersonAnimation_nv1.Hero_State.idle&&nv1.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
 				lookxiangji_nv1.SetActive (true);
 				lookpdtime = 0;
 				lookxiangji_nv1.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 10;

@@ -1,9 +1,7 @@
-using SCSM;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using InControl;
-using Steamworks;
 
 /// <summary>
 /// Same scheme for nv2, matched on "qy" with CursorHit4. The root-segment angle difference is 20
@@ -64,7 +62,7 @@ public class Lookcaozuo4 : MonoBehaviour
 				}
 				// Non-Normal states zero the limits now and hide the object after lookpdtime
 				// exceeds 1 second.
-				if (target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nv2> ().state != ActionFSM.Normal) {
+				if (target.GetComponent<MouseLookcc> ().person.GetComponent<PersonAnimation_nv2> ().state != PersonAnimation_nv2.Hero_State.idle) {
 					lookxiangji_nv2.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 0;
 					lookxiangji_nv2.GetComponent<HeadLookController> ().segments [0].maxBendingAngle = 0;
 					lookxiangji_nv2.GetComponent<HeadLookController> ().segments [1].maxAngleDifference = 0;
@@ -81,7 +79,7 @@ public class Lookcaozuo4 : MonoBehaviour
 					kaiqitime += Time.deltaTime;
 					// Head-look returns only after more than 2 continuous seconds in Normal.
 					if (kaiqitime>2) {
-						if (nv2.GetComponent<PersonAnimation_nv2> ().state == ActionFSM.Normal && nv2.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
+						if (nv2.GetComponent<PersonAnimation_nv2> ().state == PersonAnimation_nv2.Hero_State.idle && nv2.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
 							lookxiangji_nv2.SetActive (true);
 							lookpdtime = 0;
 							lookxiangji_nv2.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 20;
@@ -119,7 +117,7 @@ public class Lookcaozuo4 : MonoBehaviour
 			}
 			// Kept at 6 so reselection starts on CursorHit.
 			mousemovetime = 6;
-			if (nv2.GetComponent<PersonAnimation_nv2> ().state == ActionFSM.Normal&&nv2.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
+			if (nv2.GetComponent<PersonAnimation_nv2> ().state == PersonAnimation_nv2.Hero_State.idle&&nv2.GetComponent<Animation> ().IsPlaying ("putongdaiji")) {
 				lookxiangji_nv2.SetActive (true);
 				lookpdtime = 0;
 				lookxiangji_nv2.GetComponent<HeadLookController> ().segments [0].maxAngleDifference = 20;

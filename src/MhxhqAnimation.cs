@@ -23,6 +23,7 @@ public partial class MhxhqAnimation : MonoBehaviour
     }
     public Transform target;
     public Hero_State state;
+    Vector3 chushipos, moveDirection;
 
     void Start()
     {

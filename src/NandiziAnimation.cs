@@ -47,6 +47,7 @@ public partial class NandiziAnimation : MonoBehaviour {
 	//火烧 间隔掉血 这个是时间
 	private float huoshaojiange;
 	public float suijiqishen;
+	Vector3 chushipos;
 	// Use this for initialization
 	void Start () {
 		moveDirection = Vector3.zero;

@@ -35,62 +35,62 @@ public partial class NandiziHit : MonoBehaviour
 					// other rating adds nothing. Example: rating 5, gongjiadd_nan1 of 4 and an
 					// active buff with buff_gongjiadd of 3 take off 10 + 2 + 3 = 15 on top of the
 					// move's own damage.
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
 					// The flat bonus is half of gongjiadd_nan1. A value of 6 takes off 3.
-					this.life -= (float)this.zhuangtai.gongjiadd_nan1 * 0.5f;
+					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
 					// buff_gongjiadd is added once if either the attack buff timer or the
 					// invincibility buff timer is still positive. Both being active does not
 					// double it.
-					if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 				else if (!((base.gameObject.GetComponent<NandiziAnimation>().state == NandiziAnimation.Hero_State.attack && base.gameObject.GetComponent<NandiziAttack>().state == NandiziAttack.Hero_Attack.fangyu) || this.state == NandiziHit.Hero_Hit.fangyushouji))
 				{
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nan1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 			}
@@ -102,7 +102,7 @@ public partial class NandiziHit : MonoBehaviour
 			this.mintime = 0.2f;
 			// Rage is granted before the guard check further down. A guarded hit that returns
 			// early still adds 1.
-			this.zhuangtai.nuqi_nan1 += 1f;
+			zhuangtai.nuqi_nan1 += 1f;
 			if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack1)
 			{
 				this.mintime = 0.3f;
@@ -521,7 +521,7 @@ public partial class NandiziHit : MonoBehaviour
 					this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					Time.timeScale = 0.4f;
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
-					this.zhuangtai.nuqi_nan1 += 8f;
+					zhuangtai.nuqi_nan1 += 8f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "putonggongji5_nan1");
 					this.life -= 35f;
 				}
@@ -834,7 +834,7 @@ public partial class NandiziHit : MonoBehaviour
 						this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
-					this.zhuangtai.nuqi_nan1 += 9f;
+					zhuangtai.nuqi_nan1 += 9f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "zhongji_nan1");
 					this.life -= 35f;
 				}
@@ -856,7 +856,7 @@ public partial class NandiziHit : MonoBehaviour
 					MouseLookcc.layuan = true;
 					MouseLookcc.layuanfx = 2f;
 					Time.timeScale = 0.8f;
-					this.zhuangtai.nuqi_nan1 += 2f;
+					zhuangtai.nuqi_nan1 += 2f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan1(2f, "shangtiaokong_nan1");
 					this.life -= 22f;
 				}
@@ -1240,7 +1240,7 @@ public partial class NandiziHit : MonoBehaviour
 			else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dazhao1_1)
 			{
 				// Rage is cleared to zero on every hit of this move, not just the first one.
-				this.zhuangtai.nuqi_nan1 = 0f;
+				zhuangtai.nuqi_nan1 = 0f;
 				this.mintime = 0.15f;
 				this.z = 0f;
 				// dazhao3 clip time selects the phase. Below 1 it is a light hit, 1.25 to 1.5 a
@@ -1325,30 +1325,30 @@ public partial class NandiziHit : MonoBehaviour
 						this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
 					this.life -= 10f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nan1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 				else
@@ -1374,35 +1374,35 @@ public partial class NandiziHit : MonoBehaviour
 						this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
 					this.life -= 10f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nan1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 				// Rage and score are granted after both damage paths, but only for a non-guarded
 				// controlled hit, because the guard path returned already.
-				this.zhuangtai.nuqi_nan1 += 1f;
+				zhuangtai.nuqi_nan1 += 1f;
 				this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "yuancheng_nan1");
 			}
 			else
@@ -1422,58 +1422,58 @@ public partial class NandiziHit : MonoBehaviour
 				BleedBehavior.minBloodAmount = 0f;
 				if (base.gameObject.GetComponent<NandiziAnimation>().state == NandiziAnimation.Hero_State.attack && base.gameObject.GetComponent<NandiziAttack>().state != NandiziAttack.Hero_Attack.fangyu)
 				{
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nan2 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nan2 > 0f || this.zhuangtai.buff_wuditime_nan2 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nan2 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nan2 > 0f || zhuangtai.buff_wuditime_nan2 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 				else if (!((base.gameObject.GetComponent<NandiziAnimation>().state == NandiziAnimation.Hero_State.attack && base.gameObject.GetComponent<NandiziAttack>().state == NandiziAttack.Hero_Attack.fangyu) || this.state == NandiziHit.Hero_Hit.fangyushouji))
 				{
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nan2 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nan2 > 0f || this.zhuangtai.buff_wuditime_nan2 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nan2 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nan2 > 0f || zhuangtai.buff_wuditime_nan2 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 			}
@@ -1482,7 +1482,7 @@ public partial class NandiziHit : MonoBehaviour
 			PersonAttack_nan2.dazhong = true;
 			this.mintime2 = 0.2f;
 			// Every nan2 weapon contact adds 1.5 rage here, before any branch can return on guard.
-			this.zhuangtai.nuqi_nan2 += 1.5f;
+			zhuangtai.nuqi_nan2 += 1.5f;
 			if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack1)
 			{
 				this.mintime2 = 0.3f;
@@ -1615,7 +1615,7 @@ public partial class NandiziHit : MonoBehaviour
 					}
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
 					Time.timeScale = 0.7f;
-					this.zhuangtai.nuqi_nan2 += 6.5f;
+					zhuangtai.nuqi_nan2 += 6.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji3_nan2");
 					this.life -= 20f;
 				}
@@ -1640,7 +1640,7 @@ public partial class NandiziHit : MonoBehaviour
 					}
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
 					Time.timeScale = 0.7f;
-					this.zhuangtai.nuqi_nan2 += 2.5f;
+					zhuangtai.nuqi_nan2 += 2.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji3_nan2");
 					this.life -= 35f;
 				}
@@ -1681,7 +1681,7 @@ public partial class NandiziHit : MonoBehaviour
 					}
 					Time.timeScale = 0.4f;
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 8f);
-					this.zhuangtai.nuqi_nan2 += 8.5f;
+					zhuangtai.nuqi_nan2 += 8.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji5_nan2");
 					this.life -= 20f;
 				}
@@ -1712,7 +1712,7 @@ public partial class NandiziHit : MonoBehaviour
 					this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1.5f);
 					this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1.5f);
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.3f, 5f);
-					this.zhuangtai.nuqi_nan2 += 8.5f;
+					zhuangtai.nuqi_nan2 += 8.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji5_nan2");
 				}
 				// This damage is outside the controller check, so it applies whether or not
@@ -2015,7 +2015,7 @@ public partial class NandiziHit : MonoBehaviour
 					this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
 					Time.timeScale = 0.8f;
-					this.zhuangtai.nuqi_nan2 += 1.5f;
+					zhuangtai.nuqi_nan2 += 1.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(2f, "shangtiao_nan2");
 					this.life -= 20f;
 				}
@@ -2042,7 +2042,7 @@ public partial class NandiziHit : MonoBehaviour
 					}
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
 					Time.timeScale = 0.8f;
-					this.zhuangtai.nuqi_nan2 += 1.5f;
+					zhuangtai.nuqi_nan2 += 1.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(2f, "shangtiao_nan2");
 				}
 			}
@@ -2068,7 +2068,7 @@ public partial class NandiziHit : MonoBehaviour
 					Time.timeScale = 0.8f;
 					// Base damage depends on rumo: 40 when it is above 0.1, otherwise 70. With the
 					// 20 below, a hit costs 60 or 90 in total.
-					if (this.zhuangtai.rumo > 0.1f)
+					if (zhuangtai.rumo > 0.1f)
 					{
 						this.life -= 40f;
 					}
@@ -2077,7 +2077,7 @@ public partial class NandiziHit : MonoBehaviour
 						this.life -= 70f;
 					}
 					// Rage gain here is 10.5 on top of the 1.5 from the top of the block.
-					this.zhuangtai.nuqi_nan2 += 10.5f;
+					zhuangtai.nuqi_nan2 += 10.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "zhongji_nan2");
 					this.life -= 20f;
 				}
@@ -2464,14 +2464,14 @@ public partial class NandiziHit : MonoBehaviour
 				lianjicc.lianjidjs = 1f;
 				this.life -= 30f;
 				this.life -= 20f;
-				this.zhuangtai.nuqi_nan2 += 8.5f;
+				zhuangtai.nuqi_nan2 += 8.5f;
 				this.wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "xiapi_nan2");
 			}
 			else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_1)
 			{
 				// Each dazhao hit takes back 1.5 rage. This cancels the 1.5 added at the top of
 				// this block, so these hits give no net rage.
-				this.zhuangtai.nuqi_nan2 -= 1.5f;
+				zhuangtai.nuqi_nan2 -= 1.5f;
 				this.mintime2 = 0.2f;
 				this.z = 5.5f;
 				if (base.GetComponent<CharacterController>().isGrounded)
@@ -2508,7 +2508,7 @@ public partial class NandiziHit : MonoBehaviour
 			else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_2)
 			{
 				// Cancels the 1.5 rage added at the top of this block, as in dazhao1_1.
-				this.zhuangtai.nuqi_nan2 -= 1.5f;
+				zhuangtai.nuqi_nan2 -= 1.5f;
 				this.mintime2 = 0.2f;
 				this.z = 6.5f;
 				if (base.GetComponent<CharacterController>().isGrounded)
@@ -2547,7 +2547,7 @@ public partial class NandiziHit : MonoBehaviour
 			else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_3)
 			{
 				// Cancels the 1.5 rage added at the top of this block, as in dazhao1_1.
-				this.zhuangtai.nuqi_nan2 -= 1.5f;
+				zhuangtai.nuqi_nan2 -= 1.5f;
 				this.mintime2 = 0.4f;
 				if (this.nan2.GetComponent<Animation>()["dazhao3"].time > 0.4f)
 				{
@@ -2653,7 +2653,7 @@ public partial class NandiziHit : MonoBehaviour
 		// small one is destroyed only on the uncontrolled path below.
 		if ((other.gameObject.name == "qigong(Clone)" && this.tmpd3) || (other.gameObject.name == "qigong_dazhao(Clone)" && this.tmpd3))
 		{
-			this.zhuangtai.nuqi_nv1 += 1f;
+			zhuangtai.nuqi_nv1 += 1f;
 			if (other.gameObject.name == "qigong_dazhao(Clone)")
 			{
 				UnityEngine.Object.Destroy(other.gameObject);
@@ -2667,33 +2667,33 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.texiao2, 0f, 0f, -20f, 1.5f);
 				this.life -= 6f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 1f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 2f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 4f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 7f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 10f;
 				}
 				// Energy blasts use a smaller scale. Ratings 3 to 7 add 1, 2, 4, 7 or 10, the flat
 				// bonus is a fifth of gongjiadd_nv1, and buff_gongjiadd counts at 0.4. Example:
 				// rating 6, gongjiadd 5 and an active buff of 5 give 6 + 7 + 1 + 2 = 16.
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.2f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.2f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+					this.life -= zhuangtai.buff_gongjiadd * 0.4f;
 				}
 			}
 			else
@@ -2720,30 +2720,30 @@ public partial class NandiziHit : MonoBehaviour
 						this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 					}
 					this.life -= 6f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 1f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 2f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 4f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 7f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 10f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.2f;
-					if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.2f;
+					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+						this.life -= zhuangtai.buff_gongjiadd * 0.4f;
 					}
 					Time.timeScale = 0.9f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qigong_nv1");
@@ -2804,30 +2804,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.huotexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 20f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 			}
 			else
@@ -2854,30 +2854,30 @@ public partial class NandiziHit : MonoBehaviour
 						this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
 					this.life -= 20f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 					// A fire hit sets the burn timer and pushes the freeze timer to 1 with its
 					// flag cleared. Ice hits do the reverse.
@@ -2885,7 +2885,7 @@ public partial class NandiziHit : MonoBehaviour
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 1f;
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongpd = 0f;
 					Time.timeScale = 0.8f;
-					this.zhuangtai.nuqi_nv1 += 1f;
+					zhuangtai.nuqi_nv1 += 1f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qishou1_nv1");
 				}
 				else
@@ -2946,30 +2946,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.bingtexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 10f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 			}
 			else
@@ -2990,30 +2990,30 @@ public partial class NandiziHit : MonoBehaviour
 					lianjicc.lianjidjs = 1f;
 					this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
 					this.life -= 10f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 0.6f;
 					base.gameObject.GetComponent<NandiziAnimation>().huoshaotime = 1f;
@@ -3021,7 +3021,7 @@ public partial class NandiziHit : MonoBehaviour
 					MouseLookcc.layuan = true;
 					// The camera pull is ten times the bingwu clip time: 0.25 seconds gives 2.5.
 					MouseLookcc.layuanfx = this.nv1.GetComponent<Animation>()["bingwu"].time * 10f;
-					this.zhuangtai.nuqi_nv1 += 1f;
+					zhuangtai.nuqi_nv1 += 1f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qishou2_nv1");
 				}
 				else
@@ -3068,30 +3068,30 @@ public partial class NandiziHit : MonoBehaviour
 				lianjicc.lianjidjs = 1f;
 				this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
 				this.life -= 20f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 				Time.timeScale = 0.9f;
 				base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 0.6f;
@@ -3099,7 +3099,7 @@ public partial class NandiziHit : MonoBehaviour
 				base.gameObject.GetComponent<NandiziAnimation>().huoshaopd = 0f;
 				MouseLookcc.layuan = true;
 				MouseLookcc.layuanfx = 2f;
-				this.zhuangtai.nuqi_nv1 += 2f;
+				zhuangtai.nuqi_nv1 += 2f;
 				this.wupin.GetComponent<lianjicc>().addpingjia_nv1(2f, "bing1_nv1");
 			}
 			else
@@ -3150,30 +3150,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.bingtexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 30f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 			}
 			else
@@ -3194,36 +3194,36 @@ public partial class NandiziHit : MonoBehaviour
 					lianjicc.lianjidjs = 1f;
 					this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
 					this.life -= 30f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 					Time.timeScale = 0.9f;
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 0.5f;
 					base.gameObject.GetComponent<NandiziAnimation>().huoshaotime = 1f;
 					base.gameObject.GetComponent<NandiziAnimation>().huoshaopd = 0f;
-					this.zhuangtai.nuqi_nv1 += 0.5f;
+					zhuangtai.nuqi_nv1 += 0.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv1(0.5f, "bing2_nv1");
 				}
 				else
@@ -3284,37 +3284,37 @@ public partial class NandiziHit : MonoBehaviour
 				lianjicc.lianjidjs = 1f;
 				this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
 				this.life -= 100f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 				Time.timeScale = 0.8f;
 				base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 0.4f;
 				base.gameObject.GetComponent<NandiziAnimation>().huoshaotime = 1f;
 				base.gameObject.GetComponent<NandiziAnimation>().huoshaopd = 0f;
 				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3.5f, 8f);
-				this.zhuangtai.nuqi_nv1 += 5f;
+				zhuangtai.nuqi_nv1 += 5f;
 				this.wupin.GetComponent<lianjicc>().addpingjia_nv1(4f, "bing3_nv1");
 			}
 			else
@@ -3351,30 +3351,30 @@ public partial class NandiziHit : MonoBehaviour
 				lianjicc.lianjidjs = 1f;
 				this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
 				this.life -= 20f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 				Time.timeScale = 0.9f;
 				base.gameObject.GetComponent<NandiziAnimation>().huoshaotime = 0.6f;
@@ -3382,7 +3382,7 @@ public partial class NandiziHit : MonoBehaviour
 				base.gameObject.GetComponent<NandiziAnimation>().bingdongpd = 0f;
 				MouseLookcc.layuan = true;
 				MouseLookcc.layuanfx = -2f;
-				this.zhuangtai.nuqi_nv1 += 1f;
+				zhuangtai.nuqi_nv1 += 1f;
 				this.wupin.GetComponent<lianjicc>().addpingjia_nv1(2f, "huo1_nv1");
 			}
 			else
@@ -3423,30 +3423,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.huotexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 60f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 			}
 			else
@@ -3467,35 +3467,35 @@ public partial class NandiziHit : MonoBehaviour
 					lianjicc.lianjidjs = 1f;
 					this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
 					this.life -= 60f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 					base.gameObject.GetComponent<NandiziAnimation>().huoshaotime = 0.3f;
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 1f;
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongpd = 0f;
-					this.zhuangtai.nuqi_nv1 += 1f;
+					zhuangtai.nuqi_nv1 += 1f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "huo2_nv1");
 				}
 				else
@@ -3545,30 +3545,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.huotexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 20f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 			}
 			else
@@ -3589,30 +3589,30 @@ public partial class NandiziHit : MonoBehaviour
 					lianjicc.lianjidjs = 1f;
 					this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
 					this.life -= 20f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 					base.gameObject.GetComponent<NandiziAnimation>().huoshaotime = 0.1f;
 					base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 1f;
@@ -3621,7 +3621,7 @@ public partial class NandiziHit : MonoBehaviour
 					MouseLookcc.layuan = true;
 					MouseLookcc.layuanfx = 2f;
 					Time.timeScale = 0.7f;
-					this.zhuangtai.nuqi_nv1 += 0.5f;
+					zhuangtai.nuqi_nv1 += 0.5f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv1(0.6f, "huo3_nv1");
 				}
 				else
@@ -3663,37 +3663,37 @@ public partial class NandiziHit : MonoBehaviour
 		{
 			// Rage is cleared on every contact with this object, before the controller and guard
 			// checks.
-			this.zhuangtai.nuqi_nv1 = 0f;
+			zhuangtai.nuqi_nv1 = 0f;
 			if (this.nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
 				this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
 				this.life -= 30f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 				Time.timeScale = 0.9f;
 				base.gameObject.GetComponent<NandiziAnimation>().bingdongtime = 0.9f;
@@ -3748,7 +3748,7 @@ public partial class NandiziHit : MonoBehaviour
 		}
 		if (other.gameObject.name == "jian(Clone)" && this.tmpd4)
 		{
-			this.zhuangtai.nuqi_nv2 += 1f;
+			zhuangtai.nuqi_nv2 += 1f;
 			UnityEngine.Object.Destroy(other.gameObject);
 			this.tmpd4 = false;
 			this.tm4 = 0f;
@@ -3760,30 +3760,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 8f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 1f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 2f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 4f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 7f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 10f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.2f;
-				if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.2f;
+				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+					this.life -= zhuangtai.buff_gongjiadd * 0.4f;
 				}
 			}
 			else
@@ -3810,42 +3810,42 @@ public partial class NandiziHit : MonoBehaviour
 						this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 					}
 					this.life -= 8f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 1f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 2f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 4f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 7f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 10f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.2f;
-					if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.2f;
+					if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+						this.life -= zhuangtai.buff_gongjiadd * 0.4f;
 					}
 					// Arrow props are used in turn from a ring of 12 slots, 0 to 11, so jian must
 					// hold at least 12 entries.
-					this.jian[this.jiannum].SetActive(true);
-					this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-					if (this.jiannum == 11)
+					this.jian[jiannum].SetActive(true);
+					this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+					if (jiannum == 11)
 					{
-						this.jiannum = 0;
+						jiannum = 0;
 					}
 					else
 					{
-						this.jiannum++;
+						jiannum++;
 					}
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "jian_nv2");
 				}
@@ -3905,30 +3905,30 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
 					this.life -= 4f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
 				}
 				else
@@ -3955,32 +3955,32 @@ public partial class NandiziHit : MonoBehaviour
 							this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 						}
 						this.life -= 4f;
-						if (this.zhuangtai.pingjia == 3)
+						if (zhuangtai.pingjia == 3)
 						{
 							this.life -= 2.5f;
 						}
-						else if (this.zhuangtai.pingjia == 4)
+						else if (zhuangtai.pingjia == 4)
 						{
 							this.life -= 5f;
 						}
-						else if (this.zhuangtai.pingjia == 5)
+						else if (zhuangtai.pingjia == 5)
 						{
 							this.life -= 10f;
 						}
-						else if (this.zhuangtai.pingjia == 6)
+						else if (zhuangtai.pingjia == 6)
 						{
 							this.life -= 17.5f;
 						}
-						else if (this.zhuangtai.pingjia == 7)
+						else if (zhuangtai.pingjia == 7)
 						{
 							this.life -= 25f;
 						}
-						this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-						if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+						this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+						if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 						{
-							this.life -= this.zhuangtai.buff_gongjiadd;
+							this.life -= zhuangtai.buff_gongjiadd;
 						}
-						this.zhuangtai.nuqi_nv2 += 3f;
+						zhuangtai.nuqi_nv2 += 3f;
 						this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "jian_nv2");
 					}
 					else
@@ -4038,30 +4038,30 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
 				this.life -= 10f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 			}
 			else
@@ -4088,42 +4088,42 @@ public partial class NandiziHit : MonoBehaviour
 						this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 					}
 					this.life -= 10f;
-					if (this.zhuangtai.pingjia == 3)
+					if (zhuangtai.pingjia == 3)
 					{
 						this.life -= 2.5f;
 					}
-					else if (this.zhuangtai.pingjia == 4)
+					else if (zhuangtai.pingjia == 4)
 					{
 						this.life -= 5f;
 					}
-					else if (this.zhuangtai.pingjia == 5)
+					else if (zhuangtai.pingjia == 5)
 					{
 						this.life -= 10f;
 					}
-					else if (this.zhuangtai.pingjia == 6)
+					else if (zhuangtai.pingjia == 6)
 					{
 						this.life -= 17.5f;
 					}
-					else if (this.zhuangtai.pingjia == 7)
+					else if (zhuangtai.pingjia == 7)
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-					if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+					this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+					if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 					{
-						this.life -= this.zhuangtai.buff_gongjiadd;
+						this.life -= zhuangtai.buff_gongjiadd;
 					}
-					this.jian[this.jiannum].SetActive(true);
-					this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-					if (this.jiannum == 11)
+					this.jian[jiannum].SetActive(true);
+					this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+					if (jiannum == 11)
 					{
-						this.jiannum = 0;
+						jiannum = 0;
 					}
 					else
 					{
-						this.jiannum++;
+						jiannum++;
 					}
-					this.zhuangtai.nuqi_nv2 += 1f;
+					zhuangtai.nuqi_nv2 += 1f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.5f, "huali_nv2");
 				}
 				else
@@ -4186,37 +4186,37 @@ public partial class NandiziHit : MonoBehaviour
 					}
 				}
 				this.life -= 35f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 				if (BleedBehavior.BloodAmount < 0.2f && UnityEngine.Random.Range(0, 10) > 5)
 				{
 					BleedBehavior.BloodAmount += 0.5f;
 				}
 				BleedBehavior.minBloodAmount = 0f;
-				this.zhuangtai.nuqi_nv2 += 5f;
+				zhuangtai.nuqi_nv2 += 5f;
 				this.wupin.GetComponent<lianjicc>().addpingjia_nv2(3f, "zhongji_nv2");
 			}
 			else
@@ -4318,7 +4318,7 @@ public partial class NandiziHit : MonoBehaviour
 						this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 					}
 					this.life -= 4f;
-					this.zhuangtai.nuqi_nv2 += 1f;
+					zhuangtai.nuqi_nv2 += 1f;
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "suoming_nv2");
 				}
 				else
@@ -4365,40 +4365,40 @@ public partial class NandiziHit : MonoBehaviour
 					this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 				}
 				this.life -= 10f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
-				this.jian[this.jiannum].SetActive(true);
-				this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-				if (this.jiannum == 11)
+				this.jian[jiannum].SetActive(true);
+				this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+				if (jiannum == 11)
 				{
-					this.jiannum = 0;
+					jiannum = 0;
 				}
 				else
 				{
-					this.jiannum++;
+					jiannum++;
 				}
 				this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "dazhao_nv2");
 			}
@@ -4464,40 +4464,40 @@ public partial class NandiziHit : MonoBehaviour
 					this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
 				}
 				this.life -= 160f;
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
-				this.jian[this.jiannum].SetActive(true);
-				this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-				if (this.jiannum == 11)
+				this.jian[jiannum].SetActive(true);
+				this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+				if (jiannum == 11)
 				{
-					this.jiannum = 0;
+					jiannum = 0;
 				}
 				else
 				{
-					this.jiannum++;
+					jiannum++;
 				}
 				this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "dazhao_nv2");
 			}
@@ -4538,33 +4538,33 @@ public partial class NandiziHit : MonoBehaviour
 				this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 			}
 			this.life -= 20f;
-			if (this.zhuangtai.pingjia == 3)
+			if (zhuangtai.pingjia == 3)
 			{
 				this.life -= 2.5f;
 			}
-			else if (this.zhuangtai.pingjia == 4)
+			else if (zhuangtai.pingjia == 4)
 			{
 				this.life -= 5f;
 			}
-			else if (this.zhuangtai.pingjia == 5)
+			else if (zhuangtai.pingjia == 5)
 			{
 				this.life -= 10f;
 			}
-			else if (this.zhuangtai.pingjia == 6)
+			else if (zhuangtai.pingjia == 6)
 			{
 				this.life -= 17.5f;
 			}
-			else if (this.zhuangtai.pingjia == 7)
+			else if (zhuangtai.pingjia == 7)
 			{
 				this.life -= 25f;
 			}
-			this.life -= (float)this.zhuangtai.gongjiadd_nv1 * 0.5f;
-			if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+			this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+			if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 			{
-				this.life -= this.zhuangtai.buff_gongjiadd;
+				this.life -= zhuangtai.buff_gongjiadd;
 			}
 			Time.timeScale = 0.8f;
-			this.zhuangtai.nuqi_nv1 += 1f;
+			zhuangtai.nuqi_nv1 += 1f;
 			if (UnityEngine.Random.Range(0, 10) >= 0)
 			{
 				if (base.GetComponent<CharacterController>().isGrounded)
@@ -4613,30 +4613,30 @@ public partial class NandiziHit : MonoBehaviour
 						this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
 				}
-				if (this.zhuangtai.pingjia == 3)
+				if (zhuangtai.pingjia == 3)
 				{
 					this.life -= 2.5f;
 				}
-				else if (this.zhuangtai.pingjia == 4)
+				else if (zhuangtai.pingjia == 4)
 				{
 					this.life -= 5f;
 				}
-				else if (this.zhuangtai.pingjia == 5)
+				else if (zhuangtai.pingjia == 5)
 				{
 					this.life -= 10f;
 				}
-				else if (this.zhuangtai.pingjia == 6)
+				else if (zhuangtai.pingjia == 6)
 				{
 					this.life -= 17.5f;
 				}
-				else if (this.zhuangtai.pingjia == 7)
+				else if (zhuangtai.pingjia == 7)
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)this.zhuangtai.gongjiadd_nv2 * 0.5f;
-				if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
-					this.life -= this.zhuangtai.buff_gongjiadd;
+					this.life -= zhuangtai.buff_gongjiadd;
 				}
 				if (BleedBehavior.BloodAmount < 0.2f && UnityEngine.Random.Range(0, 10) > 5)
 				{

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public partial class NandiziHit : MonoBehaviour {
-    public enum Hero_Hit { hit0, hit1, hit2, hit3, hit10, hitfukong, hit6, hit7, hitxiapi, hitdazhao, fangyushouji }
     /// <summary>
     /// Burn tick: each call costs one life, adds one to the combo count and restarts its countdown
     /// at 1.

@@ -30,6 +30,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
     public float huoshaopd;
     float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos;
     void Start ()
     {
         moveDirection = Vector3.zero;

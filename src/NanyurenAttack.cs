@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class NanyurenAttack : MonoBehaviour {
-    public enum Hero_Attack { attack1,attack2}
+    public enum Hero_Attack { attack1,attack2, attack3}
     public Hero_Attack state;
     public GameObject wuqi;
     void Start()

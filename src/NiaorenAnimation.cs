@@ -23,6 +23,7 @@ public partial class NiaorenAnimation : MonoBehaviour {
     public float huoshaopd;
     float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
     
 
 	// Use this for initialization

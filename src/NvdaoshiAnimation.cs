@@ -372,6 +372,7 @@ public partial class NvdaoshiAnimation : MonoBehaviour
 	private float huoshaojiange;
 
 	public float suijiqishen;
+	Vector3 moveDirection, chushipos;
 
 	public enum Hero_State
 	{
@@ -385,6 +386,6 @@ public partial class NvdaoshiAnimation : MonoBehaviour
 		jumpluodi,
 		attack,
 		hit,
-		die
+		die, stand
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using mottoes.gongnengbao;
 using UnityEngine;
 
 public partial class NvdaoshiHit : MonoBehaviour
@@ -3933,15 +3932,15 @@ public partial class NvdaoshiHit : MonoBehaviour
 						// Shows one arrow from a pool of 12 stuck in the body. The index wraps
 						// from 11 back to 0, so the oldest arrow is reused; the array must hold at
 						// least 12 entries.
-						this.jian[this.jiannum].active = true;
-						this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0.0f;
-						if (this.jiannum == 11)
+						this.jian[jiannum].active = true;
+						this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0.0f;
+						if (jiannum == 11)
 						{
-							this.jiannum = 0;
+							jiannum = 0;
 						}
 						else
 						{
-							this.jiannum += 1;
+							jiannum += 1;
 						}
 						this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "jian_nv2");
 					}
@@ -4213,15 +4212,15 @@ public partial class NvdaoshiHit : MonoBehaviour
 						{
 							this.life -= global::zhuangtai.buff_gongjiadd;
 						}
-						this.jian[this.jiannum].active = true;
-						this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0.0f;
-						if (this.jiannum == 11)
+						this.jian[jiannum].active = true;
+						this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0.0f;
+						if (jiannum == 11)
 						{
-							this.jiannum = 0;
+							jiannum = 0;
 						}
 						else
 						{
-							this.jiannum += 1;
+							jiannum += 1;
 						}
 						global::zhuangtai.nuqi_nv2 += 1f;
 						this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.5f, "huali_nv2");
@@ -4494,15 +4493,15 @@ public partial class NvdaoshiHit : MonoBehaviour
 					{
 						this.life -= global::zhuangtai.buff_gongjiadd;
 					}
-					this.jian[this.jiannum].active = true;
-					this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+					this.jian[jiannum].active = true;
+					this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
 					if (jiannum == 11)
 					{
 						jiannum = 0;
 					}
 					else
 					{
-						this.jiannum += 1;
+						jiannum += 1;
 					}
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "dazhao_nv2");
 				}
@@ -4594,15 +4593,15 @@ public partial class NvdaoshiHit : MonoBehaviour
 					{
 						this.life -= global::zhuangtai.buff_gongjiadd;
 					}
-					this.jian[this.jiannum].active = true;
-					this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+					this.jian[jiannum].active = true;
+					this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
 					if (jiannum == 11)
 					{
 						jiannum = 0;
 					}
 					else
 					{
-						this.jiannum += 1;
+						jiannum += 1;
 					}
 					this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "dazhao_nv2");
 				}
@@ -4806,7 +4805,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 				this.jingyuan.GetComponent<jinghua_open>().target = base.gameObject.GetComponent<NvdaoshiCaozuo>().target.gameObject;
 				this.jingyuan.GetComponent<jinghua_open>().open();
 				// Clears the enemy's hatred value on guai.
-				this.guai.chouhen = 0;
+				guai.chouhen = 0;
 				// Moves the body far away at once. Destroy only takes effect at the end of the
 				// frame, so this keeps the body out of reach of other triggers and lookups in the
 				// meantime.

@@ -103,6 +103,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 	public GameObject jingyuan;
 
 	private int shoujipeiyinpd;
+	Quaternion cc;
 	
 	private void Start ()
 	{

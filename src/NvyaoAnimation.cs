@@ -28,7 +28,7 @@ public partial class NvyaoAnimation : MonoBehaviour
         hit,//击退
         die,//死亡
         xuruo,//虚弱
-        pomu//破幕倒地
+        pomu, runqianzhongdou//破幕倒地
     }
     private GameObject pifu;
     private GameObject pifuobj;
@@ -42,6 +42,7 @@ public partial class NvyaoAnimation : MonoBehaviour
 
     public GameObject body;//主体模型  用于更换正常材质
     private bool huijia;//是否因为回家而触发了待机状态
+    Vector3 chushipos, moveDirection;
 
     void Start()
     {

@@ -2,21 +2,6 @@ using UnityEngine;
 
 public partial class NvyaoHit : MonoBehaviour {
     public static int jiannum = 0;
-    public enum Hero_Hit
-    {
-        hit0,
-        hit1,
-        hit2,
-        hit3,
-        hit10,
-        hitfukong,
-        hit6,
-        hit7,
-        hitxiapi,
-        hitdazhao,
-        fangyushouji,
-        fangyuzhongshouji,
-    }
     public void huoshao()
     {
         tmpd3 = false;

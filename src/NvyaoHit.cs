@@ -103,6 +103,7 @@ public partial class NvyaoHit : MonoBehaviour {
     private float oldlife;
     public GameObject jingyuan;
     public GameObject shuaguai;
+    Quaternion cc;
 
     // Use this for initialization
     void Start () {

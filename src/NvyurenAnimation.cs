@@ -39,6 +39,7 @@ public partial class NvyurenAnimation : MonoBehaviour
     public float huoshaopd;
     private float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
 
 	void Start ()
 	{

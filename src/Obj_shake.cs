@@ -10,6 +10,7 @@ public partial class Obj_shake : MonoBehaviour {
 	float timecc;
 	float multiple=2;
 	int num1=1;
+	Vector3 oldrot, oldPos;
 	void Start () {
 
 	}

@@ -209,18 +209,18 @@ public partial class PersonAnimation_nan1 : MonoBehaviour
             // Speeds are rewritten every idle frame from the time-pause factor, so a change to
             // that factor takes effect on the next frame. A factor of 0 freezes these clips and
             // 0.5 halves them.
-            this.gameObject.GetComponent<Animation>()["jian_daiji"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
-            this.gameObject.GetComponent<Animation>()["jian_daijimm"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
-            this.gameObject.GetComponent<Animation>()["beiwuqi_daiji"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
-            this.gameObject.GetComponent<Animation>()["beiwuqi_daijimm"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
-            this.gameObject.GetComponent<Animation>()["beiwuqi_daijinvjisi"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
-            this.gameObject.GetComponent<Animation>()["jian_daijinvjisi"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
+            this.gameObject.GetComponent<Animation>()["jian_daiji"].speed = 1f * zhuangtai.shijianzanting_shadan;
+            this.gameObject.GetComponent<Animation>()["jian_daijimm"].speed = 1f * zhuangtai.shijianzanting_shadan;
+            this.gameObject.GetComponent<Animation>()["beiwuqi_daiji"].speed = 1f * zhuangtai.shijianzanting_shadan;
+            this.gameObject.GetComponent<Animation>()["beiwuqi_daijimm"].speed = 1f * zhuangtai.shijianzanting_shadan;
+            this.gameObject.GetComponent<Animation>()["beiwuqi_daijinvjisi"].speed = 1f * zhuangtai.shijianzanting_shadan;
+            this.gameObject.GetComponent<Animation>()["jian_daijinvjisi"].speed = 1f * zhuangtai.shijianzanting_shadan;
             // "daiji" speed is only set when zhonglei is 2, to 0.6 times the pause factor.
             // Otherwise its speed is left as whatever was set before. This line requires a
             // caozuo_nan1 on the same object.
             if (this.gameObject.GetComponent<caozuo_nan1>().zhonglei == 2)
             {
-                this.gameObject.GetComponent<Animation>()["daiji"].speed = 0.6f * this.zhuangtai.shijianzanting_shadan;
+                this.gameObject.GetComponent<Animation>()["daiji"].speed = 0.6f * zhuangtai.shijianzanting_shadan;
             }
         }
     }
@@ -233,7 +233,7 @@ public partial class PersonAnimation_nan1 : MonoBehaviour
         this.gameObject.GetComponent<Animation>().CrossFade("xiuxiandaiji", 0.2f);
         // Hands back to idle 0.1 s plus ccyanchi before the clip ends. For a 4 s clip with
         // ccyanchi 0.05, the switch happens once time passes 3.85.
-        if (this.gameObject.GetComponent<Animation>()["xiuxiandaiji"].time > this.gameObject.GetComponent<Animation>()["xiuxiandaiji"].length - 0.1f - this.fps.ccyanchi)
+        if (this.gameObject.GetComponent<Animation>()["xiuxiandaiji"].time > this.gameObject.GetComponent<Animation>()["xiuxiandaiji"].length - 0.1f - fps.ccyanchi)
         {
             this.state = PersonAnimation_nan1.Hero_State.idle;
         }

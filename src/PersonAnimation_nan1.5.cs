@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Random = UnityEngine.Random;
 using ralretix;
-using UIFrameWork;
 using DG.Tweening;
 
 public partial class PersonAnimation_nan1 : MonoBehaviour

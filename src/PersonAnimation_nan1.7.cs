@@ -1,12 +1,11 @@
 using UnityEngine;
-using DarkTonic.MasterAudio;
 using ralretix;
 
 public partial class PersonAnimation_nan1 : MonoBehaviour{
 	public enum Hero_State { idle,xiuxiandaiji,run,runguodu,runguodu1,chongfeng,
                              jumpqitiao,jump2ci,jump2ci2,jumpdaiji,jumpluodi,
 							 attack,hit,die,
-							 xiapiluodi,xuanyun,dingshen
+							 xiapiluodi,xuanyun,dingshen, beijishu, jump
 	}
 
 	public static float lefttrigertime=0;

@@ -1,4 +1,3 @@
-using LiteDB;
 using UnityEngine;
 using UnityEngine.AI;
 using Application = UnityEngine.Application;
@@ -335,6 +334,11 @@ public partial class PersonAnimation_nan1 : MonoBehaviour
     private string luodi;
 
     public int erduantiaonum;
+    Vector3 moveDirection, angularVelocity, movementDirection, screenMovementForward, screenMovementRight;
+    public Vector3 bossweiyi;
+    Quaternion screenMovementSpace;
+    public int tiaoyuedh;
+    public string[] attackdonghua;
 
     /// <summary>
     /// Standing inside the trigger named "tankaifj" holds the fall timer at 0. It therefore never

@@ -57,7 +57,7 @@ public class PersonAnimation_nan2 : MonoBehaviour
 
 	private float tilitimepd;
 
-	private Vector3 bossweiyi = Vector3.zero;
+	public Vector3 bossweiyi = Vector3.zero;
 
 	private float xiaoluospeed = 1f;
 

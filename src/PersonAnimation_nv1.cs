@@ -13,7 +13,7 @@ public class PersonAnimation_nv1 : MonoBehaviour
 	public enum Hero_State
 	{
 		idle, ting, run, runguodu,runguodu1, chongfeng, jumpqitiao, 
-        jump2ci, jump2ci2, jumpdaiji, jumpluodi, attack, hit, die, xiapiluodi
+        jump2ci, jump2ci2, jumpdaiji, jumpluodi, attack, hit, die, xiapiluodi, mo
     }
 
 	public float speed = 600.0f;

@@ -49,6 +49,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
     public float zoulutime;
     public float runtime;
     private string luodi;
+    private Vector3 moveDirection;
 
     /// <summary>
     /// Field defaults; Start resets moveDirection and state again, so only speed, jumpSpeed,

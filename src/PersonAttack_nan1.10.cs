@@ -1,4 +1,3 @@
-using DiabloUI;
 using DG.Tweening;
 using UnityEngine;
 

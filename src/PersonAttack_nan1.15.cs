@@ -280,7 +280,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
 			}
 			this.wuqi.GetComponent<BoxCollider>().size = new Vector3(2.8f, 2.8f, 7f);
-			this.shoubing_shake.Shake(base.gameObject, 1.8f, 0.7f);
+			shoubing_shake.Shake(base.gameObject, 1.8f, 0.7f);
 		}
 		else
 		{
@@ -410,7 +410,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				{
 					this.wuqi.GetComponent<BoxCollider>().size = new Vector3(3.9f, 3.9f, 4.9f);
 				}
-				this.shoubing_shake.Shake(base.gameObject, 2.2f, 0.8f);
+				shoubing_shake.Shake(base.gameObject, 2.2f, 0.8f);
 			}
 			else
 			{
@@ -720,7 +720,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			// here.
 			MouseLookcc.mohu = true;
 			MouseLookcc.mohufx = 0.03f;
-			this.shoubing_shake.Shake(base.gameObject, 1.2f, 0.5f);
+			shoubing_shake.Shake(base.gameObject, 1.2f, 0.5f);
 		}
 		else
 		{

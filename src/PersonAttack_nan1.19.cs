@@ -122,11 +122,11 @@ public partial class PersonAttack_nan1 : MonoBehaviour
             {
                 MouseLookcc.mohu = true;
                 MouseLookcc.mohufx = 0.03f;
-                this.shoubing_shake.Shake(base.gameObject, 2.4f, 0.3f);
+                shoubing_shake.Shake(base.gameObject, 2.4f, 0.3f);
             }
             else
             {
-                this.shoubing_shake.Shake(base.gameObject, 1.4f, 0.3f);
+                shoubing_shake.Shake(base.gameObject, 1.4f, 0.3f);
             }
         }
         else
@@ -223,7 +223,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
             this.wuqi.GetComponent<BoxCollider>().size = new Vector3(3.5f, 3.5f, 9.5f);
             Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 1.8f, 7f);
-            this.shoubing_shake.Shake(base.gameObject, 1.8f, 0.6f);
+            shoubing_shake.Shake(base.gameObject, 1.8f, 0.6f);
         }
         else
         {
@@ -410,7 +410,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
             {
                 this.wuqi.GetComponent<BoxCollider>().size = new Vector3(4f, 4f, 6.5f);
                 Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 1.5f, 4f);
-                this.shoubing_shake.Shake(base.gameObject, 1.8f, 0.7f);
+                shoubing_shake.Shake(base.gameObject, 1.8f, 0.7f);
             }
             else
             {
@@ -418,7 +418,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
                 Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 2.1f, 7f);
                 MouseLookcc.mohu = true;
                 MouseLookcc.mohufx = 0.03f;
-                this.shoubing_shake.Shake(base.gameObject, 2.2f, 0.9f);
+                shoubing_shake.Shake(base.gameObject, 2.2f, 0.9f);
             }
         }
         else
@@ -555,7 +555,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
             {
                 this.wuqi.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 6.5f);
                 Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 1.5f, 4f);
-                this.shoubing_shake.Shake(base.gameObject, 1.3f, 0.4f);
+                shoubing_shake.Shake(base.gameObject, 1.3f, 0.4f);
             }
             else
             {
@@ -563,7 +563,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
                 Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 2.1f, 7f);
                 MouseLookcc.mohu = true;
                 MouseLookcc.mohufx = 0.03f;
-                this.shoubing_shake.Shake(base.gameObject, 1.8f, 0.7f);
+                shoubing_shake.Shake(base.gameObject, 1.8f, 0.7f);
             }
         }
         else

@@ -191,21 +191,21 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     /// </summary>
     private void texiaokai()
 	{
-		this.zhuangtai.dazhaoui = true;
+		zhuangtai.dazhaoui = true;
 		// Lerp with a factor of time_ui times a rate eases each element part of the remaining
 		// distance per call; with time_ui at 0.02 and rate 12 it covers 24% of the gap each step.
 		// Mathf.Lerp clamps the factor to 1, so a large time_ui snaps straight to the target.
-		this.zuoshang2x = Mathf.Lerp(this.zuoshang2x, -170f, this.zhuangtai.time_ui * 12f);
-		this.zuoshang2y = Mathf.Lerp(this.zuoshang2y, -170f, this.zhuangtai.time_ui * 12f);
-		this.youxia2x = Mathf.Lerp(this.youxia2x, 1124f, this.zhuangtai.time_ui * 10f);
-		this.youxia2y = Mathf.Lerp(this.youxia2y, 184f, this.zhuangtai.time_ui * 10f);
-		this.jinengx = Mathf.Lerp(this.jinengx, 64f, this.zhuangtai.time_ui * 7f);
-		this.jinengy = Mathf.Lerp(this.jinengy, 39f, this.zhuangtai.time_ui * 7f);
-		this.juesex = Mathf.Lerp(this.juesex, 831f, this.zhuangtai.time_ui * 7f);
-		this.juesey = Mathf.Lerp(this.juesey, 277f, this.zhuangtai.time_ui * 7f);
+		this.zuoshang2x = Mathf.Lerp(this.zuoshang2x, -170f, zhuangtai.time_ui * 12f);
+		this.zuoshang2y = Mathf.Lerp(this.zuoshang2y, -170f, zhuangtai.time_ui * 12f);
+		this.youxia2x = Mathf.Lerp(this.youxia2x, 1124f, zhuangtai.time_ui * 10f);
+		this.youxia2y = Mathf.Lerp(this.youxia2y, 184f, zhuangtai.time_ui * 10f);
+		this.jinengx = Mathf.Lerp(this.jinengx, 64f, zhuangtai.time_ui * 7f);
+		this.jinengy = Mathf.Lerp(this.jinengy, 39f, zhuangtai.time_ui * 7f);
+		this.juesex = Mathf.Lerp(this.juesex, 831f, zhuangtai.time_ui * 7f);
+		this.juesey = Mathf.Lerp(this.juesey, 277f, zhuangtai.time_ui * 7f);
 		// At a 1.6 rate, timexiaoshi passes 4 after about 2.5 seconds of accumulated time_ui,
 		// which is how long the overlay stays up before fading.
-		this.timexiaoshi += this.zhuangtai.time_ui * 1.6f;
+		this.timexiaoshi += zhuangtai.time_ui * 1.6f;
 		this.dazhao();
 		if (this.timexiaoshi > 4f)
 		{
@@ -213,8 +213,8 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			// step lowers toumingzuoshang1.
 			if (this.xiaoshi_a > 0f)
 			{
-				this.xiaoshi_a -= this.zhuangtai.time_ui * 2f;
-				this.toumingzuoshang1 -= this.zhuangtai.time_ui * 2f;
+				this.xiaoshi_a -= zhuangtai.time_ui * 2f;
+				this.toumingzuoshang1 -= zhuangtai.time_ui * 2f;
 			}
 			else
 			{
@@ -239,12 +239,12 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				this.texiaopd = false;
 				// Clearing dazhaoui together with texiaopd ends the overlay for both this
 				// component and the shared state object.
-				this.zhuangtai.dazhaoui = false;
+				zhuangtai.dazhaoui = false;
 			}
 		}
 		else if (this.toumingzuoshang1 < 1f)
 		{
-			this.toumingzuoshang1 += this.zhuangtai.time_ui * 3f;
+			this.toumingzuoshang1 += zhuangtai.time_ui * 3f;
 		}
 	}
 
@@ -255,7 +255,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			// The break-free cooldown drains at 0.58 units per second outside the break-free
 			// state; a value of 2.9 clears in about 5 seconds. Nothing here clamps it, so it keeps
 			// going below zero while idle.
-			this.zhengtuo_cd -= Time.deltaTime * 0.58f;
+			zhengtuo_cd -= Time.deltaTime * 0.58f;
 		}
 		// The blade-transform cooldown is frozen while any of the four transform-attack states is
 		// active, so it only starts draining once that attack has ended.
@@ -263,13 +263,13 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			// At a 0.8 scale the cooldown falls 0.8 units per second of game time; a value of 4
 			// takes 5 seconds to reach zero.
-			this.bianxingzhan_cd -= Time.deltaTime * 0.8f;
+			bianxingzhan_cd -= Time.deltaTime * 0.8f;
 		}
 		// In the scene with this name the transform cooldown is forced to zero every tick, so the
 		// transform attack is never held back there.
-		if (this.zhuangtai.cjname == "sence_xu")
+		if (zhuangtai.cjname == "sence_xu")
 		{
-			this.bianxingzhan_cd = 0f;
+			bianxingzhan_cd = 0f;
 		}
 		// Cooldowns are updated before AttackUpdate so the attack logic sees this tick's values.
 		this.AttackUpdate();

@@ -4,7 +4,6 @@ using System.Timers;
 using System.Linq.Expressions;
 using DG.Tweening;
 using Facepunch.Steamworks;
-using Facepunch.Steamworks.Data;
 using UnityEngine.UI;
 
 public partial class PersonAttack_nan1 : MonoBehaviour

@@ -41,18 +41,18 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				{
 					// Every speed here is multiplied by shijianzanting_shadan. A value of 0
 					// freezes the clip and stalls every time-based step in this method.
-					base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = 0.9f * this.zhuangtai.shijianzanting_shadan;
+					base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = 0.9f * zhuangtai.shijianzanting_shadan;
 				}
 				else if (base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].time > 0.42f && base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].time < 0.5f)
 				{
 					// The lerp factor 130 * deltaTime is above 1 at normal frame rates (about 2.17
 					// at 60 fps) and gets clamped. In practice speed snaps to 0.1 on the first
 					// frame of the 0.42 to 0.5 window.
-					base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = global::UnityEngine.Mathf.Lerp(base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed, 0.1f, 130f * global::UnityEngine.Time.deltaTime) * this.zhuangtai.shijianzanting_shadan;
+					base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = global::UnityEngine.Mathf.Lerp(base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed, 0.1f, 130f * global::UnityEngine.Time.deltaTime) * zhuangtai.shijianzanting_shadan;
 				}
 				else
 				{
-					base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = 1.1f * this.zhuangtai.shijianzanting_shadan;
+					base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = 1.1f * zhuangtai.shijianzanting_shadan;
 				}
 				// This is the charge test. Y must still be held through the slowdown, so speed is
 				// under 0.11, while time is in 0.48 to 0.55. Letting go earlier sets speed to 1.1
@@ -64,7 +64,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 			else
 			{
-				base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = 1.1f * this.zhuangtai.shijianzanting_shadan;
+				base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed = 1.1f * zhuangtai.shijianzanting_shadan;
 			}
 		}
 		else if (base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].time > 0.48f && base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].time < 0.55f && base.GetComponent<global::UnityEngine.Animation>()["dajian_zhongduangongji2"].speed < 0.11f)
@@ -156,7 +156,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().size = new global::UnityEngine.Vector3(3f, 3f, 6.5f);
 				// Shake is requested on every frame inside the window, not once.
 				global::UnityEngine.Camera.main.GetComponent<CameraShake1>().Shake(this.gameObject, 1.5f, 4f);
-				this.shoubing_shake.Shake(this.gameObject, 1.2f, 0.3f);
+				shoubing_shake.Shake(this.gameObject, 1.2f, 0.3f);
 			}
 			else
 			{
@@ -164,7 +164,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				global::UnityEngine.Camera.main.GetComponent<CameraShake1>().Shake(this.gameObject, 2.1f, 7f);
 				MouseLookcc.mohu = true;
 				MouseLookcc.mohufx = 0.03f;
-				this.shoubing_shake.Shake(this.gameObject, 1.6f, 0.7f);
+				shoubing_shake.Shake(this.gameObject, 1.6f, 0.7f);
 			}
 		}
 		else
@@ -184,7 +184,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				// than 0.08 suggests. At 60 fps with ysbs 1 and timeScale 0.1, each frame adds
 				// 0.00167 * 4.2, about 0.007, so the limit is reached after about 12 frames (0.2 s
 				// real).
-				this.dazhongtime += global::UnityEngine.Time.deltaTime * 2.8f * this.zhuangtai.ysbs * 1.5f;
+				this.dazhongtime += global::UnityEngine.Time.deltaTime * 2.8f * zhuangtai.ysbs * 1.5f;
 				// With no target, the timer still runs and later resets timeScale, but it never
 				// lowers timeScale.
 				if (base.GetComponent<PersonAnimation_nan1>().target_guai != null)
@@ -266,17 +266,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().enabled = false;
 		// fjwuqi values 1, 2 and 3 each swap one weapon model for its holstered form. Any other
 		// value leaves the models unchanged.
-		if (this.zhuangtai.fjwuqi == 1)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			this.wuqi_model.SetActive(false);
 			this.wuqijianqiao_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 2)
+		else if (zhuangtai.fjwuqi == 2)
 		{
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 3)
+		else if (zhuangtai.fjwuqi == 3)
 		{
 			this.wuqidajian_model.SetActive(false);
 			this.wuqidajianhb_model.SetActive(true);
@@ -343,17 +343,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 		}
 		this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().enabled = false;
-		if (this.zhuangtai.fjwuqi == 1)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			this.wuqi_model.SetActive(false);
 			this.wuqijianqiao_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 2)
+		else if (zhuangtai.fjwuqi == 2)
 		{
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 3)
+		else if (zhuangtai.fjwuqi == 3)
 		{
 			this.wuqidajian_model.SetActive(false);
 			this.wuqidajianhb_model.SetActive(true);
@@ -418,17 +418,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 		}
 		this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().enabled = false;
-		if (this.zhuangtai.fjwuqi == 1)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			this.wuqi_model.SetActive(false);
 			this.wuqijianqiao_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 2)
+		else if (zhuangtai.fjwuqi == 2)
 		{
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 3)
+		else if (zhuangtai.fjwuqi == 3)
 		{
 			this.wuqidajian_model.SetActive(false);
 			this.wuqidajianhb_model.SetActive(true);
@@ -495,17 +495,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 		}
 		this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().enabled = false;
-		if (this.zhuangtai.fjwuqi == 1)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			this.wuqi_model.SetActive(false);
 			this.wuqijianqiao_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 2)
+		else if (zhuangtai.fjwuqi == 2)
 		{
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 3)
+		else if (zhuangtai.fjwuqi == 3)
 		{
 			this.wuqidajian_model.SetActive(false);
 			this.wuqidajianhb_model.SetActive(true);
@@ -565,17 +565,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 		}
 		this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().enabled = false;
-		if (this.zhuangtai.fjwuqi == 1)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			this.wuqi_model.SetActive(false);
 			this.wuqijianqiao_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 2)
+		else if (zhuangtai.fjwuqi == 2)
 		{
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 3)
+		else if (zhuangtai.fjwuqi == 3)
 		{
 			this.wuqidajian_model.SetActive(false);
 			this.wuqidajianhb_model.SetActive(true);
@@ -591,7 +591,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		this.attackLock = true;
 		this.attackLockjn = true;
 		base.GetComponent<global::UnityEngine.Animation>().CrossFade("feibiao_kongzhong", 0.2f);
-		base.GetComponent<global::UnityEngine.Animation>()["feibiao_kongzhong"].speed = 1f * this.zhuangtai.shijianzanting_shadan;
+		base.GetComponent<global::UnityEngine.Animation>()["feibiao_kongzhong"].speed = 1f * zhuangtai.shijianzanting_shadan;
 		if (base.GetComponent<global::UnityEngine.Animation>()["feibiao_kongzhong"].time < 0.15f)
 		{
 			this.lookat();
@@ -646,17 +646,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 		}
 		this.wuqi.GetComponent<global::UnityEngine.BoxCollider>().enabled = false;
-		if (this.zhuangtai.fjwuqi == 1)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			this.wuqi_model.SetActive(false);
 			this.wuqijianqiao_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 2)
+		else if (zhuangtai.fjwuqi == 2)
 		{
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		else if (this.zhuangtai.fjwuqi == 3)
+		else if (zhuangtai.fjwuqi == 3)
 		{
 			this.wuqidajian_model.SetActive(false);
 			this.wuqidajianhb_model.SetActive(true);

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Timeline;
 using UnityEngine.UI;
 using DG.Tweening;
-using LiteDB;
 using UnityEngine.Rendering;
 using ralretix;
 public partial class PersonAttack_nan1 : MonoBehaviour

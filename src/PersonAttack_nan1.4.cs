@@ -41,7 +41,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         }
         // Idle alone is not enough. The time check stops a state that still reads idle on the
         // first frames, before the clip has started, from ending the attack at once.
-        if (gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<GouAnimation>().state == GouAnimation.AnimationState.idle && gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<Animation>()["gongji01"].time > 0.3f)//攻击取出锁定及相关
+        if (gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<GouAnimation>().state == GouAnimation.Hero_State.idle && gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<Animation>()["gongji01"].time > 0.3f)//攻击取出锁定及相关
         {
             // The return to idle and the release of both locks happen together, so input and
             // skills come back on the same frame the attack ends.
@@ -75,7 +75,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         {
             GetComponent<PersonAnimation_nan1>().movez = 0;
         }
-        if (gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<GouAnimation>().state == GouAnimation.AnimationState.idle && gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<Animation>()["gongji02"].time > 0.3f)
+        if (gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<GouAnimation>().state == GouAnimation.Hero_State.idle && gameObject.GetComponent<PersonAnimation_nan1>().gouobj.GetComponent<Animation>()["gongji02"].time > 0.3f)
         {
             state = Hero_Attack.attack0;
             gameObject.GetComponent<PersonAnimation_nan1>().state =  PersonAnimation_nan1.Hero_State.idle;
@@ -125,7 +125,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         }
         // This exit waits for 2.3 s of clip time as well as idle, so the whole combo must play
         // before control returns.
-        if (gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<BGouAnimation>().state == BGouAnimation.AnimationState.idle && gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<Animation>()["gongji03"].time > 2.3f)
+        if (gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<BGouAnimation>().state == BGouAnimation.Hero_State.idle && gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<Animation>()["gongji03"].time > 2.3f)
         {
             state = Hero_Attack.attack0;
             gameObject.GetComponent<PersonAnimation_nan1>().state =  PersonAnimation_nan1.Hero_State.idle;
@@ -166,7 +166,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         }
         // The exit at 2.3 s can come before the turn window closes at 3.1 s. Once the state leaves
         // this attack, that later turning never runs.
-        if (gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<BGouAnimation>().state == BGouAnimation.AnimationState.idle && gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<Animation>()["gongji02"].time > 2.3f)
+        if (gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<BGouAnimation>().state == BGouAnimation.Hero_State.idle && gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<Animation>()["gongji02"].time > 2.3f)
         {
             state = Hero_Attack.attack0;
             gameObject.GetComponent<PersonAnimation_nan1>().state =  PersonAnimation_nan1.Hero_State.idle;
@@ -188,7 +188,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         GetComponent<PersonAnimation_nan1>().movez = 0;
         // This attack has no turn and no lunge. It only holds the hero still until the clip passes
         // 2.2 s and is idle.
-        if (gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<BGouAnimation>().state == BGouAnimation.AnimationState.idle && gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<Animation>()["gongji06"].time > 2.2f)
+        if (gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<BGouAnimation>().state == BGouAnimation.Hero_State.idle && gameObject.GetComponent<PersonAnimation_nan1>().dagouobj.GetComponent<Animation>()["gongji06"].time > 2.2f)
         {
             state = Hero_Attack.attack0;
             gameObject.GetComponent<PersonAnimation_nan1>().state =  PersonAnimation_nan1.Hero_State.idle;

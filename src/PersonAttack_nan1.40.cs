@@ -253,7 +253,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour {
         shuangchi_kongzuhe2,
         shuangchi_kongzuhe3,
         shuangchi_shanbi,
-        shuangchi_zhongjie,
+        shuangchi_zhongjie, dma1, dma2,
     }
     /// <summary>
     /// Values follow declaration order, so miss_fangli is 1 here but a different number in

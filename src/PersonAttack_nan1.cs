@@ -409,4 +409,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour {
 	/// Starts at 1 and is private, so the Inspector cannot change it.
 	/// </summary>
 	private int sanduanfangfan=1;
+	private Vector3 wuqi_modelpos, wuqi_modelrot;
+	// The player-control script on this object; the hit pauses apply only while it is enabled.
+	private caozuo_nan1 caozuo { get { return GetComponent<caozuo_nan1>(); } }
 }

@@ -1,13 +1,6 @@
-using Battlehub.Dispatcher;
-using Battlehub.RTCommon;
-using Battlehub.RTHandles;
-using Battlehub.RTSaveLoad2;
-using Battlehub.RTSaveLoad2.Interface;
-using DarkTonic.MasterAudio;
 using Facepunch.Steamworks;
 using Glow11;
 using InControl;
-using LitJson;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.AI;

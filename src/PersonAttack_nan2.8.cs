@@ -1,7 +1,6 @@
 using DG.Tweening;
 using InControl;
 using UnityEngine;
-using Steamworks.Data;
 using Debug = UnityEngine.Debug;
 using UnityEngine.SceneManagement;
 

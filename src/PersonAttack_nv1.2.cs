@@ -3,66 +3,7 @@ using UnityEngine;
 public partial class PersonAttack_nv1 : MonoBehaviour
 {
 
-    public enum Hero_Attack
-    {
-        attack0,
-        attack1,
-        attack2,
-        attack3,
-        attack4,
-        attack5,
-        miss,
-        daodimiss,          //倒地
-        bing1,
-        bing2,
-        kongattack1,
-        kongattack2,        //空中二段
-        kongattack3,
-        bing3,
-        huo1,
-        konghuali1,
-        konghuali1_2,
-        konghuali2,
-        kongqishou_1,
-        konghuali3,
-        kongshangtiao,
-        kongxiapi,
-        kongxiapi_2,
-        qishou1,
-        qishou2,
-        zhongjie,
-        huoxiyinchang1,     //火系1
-        huoxiyinchang2,
-        huoxiyinchang3,
-        bingxiyinchang1,    //冰系1
-        bingxiyinchang2,
-        bingxiyinchang3,
-        huo2,               //火2
-        huo3_1,
-        huo3_2,
-        kongyuancheng1,
-        dazhao1_0,
-        dazhao1_1,
-        dazhao1_2,
-        dazhao1_3,
-        dazhao1_4,
-        dazhao1_5,
-        fangyu1,
-        fangyu2,
-        fangyu3,
-        zhengtuo,           //挣脱
-    }
 
-    public enum Hero_Attack_yushe
-    {
-        attack0,
-        attack1,
-        attack2,
-        attack3,
-        kongattack1,
-        attack2_1,
-
-    }
 
     //==========================================================================
     void Update()

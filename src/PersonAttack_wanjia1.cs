@@ -24,17 +24,6 @@ public partial class PersonAttack_wanjia1 : MonoBehaviour
     /// Steps through the combo: attack0 is the idle start, attack1 to attack5 play the combo
     /// segments in order, and the last two values mark a charged heavy strike and dashu.
     /// </summary>
-    public enum Hero_Attack
-    {
-        attack0, //无动作，默认为初始动作
-        attack1, //播放第一段动画
-        attack2, //播放第二段动画
-        attack3, //播放第三段动画
-        attack4, //播放第四段动画
-        attack5, //播放第五段动画
-        zhongjixuli,
-        dashu
-    }
 
 
     /// <summary>
@@ -239,6 +228,7 @@ public partial class PersonAttack_wanjia1 : MonoBehaviour
 
 
     float timelookxz = 0;
+    Vector3 wuqi_modelpos, wuqi_modelrot;
     /// <summary>
     /// Registers every extra clip on this object's Animation component under a fixed name, because
     /// other parts of the class play them by those names; renaming a string here without the

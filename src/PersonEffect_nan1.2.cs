@@ -1,12 +1,10 @@
 using DG.Tweening;
-using Effects;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
 public partial class PersonEffect_nan1 : MonoBehaviour
 {
-	public static float biangoutimeccc = -10f;
 
 	private void BumpForce(float radius, float power, float height)
 	{

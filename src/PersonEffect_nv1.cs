@@ -971,4 +971,5 @@ public partial class PersonEffect_nv1 : MonoBehaviour
     public GameObject lefthand_fx;
 
     private Collider[] colliders;
+    private Quaternion cc;
 }

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using VP_2D5D3D_Asset;
 
 public partial class PersonHit_nan1 : MonoBehaviour
 {

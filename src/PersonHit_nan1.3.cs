@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using System;
-using RootMotion.FinalIK;
-using Pathfinding;
 public partial class PersonHit_nan1 : MonoBehaviour
 {
     /// <summary>

@@ -20,7 +20,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
         zhanbai1,zhanbai2,zhanbai3,
             tuijiguan,
             tuijiguanxunhuan,
-            tuimen,fuhuo
+            tuimen,fuhuo, non
     }
     public void dajitexiao(GameObject texiao,float x,float y,float z, float posy)
 	{

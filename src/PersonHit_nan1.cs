@@ -139,6 +139,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	public GameObject tuijiguanwuqi4;
 
 	public GameObject tuijiguanwuqi5;
+	Quaternion cc;
 
 	/// <summary>
 	/// Registers every hit, block, death and revive clip on this object's Animation under a fixed

@@ -184,7 +184,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             }
             //帽子男虎子出拳的动作有关
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<HouziAttack>().state
-                == HouziAttack.Hero_Attack.attack)
+                == HouziAttack.Hero_Attack.attack1)
             {
 
                 // While guarding with fangyu2, this branch does nothing at all: no damage, no
@@ -472,7 +472,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
 
             //击中人需要对方守卫处于攻击的某项状态下 
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<NanyurenAttack>().state
-                == NanyurenAttack.Hero_Attack.attack)
+                == NanyurenAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -725,7 +725,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
                 return;
             }
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<ShouweiAttack>().state
-                == ShouweiAttack.Hero_Attack.attack)
+                == ShouweiAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -819,7 +819,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
                 return;
             }
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<ShouweilangAttack>().state
-                == ShouweilangAttack.Hero_Attack.attack)
+                == ShouweilangAttack.Hero_Attack.attack1)
             {
 
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
@@ -920,7 +920,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // The werewolf has two damaging states: attack with base 6 and a light reaction, and
             // attack2 with base 10 and the heavy grounded reaction.
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<JsAttack>().state
-                == JsAttack.Hero_Attack.attack)
+                == JsAttack.Hero_Attack.attack1)
             {
                 //判断射手这个时候有没有使用防御技能fangyu2状态
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
@@ -1095,7 +1095,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // For this weapon only NiaorenAttack.attack deals damage. The claw and tail below
             // check attack2 and attack3 on the same monster.
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<NiaorenAttack>().state
-                == NiaorenAttack.Hero_Attack.attack)
+                == NiaorenAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -1571,7 +1571,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // The Bone01 collider deals damage during either attack or attack2. Both are scaled by
             // 0.7. Example: fangyuadd 1, base 8, hard 2 gives 11.2.
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<YsAttack>().state
-                == YsAttack.Hero_Attack.attack
+                == YsAttack.Hero_Attack.attack1
                 || other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<YsAttack>().state
                 == YsAttack.Hero_Attack.attack2)
             {
@@ -1856,7 +1856,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // This branch deducts no health. It only turns the hero and plays the reaction, the
             // effects and the shake.
             if (other.gameObject.GetComponent<ZhuQuantou>().guai.GetComponent<ZhuAttack>().state
-                == ZhuAttack.Hero_Attack.attack)
+                == ZhuAttack.Hero_Attack.attack1)
             {
 
                 gameObject.transform.LookAt(other.gameObject.GetComponent<ZhuQuantou>().guai.transform);
@@ -1954,7 +1954,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // damage is three times the base, not two. Example: fangyuadd 1, base 6, hard 3 gives
             // 18.
             if (other.gameObject.GetComponent<BossQuantou>().guai.GetComponent<BossAttack>().state
-                == BossAttack.Hero_Attack.attack)
+                == BossAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -2165,7 +2165,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // The Shujing weapons share one handler for the left and right sides. They ignore
             // guarding, and only attack and attack2 deal damage.
             if (other.gameObject.GetComponent<BossQuantou>().guai.GetComponent<ShujingAttack>().state
-                == ShujingAttack.Hero_Attack.attack)
+                == ShujingAttack.Hero_Attack.attack1)
             {
                 if (zhuangtai.buff_fangyutime_nan2 > 0 || zhuangtai.buff_wuditime_nan2 > 0)
                 {
@@ -2304,7 +2304,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             // Here attack uses the first effect, texiao1. On the ground it uses a very small z of
             // 0.2.
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<FenggongziAttack>().state
-                == FenggongziAttack.Hero_Attack.attack)
+                == FenggongziAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -2646,7 +2646,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             }
 
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<JiankeAttack>().state
-                == JiankeAttack.Hero_Attack.attack)
+                == JiankeAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -2837,7 +2837,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             }
 
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<NandiziAttack>().state
-                == NandiziAttack.Hero_Attack.attack)
+                == NandiziAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -3024,7 +3024,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             }
 
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<ChuiziAttack>().state
-                == ChuiziAttack.Hero_Attack.attack)
+                == ChuiziAttack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {
@@ -3402,7 +3402,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
             }
             //打击人
             if (other.gameObject.GetComponent<HouziQuantou>().guai.GetComponent<Torvero111Attack>().state
-                == Torvero111Attack.Hero_Attack.attack)
+                == Torvero111Attack.Hero_Attack.attack1)
             {
                 if (gameObject.GetComponent<PersonAttack_nan2>().state != PersonAttack_nan2.Hero_Attack.fangyu2)
                 {

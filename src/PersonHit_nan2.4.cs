@@ -9,12 +9,12 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	{
 		// Blood effects are skipped entirely when zhuangtai.red is false; shujingxue and xuejiboss
 		// are only filtered here.
-		if (!this.zhuangtai.red && (texiao.name == "xueji" || texiao.name == "xuejiboss" || texiao.name == "Blood_Splash_Cone" || texiao.name == "Blood_Splash_Cone_Boss" || texiao.name == "shujingxue"))
+		if (!zhuangtai.red && (texiao.name == "xueji" || texiao.name == "xuejiboss" || texiao.name == "Blood_Splash_Cone" || texiao.name == "Blood_Splash_Cone_Boss" || texiao.name == "shujingxue"))
 		{
 			return;
 		}
 		// When shezhi is below 3, only these three blood effects are dropped.
-		if (this.zhuangtai.shezhi < 3 && (texiao.name == "xueji" || texiao.name == "Blood_Splash_Cone" || texiao.name == "Blood_Splash_Cone_Boss"))
+		if (zhuangtai.shezhi < 3 && (texiao.name == "xueji" || texiao.name == "Blood_Splash_Cone" || texiao.name == "Blood_Splash_Cone_Boss"))
 		{
 			return;
 		}
@@ -41,22 +41,4 @@ public partial class PersonHit_nan2 : MonoBehaviour
 		Camera.main.GetComponent("ScreenOverlay").GetType().GetField("intensity").SetValue(Camera.main.GetComponent("ScreenOverlay"), value);
 	}
 
-	public enum Hero_Hit
-	{
-		hit0,
-		hit1,
-		hit2,
-		hit2_1,
-		hit3,
-		hit4,
-		die,
-		die1,
-		putongfangyu,
-		zhongjifangyu,
-		zhanbai1,
-		zhanbai2,
-		zhanbai3,
-		tuijiguan,
-		tuijiguanxunhuan
-	}
 }

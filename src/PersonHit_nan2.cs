@@ -685,6 +685,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	public GameObject tuijiguanwuqi4;
 
 	public GameObject tuijiguanwuqi5;
+	Quaternion cc;
 
 	public enum Hero_Hit
 	{

@@ -1,8 +1,6 @@
 using UnityEngine;
-using Steamworks;
 using DG.Tweening;
 using UnityEngine.UI;
-using LiteDB;
 
 public partial class PersonHit_nv1:MonoBehaviour {
 	/// <summary>

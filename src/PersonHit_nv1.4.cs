@@ -45,20 +45,4 @@ public partial class PersonHit_nv1 : MonoBehaviour
         var aa = vv.GetField("intensity");
         aa.SetValue(b,value);  
     }
-    public enum Hero_Hit
-    {
-        hit0=0,
-        hit1=1,
-        hit2=2,
-        hit2_1=3,
-        hit3=4,
-        hit4=5,
-        die=6,
-        die1=7,
-        putongfangyu=8,
-        zhongjifangyu=9,
-        zhanbai1=10,
-        zhanbai2=11,
-        zhanbai3=12
-    }
 }

@@ -22,7 +22,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
         zhongjifangyu,
         zhanbai1,
         zhanbai2,
-        zhanbai3,
+        zhanbai3, miss,
     }
     public Hero_Hit state;
     /// <summary>
@@ -63,6 +63,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
     //手机输入特效
     public GameObject shoujiyinxiao;
     public GameObject shoujiyinxiaopeiyin;
+    Quaternion cc;
 
     void Start()
     {   //默认使用任何技能或普通攻击

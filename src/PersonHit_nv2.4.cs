@@ -10,7 +10,7 @@ public partial class PersonHit_nv2 : MonoBehaviour
     public enum Hero_Hit
     {
         hit0, hit1, hit2, hit2_1, hit3, hit4, die, die1, putongfangyu, zhongjifangyu,
-        zhanbai1, zhanbai2, zhanbai3
+        zhanbai1, zhanbai2, zhanbai3, idle
     }
 
     /// <summary>

@@ -38,6 +38,7 @@ public partial class PersonHit_nv2 : MonoBehaviour
     public GameObject texiao_fangyu1;
     public GameObject shoujiyinxiao;
     public GameObject shoujiyinxiaopeiyin;
+    Quaternion cc;
     void Start()
     {
         state = Hero_Hit.hit0;

@@ -777,9 +777,9 @@ public class Person_lianwang_wanjia : MonoBehaviour {
         (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_attack2 ||
         (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_attack3 ||
         (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_attack4 ||
-        (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_tingdungongji1 ||
-        (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_tingdungongji2 ||
-        (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_tingdungongji3 ||
+        (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_tingdungongji1_1 ||
+        (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_tingdungongji2_1 ||
+        (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.qiang_tingdungongji3_1 ||
         (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.shuangchi_attack1 ||
          (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.shuangchi_kongattack1 ||
         (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.shuangchi_zuhe1_1 ||

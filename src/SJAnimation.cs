@@ -61,6 +61,7 @@ public partial class SJAnimation : MonoBehaviour {
     private float huoshaojiange;
 
     public float suijiqishen;
+    Vector3 chushipos;
     // Use this for initialization
     void Start () {
         moveDirection = Vector3.zero;

@@ -90,6 +90,7 @@ public partial class SJEffect : MonoBehaviour
 	public GameObject daqipao;
 
 	public GameObject daqipao1;
+	Quaternion cc;
 
 	public SJEffect()
 	{

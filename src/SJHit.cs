@@ -66,6 +66,7 @@ public partial class SJHit : MonoBehaviour
     float oldlife;
     public GameObject jingyuan;
     public GameObject shuaguai;
+    Quaternion cc;
     // Use this for initialization
     void Start()
     {

@@ -549,6 +549,7 @@ public partial class ShadanAnimation : MonoBehaviour
 
 	[HideInInspector]
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	public enum Hero_State
 	{

@@ -98,6 +98,7 @@ public partial class ShadanHit : MonoBehaviour {
 
     public GameObject jingyuan;
     public GameObject shuaguai;//刷怪物脚本
+    Quaternion cc;
     void Start () {
 
         

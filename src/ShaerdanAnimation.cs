@@ -39,6 +39,7 @@ public partial class ShaerdanAnimation : MonoBehaviour
 	public GameObject caizhi2;
 
 	public GameObject caizhi3;
+	Vector3 moveDirection;
 
 	public ShaerdanAnimation()
 	{

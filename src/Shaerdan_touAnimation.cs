@@ -44,6 +44,7 @@ public partial class Shaerdan_touAnimation : MonoBehaviour
     private float huoshaojiange;
 
     public float suijiqishen;
+    Vector3 chushipos;
 
     /// <summary>
     /// The landing speed comes from Random.Range(8, 15) on ints, so the maximum is excluded and the

@@ -97,6 +97,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
     /// the first of several overlapping hits picks a new stagger.
     /// </summary>
     public static bool shouji;
+    Quaternion cc;
 
     public enum Hero_Hit
     {

@@ -49,6 +49,7 @@ public partial class ShitouAnimation : MonoBehaviour
 	private float huoshaojiange;
 
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	private void Start()
 	{

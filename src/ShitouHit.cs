@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.SceneManagement;
-using UnityStandardAssets.CinematicEffects;
 
 /// <summary>
 /// Hit handling for the stone enemy. Each hero weapon or projectile that enters the trigger lowers

@@ -49,6 +49,7 @@ public partial class ShixueAnimation : MonoBehaviour
     public float huoshaopd;
     private float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos;
 
     // Use this for initialization
     void Start()

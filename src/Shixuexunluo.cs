@@ -28,6 +28,8 @@ public partial class Shixuexunluo : MonoBehaviour
 	public bool lookren;
 	private int texiaonum;
 	private int gantannum;
+	private Quaternion cc;
+	private Vector3 faxianpos, budongpos, budongrot;
 
 	/// <summary>
 	/// fx true means the patrol starts by moving forward through the waypoints.

@@ -37,6 +37,8 @@ public partial class ShouweiAnimation : MonoBehaviour
 	public float huoshaopd;//材质控制
 	float huoshaojiange;
 	public float suijiqishen;
+	Vector3 chushipos;
+	public Vector3 oldpos;
 
 	void Start ()
 	{

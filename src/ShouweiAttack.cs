@@ -7,7 +7,7 @@ public class ShouweiAttack : MonoBehaviour
 {
 	public enum Hero_Attack
 	{
-		attack1, attack2, 
+		attack1, attack2, attack02, 
 	}
 	public Hero_Attack state;
 	public GameObject wuqi;

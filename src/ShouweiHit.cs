@@ -42,6 +42,7 @@ public partial class ShouweiHit : MonoBehaviour
     public bool kongzhongdiaoxue;
     private float lifekongpd = new float();
     public GameObject jingyuan;
+    Quaternion cc;
     //状态判定
     void Start()
     {

@@ -40,6 +40,7 @@ public partial class ShouweilangAnimation : MonoBehaviour {
 	public float huoshaopd;
 	private float huoshaojiange;
 	public float suijiqishen;
+	Vector3 chushipos;
 	// Use this for initialization
 	void Start () {
 		moveDirection = Vector3.zero;

@@ -23,7 +23,7 @@ public class Shouweilangmuisc:MonoBehaviour
         {
             switch (ren.GetComponent<ShouweilangAttack>().state)
             {
-                case ShouweilangAttack.Hero_Attack.attack0:
+                case ShouweilangAttack.Hero_Attack.attack1:
                     // The chufa latch makes the sound fire once per pass through the 0.45 to 0.6
                     // second window; without it every frame inside the window would spawn another
                     // sound object.

@@ -32,6 +32,7 @@ public partial class ShujingAnimation : MonoBehaviour {
 	public GameObject caizhi1;
 	public GameObject caizhi2;
 	public GameObject caizhi3;
+	Vector3 moveDirection;
 	public ShujingAnimation()
 	{
 		speed = 600;

@@ -117,6 +117,7 @@ public partial class ShujingHit : MonoBehaviour
 	public GameObject jian_dingshen;
 
 	public static bool shouji;
+	Quaternion calmeno;
 
 	/// <summary>
 	/// Boss life is static and shared by every part. Start on each part rewrites it for difficulty

@@ -52,6 +52,7 @@ public partial class TaldenixAnimation : MonoBehaviour{
 	public float huoshaopd;
 	 private float huoshaojiange;
 	public float suijiqishen =0;
+	Vector3 chushipos;
 	void Start (){
 		controller = GetComponent<CharacterController>();
 		moveDirection = Vector3.zero;

@@ -17,6 +17,8 @@ public partial class TaldenixHit : MonoBehaviour
     GameObject tuxuecc;
     public bool jiaoxue;
     public GameObject xiangjitarget;
+    Quaternion cc;
+    Vector3 posold;
     private void Start()
     {
         if (xiangjitarget == null)

@@ -21,6 +21,7 @@ public partial class Torvero111Animation : MonoBehaviour {
     public float huoshaopd;
     private float huoshaojiange;
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
     void Start() {
         moveDirection = Vector3.zero;
         state = Hero_State.idle;

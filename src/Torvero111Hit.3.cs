@@ -13,7 +13,7 @@ public partial class Torvero111Hit : MonoBehaviour
     {
         // A life above 9999 makes the enemy ignore every hit. Nothing else is done, and the death
         // check at the end is skipped too.
-        if (this.life > 9999f)
+        if (life > 9999f)
         {
             return;
         }
@@ -40,32 +40,32 @@ public partial class Torvero111Hit : MonoBehaviour
                 // 25. Any other rating adds nothing. Example: with a rating of 5, gongjiadd_nan1
                 // of 8 and an active buff with buff_gongjiadd of 6, the bonus is 10 + 4 + 6 = 20.
                 // The move's own 15 then brings the total to 35.
-                if (this.zhuangtai.pingjia == 3)
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nan1 * 0.5f;
+                life -= zhuangtai.gongjiadd_nan1 * 0.5f;
                 // The buff counts while either the attack buff timer or the invincibility timer is
                 // still positive.
-                if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+                if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             // Closing the gate and zeroing tm restarts the window. mintime is then overwritten by
@@ -76,7 +76,7 @@ public partial class Torvero111Hit : MonoBehaviour
             this.mintime = 0.2f;
             // Rage grows by 1 for any contact, even from an AI-controlled hero and even when the
             // hit is blocked.
-            this.zhuangtai.nuqi_nan1 += 1f;
+            zhuangtai.nuqi_nan1 += 1f;
             if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack1)
             {
                 this.mintime = 0.3f;
@@ -145,7 +145,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongji1_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack2)
@@ -198,7 +198,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 95f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongji1_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack3)
@@ -260,7 +260,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongji1_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack4)
@@ -321,7 +321,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji1, 0f, 195f, -5f, 1.5f);
                         this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "putonggongji4_nan1");
-                        this.life -= 15f;
+                        life -= 15f;
                     }
                 }
                 else if (this.nan1.GetComponent<Animation>()["putonggongji4"].time > 0.5f && this.nan1.GetComponent<Animation>()["putonggongji4"].time < 0.7f)
@@ -376,7 +376,7 @@ public partial class Torvero111Hit : MonoBehaviour
                             this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                         }
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "putonggongji4_nan1");
-                        this.life -= 15f;
+                        life -= 15f;
                     }
                 }
                 else if (this.nan1.GetComponent<Animation>()["putonggongji4"].time > 0.8f && this.nan1.GetComponent<Animation>()["putonggongji4"].time < 1f)
@@ -428,7 +428,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji1, 0f, 195f, -5f, 1.5f);
                         this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "putonggongji4_nan1");
-                        this.life -= 15f;
+                        life -= 15f;
                     }
                 }
                 else if (this.nan1.GetComponent<Animation>()["putonggongji4"].time > 1.6f && this.nan1.GetComponent<Animation>()["putonggongji4"].time < 1.9f)
@@ -489,7 +489,7 @@ public partial class Torvero111Hit : MonoBehaviour
                             Time.timeScale = 0.8f;
                         }
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "putonggongji4_nan1");
-                        this.life -= 15f;
+                        life -= 15f;
                     }
                 }
             }
@@ -516,9 +516,9 @@ public partial class Torvero111Hit : MonoBehaviour
                     // Time.timeScale is global, so this slows the whole game, not just this enemy.
                     Time.timeScale = 0.4f;
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
-                    this.zhuangtai.nuqi_nan1 += 8f;
+                    zhuangtai.nuqi_nan1 += 8f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "putonggongji5_nan1");
-                    this.life -= 35f;
+                    life -= 35f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmhuali2)
@@ -647,7 +647,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "huali2_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.zhongjie1)
@@ -700,7 +700,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "huali2_nan1");
-                    this.life -= 10f;
+                    life -= 10f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmhuali1)
@@ -757,7 +757,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.qishou1_2)
@@ -830,7 +830,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
                     Time.timeScale = 0.8f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "qishou_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmzhongji)
@@ -850,7 +850,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
                     this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
-                    this.life -= 35f;
+                    life -= 35f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmzhongji3)
@@ -885,8 +885,8 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
-                    this.zhuangtai.nuqi_nan1 += 9f;
-                    this.life -= 35f;
+                    zhuangtai.nuqi_nan1 += 9f;
+                    life -= 35f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "zhongji_nan1");
                 }
             }
@@ -907,9 +907,9 @@ public partial class Torvero111Hit : MonoBehaviour
                     MouseLookcc.layuan = true;
                     MouseLookcc.layuanfx = 2f;
                     Time.timeScale = 0.8f;
-                    this.zhuangtai.nuqi_nan1 += 2f;
+                    zhuangtai.nuqi_nan1 += 2f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(2f, "shangtiaokong_nan1");
-                    this.life -= 22f;
+                    life -= 22f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack1)
@@ -949,7 +949,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongjikong_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack2)
@@ -989,7 +989,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 95f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongjikong_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack3)
@@ -1029,7 +1029,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 95f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongjikong_nan1");
-                    this.life -= 25f;
+                    life -= 25f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali2)
@@ -1126,7 +1126,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 85f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "huali2kong_nan1");
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali1)
@@ -1156,7 +1156,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.texiao1, 0f, 0f, -5f, 1.5f);
                         this.dajitexiao(this.xueji1, 0f, 195f, -5f, 1.5f);
                         this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
-                        this.life -= 15f;
+                        life -= 15f;
                     }
                 }
                 else
@@ -1224,7 +1224,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         }
                         Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
-                        this.life -= 15f;
+                        life -= 15f;
                     }
                 }
             }
@@ -1243,7 +1243,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.dajitexiao(this.texiao1, 0f, 0f, -5f, 1.5f);
                     this.dajitexiao(this.xueji1, 0f, 195f, -5f, 1.5f);
                     this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
-                    this.life -= 15f;
+                    life -= 15f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2)
@@ -1266,7 +1266,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     MouseLookcc.layuanfx = -1f;
                     Time.timeScale = 0.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "xiapi_nan1");
-                    this.life -= 35f;
+                    life -= 35f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
@@ -1286,13 +1286,13 @@ public partial class Torvero111Hit : MonoBehaviour
                     MouseLookcc.layuan = true;
                     MouseLookcc.layuanfx = -1f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "xiapi_nan1");
-                    this.life -= 35f;
+                    life -= 35f;
                 }
             }
             else if (this.nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dazhao1_1)
             {
                 // Any dazhao1_1 contact empties this hero's rage, even one that deals no damage.
-                this.zhuangtai.nuqi_nan1 = 0f;
+                zhuangtai.nuqi_nan1 = 0f;
                 this.mintime = 0.15f;
                 this.z = 0f;
                 // The rage skill follows dazhao3 in phases: before 1 s small flinches; 1.25 to 1.5
@@ -1346,7 +1346,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "dazhao_nan1");
                     // Integer Range(15, 20) gives 15 to 19 damage.
-                    this.life -= (float)UnityEngine.Random.Range(15, 20);
+                    life -= (float)UnityEngine.Random.Range(15, 20);
                 }
             }
         }
@@ -1377,31 +1377,31 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1.5f);
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
-                    this.life -= 10f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 10f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nan1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+                    life -= zhuangtai.gongjiadd_nan1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                 }
                 else
@@ -1425,40 +1425,40 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 3.5f);
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
-                    this.life -= 10f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 10f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nan1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nan1 > 0f || this.zhuangtai.buff_wuditime_nan1 > 0f)
+                    life -= zhuangtai.gongjiadd_nan1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                 }
-                this.zhuangtai.nuqi_nan1 += 1f;
+                zhuangtai.nuqi_nan1 += 1f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "yuancheng_nan1");
             }
             else
             {
                 // An AI-controlled hero's wave deals a flat 1 with no reaction.
-                this.life -= 1f;
+                life -= 1f;
             }
         }
         // Same structure as the nan1 melee hit, using nan2's gate, timer, bonuses and rage. Rage
@@ -1472,37 +1472,37 @@ public partial class Torvero111Hit : MonoBehaviour
                     BleedBehavior.BloodAmount += 0.5f;
                 }
                 BleedBehavior.minBloodAmount = 0f;
-                if (this.zhuangtai.pingjia == 3)
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nan2 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nan2 > 0f || this.zhuangtai.buff_wuditime_nan2 > 0f)
+                life -= zhuangtai.gongjiadd_nan2 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nan2 > 0f || zhuangtai.buff_wuditime_nan2 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             this.tmpd2 = false;
             this.tm2 = 0f;
             PersonAttack_nan2.dazhong = true;
             this.mintime2 = 0.2f;
-            this.zhuangtai.nuqi_nan2 += 1.5f;
+            zhuangtai.nuqi_nan2 += 1.5f;
             if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack1)
             {
                 this.mintime2 = 0.3f;
@@ -1555,7 +1555,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "putonggongji1_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack2)
@@ -1609,7 +1609,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "putonggongji2_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack3)
@@ -1635,9 +1635,9 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
                     Time.timeScale = 0.7f;
-                    this.zhuangtai.nuqi_nan2 += 6.5f;
+                    zhuangtai.nuqi_nan2 += 6.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji3_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.zhongjie)
@@ -1661,10 +1661,10 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
                     Time.timeScale = 0.7f;
-                    this.zhuangtai.nuqi_nan2 += 2.5f;
+                    zhuangtai.nuqi_nan2 += 2.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji3_nan2");
                     this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();
-                    this.life -= 35f;
+                    life -= 35f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack5)
@@ -1702,9 +1702,9 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Time.timeScale = 0.4f;
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 8f);
-                    this.zhuangtai.nuqi_nan2 += 8.5f;
+                    zhuangtai.nuqi_nan2 += 8.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji5_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4 && this.nan2.GetComponent<Animation>()["dazhao2new"].time > 3f)
@@ -1733,10 +1733,10 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1.5f);
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.3f, 5f);
-                    this.zhuangtai.nuqi_nan2 += 8.5f;
+                    zhuangtai.nuqi_nan2 += 8.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji5_nan2");
                 }
-                this.life -= 35f;
+                life -= 35f;
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmshangtiao1)
             {
@@ -1770,7 +1770,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
                     this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmshangtiao2)
@@ -1809,7 +1809,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "shangtiaozhuijia_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmhuali2)
@@ -1874,7 +1874,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         Time.timeScale = 0.5f;
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
                 // The radius is shrunk after every dmhuali2 contact, whichever path was taken.
                 base.GetComponent<CharacterController>().radius = 0.00011f;
@@ -1932,7 +1932,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 0.5f, 1f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)
@@ -1988,7 +1988,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou2)
@@ -2010,7 +2010,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 4f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "qishou_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmzhongji)
@@ -2031,9 +2031,9 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
                     Time.timeScale = 0.8f;
-                    this.zhuangtai.nuqi_nan2 += 1.5f;
+                    zhuangtai.nuqi_nan2 += 1.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(2f, "shangtiao_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4 && this.nan2.GetComponent<Animation>()["dazhao2new"].time < 2f)
@@ -2057,7 +2057,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
                     Time.timeScale = 0.8f;
-                    this.zhuangtai.nuqi_nan2 += 1.5f;
+                    zhuangtai.nuqi_nan2 += 1.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(2f, "shangtiao_nan2");
                 }
             }
@@ -2083,17 +2083,17 @@ public partial class Torvero111Hit : MonoBehaviour
                     Time.timeScale = 0.8f;
                     // The heavy hit does 40 when zhuangtai.rumo is above 0.1 and 70 otherwise,
                     // plus the flat 20 after it. Totals are 60 and 90.
-                    if (this.zhuangtai.rumo > 0.1f)
+                    if (zhuangtai.rumo > 0.1f)
                     {
-                        this.life -= 40f;
+                        life -= 40f;
                     }
                     else
                     {
-                        this.life -= 70f;
+                        life -= 70f;
                     }
-                    this.zhuangtai.nuqi_nan2 += 10.5f;
+                    zhuangtai.nuqi_nan2 += 10.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "zhongji_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongshangtiao)
@@ -2149,7 +2149,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "putonggongjikong_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack2)
@@ -2189,7 +2189,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 95f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "putonggongjikong_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack3)
@@ -2229,7 +2229,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 95f, 0f, 1.5f);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "putonggongjikong_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali2)
@@ -2451,8 +2451,8 @@ public partial class Torvero111Hit : MonoBehaviour
                 }
                 lianjicc.lianji++;
                 lianjicc.lianjidjs = 1f;
-                this.life -= 30f;
-                this.life -= 20f;
+                life -= 30f;
+                life -= 20f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "xiapi_nan2");
             }
             else if (this.nan2.GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
@@ -2469,15 +2469,15 @@ public partial class Torvero111Hit : MonoBehaviour
                 }
                 lianjicc.lianji++;
                 lianjicc.lianjidjs = 1f;
-                this.life -= 30f;
-                this.life -= 20f;
-                this.zhuangtai.nuqi_nan2 += 8.5f;
+                life -= 30f;
+                life -= 20f;
+                zhuangtai.nuqi_nan2 += 8.5f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "xiapi_nan2");
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_1)
             {
                 // Each hit of this rage skill drains 1.5 rage from nan2.
-                this.zhuangtai.nuqi_nan2 -= 1.5f;
+                zhuangtai.nuqi_nan2 -= 1.5f;
                 this.mintime2 = 0.2f;
                 this.z = 5.5f;
                 if (base.GetComponent<CharacterController>().isGrounded)
@@ -2507,13 +2507,13 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 0f, 185f, 0f, 1.5f);
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
-                    this.life -= 10f;
-                    this.life -= 20f;
+                    life -= 10f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_2)
             {
-                this.zhuangtai.nuqi_nan2 -= 1.5f;
+                zhuangtai.nuqi_nan2 -= 1.5f;
                 this.mintime2 = 0.2f;
                 this.z = 6.5f;
                 if (base.GetComponent<CharacterController>().isGrounded)
@@ -2544,14 +2544,14 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 7f);
-                    this.life -= 15f;
+                    life -= 15f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.4f, "dazhao_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_3)
             {
-                this.zhuangtai.nuqi_nan2 -= 1.5f;
+                zhuangtai.nuqi_nan2 -= 1.5f;
                 this.mintime2 = 0.4f;
                 // After 0.4 s of dazhao3 the hit staggers with a camera pull and slow motion.
                 // Earlier it only juggles.
@@ -2586,9 +2586,9 @@ public partial class Torvero111Hit : MonoBehaviour
                     {
                         Time.timeScale = 0.3f;
                     }
-                    this.life -= 30f;
+                    life -= 30f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "dazhao_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
             else if (this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4)
@@ -2649,7 +2649,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "gouzi_nan2");
-                    this.life -= 20f;
+                    life -= 20f;
                 }
             }
         }
@@ -2657,7 +2657,7 @@ public partial class Torvero111Hit : MonoBehaviour
         // normal one is removed only in the AI-controlled path below.
         if (other.gameObject.name == "qigong(Clone)" && this.tmpd3 || other.gameObject.name == "qigong_dazhao(Clone)" && this.tmpd3)
         {
-            this.zhuangtai.nuqi_nv1 += 1f;
+            zhuangtai.nuqi_nv1 += 1f;
             if (other.gameObject.name == "qigong_dazhao(Clone)")
             {
                 UnityEngine.Object.Destroy(other.gameObject);
@@ -2672,34 +2672,34 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.dajitexiao(this.texiao2, 0f, 0f, -20f, 1.5f);
                 if (this.nv1.GetComponent<caozuo_nv1>().enabled)
                 {
-                    this.life -= 6f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 6f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 1f;
+                        life -= 1f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 2f;
+                        life -= 2f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 4f;
+                        life -= 4f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 7f;
+                        life -= 7f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
                     // Projectile bonuses are scaled down: 0.2 of gongjiadd and 0.4 of the buff.
                     // With a rating of 5, gongjiadd 10 and buff 5, the total is 6 + 4 + 2 + 2 =
                     // 14.
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.2f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.2f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+                        life -= zhuangtai.buff_gongjiadd * 0.4f;
                     }
                 }
             }
@@ -2726,31 +2726,31 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                     }
-                    this.life -= 6f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 6f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 1f;
+                        life -= 1f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 2f;
+                        life -= 2f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 4f;
+                        life -= 4f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 7f;
+                        life -= 7f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.2f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.2f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+                        life -= zhuangtai.buff_gongjiadd * 0.4f;
                     }
                     Time.timeScale = 0.9f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qigong_nv1");
@@ -2759,7 +2759,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 {
                     UnityEngine.Object.Destroy(other.gameObject);
                     this.dajitexiao(this.texiao2, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (this.nv1.GetComponent<caozuo_nv1>().enabled)
                 {
@@ -2809,31 +2809,31 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.huotexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 10f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 10f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             else
@@ -2859,31 +2859,31 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
-                    this.life -= 10f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 10f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                     // Setting the burn timer while setting the freeze timer to 1 and bingdongpd to
                     // 0 switches the status to burning. The ice hits below do the reverse.
@@ -2891,13 +2891,13 @@ public partial class Torvero111Hit : MonoBehaviour
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 1f;
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongpd = 0f;
                     Time.timeScale = 0.8f;
-                    this.zhuangtai.nuqi_nv1 += 1f;
+                    zhuangtai.nuqi_nv1 += 1f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qishou1_nv1");
                 }
                 else
                 {
                     this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 // Range(0, 10) is never negative, so this branch always runs.
                 if (UnityEngine.Random.Range(0, 10) >= 0)
@@ -2951,31 +2951,31 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 10f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 10f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             else
@@ -2995,31 +2995,31 @@ public partial class Torvero111Hit : MonoBehaviour
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
                     this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 10f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 10f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 0.6f;
                     base.gameObject.GetComponent<TorveroAnimation>().huoshaotime = 1f;
@@ -3027,13 +3027,13 @@ public partial class Torvero111Hit : MonoBehaviour
                     MouseLookcc.layuan = true;
                     // Example: a bingwu time of 0.2 gives a pull of 2.
                     MouseLookcc.layuanfx = this.nv1.GetComponent<Animation>()["bingwu"].time * 10f;
-                    this.zhuangtai.nuqi_nv1 += 1f;
+                    zhuangtai.nuqi_nv1 += 1f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qishou2_nv1");
                 }
                 else
                 {
                     this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (UnityEngine.Random.Range(0, 10) >= 0)
                 {
@@ -3073,31 +3073,31 @@ public partial class Torvero111Hit : MonoBehaviour
                 lianjicc.lianji++;
                 lianjicc.lianjidjs = 1f;
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                this.life -= 20f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 20f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
                 Time.timeScale = 0.9f;
                 base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 0.6f;
@@ -3105,13 +3105,13 @@ public partial class Torvero111Hit : MonoBehaviour
                 base.gameObject.GetComponent<TorveroAnimation>().huoshaopd = 0f;
                 MouseLookcc.layuan = true;
                 MouseLookcc.layuanfx = 2f;
-                this.zhuangtai.nuqi_nv1 += 2f;
+                zhuangtai.nuqi_nv1 += 2f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv1(2f, "bing1_nv1");
             }
             else
             {
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd3 = false;
             this.tm3 = 0f;
@@ -3152,31 +3152,31 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 30f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 30f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             else
@@ -3196,43 +3196,43 @@ public partial class Torvero111Hit : MonoBehaviour
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
                     this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 30f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 30f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                     Time.timeScale = 0.9f;
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 0.5f;
                     base.gameObject.GetComponent<TorveroAnimation>().huoshaotime = 1f;
                     base.gameObject.GetComponent<TorveroAnimation>().huoshaopd = 0f;
-                    this.zhuangtai.nuqi_nv1 += 0.5f;
+                    zhuangtai.nuqi_nv1 += 0.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv1(0.5f, "bing2_nv1");
                 }
                 else
                 {
                     this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (UnityEngine.Random.Range(0, 10) >= 0)
                 {
@@ -3273,44 +3273,44 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
                 // bing3 deals 100 plus the rating bonus and always staggers, even when the enemy
                 // is guarding or armored.
-                this.life -= 100f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 100f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
                 Time.timeScale = 0.8f;
                 base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 0.4f;
                 base.gameObject.GetComponent<TorveroAnimation>().huoshaotime = 1f;
                 base.gameObject.GetComponent<TorveroAnimation>().huoshaopd = 0f;
                 Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3.5f, 8f);
-                this.zhuangtai.nuqi_nv1 += 5f;
+                zhuangtai.nuqi_nv1 += 5f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv1(4f, "bing3_nv1");
             }
             else
             {
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd3 = false;
             this.tm3 = 0f;
@@ -3339,31 +3339,31 @@ public partial class Torvero111Hit : MonoBehaviour
                 lianjicc.lianji++;
                 lianjicc.lianjidjs = 1f;
                 this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                this.life -= 20f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 20f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
                 Time.timeScale = 0.9f;
                 base.gameObject.GetComponent<TorveroAnimation>().huoshaotime = 0.6f;
@@ -3371,13 +3371,13 @@ public partial class Torvero111Hit : MonoBehaviour
                 base.gameObject.GetComponent<TorveroAnimation>().bingdongpd = 0f;
                 MouseLookcc.layuan = true;
                 MouseLookcc.layuanfx = -2f;
-                this.zhuangtai.nuqi_nv1 += 1f;
+                zhuangtai.nuqi_nv1 += 1f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv1(2f, "huo1_nv1");
             }
             else
             {
                 this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd3 = false;
             this.tm3 = 0f;
@@ -3410,31 +3410,31 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.huotexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 60f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 60f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             else
@@ -3454,42 +3454,42 @@ public partial class Torvero111Hit : MonoBehaviour
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
                     this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 60f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 60f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                     base.gameObject.GetComponent<TorveroAnimation>().huoshaotime = 0.3f;
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 1f;
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongpd = 0f;
-                    this.zhuangtai.nuqi_nv1 += 1f;
+                    zhuangtai.nuqi_nv1 += 1f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "huo2_nv1");
                 }
                 else
                 {
                     this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (UnityEngine.Random.Range(0, 10) >= 0)
                 {
@@ -3532,31 +3532,31 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.huotexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 20f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 20f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             else
@@ -3576,31 +3576,31 @@ public partial class Torvero111Hit : MonoBehaviour
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
                     this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 20f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 20f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                    life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                     base.gameObject.GetComponent<TorveroAnimation>().huoshaotime = 0.1f;
                     base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 1f;
@@ -3609,13 +3609,13 @@ public partial class Torvero111Hit : MonoBehaviour
                     MouseLookcc.layuan = true;
                     MouseLookcc.layuanfx = 2f;
                     Time.timeScale = 0.7f;
-                    this.zhuangtai.nuqi_nv1 += 0.5f;
+                    zhuangtai.nuqi_nv1 += 0.5f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv1(0.6f, "huo3_nv1");
                 }
                 else
                 {
                     this.dajitexiao(this.huotexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (UnityEngine.Random.Range(0, 10) >= 0)
                 {
@@ -3650,37 +3650,37 @@ public partial class Torvero111Hit : MonoBehaviour
         else if (other.gameObject.name == "dazhao1(Clone)" && this.tmpd3)
         {
             // Any contact with nv1's rage skill empties nv1's rage.
-            this.zhuangtai.nuqi_nv1 = 0f;
+            zhuangtai.nuqi_nv1 = 0f;
             if (this.nv1.GetComponent<caozuo_nv1>().enabled)
             {
                 lianjicc.lianji++;
                 lianjicc.lianjidjs = 1f;
                 this.dajitexiao(this.bingtexiao, 0f, 0f, -55f, 1f);
-                this.life -= 30f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 30f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+                life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
                 Time.timeScale = 0.9f;
                 base.gameObject.GetComponent<TorveroAnimation>().bingdongtime = 0.9f;
@@ -3696,7 +3696,7 @@ public partial class Torvero111Hit : MonoBehaviour
             else
             {
                 this.dajitexiao(this.texiao2, 0f, 0f, -55f, 1f);
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd3 = false;
             this.tm3 = 0f;
@@ -3737,7 +3737,7 @@ public partial class Torvero111Hit : MonoBehaviour
         // gate is closed they pass through.
         if (other.gameObject.name == "jian(Clone)" && this.tmpd4)
         {
-            this.zhuangtai.nuqi_nv2 += 1f;
+            zhuangtai.nuqi_nv2 += 1f;
             UnityEngine.Object.Destroy(other.gameObject);
             this.tmpd4 = false;
             this.tm4 = 0f;
@@ -3750,31 +3750,31 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
                 if (this.nv2.GetComponent<caozuo_nv2>().enabled)
                 {
-                    this.life -= 8f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 8f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 1f;
+                        life -= 1f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 2f;
+                        life -= 2f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 4f;
+                        life -= 4f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 7f;
+                        life -= 7f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv2 * 0.2f;
-                    if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                    life -= zhuangtai.gongjiadd_nv2 * 0.2f;
+                    if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+                        life -= zhuangtai.buff_gongjiadd * 0.4f;
                     }
                 }
             }
@@ -3801,50 +3801,50 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                     }
-                    this.life -= 8f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 8f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 1f;
+                        life -= 1f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 2f;
+                        life -= 2f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 4f;
+                        life -= 4f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 7f;
+                        life -= 7f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv2 * 0.2f;
-                    if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                    life -= zhuangtai.gongjiadd_nv2 * 0.2f;
+                    if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd * 0.4f;
+                        life -= zhuangtai.buff_gongjiadd * 0.4f;
                     }
                     // Shows one of twelve arrow models stuck in the enemy. jiannum cycles 0 to 11
                     // and then wraps, so the oldest is reused.
-                    this.jian[this.jiannum].active = true;
-                    this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                    if (this.jiannum == 11)
+                    this.jian[jiannum].active = true;
+                    this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                    if (jiannum == 11)
                     {
-                        this.jiannum = 0;
+                        jiannum = 0;
                     }
                     else
                     {
-                        this.jiannum++;
+                        jiannum++;
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "jian_nv2");
                 }
                 else
                 {
                     this.dajitexiao(this.gongtexiao, 0f, 0f, -55f, 1f);
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (this.nv2.GetComponent<caozuo_nv2>().enabled)
                 {
@@ -3896,31 +3896,31 @@ public partial class Torvero111Hit : MonoBehaviour
                 if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
                 {
                     this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
-                    this.life -= 4f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 4f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                    life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
                 }
                 else
@@ -3946,39 +3946,39 @@ public partial class Torvero111Hit : MonoBehaviour
                             this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                             this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                         }
-                        this.life -= 4f;
-                        if (this.zhuangtai.pingjia == 3)
+                        life -= 4f;
+                        if (zhuangtai.pingjia == 3)
                         {
-                            this.life -= 2.5f;
+                            life -= 2.5f;
                         }
-                        else if (this.zhuangtai.pingjia == 4)
+                        else if (zhuangtai.pingjia == 4)
                         {
-                            this.life -= 5f;
+                            life -= 5f;
                         }
-                        else if (this.zhuangtai.pingjia == 5)
+                        else if (zhuangtai.pingjia == 5)
                         {
-                            this.life -= 10f;
+                            life -= 10f;
                         }
-                        else if (this.zhuangtai.pingjia == 6)
+                        else if (zhuangtai.pingjia == 6)
                         {
-                            this.life -= 17.5f;
+                            life -= 17.5f;
                         }
-                        else if (this.zhuangtai.pingjia == 7)
+                        else if (zhuangtai.pingjia == 7)
                         {
-                            this.life -= 25f;
+                            life -= 25f;
                         }
-                        this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                        if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                        life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                        if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                         {
-                            this.life -= this.zhuangtai.buff_gongjiadd;
+                            life -= zhuangtai.buff_gongjiadd;
                         }
-                        this.zhuangtai.nuqi_nv2 += 3f;
+                        zhuangtai.nuqi_nv2 += 3f;
                         this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "jian_nv2");
                     }
                     else
                     {
                         this.dajitexiao(this.gongtexiao, 0f, 0f, -55f, 1f);
-                        this.life -= 0.5f;
+                        life -= 0.5f;
                     }
                     if (UnityEngine.Random.Range(0, 10) >= 0)
                     {
@@ -4029,31 +4029,31 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 10f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 10f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
             }
             else
@@ -4079,43 +4079,43 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                     }
-                    this.life -= 10f;
-                    if (this.zhuangtai.pingjia == 3)
+                    life -= 10f;
+                    if (zhuangtai.pingjia == 3)
                     {
-                        this.life -= 2.5f;
+                        life -= 2.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 4)
+                    else if (zhuangtai.pingjia == 4)
                     {
-                        this.life -= 5f;
+                        life -= 5f;
                     }
-                    else if (this.zhuangtai.pingjia == 5)
+                    else if (zhuangtai.pingjia == 5)
                     {
-                        this.life -= 10f;
+                        life -= 10f;
                     }
-                    else if (this.zhuangtai.pingjia == 6)
+                    else if (zhuangtai.pingjia == 6)
                     {
-                        this.life -= 17.5f;
+                        life -= 17.5f;
                     }
-                    else if (this.zhuangtai.pingjia == 7)
+                    else if (zhuangtai.pingjia == 7)
                     {
-                        this.life -= 25f;
+                        life -= 25f;
                     }
-                    this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                    if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                    life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                    if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                     {
-                        this.life -= this.zhuangtai.buff_gongjiadd;
+                        life -= zhuangtai.buff_gongjiadd;
                     }
-                    this.jian[this.jiannum].active = true;
-                    this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                    if (this.jiannum == 11)
+                    this.jian[jiannum].active = true;
+                    this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                    if (jiannum == 11)
                     {
-                        this.jiannum = 0;
+                        jiannum = 0;
                     }
                     else
                     {
-                        this.jiannum++;
+                        jiannum++;
                     }
-                    this.zhuangtai.nuqi_nv2 += 1f;
+                    zhuangtai.nuqi_nv2 += 1f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.5f, "huali_nv2");
                 }
                 else
@@ -4124,7 +4124,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     {
                         this.dajitexiao(this.gongtexiao, 0f, 0f, -55f, 1f);
                     }
-                    this.life -= 0.5f;
+                    life -= 0.5f;
                 }
                 if (UnityEngine.Random.Range(0, 10) >= 0)
                 {
@@ -4177,44 +4177,44 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                 }
-                this.life -= 35f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 35f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
                 if (BleedBehavior.BloodAmount < 0.2f && UnityEngine.Random.Range(0, 10) > 5)
                 {
                     BleedBehavior.BloodAmount += 0.5f;
                 }
                 BleedBehavior.minBloodAmount = 0f;
-                this.zhuangtai.nuqi_nv2 += 5f;
+                zhuangtai.nuqi_nv2 += 5f;
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv2(3f, "zhongji_nv2");
             }
             else
             {
                 this.dajitexiao(this.gongtexiao, 0f, 0f, -55f, 1f);
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd4 = false;
             this.tm4 = 0f;
@@ -4271,7 +4271,7 @@ public partial class Torvero111Hit : MonoBehaviour
             // the separate dingshen gate below.
             this.jian_dingshen.SetActiveRecursively(true);
         }
-        else if (other.gameObject.name == "jian_dingshen" && this.tmpd_nv2dingshen && this.life > 0f)
+        else if (other.gameObject.name == "jian_dingshen" && this.tmpd_nv2dingshen && life > 0f)
         {
             this.tmpd_nv2dingshen = false;
             this.tm_nv2dingshen = 0f;
@@ -4282,7 +4282,7 @@ public partial class Torvero111Hit : MonoBehaviour
             if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
             {
                 this.dajitexiao(this.gongtexiao, 0f, 0f, -20f, 1.5f);
-                this.life -= 4f;
+                life -= 4f;
             }
             else
             {
@@ -4307,14 +4307,14 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                         this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                     }
-                    this.life -= 4f;
-                    this.zhuangtai.nuqi_nv2 += 0.1f;
+                    life -= 4f;
+                    zhuangtai.nuqi_nv2 += 0.1f;
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "suoming_nv2");
                 }
                 else
                 {
                     this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
-                    this.life -= 0.1f;
+                    life -= 0.1f;
                 }
                 if (base.GetComponent<CharacterController>().isGrounded)
                 {
@@ -4354,41 +4354,41 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                 }
-                this.life -= 10f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 10f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
-                this.jian[this.jiannum].active = true;
-                this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                if (this.jiannum == 11)
+                this.jian[jiannum].active = true;
+                this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                if (jiannum == 11)
                 {
-                    this.jiannum = 0;
+                    jiannum = 0;
                 }
                 else
                 {
-                    this.jiannum++;
+                    jiannum++;
                 }
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv2(0.6f, "dazhao_nv2");
             }
@@ -4398,7 +4398,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 {
                     this.dajitexiao(this.gongtexiao, 0f, 0f, -55f, 1f);
                 }
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd4 = false;
             this.tm4 = 0f;
@@ -4453,41 +4453,41 @@ public partial class Torvero111Hit : MonoBehaviour
                     this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                 }
-                this.life -= 160f;
-                if (this.zhuangtai.pingjia == 3)
+                life -= 160f;
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
-                this.jian[this.jiannum].active = true;
-                this.jian[this.jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
-                if (this.jiannum == 11)
+                this.jian[jiannum].active = true;
+                this.jian[jiannum].GetComponent<jianxiaoshi>().showtime = 0f;
+                if (jiannum == 11)
                 {
-                    this.jiannum = 0;
+                    jiannum = 0;
                 }
                 else
                 {
-                    this.jiannum++;
+                    jiannum++;
                 }
                 this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "dazhao_nv2");
             }
@@ -4497,7 +4497,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 {
                     this.dajitexiao(this.gongtexiao, 0f, 0f, -55f, 1f);
                 }
-                this.life -= 0.5f;
+                life -= 0.5f;
             }
             this.tmpd4 = false;
             this.tm4 = 0f;
@@ -4526,34 +4526,34 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.dajitexiao(this.xueji2, 178f, 135f, 55f, 1f);
                 this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
             }
-            this.life -= 20f;
-            if (this.zhuangtai.pingjia == 3)
+            life -= 20f;
+            if (zhuangtai.pingjia == 3)
             {
-                this.life -= 2.5f;
+                life -= 2.5f;
             }
-            else if (this.zhuangtai.pingjia == 4)
+            else if (zhuangtai.pingjia == 4)
             {
-                this.life -= 5f;
+                life -= 5f;
             }
-            else if (this.zhuangtai.pingjia == 5)
+            else if (zhuangtai.pingjia == 5)
             {
-                this.life -= 10f;
+                life -= 10f;
             }
-            else if (this.zhuangtai.pingjia == 6)
+            else if (zhuangtai.pingjia == 6)
             {
-                this.life -= 17.5f;
+                life -= 17.5f;
             }
-            else if (this.zhuangtai.pingjia == 7)
+            else if (zhuangtai.pingjia == 7)
             {
-                this.life -= 25f;
+                life -= 25f;
             }
-            this.life -= this.zhuangtai.gongjiadd_nv1 * 0.5f;
-            if (this.zhuangtai.buff_gongjitime_nv1 > 0f || this.zhuangtai.buff_wuditime_nv1 > 0f)
+            life -= zhuangtai.gongjiadd_nv1 * 0.5f;
+            if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
             {
-                this.life -= this.zhuangtai.buff_gongjiadd;
+                life -= zhuangtai.buff_gongjiadd;
             }
             Time.timeScale = 0.8f;
-            this.zhuangtai.nuqi_nv1 += 1f;
+            zhuangtai.nuqi_nv1 += 1f;
             if (UnityEngine.Random.Range(0, 10) >= 0)
             {
                 if (base.GetComponent<CharacterController>().isGrounded)
@@ -4602,30 +4602,30 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
                     }
                 }
-                if (this.zhuangtai.pingjia == 3)
+                if (zhuangtai.pingjia == 3)
                 {
-                    this.life -= 2.5f;
+                    life -= 2.5f;
                 }
-                else if (this.zhuangtai.pingjia == 4)
+                else if (zhuangtai.pingjia == 4)
                 {
-                    this.life -= 5f;
+                    life -= 5f;
                 }
-                else if (this.zhuangtai.pingjia == 5)
+                else if (zhuangtai.pingjia == 5)
                 {
-                    this.life -= 10f;
+                    life -= 10f;
                 }
-                else if (this.zhuangtai.pingjia == 6)
+                else if (zhuangtai.pingjia == 6)
                 {
-                    this.life -= 17.5f;
+                    life -= 17.5f;
                 }
-                else if (this.zhuangtai.pingjia == 7)
+                else if (zhuangtai.pingjia == 7)
                 {
-                    this.life -= 25f;
+                    life -= 25f;
                 }
-                this.life -= this.zhuangtai.gongjiadd_nv2 * 0.5f;
-                if (this.zhuangtai.buff_gongjitime_nv2 > 0f || this.zhuangtai.buff_wuditime_nv2 > 0f)
+                life -= zhuangtai.gongjiadd_nv2 * 0.5f;
+                if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
                 {
-                    this.life -= this.zhuangtai.buff_gongjiadd;
+                    life -= zhuangtai.buff_gongjiadd;
                 }
                 if (BleedBehavior.BloodAmount < 0.2f && UnityEngine.Random.Range(0, 10) > 5)
                 {
@@ -4646,7 +4646,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.z = 0.2f;
                 this.y = 0.1f;
                 this.Houzihitfukong();
-                this.life -= 10f;
+                life -= 10f;
             }
             else
             {
@@ -4654,18 +4654,18 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.z = 1f;
                 this.y = 0.22f;
                 this.Houzihitfukong();
-                this.life -= 20f;
+                life -= 20f;
             }
         }
         // Checked after every trigger contact, so the enemy also dies here if it was already at 0
         // or below and touched something unrelated.
-        if (this.life <= 0f)
+        if (life <= 0f)
         {
             if (this.xuegongpd)
             {
                 // The death effect lasts 0.5 in red mode and 1.5 otherwise, with a ground or air
                 // variant.
-                if (this.zhuangtai.red)
+                if (zhuangtai.red)
                 {
                     if (base.GetComponent<CharacterController>().isGrounded)
                     {
@@ -4689,7 +4689,7 @@ public partial class Torvero111Hit : MonoBehaviour
             // cleared.
             this.jingyuan.GetComponent<jinghua_open>().target = base.gameObject.GetComponent<TorveroCaozuo>().target.gameObject;
             this.jingyuan.GetComponent<jinghua_open>().open();
-            this.guai.chouhen = 0;
+            guai.chouhen = 0;
             // The enemy is moved far away first, because Destroy takes effect only at the end of
             // the frame. Until then it must not stay in place and trigger anything more.
             base.gameObject.transform.position = new Vector3(10000f, -10000f, 100000f);

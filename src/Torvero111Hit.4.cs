@@ -8,20 +8,6 @@ public partial class Torvero111Hit : MonoBehaviour
     public static float life_h2 = 10000f;
     public static float life_h3 = 10000f;
     public static float life = 100f;
-    public enum Hero_Hit
-    {
-        hit0,
-        hit1,
-        hit2,
-        hit3,
-        hit10,
-        hitfukong,
-        hit6,
-        hit7,
-        hitxiapi,
-        hitdazhao,
-        fangyushouji
-    }
     /// <summary>
     /// Burn tick. Each call takes one point off the shared static life and adds one to the combo
     /// counter. It also puts lianjidjs back to 1, so a burn keeps the combo alive.

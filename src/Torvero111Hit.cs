@@ -84,6 +84,7 @@ public partial class Torvero111Hit : MonoBehaviour {
 	public GameObject jingyuan;
 	
 	private int shoujipeiyinpd;
+	Quaternion cc;
 	
 	void Start ()
 	{

@@ -52,6 +52,7 @@ public partial class TorveroAnimation : MonoBehaviour
 	private float huoshaojiange;
 
 	public float suijiqishen;
+	Vector3 moveDirection, chushipos;
 
 	private void Start()
 	{

@@ -30,7 +30,7 @@ public class TorveroAttack : MonoBehaviour
         qiankongfan,
         fenshen,
         zisha,
-        huixue
+        huixue, idle
     }
     public Hero_Attack state;
     public GameObject wuqi;

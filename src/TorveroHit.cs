@@ -85,6 +85,7 @@ public partial class TorveroHit : MonoBehaviour {
 
     public GameObject jingyuan;
     public GameObject shuaguai;
+    Quaternion cc;
 
     // Use this for initialization
     void Start () {

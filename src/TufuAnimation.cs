@@ -24,7 +24,7 @@ public enum Hero_State
     hit,
     die,
     xuruo,
-    pomu,
+    pomu, touporoll,
 }
 public float speed = 600; //标准速度
 public float gravity = 2000.0f; //重力
@@ -49,6 +49,7 @@ public float bingdongpd;
 public float huoshaopd;
 private float huoshaojiange;
 public float suijiqishen;
+Vector3 chushipos, moveDirection;
 void Start()
 {
     moveDirection = Vector3.zero;

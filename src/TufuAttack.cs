@@ -18,7 +18,7 @@ public class TufuAttack : MonoBehaviour
         paqiang2,
         tiaoyue,
         enter001,
-        jiaohu
+        jiaohu, defaultt
     }
 
     public TufuAttack.Hero_Attack state;

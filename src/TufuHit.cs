@@ -86,6 +86,11 @@ public partial class TufuHit : MonoBehaviour
     public GameObject shuaguai;
     public GameObject daoguang;
     public GameObject buwawa;
+    Quaternion cc;
+    Vector3 posold;
+    // Attack flags and stun time that make Houzihit1/2 ignore light hits; no script sets them.
+    class AttackFlags { public bool atk1, atk2, atk3, atk4, atk5, atk6, atk019, atk536, atk010; public float yunyinglz65 = -1f; }
+    AttackFlags g0 = new AttackFlags();
     void Start()
     {
         if (xiangjitarget == null)

@@ -40,6 +40,8 @@ public partial class Tufuxunluo : MonoBehaviour
     public bool lookren;
     private int texiaonum;
     private int gantannum;
+    Vector3 budongpos, budongrot, faxianpos;
+    Quaternion cc;
 
     void Start()
     {

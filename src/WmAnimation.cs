@@ -1,7 +1,5 @@
 using UnityEngine;
-using Tables;
 using DG.Tweening;
-using Pathfinding;
 public partial class WmAnimation : MonoBehaviour
 {
     /// <summary>
@@ -38,6 +36,7 @@ public partial class WmAnimation : MonoBehaviour
     float huoshaojiange = 0;
     float hunduntimecc = 0;
     public float suijiqishen = 0;
+    Vector3 chushipos;
     // Use this for initialization
     void Start()
     {

@@ -474,14 +474,14 @@ public class WmCaozuo : MonoBehaviour
                     // Kind 10 may break into a guard only late in its current swing. Each limit is
                     // a point in that clip's time (for example gongji01 past 3.8 s). Earlier in a
                     // swing the attack cannot be cancelled.
-                    if ((gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.None && gameObject.GetComponent<Animation>()["gongji01"].time > 3.8f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack2 && gameObject.GetComponent<Animation>()["gongji02"].time > 1.88f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack4 && gameObject.GetComponent<Animation>()["gongji04new"].time > 2.5f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack5 && gameObject.GetComponent<Animation>()["gongji05"].time > 3.318f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack6 && gameObject.GetComponent<Animation>()["gongji06"].time > 3.58f))
+                    if ((gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack1 && gameObject.GetComponent<Animation>()["gongji01"].time > 3.8f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack2 && gameObject.GetComponent<Animation>()["gongji02"].time > 1.88f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack4 && gameObject.GetComponent<Animation>()["gongji04new"].time > 2.5f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack5 && gameObject.GetComponent<Animation>()["gongji05"].time > 3.318f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack6 && gameObject.GetComponent<Animation>()["gongji06"].time > 3.58f))
                     {
                         gameObject.GetComponent<WmAnimation>().state = WmAnimation.Hero_State.attack;
                         gameObject.GetComponent<WmAttack>().state = WmAttack.Hero_Attack.fangyu;
                         return;
                     }
                 }
-                else if (zhonglei == 2 && ((gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.None && gameObject.GetComponent<Animation>()["gongji01"].time > 3.8f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack2 && gameObject.GetComponent<Animation>()["gongji02"].time > 1.88f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack4 && gameObject.GetComponent<Animation>()["gongji04new"].time > 2.5f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack5 && gameObject.GetComponent<Animation>()["gongji05"].time > 3.318f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack6 && gameObject.GetComponent<Animation>()["gongji06"].time > 3.58f)))
+                else if (zhonglei == 2 && ((gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack1 && gameObject.GetComponent<Animation>()["gongji01"].time > 3.8f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack2 && gameObject.GetComponent<Animation>()["gongji02"].time > 1.88f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack4 && gameObject.GetComponent<Animation>()["gongji04new"].time > 2.5f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack5 && gameObject.GetComponent<Animation>()["gongji05"].time > 3.318f) || (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack6 && gameObject.GetComponent<Animation>()["gongji06"].time > 3.58f)))
                 {
                     gameObject.GetComponent<WmAnimation>().state = WmAnimation.Hero_State.attack;
                     gameObject.GetComponent<WmAttack>().state = WmAttack.Hero_Attack.duoshan_hou;
@@ -518,7 +518,7 @@ public class WmCaozuo : MonoBehaviour
             // 0–99) when the target is beyond 12.58 and no follow-up attack is queued.
             if (zhonglei == 10 || zhonglei == 20)
             {
-                if (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.None || gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack6)
+                if (gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack1 || gameObject.GetComponent<WmAttack>().state == WmAttack.Hero_Attack.attack6)
                 {
                     if (dis > 12.58f)
                     {

@@ -83,6 +83,7 @@ public partial class WmHit : MonoBehaviour
     public GameObject jingyuan;
     public GameObject shuaguai;
     public bool xiaoshi;
+    Quaternion cc;
     // Use this for initialization
     void Start()
     {

@@ -5,6 +5,7 @@ public partial class Wmyunshishadow : MonoBehaviour {
     public GameObject fj;
     private float timecc;
     private bool pd;
+    Quaternion cc;
     public Wmyunshishadow() {
         cc = default(Quaternion);
     }

@@ -80,6 +80,7 @@ public partial class XlxAnimation : MonoBehaviour
 	private float jumpbugtime;
 
 	public float suijiqishen;
+	Vector3 chushipos, moveDirection;
 
 	public XlxAnimation()
 	{

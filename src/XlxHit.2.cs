@@ -3,29 +3,6 @@ using ralretix;
 
 public partial class XlxHit : MonoBehaviour
 {
-    public enum Hero_Hit {
-        hit0,
-        hit1,
-        hit2,
-        hit3,
-        hit4,
-        hit5,
-        /// <summary>
-        /// 全硬直-跳跃下砍浮空命中
-        /// </summary>
-        hitfukong,
-        /// <summary>
-        /// 匍匐状态击飞
-        /// </summary>
-        hit7,
-        //地面下砍浮空命中
-        hitxiapi,
-        hitdazhao,
-        hit10,
-        fangyushouji,
-        fangyuzhongshouji,
-        hit6,
-    }
 
     void hitfukong()  //全硬直-跳跃下砍浮空命中
     {

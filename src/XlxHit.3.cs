@@ -1,20 +1,6 @@
 using UnityEngine;
 
 public partial class XlxHit : MonoBehaviour {
-	public enum Hero_Hit {
-		hit0,
-		hit1,
-		hit2,
-		hit3,
-		hit10,
-		hitfukong,
-		hit6,
-		hit7,
-		hitxiapi,
-		hitdazhao,
-		fangyushouji,
-		fangyuzhongshouji
-	}
 
 	public static int jiannum = 0;
 

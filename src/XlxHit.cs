@@ -181,6 +181,7 @@ public partial class XlxHit : MonoBehaviour {
 	public GameObject shuaguai;
 	public GameObject buwawa;
 	public GameObject daoguang;
+	Quaternion cc;
 	
 	
 	

@@ -52,6 +52,8 @@ public partial class Xlxxunluo : MonoBehaviour {
     //gan 数量
     int gantannum;
     public GameObject anshachufa1, anshachufa2, anshachufa3;
+    Vector3 budongpos, budongrot, faxianpos;
+    Quaternion cc;
 
 
 

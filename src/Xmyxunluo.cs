@@ -30,6 +30,8 @@ public partial class Xmyxunluo : MonoBehaviour {
 	public bool lookren = false;
 	private int texiaonum = 0;
 	private int gantannum = 0;
+	Vector3 budongpos, budongrot, faxianpos;
+	Quaternion cc;
 	void Start () {
 		if (fj == null) {
 			fj = GameObject.Find ("fj");

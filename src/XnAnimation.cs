@@ -45,6 +45,7 @@ public partial class XnAnimation : MonoBehaviour
 	bool huijia;
 	float movebug;
 	public float suijiqishen;
+	Vector3 chushipos;
 
 	void Start ()
 	{

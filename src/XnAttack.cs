@@ -18,6 +18,7 @@ public partial class XnAttack : MonoBehaviour
 	public GameObject[] body;
 
 	public GameObject huixuetarget;
+	public Vector3 houkongfanpos;
 
 	private void Start()
 	{

@@ -68,6 +68,7 @@ public partial class XnHit : MonoBehaviour
 	float oldlife;
 	public GameObject jingyuan;
 	public GameObject shuaguai;
+	Quaternion cc;
 	private void Start()
 	{
 		if(xiangjitarget==null)

@@ -42,6 +42,7 @@ public partial class XuanniAnimation : MonoBehaviour
 
     }
     public GameObject xjtarget;
+    Vector3 chushipos, moveDirection;
  
     /// <summary>
     /// Field defaults set in the constructor. Start runs later.

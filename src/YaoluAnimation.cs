@@ -50,6 +50,7 @@ public partial class YaoluAnimation : MonoBehaviour
     public float huoshaopd;
     float huoshaojiange;
     public float suijiqishen;         //为了更生动自然，让怪物的起身动作稍微有点不同
+    Vector3 chushipos;
     private void Start()
     {
         moveDirection = Vector3.zero;

@@ -19,7 +19,7 @@ public class YaoluAttack : MonoBehaviour
         fangyu,// fangyu
         paqiang1,
         paqiang2,
-        tiaoyue,
+        tiaoyue, none,
     }
     public Hero_Attack state;//运动目标的当前状态
     public GameObject wuqi;

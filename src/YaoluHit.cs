@@ -128,6 +128,7 @@ public partial class YaoluHit : MonoBehaviour
     public GameObject jingyuan;
 
     public GameObject shuaguai;
+    Quaternion cc;
 
     /// <summary>
     /// Each hit timer needs 0.3 s before its flag latches. luodilianzhao is 0.35 s. Shield health

@@ -410,6 +410,7 @@ public partial class YsAnimation : MonoBehaviour
 	private float huoshaojiange;
 
 	public float suijiqishen;
+	Vector3 moveDirection, chushipos;
 
 	[Serializable]
 	public enum Hero_State

@@ -32,6 +32,7 @@ public class YsCaozuo : MonoBehaviour
     public GameObject bodytexiao10;
     public bool julijin = false;
     private int texiaonum = 0;
+    public GameObject[] wuqi1tx, wuqi1tx1;
     void Start()
     {
         // The body gets jsgongpingmu here. Update later reads its lookyes flag, so this must run

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BldSysCC;
 using DG.Tweening;
 
 /// <summary>

@@ -31,6 +31,7 @@ public partial class ZlxAnimation : MonoBehaviour
     private float huoshaojiange;
     private float jumpbugtime;
     public float suijiqishen;
+    Vector3 chushipos, moveDirection;
     public enum Hero_State
     {
         idle,

@@ -5,6 +5,7 @@ public class ZlxCaozuo : MonoBehaviour
     public bool lianwang = false;
 
     public int zhonglei = 1; // 1近战 2远程 3法师 4boss 5近战小怪无感
+    public static class zhonglei_e { public const int fashu = 3; }
     public float yinshentime = -1;
 
     public float xuruotime = 0; //虚弱1秒

@@ -2,29 +2,6 @@ using UnityEngine;
 using ralretix;
 
 public partial class ZlxHit : MonoBehaviour {
-	public enum Hero_Hit
-	{
-		/// <summary>
-		/// The values are explicit and do not follow the names; hit10, for example, is 4.
-		/// </summary>
-		hit0 = 0,		//普攻1
-		hit1 = 1,		//地面连击1段
-		hit2 = 2,		//地面连击2段
-		hit3 = 3,		//地面连击3段
-
-		hit10 = 4,		//空中攻击1
-
-		hitfukong = 5,		//空中攻击俯冲
-
-		hit6 = 6,		// 地面收集
-		hit7 = 7,		// 收集轻狙
-
-		hitxiapi = 8,
-		hitdazhao = 9,
-		fangyushouji = 10,
-		fangyuzhongshouji = 11,	
-
-	}
 
     /// <summary>
     /// This is static, so the count is shared by every ZlxHit.
@@ -122,7 +99,7 @@ public partial class ZlxHit : MonoBehaviour {
     void dajitexiao(GameObject texiao, float x, float y, float z, float posy)
     {
 
-        if (GameNetMgr.Instance.isNetGame || zhuangtai.cjname == "_GameClient_Game" || zhuangtai.cjname == "_GameClient_Game_pestilence" || zhuangtai.cjname == "_GameClient_Game_pk"
+        if (ralretix.NetMgr.isNetGame || zhuangtai.cjname == "_GameClient_Game" || zhuangtai.cjname == "_GameClient_Game_pestilence" || zhuangtai.cjname == "_GameClient_Game_pk"
                     || zhuangtai.cjname == "sence_zhulindaroubo")
         {
             // Squared distance avoids a square root; 400 is 20 units squared, so effects beyond 20

@@ -1,7 +1,5 @@
 using UnityEngine;
-using XUPorterJSON;
 using ralretix;
-using ZhCn;
 
 public partial class ZlxHit : MonoBehaviour   
 {
@@ -62,6 +60,7 @@ public partial class ZlxHit : MonoBehaviour
 	public bool xuejino;
 	public GameObject siwang;
 	public GameObject siwangkong;
+	Quaternion cc;
 
 	void Start () {
 		if(xiangjitarget==null)

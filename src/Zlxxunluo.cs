@@ -33,6 +33,8 @@ public partial class Zlxxunluo : MonoBehaviour
     public bool lookren;
     private int texiaonum;
     private int gantannum;
+    Vector3 budongpos, budongrot, faxianpos;
+    Quaternion cc;
     #endregion
 
     private void Start()

@@ -23,6 +23,7 @@ public partial class birdbig : MonoBehaviour {
     private float flysudu1 = 3f; // 将flysudu1设置为3
 
     public float rendistance = 20f; // 浮动rendistance = 20
+    Vector3 pos, angle;
 
     private void Start() // 声明一个名为Start的私有方法，没有返回类型
     {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Xml.XPath;
-using Mono.Data.Sqlite;
 using System;
 
 /// <summary>

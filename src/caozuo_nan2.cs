@@ -176,7 +176,7 @@ public class caozuo_nan2 : MonoBehaviour
             {
                 gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
             }
-            if (gameObject.GetComponent<PersonHit_nan2>().state == PersonHit_nan2.hitpd.hit1)
+            if (gameObject.GetComponent<PersonHit_nan2>().state == PersonHit_nan2.Hero_Hit.hit1)
             {
                 gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
             }

@@ -102,7 +102,7 @@ public class caozuo_nv2 : MonoBehaviour
             {
                 GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.idle;
             }
-            if (GetComponent<PersonHit_nv2>().state == PersonHit_nv2.Monster_State.idle)
+            if (GetComponent<PersonHit_nv2>().state == PersonHit_nv2.Hero_Hit.idle)
             {
                 GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.idle;
             }

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Playables;
 
 public 
-#nullable disable
 class chengzhenjuqing1_texiao : MonoBehaviour
 {
   public GameObject bosschuchang;

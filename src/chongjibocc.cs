@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Audio;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
 /// Grows the object uniformly until its x scale reaches daxiao, then hides it and its children.

@@ -60,6 +60,7 @@ public partial class chuan : MonoBehaviour
     private float zuoguai;
 
     private float youguai;
+    Vector3 moveDirection;
 
     /// <summary>
     /// moveDirection is set up here to zero before any Start or Update runs.

@@ -13,6 +13,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 	public GameObject xj;public GameObject taldenix;
 	public GameObject yinxiao;public AudioClip yinxiao1;public AudioClip yinxiao2;
 	public AudioClip shoudao;
+	Quaternion cc;
 
 	// Use this for initialization
 	void Start () {

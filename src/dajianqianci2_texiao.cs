@@ -289,4 +289,5 @@ public partial class dajianqianci2_texiao : MonoBehaviour
 	public AudioClip yinxiao3;
 
 	public AudioClip shoudao;
+	Quaternion cc;
 }

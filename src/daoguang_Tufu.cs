@@ -2,9 +2,6 @@ using System;
 using Random = UnityEngine.Random;
 using UnityEngine;
 using ralretix;
-using norravia;
-using norravia.excel;
-using ProtoBuf;
 // ReSharper disable All
 public class daoguang_Tufu : MonoBehaviour
 {

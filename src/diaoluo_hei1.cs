@@ -1,5 +1,4 @@
 using UnityEngine;
-using LitJson;
 using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.SceneManagement;
@@ -36,6 +35,8 @@ public partial class diaoluo_hei1 : MonoBehaviour
     private GameObject ren2;
     private GameObject ren3;
     private GameObject ren4;
+    Vector3 oldpos;
+    Quaternion oldrot;
     void Start()
     {
         // When set, the opening fade-in is skipped and the fall sound is never played, so falls

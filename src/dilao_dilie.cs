@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class dilao_dilie : MonoBehaviour
 {
   public GameObject[] destory_object;

@@ -3,10 +3,6 @@ using Random = UnityEngine.Random;
 using UnityEngine;
 using UnityEngine.Networking;
 using ralretix;
-using norravia;
-using norravia.excel;
-using Defective;
-using ProtoBuf;
 // ReSharper disable All
 
 public class dispd : MonoBehaviour

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class dizhen_new : MonoBehaviour
 {
   public float kaishizhendong = 1f;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mod;
 
 /// <summary>
 /// Cutscene dialogue trigger. While chufapd is set it shows the dialogue canvas and, unless

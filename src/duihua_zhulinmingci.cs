@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mod;
 
 public class duihua_zhulinmingci : MonoBehaviour {
 

@@ -17,6 +17,7 @@ public partial class eyelook : MonoBehaviour
     public bool kaishi = true;
 
     private float timecc;
+    Vector3 old;
 
     private void Start()
     {

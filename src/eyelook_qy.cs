@@ -10,6 +10,7 @@ public partial class eyelook_qy : MonoBehaviour
     public bool kaishi = true;
 
     private float timecc;
+    Vector3 old;
 
     private void Start()
     {

@@ -204,4 +204,5 @@ public partial class fanglibeici_texiao : MonoBehaviour
 	public AudioClip yinxiao2;
 
 	public AudioClip bing;
+	Quaternion cc;
 }

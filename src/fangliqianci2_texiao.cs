@@ -31,6 +31,7 @@ public partial class fangliqianci2_texiao : MonoBehaviour
 	
 	public AudioClip yinxiao1shengtian;
 	public AudioClip yinxiao1_zadi;
+	Quaternion cc;
 	
 	void Start ()
 	{

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class fog_update : MonoBehaviour
 {
   public float fogDensity_update = 0.1f;

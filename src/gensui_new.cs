@@ -5,6 +5,7 @@ public partial class gensui_new : MonoBehaviour
     public GameObject ren;
     public bool posgensui_pd = true;
     public bool rotgensui_pd = true;
+    public Vector3 rot, pos;
     // Use this for initialization
     void Start()
     {

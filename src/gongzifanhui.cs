@@ -24,6 +24,7 @@ public partial class gongzifanhui : MonoBehaviour
     private float timecc = 10f;
 
     private float timedaojishi = 11f;
+    Vector3 pos;
 
     private void Start()
     {

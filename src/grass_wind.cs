@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class grass_wind : MonoBehaviour
 {
   public float min = 55f;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class guagoujihuo : MonoBehaviour
 {
   public GameObject fj;

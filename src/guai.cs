@@ -1,7 +1,5 @@
-using briridex;
 using System;
 using System.Collections.Generic;
-using Steamworks;
 using UnityEngine;
 
 public class guai : MonoBehaviour

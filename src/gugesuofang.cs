@@ -5,6 +5,7 @@ public partial class gugesuofang : MonoBehaviour
     public float Scalex = 1f;
     public float Scaley = 1f;
     public float Scalez = 1f;
+    Vector3 old;
 
 	// Use this for initialization
 	void Start () {

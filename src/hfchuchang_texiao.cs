@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class hfchuchang_texiao : MonoBehaviour
 {
   public GameObject tianqisuiji;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using DG;
-using CoroutineTasks;
 using System.IO.IsolatedStorage;
 using UnityEngine.PostProcessing;
 using UnityStandardAssets.ImageEffects;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class hufachuchang_texiao : MonoBehaviour
 {
   public GameObject zhujuepifu;

@@ -10,6 +10,8 @@ public partial class huoqiureng : MonoBehaviour
     public float dis;
     public GameObject baopo;
     public GameObject chuiziwuli;
+    Quaternion cc;
+    Vector3 pos;
     void Start()
     {
         // The landing point is copied once, so the fireball aims where the target stood at spawn,

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ralretix;
-using XExtension;
 
 /// <summary>
 /// Each frame copies whether each named icon object exists into a matching flag on zhuangtai, so

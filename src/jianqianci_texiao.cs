@@ -31,6 +31,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 	public AudioClip jian2;
 	public AudioClip jian3;
 	public AudioClip shoudao;
+	Quaternion cc;
 	
 	void Start ()
 	{		

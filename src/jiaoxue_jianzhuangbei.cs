@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mod;
 
 /// <summary>
 /// Tutorial step driver. numpd picks the step. Most steps turn on shengcheng, which holds the next

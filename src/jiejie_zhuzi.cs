@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class jiejie_zhuzi : MonoBehaviour
 {
   public GameObject[] zhuzi;

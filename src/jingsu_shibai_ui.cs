@@ -21,10 +21,10 @@ public partial class jingsu_shibai_ui : MonoBehaviour
 		base.gameObject.GetComponent<AudioSource>().Stop();
 		jingsu_shibai_ui.jingsu_shibaipd = false;
 		// The hero and target poses captured here are where every respawn returns.
-		this.fuhuopos = this.fj.transform.position;
-		this.fuhuorot = this.fj.transform.eulerAngles;
-		this.fuhuoxjpos = this.target.transform.position;
-		this.fuhuoxjrot = this.target.transform.eulerAngles;
+		fuhuopos = this.fj.transform.position;
+		fuhuorot = this.fj.transform.eulerAngles;
+		fuhuoxjpos = this.target.transform.position;
+		fuhuoxjrot = this.target.transform.eulerAngles;
 	}
 
 	private void OnGUI()
@@ -42,10 +42,10 @@ public partial class jingsu_shibai_ui : MonoBehaviour
 			if (this.fuhuotime > 5.8f)
 			{
 				this.fuhuotime = 0f;
-				this.fj.transform.position = this.fuhuopos;
-				this.fj.transform.eulerAngles = this.fuhuorot;
-				this.target.transform.position = this.fuhuoxjpos;
-				this.target.transform.eulerAngles = this.fuhuoxjrot;
+				this.fj.transform.position = fuhuopos;
+				this.fj.transform.eulerAngles = fuhuorot;
+				this.target.transform.position = fuhuoxjpos;
+				this.target.transform.eulerAngles = fuhuoxjrot;
 				// Resets the animation, attack and hit states together so the hero does not resume
 				// the death state.
 				this.fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.jumpdaiji;
@@ -123,6 +123,8 @@ public partial class jingsu_shibai_ui : MonoBehaviour
 	public static int jingsu_time = 900;
 
 	private float fuhuotime;
+
+	public static Vector3 fuhuopos, fuhuorot, fuhuoxjpos, fuhuoxjrot;
 
 	private float yadiannasiwangtime;
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 partial class juqing_shake : MonoBehaviour
 {
   private float shakenum;
@@ -9,6 +8,7 @@ partial class juqing_shake : MonoBehaviour
   private float timecc;
   private float multiple = 2f;
   private int num1 = 1;
+  private Vector3 oldPos, oldrot;
 
   private void Start()
   {

@@ -1,5 +1,4 @@
 using InControl;
-using LiteDB;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

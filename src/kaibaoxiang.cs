@@ -1,8 +1,6 @@
 using UnityEngine;
 using ralretix;
 using DG.Tweening;
-using ralretix.network;
-using Facepunch;
 using InControl;
 
 public class kaibaoxiang : MonoBehaviour

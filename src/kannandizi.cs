@@ -9,6 +9,7 @@ public partial class kannandizi : MonoBehaviour
 	public GameObject dabossxj;
 	public GameObject destoryxj;
 	bool pd;
+	Vector3 fjoldpos, targetoldpos;
 
 	void Start()
 	{

@@ -11,6 +11,7 @@ public partial class kongqiqiang_pengzhuang : MonoBehaviour
     /// burst at once.
     /// </summary>
     private float timecc = 1f;
+    private Quaternion cc;
 
     private void Start()
     {

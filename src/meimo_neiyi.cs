@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public 
-#nullable disable
 class meimo_neiyi : MonoBehaviour
 {
   public GameObject heiping;

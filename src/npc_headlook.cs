@@ -9,6 +9,7 @@ public partial class npc_headlook : MonoBehaviour {
     private GameObject fj_obj;
     private GameObject fl_obj;
     private float juli;
+    public Vector3 setpos;
 	// Use this for initialization
 	void Start () {
         if (fj == null)

@@ -83,7 +83,7 @@ public class nvjisi_buliao : MonoBehaviour {
 			
 			// Idle pose: the followed character is waiting, or on the equipment screen (parent
 			// named zhuangbei1new1_ui) it is playing either idle clip.
-			if((gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.wait)||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("jian_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("beiwuqi_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")){
+			if((gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.idle)||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("jian_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("beiwuqi_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")){
 				
 				// A center of 888 puts the sleeve capsule far from the cloth so it stops touching
 				// it while idle; the leg capsules get their real centers instead.
@@ -179,7 +179,7 @@ public class nvjisi_buliao : MonoBehaviour {
 				// 0/-6.
 				zuojiao.GetComponent<xiaotou_rotate_add>().Rotatez=-20;
 				youjiao.GetComponent<xiaotou_rotate_add>().Rotatez=-30;
-			}else if(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAttack_nan1>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.wait){
+			}else if(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAttack_nan1>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.idle){
 				zuojiao.GetComponent<xiaotou_rotate_add>().Rotatez=0;
 				youjiao.GetComponent<xiaotou_rotate_add>().Rotatez=-12;
 			}else{

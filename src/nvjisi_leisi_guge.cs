@@ -54,7 +54,7 @@ public class nvjisi_leisi_guge : MonoBehaviour {
 			
 			// Idle on the field, or either idle clip playing on the equipment screen (parent
 			// zhuangbei1new1_ui).
-			if((gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.wait)||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("jian_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("beiwuqi_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")){
+			if((gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.idle)||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("jian_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")||(gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>()&&gameObject.GetComponent<Person_muounan1>().oldman.GetComponent<Animation>().IsPlaying("beiwuqi_daijinvjisi")&&gameObject.transform.parent.name=="zhuangbei1new1_ui")){
 				daijitime+=Time.deltaTime;
 				// After 0.8 s of continuous idle, crossfade to the followed character's idle clip
 				// and match its time so both play in step.

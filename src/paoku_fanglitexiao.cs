@@ -1,5 +1,4 @@
 using DG.Tweening;
-using LuaInterface;
 using System;
 using UnityEngine;
 using UnityEngine.AI;

@@ -15,6 +15,7 @@ public partial class paoku_texiao : MonoBehaviour
     public bool nuqi;
 
     public bool zanting;
+    Quaternion cc;
 
     private void Start()
     {

@@ -65,7 +65,7 @@ public class piaodai_jiaohu : MonoBehaviour
 		// Squared distance avoids a square root, so every threshold below is compared squared too.
 		float juli_pd=Vector3.SqrMagnitude(gameObject.transform.position-fj.transform.position);//取距离
 		
-		if(juli_pd<juli*juli&&fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.dead&&fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.hit)
+		if(juli_pd<juli*juli&&fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.die&&fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.hit)
 		{
 			youhuatime=0;
 			

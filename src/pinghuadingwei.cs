@@ -5,6 +5,7 @@ public partial class pinghuadingwei : MonoBehaviour
     public GameObject end;
     public float speed = 1;
     public bool fanshe;
+    public Vector3 pos;
     // Use this for initialization
     void Start()
     {

@@ -89,6 +89,7 @@ public partial class powu : MonoBehaviour
 	private int numcc;
 
 	private int xjdh_suiji = 1;
+	public Vector3 oldpos, oldrot;
 
 	private void Start()
 	{

@@ -79,6 +79,7 @@ public partial class powu_dajianbeici : MonoBehaviour
 	private int numcc;
 
 	private int xjdh_suiji = 1;
+	public Vector3 oldpos, oldrot;
 
 	/// <summary>
 	/// Only caches scene lookups; the cutscene state itself is set up on the first Update.

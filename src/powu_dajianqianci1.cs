@@ -56,6 +56,7 @@ public partial class powu_dajianqianci1 : MonoBehaviour
     int numcc;
 
     int xjdh_suiji = 1;
+    public Vector3 oldpos, oldrot;
 
     // Use this for initialization
     void Start()

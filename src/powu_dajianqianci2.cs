@@ -47,6 +47,7 @@ public partial class powu_dajianqianci2 : MonoBehaviour
 
     private int numcc;
     private int xjdh_suiji = 1;
+    public Vector3 oldpos, oldrot;
 
     // Use this for initialization
     void Start()

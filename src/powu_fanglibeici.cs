@@ -46,6 +46,7 @@ public partial class powu_fanglibeici : MonoBehaviour {
 
 	int numcc=0;
 	int xjdh_suiji=1;
+	public Vector3 oldpos, oldrot;
 
 	/// <summary>
 	/// Caches the main camera and the object named "target" once; Update uses both every frame, so

@@ -59,6 +59,7 @@ public partial class powu_fangliqianci1 : MonoBehaviour
 	/// plays the move.
 	/// </summary>
 	private int numcc;
+	public Vector3 oldpos, oldrot;
 
 	private void Start()
 	{

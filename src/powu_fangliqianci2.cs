@@ -42,6 +42,7 @@ public partial class powu_fangliqianci2 : MonoBehaviour
     private bool jiancepd;
     private RaycastHit hit;
     private int numcc;
+    public Vector3 oldpos, oldrot;
 
     void Start()
     {

@@ -79,6 +79,7 @@ public partial class powu_jianqianci : MonoBehaviour
     private RaycastHit hit;
 
     private int numcc;
+    public Vector3 oldpos, oldrot;
 
     /// <summary>
     /// Caches the main camera and the object named "target", turns the QTE camera to a fixed yaw of

@@ -54,6 +54,7 @@ public partial class powu_jiantiaokan : MonoBehaviour {
 	GameObject pifuxmyobj4;
 
 	bool jiancepd;
+	public Vector3 oldpos, oldrot;
 
 
 

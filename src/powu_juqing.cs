@@ -16,6 +16,7 @@ public partial class powu_juqing : MonoBehaviour {
     int xjdh_suiji = 1;
     float hei_colora = 0.0001f;
     Texture LT, LTpc;
+    public Vector3 oldpos;
 	// Use this for initialization
 	void Start () {
         if (fj_caozuo == null)

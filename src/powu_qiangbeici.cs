@@ -52,6 +52,7 @@ public partial class powu_qiangbeici: MonoBehaviour
     /// </summary>
     private int xjdh_suiji = 1;//相机切换1：身后方，2然后方，3：左边偏后方
     private int numcc;//创建第几次，因为一帧没创建出来
+    public Vector3 oldpos, oldrot;
 
     // Use this for initialization
     void Start()

@@ -38,6 +38,7 @@ public partial class powu_qiangqianci1 : MonoBehaviour
     private bool jiancepd;
     private RaycastHit hit;
     private int numcc;
+    public Vector3 oldpos, oldrot;
     // Use this for initialization
     void Start()
     {

@@ -66,6 +66,7 @@ public partial class powu_qiangqianci2 : MonoBehaviour
     private bool jiancepd;
 
     private RaycastHit hit;
+    public Vector3 oldpos, oldrot;
 
 
 

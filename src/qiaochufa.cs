@@ -27,6 +27,7 @@ public partial class qiaochufa : MonoBehaviour {
 	public GameObject broke7;
 	public GameObject target7;
 	public GameObject chentu1;
+	Quaternion cc;
 	void Start () {
 
 		// The pieces start hidden because later steps treat activeSelf == false as "not yet

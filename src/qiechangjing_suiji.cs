@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using LitJson;
 using ralretix;
 
 public class qiechangjing_suiji : MonoBehaviour

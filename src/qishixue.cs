@@ -18,6 +18,7 @@ public partial class qishixue : MonoBehaviour
     public GameObject fj_caozuo;
     public GameObject targetxj;
     public GameObject destory_obj;//删除动画物体
+    public Vector3 oldpos;
 
     // Start is called before the first frame update
     void Start()

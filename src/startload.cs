@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Ext;
 using UnityEngine.UI;
 using ralretix;
 

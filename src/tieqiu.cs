@@ -5,6 +5,7 @@ public partial class tieqiu : MonoBehaviour
     public float speed = 3.0F;
     public float jumpSpeed = 8.0F;
     public float gravity = 20.0F;
+    Vector3 moveDirection;
     void Update()
     {
         // Speed rises by 3 per second without limit, so the ball keeps speeding up until it hits

@@ -59,10 +59,9 @@ public class toufa_jiaohu : MonoBehaviour
 
 			// A gentle push from below while the player is idle, attacking, or running in a normal
 			// walk style. Any other living, unhit state gets a stronger push.
-			if(fj.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.Idle||
+			if(fj.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.idle||
 			   (fj.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.run&&
-				fj.GetComponent<PersonAnimation_nan1>().zoulu!=PersonAnimation_nan1.ZouStyle.qibackup&&
-				fj.GetComponent<PersonAnimation_nan1>().zoulu!=PersonAnimation_nan1.ZouStyle.lockFron)||
+				!fj.GetComponent<PersonAnimation_nan1>().zoulu)||
 			   fj.GetComponent<PersonAnimation_nan1>().state==PersonAnimation_nan1.Hero_State.attack)
 			{
 				for(int i=0;i<piaodai.Length;i++)
@@ -72,7 +71,7 @@ public class toufa_jiaohu : MonoBehaviour
 						piaodai[i].GetComponent<Rigidbody>().AddExplosionForce(power*0.5f,transform.position+new Vector3(0,-0.2f,0),radius*0.35f,height,ForceMode.Impulse);
 					}
 				}
-			}else if(fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.dead&&fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.hit)
+			}else if(fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.die&&fj.GetComponent<PersonAnimation_nan1>().state!=PersonAnimation_nan1.Hero_State.hit)
 			{
 				// Bozi pieces get only the gentle push and skip the strong one.
 				if(bozi){return;}

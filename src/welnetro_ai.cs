@@ -41,6 +41,7 @@ public partial class welnetro_ai : MonoBehaviour
     public GameObject xuli1;
     public GameObject xuli2;
     public GameObject ding;
+    Vector3 rot, pos;
 
     // Use this for initialization
     void Start()

@@ -16,6 +16,7 @@ public partial class welnetro_fanghuzhao : MonoBehaviour
     public GameObject targetfl;
 
     float fanghutime;
+    Vector3 targetpos;
     // Use this for initialization
     void Start()
     {

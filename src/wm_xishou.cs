@@ -21,6 +21,7 @@ public partial class wm_xishou : MonoBehaviour
     public float speed = 5;
     public float time = 10f;
     bool zhendongpd;
+    Vector3 renpos;
     // Use this for initialization
     void Start()
     {

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using LuaInterface;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;

@@ -34,4 +34,10 @@ public class wupin : MonoBehaviour {
         }
     }
 
+    // ZlxHit's death drop passes three more values; the drop is the same roll as above.
+    public void open(Transform target, float gailv, bool b, float x, float y)
+    {
+        open(target, gailv);
+    }
+
 }

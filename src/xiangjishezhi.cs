@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.Video;
-using UnityEngine.SocialPlatforms.Impl;
 
 /// <summary>
 /// Camera component that applies per-scene graphics settings from the global level

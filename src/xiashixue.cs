@@ -23,6 +23,7 @@ public partial class xiashixue : MonoBehaviour
     public GameObject piaodai5;
 
     public GameObject jingyingsiwang;
+    public Vector3 posold;
     // Start is called before the first frame update
     void Start()
     {

@@ -12,6 +12,7 @@ public partial class xjupdate_meimo : MonoBehaviour {
 
 	public bool qidong;
 	public GameObject shuadongxi;
+	Quaternion cc;
 
 
 	// Use this for initialization

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Audio;
 using UnityEngine.UI;
-using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
 /// Spawns a random blood effect from lizi at the hit object's position.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Pathfinding;
-using Tables;
 /// <summary>
 /// Draws the boss health bar: a dim trailing bar that eases toward the current value, with the live
 /// bar drawn on top.

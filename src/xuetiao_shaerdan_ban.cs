@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Renravio.VN;
 using DG.Tweening;
-using HighlightingSystem;
 
 public class xuetiao_shaerdan_ban : MonoBehaviour
 {

@@ -25,6 +25,7 @@ public partial class xunluo : MonoBehaviour
 	private float daijitime;
 	public GameObject gantanhao;
 	private float timerot;
+	Vector3 rot;
 	void Start () 
 	{
 		// Walk window per 20 s cycle; the random phase keeps guards started together from idling

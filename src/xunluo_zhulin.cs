@@ -15,6 +15,7 @@ public partial class xunluo_zhulin : MonoBehaviour {
     public bool xunluopd;
     private float tuolizhandoutime;
     private bool fx = true;
+    Vector3 budongpos, budongrot;
     // Use this for initialization
     void Start () {
         // Spawn pose is captured once. With no waypoints the monster returns here and turns back

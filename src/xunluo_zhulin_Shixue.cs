@@ -13,6 +13,7 @@ public partial class xunluo_zhulin_Shixue : MonoBehaviour
     public bool xunluopd;
     private float tuolizhandoutime;
     private bool fx = true;
+    Vector3 budongpos, budongrot;
 
     /// <summary>
     /// Keeps the spawn pose as the post and facing to return to when there are no waypoints.

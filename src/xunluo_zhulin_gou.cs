@@ -14,6 +14,7 @@ public partial class xunluo_zhulin_gou : MonoBehaviour
     public bool xunluopd;
     private float tuolizhandoutime;
     private bool fx = true;
+    Vector3 budongpos, budongrot;
 
     /// <summary>
     /// Records the spawn pose so that a guard with no waypoints has a post to walk back to and a

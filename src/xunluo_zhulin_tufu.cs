@@ -14,6 +14,7 @@ public partial class xunluo_zhulin_tufu : MonoBehaviour
     public bool xunluopd;
     private float tuolizhandoutime;
     private bool fx = true;
+    Vector3 budongpos, budongrot;
 
     /// <summary>
     /// Saves the post position and facing for the no-waypoint case.

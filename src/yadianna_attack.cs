@@ -9,6 +9,7 @@ public partial class yadianna_attack : MonoBehaviour
     public GameObject yadianna;
     public bool diepd;
     private bool doopen;
+    Vector3 pos_old;
     // Use this for initialization
     void Start()
     {

@@ -4,6 +4,7 @@ public partial class ysgongji1 : MonoBehaviour
 {
 
     public GameObject guai;
+    public Vector3 pos;
     void Start()
     {
       

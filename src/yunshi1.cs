@@ -5,6 +5,7 @@ public partial class yunshi1 : MonoBehaviour
 
 	public GameObject target;
 	public GameObject boss;
+	Vector3 pos;
 
 	// Use this for initialization
 	void Start()

@@ -4,6 +4,7 @@ public partial class yunshi_jiguan : MonoBehaviour
 {
 
 	public GameObject target;
+	Vector3 pos;
 
 	// Use this for initialization
 	void Start()

@@ -7,6 +7,7 @@ public partial class zhadanshan : MonoBehaviour
     public GameObject baopo;
     public GameObject light;
     float bs = 3;
+    Quaternion cc;
     void Start()
     {
 

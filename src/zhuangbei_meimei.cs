@@ -6,6 +6,7 @@ public partial class zhuangbei_meimei : MonoBehaviour
 	bool pdmouse;
 
 	int numpd;
+	Vector3 oldroty;
 
 	void Start ()
 	{

@@ -28,6 +28,22 @@ public class zhuangtai : MonoBehaviour
     public static string loadname = "";
     public static string chushijindu = "true";
     public static bool budiao = false;
+    public static bool gameover, battleover, jinengjuese;
+    public static int chusehp;
+    // Set each frame by item.cs: whether each item icon object is in the scene.
+    public static bool aiduanlucrystal, aiduanlucrystalmie, bikssgswilu_, bikssgswilu_mie, bingxikongmoshisp,
+            bingxikongmoshispmie, caiji, chadi, chanzi, chudi, faren, fenglingcao, fenglingcaomie,
+            fengzhijiejingm, fengzhijiejingm_mie, futou, gaozi, guaiyadenneizang, guaiyadenneizg_mie, gutou,
+            gutoumie, heririecao_, heririecaomie_, hongshenmu, hongshenmumie, hudiedefense_mie, hudiedefensei_,
+            jingjinm, jingjinm_mie, kaluwakuang, kaluwakuang_mie, konglutumao, konglutumaomie, liandao, lietushi,
+            lietushi_mie, linmu, linmumie, maoercao, maoercaomie, minggetaixian_, minggetaixian_mie, mohe,
+            mohemie, mohesp, mohespmie, mojiao, mojiaomie, muligengen_, muligengen_mie, qiannianitie,
+            qiannianitie_mie, qiannianitong, qiannianitong_mie, qiheibandian, qiheibandianmie, shendaojinshu,
+            shendaojinshumie, shenmu_mie, shenmum, shoushou, shoushoumie, sidiangenghua, sidiangenghuamie, sigao,
+            sigaomie, sixingshewu, sixingshewu_mie, tuzipipi_, wajue, xiaohao, xiushifen, xiushifenmie, xueshi,
+            xueshimie, xueshisp, xueshispmie, yaocao, yueguangcao, yueguangcaomie, yueguangshi, yueguangshifen,
+            yueguangshifenmie, yueguangshimie, yumao, yumaomie, yuyanjo_, yuyanjo_mie, zhakongdieyc,
+            zhakongdieycmie, zhuangbeicaiji, zhuangbeigongju, zhuangbeikanfa, zhuangbeiwajue;
     //判断是否使用默认键鼠模式还是手柄模式
     public static bool shoubing = false;
     public static float life_nan2 = 100f;

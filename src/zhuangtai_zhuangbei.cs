@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class zhuangtai_zhuangbei : MonoBehaviour
 {
+    // Slot indexes for Equipment.GetDressedBySlot: weapons 0-1, armour 2-5, accessories 6-8.
+    static class EquipSlot { public const int WEAPON1 = 0, WEAPON2 = 1, ARMOUR2 = 2, ARMOUR3 = 3, ARMOUR4 = 4, ARMOUR5 = 5, ACCESSORY1 = 6, ACCESSORY2 = 7, ACCESSORY3 = 8; }
     /// <summary>
     /// Public fields are serialized by Unity, so their values come from the Inspector or prefab.
     /// Renaming one drops its stored reference unless the old name is migrated.

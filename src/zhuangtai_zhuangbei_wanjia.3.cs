@@ -1,6 +1,4 @@
 using UnityEngine;
-using Dest.Math;
-using Dest.Curves;
 using UnityEngine.UI;
 
 

@@ -1,6 +1,7 @@
 namespace Unity {
     using UnityEngine.Networking;
     using UnityEngine;
+    using NetworkHero = ralretix;
 
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet=System.Runtime.InteropServices.CharSet.Auto)]
     public class GeneratedNetworkCode

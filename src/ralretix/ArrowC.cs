@@ -17,6 +17,8 @@ namespace ralretix
 
         [Header("para")]
         public float t=0.3f;
+        Vector3 originPos, lastPos, lastScale;
+        Quaternion originRot, lastRot;
 
         void Start()
         {

@@ -1,5 +1,4 @@
 using I2.Loc;
-using LiteDB;
 using MasterServerKit;
 using System.Collections;
 using System.Collections.Generic;
@@ -102,7 +101,7 @@ namespace ralretix
             {
                 // 1. 添加给自己
                 NetMgr.Instance.dataForSyncPlayer = this;
-                Cmd_CommitUserName(MyClientApi.Instance.gameClient.username);
+                CallCmd_CommitUserName(MyClientApi.Instance.gameClient.username);
                 go_self = NetMgr.Instance.goPlayer;
                 var tp = go_self.GetComponentInChildren<TextMesh>();
                 if (tp != null)
@@ -151,7 +150,7 @@ namespace ralretix
             {
                 go_other.SetActive(false);
             }
-            NetMgr.Instance.dataForSyncPlayer.Cmd_RequestPlayers();
+            NetMgr.Instance.dataForSyncPlayer.CallCmd_RequestPlayers();
 
             if (isPlayerOrEnemy)
             {
@@ -182,7 +181,7 @@ namespace ralretix
             NetMgr.Instance.dataForSyncPlayer = this;
             if (NetMgr.isEnterPlayingGame)
             {
-                Cmd_CommitIsInvader(true);
+                CallCmd_CommitIsInvader(true);
             }
             go_self = NetMgr.Instance.goPlayer;
             hasStartLocal = true;
@@ -190,7 +189,7 @@ namespace ralretix
             if (!NetMgr.isInGameOrRoom)
             {
                 print("=====================Delay_Assign");
-                Cmd_RequestPlayers();
+                CallCmd_RequestPlayers();
             }
 
         }
@@ -278,7 +277,7 @@ namespace ralretix
         [Command]
         public void Cmd_SpawnEnemy(int index)
         {
-            Rpc_ShowEnemy(index);
+            CallRpc_ShowEnemy(index);
             GameObject enemy = Instantiate(DataInServer.Instance.dataForSync_enemyPrefab);
             NetworkServer.SpawnWithClientAuthority(enemy, connectionToClient);
             DataInServer.Instance.arrDataForSync[index] = enemy.GetComponent<DataForSync>();
@@ -319,7 +318,7 @@ namespace ralretix
             if (ds2!=null)
             {
                 NetworkServer.Destroy(ds2.gameObject);
-                Rpc_OnDestroyEnemy(index);
+                CallRpc_OnDestroyEnemy(index);
 
             }
         }
@@ -346,7 +345,7 @@ namespace ralretix
             if (DataInServer.Instance.arrItemIsOpened[index] == false)
             {
                 DataInServer.Instance.arrItemIsOpened[index] = true;
-                Rpc_OpenDoor(index);
+                CallRpc_OpenDoor(index);
             }
         }
         /// <summary>
@@ -359,7 +358,7 @@ namespace ralretix
             if (DataInServer.Instance.arrItemIsOpened[index])
             {
                 DataInServer.Instance.arrItemIsOpened[index] = false;
-                Rpc_CloseDoor(index);
+                CallRpc_CloseDoor(index);
             }
         }
         /// <summary>
@@ -373,7 +372,7 @@ namespace ralretix
             {
                 bool newState = !DataInServer.Instance.arrItemIsOpened[index];
                 DataInServer.Instance.arrItemIsOpened[index] = newState;
-                Rpc_SwitchDoor(index, newState);
+                CallRpc_SwitchDoor(index, newState);
             }
         }
         [ClientRpc]
@@ -406,7 +405,7 @@ namespace ralretix
             {
                 if (ds.isPlayerOrEnemy && this.connectionToClient != ds.connectionToClient)
                 {
-                    Target_BeHit(ds.connectionToClient, index, state, backDistance);
+                    CallTarget_BeHit(ds.connectionToClient, index, state, backDistance);
                 }
             }
 
@@ -433,7 +432,7 @@ namespace ralretix
             {
                 if (this.connectionToClient != ds.connectionToClient)
                 {
-                    Target_Disconnect(ds.connectionToClient, nameToKick);
+                    CallTarget_Disconnect(ds.connectionToClient, nameToKick);
                 }
             }
             RemovePlayerInGameServer(nameToKick);
@@ -489,7 +488,7 @@ namespace ralretix
         {
             RemovePlayerInGameServer(playerName);
 
-            Rpc_OnOtherClientDisconnected(playerName);
+            CallRpc_OnOtherClientDisconnected(playerName);
         }
         [ClientRpc]
         void Rpc_OnOtherClientDisconnected(string playerName)
@@ -503,11 +502,11 @@ namespace ralretix
             GameServer gs = FindObjectOfType<GameServer>();
             if (gs != null)
             {
-                Rpc_Response(gs.players.ConvertAll(p => p.name).ToArray());
+                CallRpc_Response(gs.players.ConvertAll(p => p.name).ToArray());
             }
             else
             {
-                Rpc_Response(connectionToClient.playerControllers.ConvertAll(p => p.gameObject.name).ToArray());
+                CallRpc_Response(connectionToClient.playerControllers.ConvertAll(p => p.gameObject.name).ToArray());
             }
         }
         [ClientRpc]
@@ -535,7 +534,7 @@ namespace ralretix
             {
                 if(connectionToClient != d.connectionToClient)
                 {
-                    Target_StartGame(d.connectionToClient, ds.Length);
+                    CallTarget_StartGame(d.connectionToClient, ds.Length);
                 }
             }
         }
@@ -555,7 +554,7 @@ namespace ralretix
         {
             if(DataInServer.Instance.AllGameSceneLoaded(gameMode, playerCountInRoom))
             {
-                Rpc_OnAllGameSceneLoaded();
+                CallRpc_OnAllGameSceneLoaded();
             }
         }
         [ClientRpc]
@@ -690,7 +689,7 @@ namespace ralretix
             bool b = network_forMirovio.Get_IsOnGround(indexInForMirovio);
             if(isOnGround != b)
             {
-                Cmd_CommitIsOnGround(b);
+                CallCmd_CommitIsOnGround(b);
             }
         }
 

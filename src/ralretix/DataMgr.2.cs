@@ -17,6 +17,7 @@ namespace ralretix
         #region property
         public HeroProperty HeroProperty { get; private set; }
         public Canvas ui_loading;       //点击开始游戏后出现的loading界面
+        Vector3 lastMousePosition;
         /// <summary>
         /// Called with true, this moves the loading canvas under this object so it persists with
         /// it. It also tears down the first scene's UI root.

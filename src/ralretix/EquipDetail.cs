@@ -4,9 +4,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using sydavan.tstd.lib.ui;
-using sydavan.tstd.lib.ui.canvas;
-using sydavan.tstd.lib.ui.panel;
 
 namespace ralretix
 {

@@ -45,6 +45,7 @@ namespace ralretix {
         private Vector3 selectedLocalPos = new Vector3(0f, 0f, -0.1f);
         private bool hasTrigger;
         private bool joyCtlActiveSave;
+        List<Vector3> listOriginPos;
 
         public string LvDataFullPath {
             get {

@@ -15,6 +15,7 @@ namespace ralretix
 
         public MediaPlayer _mediaPlayer;
         public DisplayUGUI _mediaImg;
+        Vector3 lastMousePosition;
 
         void Awake()
         {

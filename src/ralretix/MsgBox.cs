@@ -29,7 +29,7 @@ namespace ralretix {
             Instance.msgBox.ShowMsg_0Btn(msg, urlImage, quality, immediately);
         }
 
-        public static void ShowMsg_1or2Btn(string msg, bool oneOrTwoBtn, Action<int> OnClosed = null) {
+        public static void ShowMsg_1or2Btn(string msg, bool oneOrTwoBtn = true, Action<int> OnClosed = null) {
             // The dialog is opened through navigation before its content is filled in.
             Instance.msgBox.NavigateOpen(true, null);
             Instance.msgBox.ShowMsg_1or2Btn(msg, oneOrTwoBtn, OnClosed);

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine.Networking;
 using UnityEngine;
 using System;
-using UnityEngine.Networking.NetworkSystem;
 
 namespace ralretix
 {

@@ -27,7 +27,8 @@ namespace ralretix
         const string stampFilePath_remote = "/save/stamp";
         const string dataFilePath_remote = "/save/data";
 
-        const string ip = "http://203.0.113.10/";
+        // 云存档服务器地址：环境变量CLOUD_SAVE_URL，默认本机
+        static readonly string ip = Environment.GetEnvironmentVariable("CLOUD_SAVE_URL") ?? "http://127.0.0.1:8090/";
 
         #region 使用游戏服务器的 存档
         public static void SaveCloud_IfNeed()

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using InControl;
-using sydavan.tstd.lib.ui.canvas;
-using sydavan.tstd.lib.ui.panel;
 
 namespace ralretix
 {

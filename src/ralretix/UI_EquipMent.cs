@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using InControl;
-using DataBase;
 
 namespace ralretix
 {

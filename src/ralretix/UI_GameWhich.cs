@@ -1,4 +1,3 @@
-using DBrain;
 using System;
 using System.Collections;
 using InControl;

@@ -129,7 +129,7 @@ namespace ralretix
         {
             string arguments = string.Format("-ip {0}", localIp);
             arguments += " -batchmode -nographics";
-            processMasterServer = Process.Start(masterServerBinaryPath, arguments);
+            MasterServerKit.MasterServer.StartFromArgs(arguments);// 本机进程内的主服（代替"MasterServer.exe"）
             yield return new WaitForSeconds(1);
         }
         /// <summary>启动游戏进程</summary>
@@ -138,7 +138,7 @@ namespace ralretix
             // 目前都是本地的ip
             string arguments = string.Format("-ip {0} -ip-local {0} -master-ip {0} -zone ZoneLocal -pre-spawned 2", localIp);
             arguments += " -batchmode -nographics";
-            processZoneServer = Process.Start(zoneServerBinaryPath, arguments);
+            MasterServerKit.ZoneServer.StartFromArgs(arguments);// 本机进程内的区服（代替"ZoneServer.exe"）
             yield return new WaitForSeconds(3);
         }
         #endregion

@@ -71,7 +71,7 @@ namespace ralretix
 			{
 				if(UI_LanLobby_msk.isRoomCreater)
 				{
-					MyClientApi.Instance.GetComponent<MyGameRoomsClientAddon>().GetLANServer(true, new string[] { UI_LanLobby_msk.localIp });
+					MyClientApi.Instance.GetComponent<MyGameRoomsClientAddon>().ABCDE(true, new string[] { UI_LanLobby_msk.localIp });
 					Invoke("Btn_CreateRoom", 0.5f);
 				}
 				else if(NetMgr.isPrivateRoom)
@@ -143,7 +143,7 @@ namespace ralretix
 				matchBtn.GetComponent<Button>().interactable = game.numPlayers < game.maxPlayers && game.allowEnter;
 				I2.Loc.LocalizedString strInvade = "network/invade";
 				I2.Loc.LocalizedString strPlaying = "network/playing";
-				matchBtn.txtPlaying.text = game.isInGame ? (game.allowEnter ? strInvade : strPlaying) : string.Empty;
+				matchBtn.txtPlaying.text = game.isInGame ? (game.allowEnter ? (string)strInvade : (string)strPlaying) : string.Empty;
 				// The mode number must be 0 to 2, or this index is out of range.
 				string gameMode = UI_CreateGame.ArrGameMode[game.gameMode];
                 if (gameMode.StartsWith("mode_"))
@@ -191,15 +191,15 @@ namespace ralretix
 			zone = zone.ToUpper();
 			switch(zone)
 			{
-				case "BJ1":return "203.0.113.1";
-				case "BJ2":return "203.0.113.2";
-				case "SH1":return "203.0.113.3";
-				case "SH2":return "203.0.113.4";
-				case "HZ1":return "203.0.113.5";
-				case "ZJK1":return "203.0.113.6";
-				case "SZ1":return "203.0.113.7";
-				case "QD1":return "203.0.113.8";
-				case "HHHT1":return "127.0.0.1";
+				case "BJ1":return ZoneIpSetting(zone);
+				case "BJ2":return ZoneIpSetting(zone);
+				case "SH1":return ZoneIpSetting(zone);
+				case "SH2":return ZoneIpSetting(zone);
+				case "HZ1":return ZoneIpSetting(zone);
+				case "ZJK1":return ZoneIpSetting(zone);
+				case "SZ1":return ZoneIpSetting(zone);
+				case "QD1":return ZoneIpSetting(zone);
+				case "HHHT1":return ZoneIpSetting(zone);
 				// After ToUpper this mixed-case label can never match, so this branch is never
 				// taken.
 				case "ZoneLocal":
@@ -207,6 +207,14 @@ namespace ralretix
 					return UI_LanLobby_msk.localIp;
 			}
 			return string.Empty;
+		}
+
+		/// <summary>
+		/// 区服地址的设置：环境变量ZONE_IP_区名，默认本机
+		/// </summary>
+		static string ZoneIpSetting(string zone)
+		{
+			return System.Environment.GetEnvironmentVariable("ZONE_IP_" + zone) ?? "127.0.0.1";
 		}
 
 		/// <summary>

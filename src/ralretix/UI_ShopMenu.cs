@@ -1,7 +1,5 @@
 using DG.Tweening;
-using ECM.Controllers;
 using InControl;
-using Pixelplacement;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Networking;
 using UnityEngine.UI;
-using UnityEngine.Networking.Match;
 using MasterServerKit;
 
 namespace ralretix

@@ -1,0 +1,119 @@
+// Stand-in for Master Server Kit (studio-modified copy): the demo UI's windows (alert, loading, chat); they only hold their state.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace MasterServerKit
+{
+    /// <summary>An open window: its name, title and text.</summary>
+    public class KitWindow
+    {
+        public string name;
+        public string title;
+        public string text;
+    }
+
+    public class WindowManager
+    {
+        static WindowManager instance;
+        public static WindowManager Instance
+        {
+            get
+            {
+                KitState.Hook();
+                return instance ?? (instance = new WindowManager());
+            }
+        }
+
+        /// <summary>Open windows, oldest first.</summary>
+        public readonly List<KitWindow> openWindows = new List<KitWindow>();
+
+        public KitWindow OpenWindow(string name, string title, string text)
+        {
+            var w = new KitWindow { name = name, title = title, text = text };
+            openWindows.Add(w);
+            Debug.Log("[window " + name + "] " + (string.IsNullOrEmpty(title) ? "" : title + ": ") + text);
+            return w;
+        }
+
+        public bool IsOpen(string name) => openWindows.Exists(w => w.name == name);
+
+        public void CloseWindow(string name) { openWindows.RemoveAll(w => w.name == name); }
+    }
+
+    public static class WindowUtils
+    {
+        public static void OpenAlertDialog(string title, string text)
+        {
+            WindowManager.Instance.OpenWindow(AlertDialog.WindowName, title, text);
+        }
+
+        public static void OpenLoadingDialog(string text)
+        {
+            WindowManager.Instance.CloseWindow(LoadingDialog.WindowName);
+            WindowManager.Instance.OpenWindow(LoadingDialog.WindowName, null, text);
+        }
+    }
+
+    public class AlertDialog
+    {
+        public const string WindowName = "GameClient_AlertDialog";
+        /// <summary>Studio addition: run once when the alert's button is pressed.</summary>
+        public static Action Act_OnBtnPressed;
+
+        /// <summary>The alert's button: closes the alert and runs Act_OnBtnPressed once.</summary>
+        public static void OnButtonPressed()
+        {
+            WindowManager.Instance.CloseWindow(WindowName);
+            Action a = Act_OnBtnPressed;
+            Act_OnBtnPressed = null;
+            if (a != null) a();
+        }
+    }
+
+    public class LoadingDialog
+    {
+        public const string WindowName = "GameClient_LoadingDialog";
+        /// <summary>Studio addition: the next loading dialog is a long one.</summary>
+        public static bool isLongLoading_once;
+    }
+
+    public class ChatDialog : MonoBehaviour
+    {
+        public Action<string> onSendButtonPressed;
+        readonly List<string> lines = new List<string>();
+
+        /// <summary>The chat text shown, one line a message.</summary>
+        public string text => string.Join("\n", lines);
+
+        public void WriteText(string text) { lines.Add(text); }
+
+        /// <summary>The send button with what was typed.</summary>
+        public void OnSendButtonPressed(string typed)
+        {
+            if (onSendButtonPressed != null) onSendButtonPressed(typed);
+        }
+    }
+
+    /// <summary>PlayerLoop.Reset also stops the stand-in servers and closes the windows.</summary>
+    internal static class KitState
+    {
+        static bool hooked;
+
+        internal static void Hook()
+        {
+            if (hooked) return;
+            hooked = true;
+            UnityEngine.Networking.NetPump.onReset += Reset;
+        }
+
+        static void Reset()
+        {
+            MasterServer.Stop();
+            ZoneServer.Stop();
+            WindowManager.Instance.openWindows.Clear();
+            AlertDialog.Act_OnBtnPressed = null;
+            LoadingDialog.isLongLoading_once = false;
+        }
+    }
+}
