@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the player loop that the engine runs every frame (stand-in only; Unity has no such API).
+// Stand-in for the Unity engine: the frame loop the engine runs (PlayerLoop, stand-in only) and Time.
 using System;
 using System.Collections.Generic;
 

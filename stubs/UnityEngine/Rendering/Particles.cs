@@ -44,7 +44,7 @@ namespace UnityEngine
 
         public void Emit(int count) { particleCount = Mathf.Min(maxParticles, particleCount + count); }
 
-        ParticleSystem[] Targets(bool withChildren) => withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this };
+        ParticleSystem[] Targets(bool withChildren) => withChildren ? GetComponentsInChildren<ParticleSystem>() : new[] { this };
 
         void Advance(float dt)
         {
