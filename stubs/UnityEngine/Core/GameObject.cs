@@ -100,6 +100,7 @@ namespace UnityEngine
             }
             var c = (Component)Activator.CreateInstance(componentType, true);
             c.gameObject = this;
+            Cloning.FillSerializedDefaults(c, 0);
             components.Add(c);
             c.OnAttached();
             Lifecycle.ComponentAdded(c);

@@ -421,6 +421,25 @@ namespace UnityEngine
             return fs;
         }
 
+        // A script's serialized fields are never null in a scene: Unity's serializer gives a string "",
+        // an array or list an empty one and a [Serializable] class a fresh instance.
+        internal static void FillSerializedDefaults(object o, int depth)
+        {
+            if (depth > 7 || IsStandIn(o.GetType())) return;
+            foreach (var f in Fields(o.GetType()))
+            {
+                if (f.GetValue(o) != null || f.FieldType.IsValueType || typeof(Object).IsAssignableFrom(f.FieldType)) continue;
+                var t = f.FieldType;
+                object v;
+                if (t == typeof(string)) v = "";
+                else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
+                else if (t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null) v = Activator.CreateInstance(t, true);
+                else continue;
+                f.SetValue(o, v);
+                if (!t.IsArray && t != typeof(string) && !(t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))) FillSerializedDefaults(v, depth + 1);
+            }
+        }
+
         static bool IsSerializedField(FieldInfo f)
         {
             if (f.IsStatic || f.IsInitOnly || f.IsLiteral || f.IsNotSerialized) return false;
