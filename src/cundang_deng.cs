@@ -23,7 +23,7 @@ public class cundang_deng : MonoBehaviour
     private bool kaiqicaidan = false;
     
     private float texiaotime;
-    private bool diyicipd=true;
+    private bool diyicipd=false;
     private float timecc;
     private bool pdcc = false;
     private bool kaishibiaoyan=false;

@@ -73,6 +73,7 @@ namespace ralretix
                           ConstData.localPath, ConstData.UserID.ToString());
 
                         //b.刷新数据
+                        Item.listItemsOwned = null;
                         DataMgr.Instance.Init();
 
                         //c.弹窗恢复成功

@@ -109,7 +109,7 @@ namespace UnityEngine
             return true;
         }
 
-        // Moves by motion; stops on the ground (plane y = 0 or the top of a solid collider below, stepping up
+        // Moves by motion; stops on the ground (plane y = 0 or the top of a solid collider below, skin width above it, stepping up
         // at most stepOffset) and against solid colliders it would newly run into from the side.
         public CollisionFlags Move(Vector3 motion)
         {
@@ -132,7 +132,8 @@ namespace UnityEngine
             }
 
             Vector3 c1 = c0 + flat + new Vector3(0f, motion.y, 0f);
-            float ground = PhysicsWorld.GroundBelow(this, c1, h, Mathf.Max(foot0, foot0 + motion.y) + stepOffset);
+            // The capsule rests Unity's default skin width (0.08) above what it stands on.
+            float ground = PhysicsWorld.GroundBelow(this, c1, h, Mathf.Max(foot0, foot0 + motion.y) + stepOffset) + 0.08f;
             float foot1 = c1.y - h.y;
             if (motion.y <= 0f && foot1 <= ground + 0.001f || foot1 < ground)
             {

@@ -1,0 +1,251 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using ralretix;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The menus' world: the title scene's start-up as UI_FirstScene does it (Steam client, the
+    /// user id on the save keys, DataMgr.Init loading the tables), with the global managers a
+    /// menu calls (message box, shared assets, sounds).
+    /// </summary>
+    public abstract class MenusWorld : TestWorld
+    {
+        /// <summary>The game's Steam app id (its store page, UI_ADv).</summary>
+        protected const uint AppId = 991780;
+
+        protected Facepunch.Steamworks.Client steam;
+        protected MsgBox msgBox;
+
+        /// <summary>
+        /// Builds scene <paramref name="sceneName"/> (the managers, then <paramref name="build"/>)
+        /// and runs the start-up up to DataMgr.Init; the scene's scripts wake after the build.
+        /// </summary>
+        protected void StartGame(string sceneName = "_ui_firstScene", Action build = null)
+        {
+            DropGameMemory();
+            steam = new Facepunch.Steamworks.Client(AppId);
+            // UI_FirstScene sets the user id once a run; the keys keep it (ConstData.SetUserId).
+            if (ConstData.UserID == 0)
+            {
+                ConstData.SetUserId(steam.SteamId);
+            }
+
+            SceneManager.RegisterScene(sceneName, () =>
+            {
+                var mgr = new GameObject("DataMgr");
+                mgr.AddComponent<DataMgr>();
+                var ui = new GameObject("UI_Global");
+                ui.AddComponent<UI_Assets>().colorQualities = new[] { Color.white, Color.green, Color.blue, Color.magenta, Color.yellow, Color.red };
+                ui.GetComponent<UI_Assets>().sprQualities = new Sprite[6];
+                var sound = new GameObject("SoundMgr");
+                sound.AddComponent<AudioSource>();
+                sound.AddComponent<SoundMgr>();
+                msgBox = BuildMsgBox(ui.transform);
+                if (build != null)
+                {
+                    build();
+                }
+            });
+            SceneManager.LoadScene(sceneName);
+            PlayerLoop.Frame();
+            // The box wakes with the scene (before the menus that open it), then hides.
+            msgBox.gameObject.SetActive(false);
+            DataMgr.Instance.Init();
+        }
+
+        /// <summary>
+        /// Quits and starts the program again on the same saves: the world and the game's static
+        /// memory go, the files stay.
+        /// </summary>
+        protected void Restart(string sceneName = "_ui_firstScene", Action build = null)
+        {
+            PlayerLoop.Reset();
+            StartGame(sceneName, build);
+        }
+
+        /// <summary>What a new process starts without: the tables' in-memory copies the game keeps across Init.</summary>
+        static void DropGameMemory()
+        {
+            Item.listItemsOwned = null;
+            typeof(Achievement).GetField("dicReachCurrent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            UI_Shop_BuyEquip.ClearData();
+            UI_Shop_BuyRuneBook.ClearData();
+            UI_EnterGameMenu.isNewGame = false;
+            zhuangtai.cjname = "";
+            NetMgr.isNetGame = false;
+        }
+
+        /// <summary>A key press as a player makes it: down one frame, then up.</summary>
+        protected static void Press(KeyCode key, int framesAfter = 1)
+        {
+            Input.SetKey(key, true);
+            PlayerLoop.Frame();
+            Input.SetKey(key, false);
+            PlayerLoop.Frames(framesAfter);
+        }
+
+        /// <summary>
+        /// Answers the open message box with its button (1 OK, 2 cancel), as a click on it does,
+        /// and runs two frames.
+        /// </summary>
+        protected void Answer(int button)
+        {
+            Assert.True(msgBox.gameObject.activeSelf, "no message box open");
+            msgBox.BtnClick(button);
+            PlayerLoop.Frames(2);
+        }
+
+        /// <summary>The message box: notices on msgAutoHide (text, quality frame, image with text), a one- and a two-button row.</summary>
+        static MsgBox BuildMsgBox(Transform parent)
+        {
+            var root = new GameObject("MsgBoxMgr");
+            root.transform.SetParent(parent);
+            var mgr = root.AddComponent<MsgBoxMgr>();
+            var boxGo = new GameObject("MsgBox");
+            boxGo.transform.SetParent(root.transform);
+            var box = boxGo.AddComponent<MsgBox>();
+            box.txtMsg = Child<Text>(boxGo, "txtMsg");
+            box.tf1btn = new GameObject("1btn").transform;
+            box.tf1btn.SetParent(boxGo.transform);
+            box.tf2btn = new GameObject("2btn").transform;
+            box.tf2btn.SetParent(boxGo.transform);
+            box.sliderNum = Child<Slider>(boxGo, "slider");
+            box.txtTradeNum = Child<Text>(boxGo, "txtTradeNum");
+
+            var auto = new GameObject("msgAutoHide");
+            auto.transform.SetParent(root.transform);
+            Child<Text>(auto, "txt");
+            Child<Image>(auto, "bg");
+            var img = Child<Image>(auto, "img");
+            auto.AddComponent<CanvasGroup>();
+            Child<Text>(img.gameObject, "txt");
+            auto.SetActive(false);
+            box.msgAutoHide = auto;
+            mgr.msgBox = box;
+            return box;
+        }
+
+        /// <summary>
+        /// A button menu (UI_Setting and its kin): buttons with a label each under btnsRoot, the
+        /// selection frame with its child; inactive until opened.
+        /// </summary>
+        protected static T ButtonMenu<T>(string name, int buttons, params UI_Navigate[] uis) where T : UI_Setting
+        {
+            var root = new GameObject(name);
+            var menu = root.AddComponent<T>();
+            var btns = new GameObject("btns");
+            btns.transform.SetParent(root.transform);
+            for (int i = 0; i < buttons; i++)
+            {
+                Child<Text>(Child<Button>(btns, "btn" + i).gameObject, "label");
+            }
+            menu.btnsRoot = btns.transform;
+            menu.imgBtnSelected = Child<Image>(root, "selected");
+            Child<Image>(menu.imgBtnSelected.gameObject, "frame");
+            menu.UIs = uis;
+            root.SetActive(false);
+            return menu;
+        }
+
+        /// <summary>
+        /// A list panel (UI_Standard): scroll view (viewport, content, cells root), selection
+        /// background and the cell prefab, whose root is an Image and a Button; the panel's own
+        /// fields are set by <paramref name="fields"/>. Inactive until opened.
+        /// </summary>
+        protected static T ListPanel<T, TData>(string name, Action<GameObject> cell, Action<T> fields = null) where T : UI_Standard<TData>
+        {
+            var root = new GameObject(name);
+            var panel = root.AddComponent<T>();
+            var scroll = Child<ScrollRect>(root, "scroll");
+            var viewport = Child<Image>(scroll.gameObject, "viewport");
+            var content = Child<Image>(viewport.gameObject, "content");
+            panel.rtCellsRoot = Child<Image>(content.gameObject, "cells").rectTransform;
+            panel.scrollRect = scroll;
+            panel.rtSelectedBg = Child<Image>(root, "selectedBg").rectTransform;
+            panel.prefabCell = Resources.RegisterPrefab("tests/" + name + "_cell", go =>
+            {
+                go.AddComponent<Image>();
+                go.AddComponent<Button>();
+                cell(go);
+            });
+            if (fields != null)
+            {
+                fields(panel);
+            }
+            root.SetActive(false);
+            return panel;
+        }
+
+        /// <summary>
+        /// The equipment detail (UI_EquipInfo): icon in its quality frame, name, level,
+        /// description, price, four stat rows (name, worn value, compared value, arrow, up mark)
+        /// and five skill lines.
+        /// </summary>
+        protected static UI_EquipInfo EquipInfo(GameObject parent)
+        {
+            var go = new GameObject("equipInfo");
+            go.transform.SetParent(parent.transform);
+            var info = go.AddComponent<UI_EquipInfo>();
+            info.imgIcon = Child<Image>(Child<Image>(go, "quality").gameObject, "icon");
+            info.txtName = Child<Text>(go, "name");
+            info.txtLevel = Child<Text>(go, "level");
+            info.txtDescription = Child<Text>(go, "description");
+            info.txtPrice = Child<Text>(go, "price");
+            const int rows = 4;
+            info.txtPropertyNames = new Text[rows];
+            info.txtHasDressed = new Text[rows];
+            info.txtPropertiesNotDressed = new Text[rows];
+            info.imgArrows = new Image[rows];
+            info.imgUps = new Image[rows];
+            for (int i = 0; i < rows; i++)
+            {
+                var row = new GameObject("row" + i);
+                row.transform.SetParent(go.transform);
+                info.txtPropertyNames[i] = Child<Text>(row, "name");
+                info.txtHasDressed[i] = Child<Text>(row, "dressed");
+                info.txtPropertiesNotDressed[i] = Child<Text>(row, "compared");
+                info.imgArrows[i] = Child<Image>(row, "arrow");
+                info.imgUps[i] = Child<Image>(row, "up");
+            }
+            info.skillDescriptions = new Text[5];
+            for (int i = 0; i < 5; i++)
+            {
+                info.skillDescriptions[i] = Child<Text>(go, "skill" + i);
+            }
+            return info;
+        }
+
+        /// <summary>A list cell's children: title, number, quality frame, icon.</summary>
+        protected static void ItemCell(GameObject cell)
+        {
+            Child<Text>(cell, "title");
+            Child<Text>(cell, "num");
+            Child<Image>(cell, "quality");
+            Child<Image>(cell, "icon");
+        }
+
+        protected static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            var go = new GameObject(name);
+            go.transform.SetParent(parent.transform);
+            return go.AddComponent<T>();
+        }
+
+        /// <summary>The log lines of exceptions the scripts threw inside the frame loop (none expected).</summary>
+        protected string[] Exceptions()
+        {
+            return log.ToString().Split('\n').Where(l => l.StartsWith("Exception: ")).ToArray();
+        }
+
+        protected static int Money
+        {
+            get { return Item.GetItemCount(10001); }
+        }
+    }
+}
