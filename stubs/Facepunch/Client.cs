@@ -35,7 +35,7 @@ namespace Facepunch.Steamworks
         public Achievements Achievements { get; private set; }
         public Workshop Workshop { get; private set; }
 
-        readonly List<Action> pending = new List<Action>();
+        readonly List<KeyValuePair<int, Action>> pending = new List<KeyValuePair<int, Action>>();
         readonly Dictionary<string, Leaderboard> leaderboards = new Dictionary<string, Leaderboard>();
         internal int frameOfLastPump = -1;
         static bool hooked;
@@ -88,14 +88,15 @@ namespace Facepunch.Steamworks
         {
             frameOfLastPump = Time.frameCount;
             Workshop.Pump();
-            var now = pending.ToArray();
-            pending.Clear();
-            foreach (var a in now) a();
+            // A reply comes in a later frame than its request, as from Steam.
+            var now = pending.FindAll(p => p.Key < Time.frameCount);
+            pending.RemoveAll(p => p.Key < Time.frameCount);
+            foreach (var a in now) a.Value();
         }
 
         internal void Later(Action reply)
         {
-            pending.Add(reply);
+            pending.Add(new KeyValuePair<int, Action>(Time.frameCount, reply));
         }
 
         public Leaderboard GetLeaderboard(string name, LeaderboardSortMethod sortMethod = LeaderboardSortMethod.None, LeaderboardDisplayType displayType = LeaderboardDisplayType.None)

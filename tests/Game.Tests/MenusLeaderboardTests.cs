@@ -10,7 +10,7 @@ namespace Game.Tests
     {
         UI_Leaderboards screen;
 
-        /// <summary>The leaderboard screen: cells (rank, avatar, name, value), the player's own rank, avatar, name and value.</summary>
+        /// <summary>The leaderboard screen: a tab a board, cells (rank, avatar, name, value), the player's own rank, avatar, name and value.</summary>
         void BuildScreen()
         {
             screen = ListPanel<UI_Leaderboards, Facepunch.Steamworks.Leaderboard.Entry>("UI_Leaderboards", cell =>
@@ -22,6 +22,13 @@ namespace Game.Tests
             }, p =>
             {
                 p.txtCategory = Child<Text>(p.gameObject, "category");
+                var tabs = new GameObject("tabs");
+                tabs.transform.SetParent(p.transform);
+                for (int i = 0; i < 3; i++)
+                {
+                    Child<Text>(Child<Toggle>(tabs, "tab" + i).gameObject, "label");
+                }
+                p.toggleRoot = tabs.transform;
                 p.txtRank = Child<Text>(p.gameObject, "rank");
                 p.avatar = Child<SteamAvatar>(p.gameObject, "avatar");
                 p.txtName = Child<Text>(p.gameObject, "name");

@@ -54,8 +54,10 @@ namespace Game.Tests
             });
             SceneManager.LoadScene(sceneName);
             PlayerLoop.Frame();
-            // The box wakes with the scene (before the menus that open it), then hides.
+            // The box wakes with the scene (before the menus that open it), then hides; the menus'
+            // shared navigation stack starts empty, as in a new process.
             msgBox.gameObject.SetActive(false);
+            msgBox.InitStack_forRoot();
             DataMgr.Instance.Init();
         }
 

@@ -156,7 +156,7 @@ namespace UnityEngine
             foreach (Collider o in LiveColliders())
             {
                 Vector3 min, max;
-                if (o is CharacterController || !IsSolidOther(o, self, null) || !o.GetWorldBox(out min, out max)) continue;
+                if (!IsSolidOther(o, self, null) || !o.GetWorldBox(out min, out max)) continue;
                 if (max.y <= stepTop + 0.001f) continue;
                 if (Overlap(c - h, c + h, min, max) && !Overlap(smin, smax, min, max)) return true;
             }

@@ -1,0 +1,262 @@
+// The program's start: the builders of the first story level (the prologue sence_xu) and of the in-game UI scene (_ui_all).
+using UnityEngine;
+using UnityEngine.AI;
+using UnityEngine.UI;
+using ralretix;
+
+namespace Start
+{
+    static partial class Scenes
+    {
+        static bool artHooked;
+
+        /// <summary>
+        /// Placeholder art: a model asset named "model@clip" (how the scripts load single clips,
+        /// e.g. "dongzuo/zhujuenew/fangjin@najianpao") comes with an Animation holding that clip.
+        /// </summary>
+        static void HookArt()
+        {
+            if (artHooked) return;
+            artHooked = true;
+            Resources.onPlaceholder += (path, asset) =>
+            {
+                var go = asset as GameObject;
+                int at = path.LastIndexOf('@');
+                if (go == null || at < 0 || go.GetComponent<Animation>() != null) return;
+                string clip = path.Substring(at + 1);
+                var anim = go.AddComponent<Animation>();
+                anim.clip = new AnimationClip(clip, Clips.Length(clip));
+                anim.AddClip(anim.clip, clip);
+            };
+            // The hero's ghost effect (PersonEffect_nan1 loads it): the Phantom script and its three phantom models.
+            Resources.RegisterPrefab("texiao/fj_Ghost", go =>
+            {
+                var phantom = go.AddComponent<Phantom>();
+                phantom.maxNum = 3;
+                phantom.Phantom_01 = Model("Phantom_01", go.transform);
+                phantom.Phantom_02 = Model("Phantom_02", go.transform);
+                phantom.Phantom_03 = Model("Phantom_03", go.transform);
+            });
+        }
+
+        static GameObject soundPrefab;
+
+        /// <summary>The prefab a fighter's sound script spawns for each sound: an AudioSource that fades out with the clip (yinxiaoover).</summary>
+        static GameObject Sound()
+        {
+            if (soundPrefab == null)
+                soundPrefab = Resources.RegisterPrefab("prefab/yinxiao", go =>
+                {
+                    go.AddComponent<AudioSource>();
+                    go.AddComponent<yinxiaoover>();
+                });
+            return soundPrefab;
+        }
+
+        /// <summary>A model without art: an object with a skinned mesh renderer and its material, and an Animation.</summary>
+        static GameObject Model(string name, Transform parent)
+        {
+            var go = Kit.Go(name, parent);
+            go.AddComponent<SkinnedMeshRenderer>().material = new Material(Shader.Find("Standard"));
+            go.AddComponent<Animation>();
+            return go;
+        }
+
+        /// <summary>
+        /// The prologue a new game starts in: the hero nan1 ("fj") with his scripts, controller,
+        /// animation and weapon trigger; one group ("guai") holding one enemy Js that takes weapon
+        /// hits; the camera rig "target" (MouseLookcc) with the main camera; the scene state
+        /// (zhuangtai, maincc) and the UI root (UI_chufa_new), which loads _ui_all on top.
+        /// </summary>
+        static void Prologue()
+        {
+            HookArt();
+            var rig = Kit.Go("target", new Vector3(0f, 0f, 0f));
+            var hero = Hero(new Vector3(0f, 0f, 0f), rig.transform);
+
+            var look = rig.AddComponent<MouseLookcc>();
+            look.person = hero;
+            look.xiangjipos1 = Kit.Go("xiangjipos1", new Vector3(0f, 3f, -5f), rig.transform);
+            look.xiangjirot1 = Kit.Go("xiangjirot1", new Vector3(0f, 1.5f, 0f), rig.transform);
+            var cam = Kit.Go("Main Camera", rig.transform);
+            cam.transform.localPosition = new Vector3(0f, 2.5f, -6f);
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            cam.AddComponent<AudioListener>();
+            // The image effects the scene scripts switch (huamianshizhe_shixueyin and others).
+            cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
+            cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
+            cam.AddComponent<AmplifyOcclusionEffect>();
+            cam.AddComponent<BeautifyEffect.Beautify>();
+            cam.AddComponent<CC_BrightnessContrastGamma>();
+
+            var state = Kit.Go("zhuangtai");
+            state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
+            state.AddComponent<zhuangtai>();
+            var main = Kit.Go("maincc").AddComponent<maincc>();
+            main.nan1 = hero;
+
+            EnemyGroup(hero, rig, new Vector3(0f, 0f, 20f));
+            GameUiRoot();
+        }
+
+        /// <summary>
+        /// The level's UI root (UI_chufa_new, which loads _ui_all and opens the pause menu) with
+        /// the equipment preview camera and its hero model; the pad's vibration (shoubing_shake)
+        /// gives the input device the pause check reads.
+        /// </summary>
+        static void GameUiRoot()
+        {
+            var ui = Kit.Go("UI");
+            ui.AddComponent<shoubing_shake>();
+            var chufa = ui.AddComponent<UI_chufa_new>();
+            var preview = Kit.Go("Camera_Ren_mirovio", ui.transform);
+            preview.AddComponent<Camera>().enabled = false;
+            Kit.Go("zhuangbei1new1_ui", preview.transform).AddComponent<zhungbei_ui_daijidh>();
+            chufa.Camera_Ren_mirovio = preview;
+        }
+
+        static GameObject Hero(Vector3 at, Transform rig)
+        {
+            var fj = Kit.Go("fj", at, Kit.Go("zhujue").transform);
+            fj.tag = "Player";
+            var cc = fj.AddComponent<CharacterController>();
+            cc.height = 2f;
+            cc.radius = 0.3f;
+            cc.center = new Vector3(0f, 1f, 0f);
+            var anim = fj.AddComponent<Animation>();
+            Kit.AddClips(anim, Clips.Hero);
+            fj.AddComponent<NavMeshAgent>();
+            fj.AddComponent<AudioSource>();
+            fj.AddComponent<LegAnimator>().enabled = false;
+            var move = fj.AddComponent<PersonAnimation_nan1>();
+            move.target = rig;
+            move.target_xunlu = rig.gameObject;
+            var attack = fj.AddComponent<PersonAttack_nan1>();
+            fj.AddComponent<PersonHit_nan1>();
+            var effect = fj.AddComponent<PersonEffect_nan1>();
+            fj.AddComponent<caozuo_nan1>();
+            fj.AddComponent<caozuo_nan1ai>().enabled = false;
+            // The point the enemies aim at (found by name).
+            Kit.Go("gongjimubiao", fj.transform).transform.localPosition = new Vector3(0f, 1.2f, 0f);
+
+            var wuqi = Kit.Go("wuqi_nan1", fj.transform);
+            wuqi.transform.localPosition = new Vector3(0f, 1f, 0.8f);
+            var box = wuqi.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(0.3f, 0.3f, 1.2f);
+            box.enabled = false;
+            attack.wuqi = wuqi;
+            // The female form's model ("fl"), the one fjwuqi 4 switches to.
+            attack.fangli_model = Model("fl", fj.transform);
+            attack.fangli_model.SetActive(false);
+            Effects(effect, fj.transform, "Ghost", "Ghost_dazhao");
+            return fj;
+        }
+
+        /// <summary>
+        /// The effect objects a script's fields point at (particles, trails, afterimages, attach
+        /// points; no art here): every empty GameObject field but <paramref name="except"/> gets
+        /// an inactive child of that name with a renderer and its material.
+        /// </summary>
+        static void Effects(Component script, Transform parent, params string[] except)
+        {
+            foreach (var f in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+            {
+                if (f.FieldType != typeof(GameObject) || f.GetValue(script) != null || System.Array.IndexOf(except, f.Name) >= 0) continue;
+                var go = Kit.Go(f.Name, parent, false);
+                go.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Standard"));
+                f.SetValue(script, go);
+            }
+        }
+
+        static void EnemyGroup(GameObject hero, GameObject rig, Vector3 at)
+        {
+            var group = Kit.Go("guai", at);
+            var g = group.AddComponent<guai>();
+            group.AddComponent<lianjicc>();
+            g.nojishi = true;
+            g.zhixiang = Kit.Go("zhixiang", group.transform);
+            g.zhixiangjuli = Kit.Go("zhixiangjuli", group.transform);
+            g.zhuangqiang = Kit.Go("zhuangqiang", group.transform);
+            g.zhuangqiang.AddComponent<MeshRenderer>();
+            g.zhuangqiang1 = Kit.Go("zhuangqiang1", group.transform);
+            g.zhuangqiang1.AddComponent<MeshRenderer>();
+
+            var js = Kit.Go("Js", group.transform);
+            var cc = js.AddComponent<CharacterController>();
+            cc.height = 2.1f;
+            cc.radius = 0.3f;
+            cc.center = new Vector3(0f, 1.05f, 0f);
+            var anim = js.AddComponent<Animation>();
+            Kit.AddClips(anim, Clips.Js);
+            js.AddComponent<NavMeshAgent>();
+            js.AddComponent<AudioSource>();
+            js.AddComponent<JsCaozuo>().target = hero.transform;
+            var ja = js.AddComponent<JsAnimation>();
+            ja.target = hero.transform;
+            ja.body = Kit.Go("body", js.transform);
+            ja.body.AddComponent<SkinnedMeshRenderer>().material = new Material(Shader.Find("Standard"));
+            var attack = js.AddComponent<JsAttack>();
+            var hit = js.AddComponent<JsHit>();
+            hit.nan1 = hero.transform;
+            hit.xiangjitarget = rig;
+            hit.qteanniu = Kit.Go("qteanniu", js.transform, false);
+            js.AddComponent<xuetiao_js_dao>();
+            var music = js.AddComponent<Jsmuisc>();
+            music.ren = js;
+            music.yinxiao = Sound();
+            music.puji1 = new AudioClip();
+            music.puji2 = new AudioClip();
+            music.puji1_yin = new AudioClip();
+            music.puji2_yin = new AudioClip();
+            // Its hand: the heroes' hit scripts know this weapon by the name "Point05" and reach the
+            // enemy through HouziQuantou.guai.
+            var wuqi = Kit.Go("Point05", js.transform);
+            wuqi.AddComponent<HouziQuantou>().guai = js;
+            wuqi.transform.localPosition = new Vector3(0f, 1f, 0.8f);
+            var box = wuqi.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(0.3f, 0.3f, 1.2f);
+            box.enabled = false;
+            attack.wuqi = wuqi;
+            g.houzi = new[] { js };
+        }
+
+        /// <summary>
+        /// The in-game UI scene (loaded on top of a level): the message box, GameMgr with the
+        /// gamer card and the pause menu (UI_Menu, buttons 0-7 open the game's panels, 8 quits to
+        /// the title). The panels behind 0-7 are not on the start's path: each opens a stand-in
+        /// panel with only a Back button.
+        /// </summary>
+        static void InGameUi()
+        {
+            InputMgr();
+            var canvas = Kit.Canvas("Canvas_ui_all").transform;
+            MessageBox(canvas);
+            var gm = Kit.Go("GameMgr").AddComponent<GameMgr>();
+            gm.imgBg = Kit.Image("imgBg", canvas, Color.black, false);
+            gm.ui_gamerMsg = GamerMsg(canvas);
+
+            var menuGo = Kit.Ui("UI_Menu", canvas, false);
+            var menu = menuGo.AddComponent<UI_Menu>();
+            menu.btnsRoot = Kit.Ui("Btns", menuGo.transform).transform;
+            string[] captions = { "Character", "Equipment", "Weapon skills", "Runes", "Items", "Achievements", "Bestiary", "Settings", "Quit" };
+            var buttons = new Button[captions.Length];
+            for (int i = 0; i < captions.Length; i++)
+            {
+                int index = i;
+                buttons[i] = Kit.Button("Btn_Menu_" + i, menu.btnsRoot, captions[i], () => menu.BtnDown(index), -60f * i);
+            }
+            menu.imgBtnSelected = Kit.Selection(menuGo.transform);
+            menu.txtBtnEquipTag = Kit.Label("txtTag", buttons[1].transform, "");
+            menu.txtBtnWeaponTag = Kit.Label("txtTag", buttons[2].transform, "");
+            menu.txtBtnRuneTag = Kit.Label("txtTag", buttons[3].transform, "");
+            menu.txtBtnAchieveTag = Kit.Label("txtTag", buttons[5].transform, "");
+            menu.txtBtnIntroTag = Kit.Label("txtTag", buttons[6].transform, "");
+            var panel = Menu<UI_Setting>("Panel", canvas, new[] { "Back" });
+            menu.UIs = new UI_Navigate[] { panel, panel, panel, panel, panel, panel, panel, panel };
+            gm.mainMenu = menu;
+        }
+    }
+}

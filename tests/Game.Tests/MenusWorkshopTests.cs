@@ -1,0 +1,121 @@
+using System.IO;
+using ralretix;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>M16 workshop mods: a local mod dressed from the title's workshop menu, published through Steam.</summary>
+    public class MenusWorkshopTests : MenusWorld
+    {
+        UI_WorkshopMenu menu;
+        UI_Workshop list;
+
+        /// <summary>The workshop menu (Steam Workshop, local mods, back) and the mod list (cells: title, description, preview, dressed mark, id).</summary>
+        void BuildMenus()
+        {
+            list = ListPanel<UI_Workshop, DataJson>("UI_Workshop", cell =>
+            {
+                Child<Text>(cell, "title");
+                Child<Text>(cell, "description");
+                Child<RawImage>(cell, "preview");
+                Child<Image>(cell, "dressed");
+                Child<Text>(cell, "id");
+            }, p =>
+            {
+                p.txtCategory = Child<Text>(p.gameObject, "category");
+                p.btnTips = Child<UI_BtnTips>(p.gameObject, "btnTips");
+            });
+            menu = ButtonMenu<UI_WorkshopMenu>("UI_WorkshopMenu", 3, list, list);
+            menu.initSelectedIndex = 0;
+        }
+
+        /// <summary>A mod as its maker leaves it in the local folder: data.json, the asset bundle and the preview.</summary>
+        static void WriteLocalMod(string folder, string title, string type)
+        {
+            string dir = Application.persistentDataPath + "/Workshop/weapon/" + folder;
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "/data.json", "{\"title\":\"" + title + "\",\"description\":\"a mod\",\"type\":\"" + type + "\",\"guid\":\"\"}");
+            File.WriteAllBytes(dir + "/data", new byte[] { 1, 2, 3 });
+            File.WriteAllBytes(dir + "/pic.png", new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+        }
+
+        void OpenLocalMods()
+        {
+            menu.InitStack_forRoot();
+            menu.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            Assert.True(list.gameObject.activeSelf);
+        }
+
+        /// <summary>
+        /// Dressing a local weapon mod loads its model for that weapon kind and keeps the choice in
+        /// the save; the next run loads it again. Dressing it again takes it off.
+        /// </summary>
+        [Fact]
+        public void DressALocalMod_KeptForTheNextRun()
+        {
+            WriteLocalMod("mysword", "My Sword", "1");
+            StartGame(build: BuildMenus);
+            Assert.Single(WorkshopHelp.listDataJson_local[1]);
+            OpenLocalMods();
+            Assert.False(UI_WorkshopMenu.isWorkshopOrLocal);
+
+            Press(KeyCode.RightArrow);
+            Assert.Equal(1, WorkshopHelp.modKind);
+            Assert.Equal("My Sword", list.GetSelectedObj().title);
+            Press(KeyCode.Return);
+            Assert.Equal("mysword", DataMgr.Instance.HeroProperty.dicModSelected[1]);
+            Assert.NotNull(WorkshopHelp.ArrWeapon[1]);
+            Assert.True(list.rtCellsRoot.GetChild(0).GetChild(3).gameObject.activeSelf);
+
+            Restart(build: BuildMenus);
+            Assert.Equal("mysword", DataMgr.Instance.HeroProperty.dicModSelected[1]);
+            PlayerLoop.Frames(2);
+            Assert.NotNull(WorkshopHelp.ArrWeapon[1]);
+
+            // Dressed again: taken off.
+            OpenLocalMods();
+            Press(KeyCode.RightArrow);
+            Press(KeyCode.Return);
+            Assert.False(DataMgr.Instance.HeroProperty.dicModSelected.ContainsKey(1));
+            Assert.Null(WorkshopHelp.ArrWeapon[1]);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
+        /// Publishing a local mod uploads it (the box waits), writes the Workshop id into its
+        /// data.json, and the next run finds it among the Workshop items; a published mod is not
+        /// published twice.
+        /// </summary>
+        [Fact]
+        public void PublishALocalMod_ToTheWorkshop()
+        {
+            WriteLocalMod("mysword", "My Sword", "1");
+            StartGame(build: BuildMenus);
+            OpenLocalMods();
+            Press(KeyCode.RightArrow);
+            list.Btn_Publish();
+            PlayerLoop.Frame();
+            Assert.Equal(MsgTips.Dic["workshop_waitForPublishing"], msgBox.txtMsg.text);
+            PlayerLoop.Frames(4);
+            Assert.False(msgBox.gameObject.activeSelf);
+            Assert.Equal(MsgTips.Dic["workshop_publishComplete"], msgBox.msgAutoHide.transform.GetChild(0).GetComponent<Text>().text);
+            var json = JsonUtility.FromJson<DataJson>(File.ReadAllText(Application.persistentDataPath + "/Workshop/weapon/mysword/data.json"));
+            Assert.NotEqual(0UL, json.id);
+
+            list.Btn_Publish();
+            PlayerLoop.Frame();
+            Assert.Equal(MsgTips.Dic["workshop_hasPublished"], msgBox.txtMsg.text);
+            Answer(1);
+
+            Restart(build: BuildMenus);
+            Assert.Single(WorkshopHelp.listDataJson[1]);
+            Assert.Equal(json.id, WorkshopHelp.listDataJson[1][0].id);
+            Assert.Equal("My Sword", WorkshopHelp.listDataJson[1][0].title);
+        }
+    }
+}
