@@ -6,7 +6,7 @@ using ralretix;
 
 namespace Start
 {
-    static partial class Scenes
+    public static partial class Scenes
     {
         static bool artHooked;
 

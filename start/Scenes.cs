@@ -14,7 +14,7 @@ namespace Start
     /// order = registration order: 0 is the splash, which Unity loads first and the game's
     /// "back to title" (LoadScene(0)) loads again.
     /// </summary>
-    static partial class Scenes
+    public static partial class Scenes
     {
         public static void RegisterAll()
         {
