@@ -117,8 +117,8 @@ namespace Game.Tests
             Assert.True(LogIn("1,host"), "logged in\n" + Errors);
             string result = null;
             JionRoomSuccessCallBack ok = (ip, p, name, mode, invade) => result = "joined";
-            // A room on a zone that is not there, then a quick join with no room open.
-            MyClientApi.Instance.JoinGameRoom("1,host", -1, null, "10.9.9.9 1 1 Nowhere", false, ok, e => result = e.ToString());
+            // A room on a zone that is not there (no zone server registered at that address), then a quick join with no room open.
+            MyClientApi.Instance.JoinGameRoom("1,host", -1, null, "127.0.0.9 1 1 Nowhere", false, ok, e => result = e.ToString());
             Assert.True(RunUntilNet(() => result != null));
             Assert.Equal(JoinGameRoomError.CantCreateNewRoom.ToString(), result);
             result = null;
