@@ -14,9 +14,11 @@ namespace Start
     /// mouse &lt;0|1|2&gt; down|up    hold or release a mouse button
     /// axis &lt;name&gt; &lt;value&gt;      set an input axis (Horizontal, Vertical, mouse x, …); kept until changed
     /// click &lt;ObjectName&gt;       click the UI button (or toggle) on the active object of that name
+    /// type &lt;ObjectName&gt; &lt;text&gt; type the text into the input field of that name (replacing what it held)
+    /// choose &lt;ObjectName&gt; &lt;n&gt;  choose entry n (0 = first) of the dropdown of that name
     /// gui &lt;label&gt;              click the IMGUI button with that label in the next OnGUI pass
     /// wait &lt;frames&gt;            run that many frames (1/60 s each)
-    /// screen                   print the texts on screen
+    /// screen                   print the texts on screen, then the online dialogs open (alert, loading)
     /// where &lt;ObjectName&gt;       print where the active object of that name is, its heading (degrees) and the clips it plays
     /// quit                     stop
     /// </code>
@@ -91,6 +93,21 @@ namespace Start
                     if (rest.Length == 0) return Usage("click <ObjectName>");
                     Click(rest);
                     break;
+                case "type":
+                    {
+                        int space2 = rest.IndexOf(' ');
+                        if (space2 <= 0) return Usage("type <ObjectName> <text>");
+                        Type(rest.Substring(0, space2), rest.Substring(space2 + 1));
+                        break;
+                    }
+                case "choose":
+                    {
+                        string[] p = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        int index;
+                        if (p.Length != 2 || !int.TryParse(p[1], out index) || index < 0) return Usage("choose <ObjectName> <n>");
+                        Choose(p[0], index);
+                        break;
+                    }
                 case "gui":
                     if (rest.Length == 0) return Usage("gui <label>");
                     GUI.QueueClick(rest);
@@ -101,6 +118,8 @@ namespace Start
                 case "screen":
                     foreach (string text in ScreenText.Lines())
                         output.WriteLine("  | " + text.Replace("\n", "\n  | "));
+                    foreach (var w in MasterServerKit.WindowManager.Instance.openWindows)
+                        output.WriteLine("  [" + (string.IsNullOrEmpty(w.title) ? "…" : w.title) + "] " + w.text);
                     break;
                 case "where":
                     {
@@ -110,7 +129,7 @@ namespace Start
                         break;
                     }
                 default:
-                    return Usage("key, mouse, axis, click, gui, wait, screen, where, quit");
+                    return Usage("key, mouse, axis, click, type, choose, gui, wait, screen, where, quit");
             }
             for (int i = 0; i < frames && !Application.quitRequested; i++) Frame();
             return true;
@@ -132,6 +151,29 @@ namespace Start
                 return;
             }
             output.WriteLine("  no button named " + name + " can be clicked");
+        }
+
+        void Type(string name, string text)
+        {
+            foreach (var field in UnityEngine.Object.FindObjectsOfType<InputField>())
+                if (field.name == name && field.isActiveAndEnabled && field.interactable)
+                {
+                    field.Type(text);
+                    return;
+                }
+            output.WriteLine("  no input field named " + name);
+        }
+
+        void Choose(string name, int index)
+        {
+            foreach (var dropdown in UnityEngine.Object.FindObjectsOfType<Dropdown>())
+                if (dropdown.name == name && dropdown.isActiveAndEnabled && dropdown.interactable)
+                {
+                    if (index >= dropdown.options.Count) output.WriteLine("  " + name + " has " + dropdown.options.Count + " entries");
+                    else dropdown.value = index;
+                    return;
+                }
+            output.WriteLine("  no dropdown named " + name);
         }
 
         // The clips an object's Animation is playing, e.g. " playing gongji01".

@@ -16,9 +16,7 @@ namespace Start
         /// </summary>
         static void HookArt()
         {
-            if (artHooked) return;
-            artHooked = true;
-            Resources.onPlaceholder += (path, asset) =>
+            if (!artHooked) Resources.onPlaceholder += (path, asset) =>
             {
                 var go = asset as GameObject;
                 int at = path.LastIndexOf('@');
@@ -28,6 +26,7 @@ namespace Start
                 anim.clip = new AnimationClip(clip, Clips.Length(clip));
                 anim.AddClip(anim.clip, clip);
             };
+            artHooked = true;
             // The hero's ghost effect (PersonEffect_nan1 loads it): the Phantom script and its three phantom models.
             Resources.RegisterPrefab("texiao/fj_Ghost", go =>
             {
@@ -71,7 +70,20 @@ namespace Start
         static void Prologue()
         {
             HookArt();
-            var rig = Kit.Go("target", new Vector3(0f, 0f, 0f));
+            GameObject rig;
+            var hero = HeroAndCamera(out rig);
+            EnemyGroup(hero, rig, new Vector3(0f, 0f, 20f));
+            GameUiRoot();
+        }
+
+        /// <summary>
+        /// What each level holds: the hero nan1 ("fj") at the origin, the camera rig "target"
+        /// (MouseLookcc) with the main camera and its image effects, and the scene state
+        /// (zhuangtai, maincc).
+        /// </summary>
+        static GameObject HeroAndCamera(out GameObject rig)
+        {
+            rig = Kit.Go("target", new Vector3(0f, 0f, 0f));
             var hero = Hero(new Vector3(0f, 0f, 0f), rig.transform);
 
             var look = rig.AddComponent<MouseLookcc>();
@@ -95,9 +107,7 @@ namespace Start
             state.AddComponent<zhuangtai>();
             var main = Kit.Go("maincc").AddComponent<maincc>();
             main.nan1 = hero;
-
-            EnemyGroup(hero, rig, new Vector3(0f, 0f, 20f));
-            GameUiRoot();
+            return hero;
         }
 
         /// <summary>

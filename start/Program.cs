@@ -8,8 +8,9 @@ namespace Start
 {
     /// <summary>
     /// Does what Unity and the game's missing start-up code would do: registers the scene builders
-    /// (build order: splash, title, loading scene, prologue, in-game UI), starts the cloud-save
-    /// stand-in server, creates the Steam client, loads scene 0 and runs frames. Each line of
+    /// (build order: splash, title, loading scene, prologue, in-game UI, then the online scenes),
+    /// starts the cloud-save stand-in server and the master and zone server stand-ins (see
+    /// <see cref="OnlineServers"/>), creates the Steam client, loads scene 0 and runs frames. Each line of
     /// standard input is one command (see <see cref="Commands"/>); the log goes to standard output.
     /// Options: --data &lt;folder&gt; (run folder for saves, else GAME_DATA_ROOT or beside the program),
     /// --fast (frames as fast as they run, not paced to 1/60 s of wall time each: replies from the
@@ -35,6 +36,7 @@ namespace Start
 
             Scenes.RegisterAll();
             StartCloudServer();
+            OnlineServers.Start();
             new Facepunch.Steamworks.Client(SteamAppId);
 
             var commands = new Commands(Console.Out, paced);
@@ -47,6 +49,7 @@ namespace Start
                 if (!commands.Run(line)) break;
             }
             Console.Out.WriteLine(Application.quitRequested ? "[the game quit]" : "[end of input]");
+            OnlineServers.Stop();
             CloudSave.CloudSaveServer.Stop();
             return 0;
         }

@@ -23,6 +23,10 @@ namespace Start
             SceneManager.RegisterScene("load_xu", () => Loading("sence_xu"));
             SceneManager.RegisterScene("sence_xu", Prologue);
             SceneManager.RegisterScene("_ui_all", InGameUi);
+            SceneManager.RegisterScene("_GameClient_Start", NetStart);
+            SceneManager.RegisterScene("_GameClient_Lobby", Lobby);
+            SceneManager.RegisterScene("_GameClient_Room", Room);
+            SceneManager.RegisterScene("_GameClient_Game", NetGame);
         }
 
         /// <summary>The splash: loads the title in the background and lets it in after 22 s.</summary>
@@ -137,7 +141,9 @@ namespace Start
             first.imgBtnSelected = Kit.Selection(menuGo.transform);
             first.imgBtnSelected.transform.GetChild(0).gameObject.SetActive(false);
 
-            var enter = Menu<UI_EnterGameMenu>("EnterGame", canvas, new[] { "New game", "Continue", "Back" });
+            // UI_EnterGameMenu: 0 new game, 1 continue, 2 another chapter (UI_SelectDifficulty sends
+            // any other entry to its stage list), 3 other modes (UI_OtherMode), 4 online, 5 back.
+            var enter = Menu<UI_EnterGameMenu>("EnterGame", canvas, new[] { "New game", "Continue", "Select stage", "Other modes", "Online", "Back" });
             var difficulty = Menu<UI_SelectDifficulty>("SelectDifficulty", canvas, new[] { "Easy", "Normal", "Hard", "Back" });
             difficulty.imgDifficulty = Kit.Image("imgDifficulty", difficulty.transform, Color.white);
             difficulty.sprDifficulties = new[] { new Sprite(), new Sprite(), new Sprite() };
@@ -147,7 +153,9 @@ namespace Start
                 Kit.Label("txtInfo1", difficulty.transform, "Normal: the intended challenge.", false),
                 Kit.Label("txtInfo2", difficulty.transform, "Hard: enemies hit harder.", false),
             };
-            enter.UIs = new UI_Navigate[] { difficulty, difficulty };
+            // The stage list and the other modes are not on the start's path: stand-in panels with only Back.
+            difficulty.UIs = new UI_Navigate[] { Menu<UI_Setting>("SelectStage", canvas, new[] { "Back" }) };
+            enter.UIs = new UI_Navigate[] { difficulty, difficulty, difficulty, Menu<UI_Setting>("OtherModes", canvas, new[] { "Back" }) };
             first.enterGame = enter;
             var setting = Menu<UI_Setting>("Setting", canvas, new[] { "Game settings", "Back" });
             setting.UIs = new UI_Navigate[] { SettingDetail(canvas) };

@@ -11,6 +11,8 @@ namespace MasterServerKit
         public string name;
         public string title;
         public string text;
+        /// <summary>A long loading dialog (isLongLoading_once): it stays open through the next scene load.</summary>
+        public bool keepOnLoad;
     }
 
     public class WindowManager
@@ -51,7 +53,8 @@ namespace MasterServerKit
         public static void OpenLoadingDialog(string text)
         {
             WindowManager.Instance.CloseWindow(LoadingDialog.WindowName);
-            WindowManager.Instance.OpenWindow(LoadingDialog.WindowName, null, text);
+            WindowManager.Instance.OpenWindow(LoadingDialog.WindowName, null, text).keepOnLoad = LoadingDialog.isLongLoading_once;
+            LoadingDialog.isLongLoading_once = false;
         }
     }
 
@@ -95,7 +98,7 @@ namespace MasterServerKit
         }
     }
 
-    /// <summary>PlayerLoop.Reset also stops the stand-in servers and closes the windows.</summary>
+    /// <summary>PlayerLoop.Reset also stops the stand-in servers and closes the windows; a scene load closes the windows of the scene left.</summary>
     internal static class KitState
     {
         static bool hooked;
@@ -105,6 +108,12 @@ namespace MasterServerKit
             if (hooked) return;
             hooked = true;
             UnityEngine.Networking.NetPump.onReset += Reset;
+            UnityEngine.SceneManagement.SceneManager.sceneLoaded += (scene, mode) =>
+            {
+                if (mode != UnityEngine.SceneManagement.LoadSceneMode.Single) return;
+                WindowManager.Instance.openWindows.RemoveAll(w => !w.keepOnLoad);
+                foreach (KitWindow w in WindowManager.Instance.openWindows) w.keepOnLoad = false;
+            };
         }
 
         static void Reset()

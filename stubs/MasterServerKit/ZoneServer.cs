@@ -56,6 +56,10 @@ namespace MasterServerKit
         static void OnSpawn(NetworkMessage m)
         {
             var msg = m.ReadMessage<SpawnGameServerMessage>();
+            // A room whose players all left by the game's own back button (which takes them off
+            // without closing the room) still listens here: an empty one makes way.
+            GameServer old = NetworkServer.active ? UnityEngine.Object.FindObjectOfType<GameServer>() : null;
+            if (old != null && old.players.Count == 0) old.CloseWhenEmpty();
             if (NetworkServer.active)
             {
                 Debug.LogError("ZoneServer: this process already runs a game server; room " + msg.roomId + " not made");

@@ -92,11 +92,16 @@ namespace Game.Tests
             Assert.True(me.isLocalPlayer);
             Assert.True(RunUntilNet(() => MasterServer.Rooms.Length == 1 && MasterServer.Rooms[0].numPlayers == 1), "the lobby lists the room with one player");
 
-            me.CallCmd_CommitHeroStates(new HeroState(2, 3, 4));
+            // The player's object also commits its own state each physics step, so the state sent here is
+            // caught as it comes back through the list's change callback.
             var heroes = Field<Sync_HeroState>(me, "sync_HeroState");
-            Assert.True(RunUntilNet(() => heroes.Count == 1 && heroes.GetItem(0).state == 2), "hero state came back through the sync list");
-            Assert.Equal(3, heroes.GetItem(0).attack);
-            Assert.Equal(4, heroes.GetItem(0).hit);
+            var back = new System.Collections.Generic.List<HeroState>();
+            var game = heroes.Act_OnChanged;
+            heroes.Act_OnChanged = (h, d) => { back.Add(h); if (game != null) game(h, d); };
+            me.CallCmd_CommitHeroStates(new HeroState(2, 3, 4));
+            Assert.True(RunUntilNet(() => back.Exists(h => h.state == 2)), "hero state came back through the sync list");
+            Assert.Equal(3, back.Find(h => h.state == 2).attack);
+            Assert.Equal(4, back.Find(h => h.state == 2).hit);
 
             NetMgr.Instance.Do_OpenDoor(door);
             Assert.True(RunUntilNet(() => door.GetComponent<tuimen>().net_open), "the door opening came back (Rpc_OpenDoor → tuimen.net_open)\n" + Errors);

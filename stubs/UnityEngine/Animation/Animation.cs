@@ -78,6 +78,8 @@ namespace UnityEngine
         bool started;
 
         public AnimationClip clip { get; set; }
+        /// <summary>The inspector's "Play Automatically": the default clip starts on the first frame.</summary>
+        public bool playAutomatically { get; set; } = true;
 
         // Setting the component's wrap mode sets it on every state.
         public WrapMode wrapMode
@@ -172,7 +174,7 @@ namespace UnityEngine
             if (!started)
             {
                 started = true;
-                if (clip != null && !isPlaying) Play();
+                if (playAutomatically && clip != null && !isPlaying) Play();
             }
             foreach (AnimationState s in states) if (s.enabled) s.Advance(dt);
             if (queued.Count > 0 && !isPlaying)

@@ -324,10 +324,9 @@ namespace UnityEngine.Networking
             if (id.connectionToClient != null) id.connectionToClient.clientOwnedObjects.Remove(id.netId);
             foreach (NetworkConnection c in connections)
                 if (c.isReady) c.Send(MsgType.ObjectDestroy, new NetIdMessage { netId = id.netId.Value });
-            bool sharedWithHost = id.isClient;
-            if (!sharedWithHost) id.ForEach(b => b.OnNetworkDestroy());
-            if (!sharedWithHost) Object.Destroy(id.gameObject);
-            // The host's own client destroys the shared object when its ObjectDestroy message arrives.
+            // OnNetworkDestroy is a client's callback: the host's own client runs it (and destroys the
+            // shared object) when its ObjectDestroy message arrives; an object no client has just goes.
+            if (!id.isClient) Object.Destroy(id.gameObject);
         }
 
         public static bool AddPlayerForConnection(NetworkConnection conn, GameObject player, short playerControllerId)

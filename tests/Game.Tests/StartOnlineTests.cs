@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using MasterServerKit;
+using ralretix;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Online play from the program's start (M18): the master and zone servers it starts on this
+    /// machine, the online scenes it builds, and the commands typed at it — from the title to a
+    /// room's game, where the host's hero state and a door it opens go to the room's server and
+    /// come back through the sync objects.
+    /// </summary>
+    public class StartOnlineTests : WorldTest
+    {
+        readonly StringWriter output = new StringWriter();
+        readonly Start.Commands commands;
+        readonly string oldPort = Environment.GetEnvironmentVariable("MSK_MASTER_PORT");
+
+        public StartOnlineTests()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Environment.SetEnvironmentVariable("MSK_MASTER_PORT", port.ToString());
+            Start.Scenes.RegisterAll();
+            CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
+            Assert.True(Start.OnlineServers.Start(), "the master server listens");
+            new Facepunch.Steamworks.Client(991780);
+            commands = new Start.Commands(output, false);
+        }
+
+        public override void Dispose()
+        {
+            Start.OnlineServers.Stop();
+            CloudSave.CloudSaveServer.Stop();
+            Environment.SetEnvironmentVariable("MSK_MASTER_PORT", oldPort);
+            base.Dispose();
+        }
+
+        static bool Shows(string text) => ScreenText.Lines().Contains(text);
+        static string Scene => SceneManager.GetActiveScene().name;
+        string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + Errors;
+
+        void Type(params string[] lines)
+        {
+            foreach (var line in lines) commands.Run(line);
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>The lobby's create-room window, once it lists the zone server (after its ping).</summary>
+        void OpenCreateRoom()
+        {
+            Type("wait 5", "click Btn_CreateRoom", "wait 2");
+            Assert.True(RunUntilNet(() => GameObject.Find("DropdownServer").GetComponent<Dropdown>().options.Count == 2), "the zone server is listed\n" + Screen);
+        }
+
+        /// <summary>From the title: online, log in (the name box holds "steamId,name"), the lobby.</summary>
+        void ToLobby()
+        {
+            SceneManager.LoadScene("_ui_firstScene");
+            Assert.True(RunUntilNet(() => Shows("进入游戏") && Shows("确定"), 30), "the title\n" + Errors);
+            Type("click Btn_ADv_0", "wait 30", "click Btn_EnterGame", "wait 30");
+            Assert.True(Shows("联机"), "the enter-game menu has online: " + Screen);
+            Type("click Btn_EnterGame_4", "wait 5");
+            Assert.Equal("_GameClient_Start", Scene);
+            Assert.Equal("76561190000000001,Player", GameObject.Find("InputName").GetComponent<InputField>().text);
+            Type("click Btn_NetGameMenu_0");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Lobby" && Shows("创建房间")), "logged in, the lobby\n" + Screen);
+            Assert.Equal("76561190000000001,Player", MyClientApi.Instance.masterServerClient.username);
+        }
+
+        [Fact]
+        public void Title_online_login_create_room_start_game_hero_state_and_door_come_back()
+        {
+            ToLobby();
+            OpenCreateRoom();
+            Type("type InputRoomName MyRoom", "choose DropdownServer 1", "click Btn_CreateOrJoin");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room lists its player\n" + Screen);
+            Assert.True(Shows("房间名：MyRoom") && Shows("开始") && !Shows("踢出"), "the host may start, no one to kick: " + Screen);
+            Assert.True(NetMgr.isHost);
+            Assert.True(RunUntilNet(() => MasterServer.Rooms.Length == 1 && MasterServer.Rooms[0].numPlayers == 1), "the lobby would list the room with its player");
+            Assert.Equal(1, MasterServer.Rooms[0].gameMode);
+
+            Type("click Btn_Start");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Game" && Network_forMirovio.Instance != null && Network_forMirovio.Instance.bAllClientSceneLoaded),
+                "the protect-Li game, every client loaded\n" + Screen);
+            Assert.False(GameObject.Find("kaichang_kongqiqiang"), "all loaded: the opening air wall goes");
+            Assert.True(MasterServer.Rooms[0].isInGame);
+            Assert.Empty(WindowManager.Instance.openWindows);
+
+            // The hero's state goes to the server (Cmd_CommitHeroStates) and comes back in the sync list.
+            var me = NetMgr.Instance.dataForSyncPlayer;
+            Assert.True(me.isLocalPlayer && me.go_self == GameObject.Find("fj"));
+            var heroes = Field<Sync_HeroState>(me, "sync_HeroState");
+            Assert.True(RunUntilNet(() => heroes.Count == 1 && heroes.GetItem(0).state == (int)PersonAnimation_nan1.Hero_State.idle), "the idle hero's state\n" + Errors);
+
+            // Pushing the door: the push state comes back, and so does the opening (Rpc_OpenDoor → tuimen.net_open).
+            var door = GameObject.Find("tuimen").GetComponent<tuimen>();
+            Type("key E down", "key E up");
+            Assert.True(RunUntilNet(() => heroes.GetItem(0).state == (int)PersonAnimation_nan1.Hero_State.hit && heroes.GetItem(0).hit == (int)PersonHit_nan1.Hero_Hit.tuimen),
+                "the push came back through the sync list\n" + Errors);
+            Assert.True(RunUntilNet(() => door.net_open), "the door opening came back\n" + Errors);
+            Assert.True(DataInServer.Instance.arrItemIsOpened[0]);
+            Assert.True(!Errors.Contains("Exception"), Errors);
+        }
+
+        static string Alert => string.Join(" / ", WindowManager.Instance.openWindows.Where(w => w.name == AlertDialog.WindowName).Select(w => w.text));
+
+        [Fact]
+        public void A_new_room_needs_a_name_and_a_server()
+        {
+            ToLobby();
+            OpenCreateRoom();
+            Type("click Btn_CreateOrJoin");
+            Assert.Equal("请输入房间名", Alert);
+            AlertDialog.OnButtonPressed();
+            Type("type InputRoomName MyRoom", "click Btn_CreateOrJoin");
+            Assert.Equal("请先选择服务器", Alert);
+            AlertDialog.OnButtonPressed();
+            Type("type InputRoomName 一二三四五六七八九十一", "choose DropdownServer 1", "click Btn_CreateOrJoin");
+            Assert.Equal("输入的内容太长", Alert);
+            PlayerLoop.Frames(30);
+            Assert.Equal("_GameClient_Lobby", Scene);
+            Assert.Empty(MasterServer.Rooms);
+        }
+
+        [Fact]
+        public void Without_the_master_server_online_play_says_it_cannot_connect()
+        {
+            Start.OnlineServers.Stop();
+            SceneManager.LoadScene("_ui_firstScene");
+            Assert.True(RunUntilNet(() => Shows("确定"), 30), "the title\n" + Errors);
+            Type("click Btn_ADv_0", "wait 30", "click Btn_EnterGame", "wait 30", "click Btn_EnterGame_4", "wait 5", "click Btn_NetGameMenu_0");
+            Assert.True(RunUntilNet(() => Alert.Length > 0), "an alert\n" + Screen);
+            Assert.Equal("连接服务器失败", Alert);
+            Assert.False(WindowManager.Instance.IsOpen(LoadingDialog.WindowName));
+            Assert.False(UI_StartNet.bConnectWithMasterServer);
+            Assert.Equal("_GameClient_Start", Scene);
+            Assert.True(!Errors.Contains("Exception"), Errors);
+        }
+    }
+}
