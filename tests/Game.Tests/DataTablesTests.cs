@@ -9,12 +9,20 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The data tables (src/Resources/xml) as DataMgr.Init loads them at start-up.</summary>
+    /// <summary>
+    /// The data tables (src/Resources/xml) as DataMgr.Init loads them at start-up, in each language
+    /// the settings offer (zh-CN the plain tables, the others xml/&lt;name&gt;_&lt;code&gt;).
+    /// </summary>
     public class DataTablesTests : MenusWorld
     {
-        [Fact]
-        public void Init_LoadsEveryTable_AndStartsAFreshSave()
+        /// <summary>The languages the settings offer (zh-CN, en, ja).</summary>
+        public static IEnumerable<object[]> Languages => UI_SettingDetail.listLang.Select(code => new object[] { code });
+
+        [Theory]
+        [MemberData(nameof(Languages))]
+        public void Init_LoadsEveryTable_AndStartsAFreshSave(string language)
         {
+            I2.Loc.LocalizationManager.CurrentLanguageCode = language;
             StartGame();
             PlayerLoop.Frames(3);
             Assert.Empty(Exceptions());
@@ -67,9 +75,11 @@ namespace Game.Tests
         }
 
         /// <summary>Every MsgTips.Dic["key"] the scripts read is in the MsgTips table.</summary>
-        [Fact]
-        public void MsgTips_HoldsEveryKeyTheScriptsRead()
+        [Theory]
+        [MemberData(nameof(Languages))]
+        public void MsgTips_HoldsEveryKeyTheScriptsRead(string language)
         {
+            I2.Loc.LocalizationManager.CurrentLanguageCode = language;
             StartGame();
 
             var keys = new SortedSet<string>();
