@@ -11,10 +11,12 @@ namespace I2.Loc
     /// language codes; then one term a line). The language starts as the environment variable
     /// GAME_LANGUAGE, else "zh-CN". An unknown term, or one with no text in the current language,
     /// translates to the empty string. "{[NAME]}" in a translation is replaced by the value the
-    /// registered global parameter sources give for NAME.
+    /// registered global parameter sources give for NAME. A language set is kept in PlayerPrefs
+    /// and is the start language of the next run.
     /// </summary>
     public static class LocalizationManager
     {
+        const string LanguageKey = "I2.Loc.CurrentLanguageCode";
         static string currentLanguageCode;
         static Dictionary<string, Dictionary<string, string>> terms;
         internal static readonly List<RegisterGlobalParameters> ParamSources = new List<RegisterGlobalParameters>();
@@ -36,7 +38,7 @@ namespace I2.Loc
                 if (currentLanguageCode == null)
                 {
                     string env = Environment.GetEnvironmentVariable("GAME_LANGUAGE");
-                    currentLanguageCode = string.IsNullOrEmpty(env) ? "zh-CN" : env;
+                    currentLanguageCode = PlayerPrefs.GetString(LanguageKey, string.IsNullOrEmpty(env) ? "zh-CN" : env);
                 }
                 return currentLanguageCode;
             }
@@ -44,6 +46,7 @@ namespace I2.Loc
             {
                 if (value == CurrentLanguageCode) return;
                 currentLanguageCode = value;
+                PlayerPrefs.SetString(LanguageKey, value);
                 LocalizeAll(true);
             }
         }
