@@ -236,8 +236,8 @@ namespace Start
         /// <summary>
         /// The in-game UI scene (loaded on top of a level): the message box, GameMgr with the
         /// gamer card and the pause menu (UI_Menu, buttons 0-7 open the game's panels, 8 quits to
-        /// the title). The panels behind 0-7 are not on the start's path: each opens a stand-in
-        /// panel with only a Back button.
+        /// the title). Button 7 opens the settings menu (SettingMenu); the panels behind 0-6 are
+        /// not on the start's path: each opens a stand-in panel with only a Back button.
         /// </summary>
         static void InGameUi()
         {
@@ -265,7 +265,7 @@ namespace Start
             menu.txtBtnAchieveTag = Kit.Label("txtTag", buttons[5].transform, "");
             menu.txtBtnIntroTag = Kit.Label("txtTag", buttons[6].transform, "");
             var panel = Menu<UI_Setting>("Panel", canvas, new[] { "Back" });
-            menu.UIs = new UI_Navigate[] { panel, panel, panel, panel, panel, panel, panel, panel };
+            menu.UIs = new UI_Navigate[] { panel, panel, panel, panel, panel, panel, panel, SettingMenu(canvas) };
             gm.mainMenu = menu;
         }
     }

@@ -94,7 +94,8 @@ namespace Start
         /// <summary>
         /// The title: DataMgr (kept across scenes), the input bindings, the sound manager,
         /// GameMgr, the intro movie (MoviePlay_FirstS), the title menu (UI_FirstScene, buttons 0
-        /// enter game, 1 workshop, 2 leaderboards, 3 settings, 4 quit) and the menus it opens.
+        /// enter game, 1 workshop, 2 leaderboards, 3 settings, 4 quit), the menus it opens and the
+        /// hero's outfit preview.
         /// </summary>
         static void Title()
         {
@@ -141,26 +142,9 @@ namespace Start
             first.imgBtnSelected = Kit.Selection(menuGo.transform);
             first.imgBtnSelected.transform.GetChild(0).gameObject.SetActive(false);
 
-            // UI_EnterGameMenu: 0 new game, 1 continue, 2 another chapter (UI_SelectDifficulty sends
-            // any other entry to its stage list), 3 other modes (UI_OtherMode), 4 online, 5 back.
-            var enter = Menu<UI_EnterGameMenu>("EnterGame", canvas, new[] { "New game", "Continue", "Select stage", "Other modes", "Online", "Back" });
-            var difficulty = Menu<UI_SelectDifficulty>("SelectDifficulty", canvas, new[] { "Easy", "Normal", "Hard", "Back" });
-            difficulty.imgDifficulty = Kit.Image("imgDifficulty", difficulty.transform, Color.white);
-            difficulty.sprDifficulties = new[] { new Sprite(), new Sprite(), new Sprite() };
-            difficulty.txtInfos = new[]
-            {
-                Kit.Label("txtInfo0", difficulty.transform, "Easy: for those who want the story."),
-                Kit.Label("txtInfo1", difficulty.transform, "Normal: the intended challenge.", false),
-                Kit.Label("txtInfo2", difficulty.transform, "Hard: enemies hit harder.", false),
-            };
-            // The stage list and the other modes are not on the start's path: stand-in panels with only Back.
-            difficulty.UIs = new UI_Navigate[] { Menu<UI_Setting>("SelectStage", canvas, new[] { "Back" }) };
-            enter.UIs = new UI_Navigate[] { difficulty, difficulty, difficulty, Menu<UI_Setting>("OtherModes", canvas, new[] { "Back" }) };
-            first.enterGame = enter;
-            var setting = Menu<UI_Setting>("Setting", canvas, new[] { "Game settings", "Back" });
-            setting.UIs = new UI_Navigate[] { SettingDetail(canvas) };
-            first.setting = setting;
-            first.workshop = Menu<UI_WorkshopMenu>("Workshop", canvas, new[] { "Back" });
+            first.enterGame = EnterGameMenu(canvas);
+            first.setting = SettingMenu(canvas);
+            first.workshop = WorkshopMenu(canvas);
             first.leaderboard = Leaderboards(canvas);
             first.adv = Menu<UI_ADv>("ADv", canvas, new[] { "OK" });
 
@@ -178,6 +162,8 @@ namespace Start
             var display = Kit.Ui("MovieImage", movie.transform, false).AddComponent<DisplayUGUI>();
             display._mediaPlayer = player;
             movie._mediaImg = display;
+
+            OutfitPreview();
         }
 
         /// <summary>
@@ -185,7 +171,7 @@ namespace Start
         /// in each UI scene, since both take the newest instance (DataMgr and SoundMgr, kept
         /// across scenes, destroy their own repeats with their whole object).
         /// </summary>
-        static void InputMgr()
+        internal static void InputMgr()
         {
             var go = Kit.Go("InputMgr");
             go.AddComponent<Setting_Input>();
@@ -229,14 +215,15 @@ namespace Start
             sd.toggles = new Toggle[toggles.Length];
             for (int i = 0; i < toggles.Length; i++) sd.toggles[i] = Kit.Ui(toggles[i], go.transform).AddComponent<Toggle>();
             sd.sliderMouse = Slider("sliderMouse", go.transform, sd.Slider_MouseSensitivity);
+            sd.sliderMouse.maxValue = 2f;
             sd.sliderMusic = Slider("sliderMusic", go.transform, sd.Slider_Music);
             sd.sliderVoiceEffect = Slider("sliderVoiceEffect", go.transform, sd.Slider_VoiceEffect);
             sd.sliderDialog = Slider("sliderDialog", go.transform, sd.Slider_DialogVolume);
             sd.sliderBrightness = Slider("sliderBrightness", go.transform, sd.Slider_Brightness);
             sd.txtSaveBack = new[]
             {
-                Kit.Button("Btn_SettingSave", go.transform, "Save", sd.Btn_Save).GetComponentInChildren<Text>(),
-                Kit.Button("Btn_SettingBack", go.transform, "Back", sd.NavigateBack).GetComponentInChildren<Text>(),
+                Kit.Button("Btn_SettingSave", go.transform, "Save", sd.Btn_Save).GetComponentInChildren<Text>(true),
+                Kit.Button("Btn_SettingBack", go.transform, "Back", sd.NavigateBack).GetComponentInChildren<Text>(true),
             };
             sd.txtApllyInfo = Kit.Label("txtApplyInfo", go.transform, "Applying...");
             sd.txtApllyInfo.enabled = false;
@@ -255,15 +242,25 @@ namespace Start
         }
 
         /// <summary>
-        /// The Steam leaderboards (UI_Leaderboards on UI_Standard): the category title, the list
-        /// (ScrollRect / viewport / content / cells root) of cells made from the cell prefab
-        /// (a button with rank, avatar, name and score), the selection frame and the player's row.
+        /// The Steam leaderboards (UI_Leaderboards on UI_Standard): the category title, a tab a
+        /// board (a tab's change refreshes the player's row), the list (ScrollRect / viewport /
+        /// content / cells root) of cells made from the cell prefab (a button with rank, avatar,
+        /// name and score), the selection frame and the player's row.
         /// </summary>
-        static UI_Leaderboards Leaderboards(Transform parent)
+        internal static UI_Leaderboards Leaderboards(Transform parent)
         {
             var go = Kit.Ui("Leaderboards", parent, false);
             var lb = go.AddComponent<UI_Leaderboards>();
             lb.txtCategory = Kit.Label("txtCategory", go.transform, "");
+            var tabs = Kit.Ui("Tabs", go.transform);
+            var group = tabs.AddComponent<ToggleGroup>();
+            for (int i = 0; i < 3; i++)
+            {
+                var tab = Kit.Ui("Toggle_Leaderboard_" + i, tabs.transform).AddComponent<Toggle>();
+                tab.group = group;
+                Kit.Label("Text", tab.transform, "");
+            }
+            lb.toggleRoot = tabs.transform;
             var scroll = Kit.Ui("Scroll View", go.transform).AddComponent<ScrollRect>();
             var viewport = Kit.Ui("Viewport", scroll.transform);
             var content = Kit.Ui("Content", viewport.transform);

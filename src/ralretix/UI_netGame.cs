@@ -52,7 +52,7 @@ namespace ralretix
 			else
 			{
 				MyClientApi.Instance.gameClient.client.Disconnect();
-				SceneManager.LoadScene("GameClient_Lobby");
+				SceneManager.LoadScene("_GameClient_Lobby");
 			}
 		}
 

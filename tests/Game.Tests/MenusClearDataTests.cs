@@ -19,13 +19,7 @@ namespace Game.Tests
         public void ClearData_AfterTheWait_StartsTheSaveOver()
         {
             UI_Setting_ClearData screen = null;
-            StartGame(build: () =>
-            {
-                var root = new GameObject("UI_Setting_ClearData");
-                screen = root.AddComponent<UI_Setting_ClearData>();
-                screen.btnOK = Child<Button>(root, "ok");
-                root.SetActive(false);
-            });
+            StartGame(build: () => screen = (UI_Setting_ClearData)Settings().UIs[3]);
             HeroProperty.SaveSceneName("sence_fenjidi2");
             Item.ChangeItemCount(10001, 800);
             Equipment.PickEquip(1010102, false);
@@ -78,14 +72,7 @@ namespace Game.Tests
             try
             {
                 UI_RecoverData screen = null;
-                StartGame(build: () =>
-                {
-                    screen = ListPanel<UI_RecoverData, string>("UI_RecoverData", cell =>
-                    {
-                        Child<Text>(cell, "name");
-                        Child<Text>(cell, "date");
-                    }, p => p.txtInfo = Child<Text>(p.gameObject, "info"));
-                });
+                StartGame(build: () => screen = (UI_RecoverData)Settings().UIs[4]);
                 HeroProperty.SaveSceneName("sence_fenjidi2");
                 Item.ChangeItemCount(10001, 500);
                 DataHandle.SaveAll();
@@ -109,6 +96,13 @@ namespace Game.Tests
             {
                 ClearSaveFolders();
             }
+        }
+
+        /// <summary>The settings menu as the start builds it, with the player's bindings beside it.</summary>
+        static UI_Setting Settings()
+        {
+            Start.Scenes.InputMgr();
+            return Start.Scenes.SettingMenu(new GameObject("Canvas").transform);
         }
 
         static void ClearSaveFolders()

@@ -10,30 +10,10 @@ namespace Game.Tests
     {
         UI_Leaderboards screen;
 
-        /// <summary>The leaderboard screen: a tab a board, cells (rank, avatar, name, value), the player's own rank, avatar, name and value.</summary>
+        /// <summary>The title's leaderboard screen as the start builds it: the board's name, cells (rank, avatar, name, value), the player's own rank, avatar, name and value.</summary>
         void BuildScreen()
         {
-            screen = ListPanel<UI_Leaderboards, Facepunch.Steamworks.Leaderboard.Entry>("UI_Leaderboards", cell =>
-            {
-                Child<Text>(cell, "rank");
-                Child<SteamAvatar>(cell, "avatar");
-                Child<Text>(cell, "name");
-                Child<Text>(cell, "value");
-            }, p =>
-            {
-                p.txtCategory = Child<Text>(p.gameObject, "category");
-                var tabs = new GameObject("tabs");
-                tabs.transform.SetParent(p.transform);
-                for (int i = 0; i < 3; i++)
-                {
-                    Child<Text>(Child<Toggle>(tabs, "tab" + i).gameObject, "label");
-                }
-                p.toggleRoot = tabs.transform;
-                p.txtRank = Child<Text>(p.gameObject, "rank");
-                p.avatar = Child<SteamAvatar>(p.gameObject, "avatar");
-                p.txtName = Child<Text>(p.gameObject, "name");
-                p.txtTime = Child<Text>(p.gameObject, "time");
-            });
+            screen = Start.Scenes.Leaderboards(new GameObject("Canvas").transform);
         }
 
         /// <summary>

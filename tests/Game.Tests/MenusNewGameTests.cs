@@ -14,26 +14,21 @@ namespace Game.Tests
         UI_SelectStage stages;
 
         /// <summary>
-        /// Enter-game menu (new game, continue, chapters, other modes, online, back); the first
-        /// three open the difficulty menu (easy, normal, hard, back), which opens the stage list
-        /// for chapters.
+        /// The title's enter-game menu as the start builds it: new game, continue, chapters,
+        /// other modes, online, back; the first three open the difficulty menu (easy, normal,
+        /// hard, back), which opens the stage list for chapters.
         /// </summary>
         void BuildMenus()
         {
-            stages = ListPanel<UI_SelectStage, UI_SelectStage.StageData>("UI_SelectStage", cell =>
-            {
-                Child<Text>(cell, "title");
-                Child<Text>(cell, "levelDesc");
-            }, p =>
-            {
-                p.img = Child<Image>(p.gameObject, "img");
-                p.txtDetail = Child<Text>(p.gameObject, "detail");
-            });
-            difficulty = ButtonMenu<UI_SelectDifficulty>("UI_SelectDifficulty", 4, stages);
-            difficulty.imgDifficulty = Child<Image>(difficulty.gameObject, "imgDifficulty");
-            difficulty.sprDifficulties = new Sprite[3];
-            difficulty.txtInfos = new[] { Child<Text>(difficulty.gameObject, "info0"), Child<Text>(difficulty.gameObject, "info1"), Child<Text>(difficulty.gameObject, "info2") };
-            enterGame = ButtonMenu<UI_EnterGameMenu>("UI_EnterGameMenu", 6, difficulty, difficulty, difficulty);
+            enterGame = Start.Scenes.EnterGameMenu(new GameObject("Canvas").transform);
+            difficulty = (UI_SelectDifficulty)enterGame.UIs[0];
+            stages = (UI_SelectStage)difficulty.UIs[0];
+        }
+
+        /// <summary>The error Unity logs for a scene that isn't in the build (the start builds no level but the prologue).</summary>
+        bool LoggedMissingScene(string name)
+        {
+            return log.ToString().Contains("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
         }
 
         void OpenEnterGame()
@@ -48,6 +43,8 @@ namespace Game.Tests
         [Fact]
         public void NewGame_AsksThenStartsThePrologue()
         {
+            // The start's scenes: the prologue's loading scene is one of them.
+            Start.Scenes.RegisterAll();
             StartGame(build: BuildMenus);
             HeroProperty.SaveSceneName("sence_fenjidi2");
             HeroProperty.SaveGameProgress(5);
@@ -72,7 +69,10 @@ namespace Game.Tests
             Assert.Empty(Exceptions());
         }
 
-        /// <summary>Continue is locked without a save lamp's stage; with one it loads that stage's loading scene.</summary>
+        /// <summary>
+        /// Continue is locked without a save lamp's stage; with one it loads that stage's loading
+        /// scene (not in the start's build: Unity's error, the title stays).
+        /// </summary>
         [Fact]
         public void Continue_IsLockedWithoutASave_ThenLoadsTheSavedStage()
         {
@@ -88,7 +88,9 @@ namespace Game.Tests
             Assert.True(difficulty.gameObject.activeSelf);
             Assert.Equal(1, difficulty.indexSelected);
             Press(KeyCode.Return);
-            Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "load_fenjidi2", 30));
+            PlayerLoop.Frames(30);
+            Assert.True(LoggedMissingScene("load_fenjidi2"));
+            Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
             Assert.False(UI_EnterGameMenu.isNewGame);
             Assert.Equal(5, DataHandle.Load_HeroPorperty().GameProgress);
             Assert.Equal(2, UI_SelectDifficulty.Difficulty);
@@ -96,7 +98,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Chapters: the stages past the one reached are locked; a reached stage asks, then starts
-        /// over from its first scene.
+        /// over from its first scene (not in the start's build: Unity's error, the title stays).
         /// </summary>
         [Fact]
         public void Chapters_OnlyReachedStagesStart()
@@ -123,7 +125,8 @@ namespace Game.Tests
             Press(KeyCode.Return, 2);
             Assert.True(msgBox.gameObject.activeSelf);
             Answer(1);
-            Assert.Equal("load_shangu", SceneManager.GetActiveScene().name);
+            Assert.True(LoggedMissingScene("load_shangu"));
+            Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
             Assert.Equal(0, DataHandle.Load_HeroPorperty().GameProgress);
             Assert.Equal(3, UI_SelectDifficulty.Difficulty);
         }

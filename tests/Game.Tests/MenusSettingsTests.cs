@@ -5,61 +5,25 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M13 settings: the options page (PlayerPrefs) and key rebinding (Setting_Input).</summary>
+    /// <summary>M13 settings: the options page (PlayerPrefs), key rebinding (Setting_Input) and voice chat.</summary>
     public class MenusSettingsTests : MenusWorld
     {
+        UI_Setting setting;
         UI_SettingDetail detail;
         UI_Setting_input input;
+        UI_SettingChat chat;
 
         /// <summary>
-        /// The options page: language, resolution, quality pickers (with their arrow buttons), six
-        /// toggles, five sliders and the save/back row, one title a row.
+        /// The settings menu as the start builds it (game settings, controls, voice chat, clear
+        /// data, recover data, back) with the player's bindings (Setting_Input) beside it.
         /// </summary>
         void BuildSettings()
         {
-            var root = new GameObject("UI_SettingDetail");
-            detail = root.AddComponent<UI_SettingDetail>();
-            detail.toggles = new Toggle[6];
-            for (int i = 0; i < 6; i++)
-            {
-                detail.toggles[i] = Child<Toggle>(root, "toggle" + i);
-            }
-            detail.txtLanguage = Child<Text>(root, "language");
-            detail.txtResolution = Child<Text>(root, "resolution");
-            detail.txtQuality = Child<Text>(root, "quality");
-            detail.txtTitles = new Text[15];
-            for (int i = 0; i < 15; i++)
-            {
-                detail.txtTitles[i] = Child<Text>(root, "title" + i);
-            }
-            detail.txtSaveBack = new[] { Child<Text>(root, "save"), Child<Text>(root, "back") };
-            detail.btns = new Button[6];
-            for (int i = 0; i < 6; i++)
-            {
-                detail.btns[i] = Child<Button>(root, "arrow" + i);
-            }
-            detail.txtApllyInfo = Child<Text>(root, "applying");
-            detail.sliderMouse = Child<Slider>(root, "mouse");
-            detail.sliderMouse.maxValue = 2f;
-            detail.sliderMusic = Child<Slider>(root, "music");
-            detail.sliderVoiceEffect = Child<Slider>(root, "voice");
-            detail.sliderDialog = Child<Slider>(root, "dialog");
-            detail.sliderBrightness = Child<Slider>(root, "brightness");
-            root.SetActive(false);
-
-            new GameObject("Setting_Input").AddComponent<Setting_Input>();
-            input = ListPanel<UI_Setting_input, SettingObj>("UI_Setting_input", cell =>
-            {
-                Child<Image>(cell, "frame");
-                Child<Text>(cell, "title");
-                Child<Text>(cell, "keyboard");
-                Child<Text>(cell, "pad");
-            }, p =>
-            {
-                p.imgBgFront = Child<Image>(p.gameObject, "front");
-                p.txtKeyName = Child<Text>(p.gameObject, "keyName");
-                p.txtInfo = Child<Text>(p.gameObject, "info");
-            });
+            Start.Scenes.InputMgr();
+            setting = Start.Scenes.SettingMenu(new GameObject("Canvas").transform);
+            detail = (UI_SettingDetail)setting.UIs[0];
+            input = (UI_Setting_input)setting.UIs[1];
+            chat = (UI_SettingChat)setting.UIs[2];
         }
 
         static void Open(UI_Navigate screen)
@@ -167,6 +131,40 @@ namespace Game.Tests
             Restart(build: BuildSettings);
             Assert.Equal("R", Setting_Input.Instance.PlayerActions.A.Bindings[0].Name);
             Assert.Equal("J", Setting_Input.Instance.PlayerActions.B.Bindings[0].Name);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
+        /// Voice chat, opened from the settings menu: a voice effect and the microphone switched
+        /// off are kept by Save (PlayerPrefs) and read back by the next run.
+        /// </summary>
+        [Fact]
+        public void VoiceChatSettings_SavedForTheNextRun()
+        {
+            StartGame(build: BuildSettings);
+            Open(setting);
+            Down(2);
+            Press(KeyCode.Return, 3);
+            Assert.True(chat.gameObject.activeSelf);
+            Assert.True(UI_SettingChat.EnableMic);
+
+            Press(KeyCode.RightArrow);              // voice effect 2
+            Press(KeyCode.RightArrow);
+            Down(1);
+            Press(KeyCode.Return);                  // microphone off
+            Down(4);
+            Press(KeyCode.Return, 2);               // save
+            Assert.False(chat.gameObject.activeSelf);
+            Assert.True(setting.gameObject.activeSelf);
+            Assert.Equal(2, PlayerPrefs.GetInt("KeyChatChangeVoice"));
+            Assert.False(UI_SettingChat.EnableMic);
+
+            Restart(build: BuildSettings);
+            Assert.False(UI_SettingChat.EnableMic);
+            Assert.Equal(2, UI_SettingChat.IndexChangeVoice);
+            Open(chat);
+            Assert.Equal("变声 2", chat.txtChangeVoice.text);
+            Assert.False(chat.toggles[0].isOn);
             Assert.Empty(Exceptions());
         }
     }

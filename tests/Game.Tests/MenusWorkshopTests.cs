@@ -12,23 +12,14 @@ namespace Game.Tests
         UI_WorkshopMenu menu;
         UI_Workshop list;
 
-        /// <summary>The workshop menu (Steam Workshop, local mods, back) and the mod list (cells: title, description, preview, dressed mark, id).</summary>
+        /// <summary>
+        /// The title's workshop menu as the start builds it (Steam Workshop, local mods, back),
+        /// its sections (weapons first) and the weapon mod list.
+        /// </summary>
         void BuildMenus()
         {
-            list = ListPanel<UI_Workshop, DataJson>("UI_Workshop", cell =>
-            {
-                Child<Text>(cell, "title");
-                Child<Text>(cell, "description");
-                Child<RawImage>(cell, "preview");
-                Child<Image>(cell, "dressed");
-                Child<Text>(cell, "id");
-            }, p =>
-            {
-                p.txtCategory = Child<Text>(p.gameObject, "category");
-                p.btnTips = Child<UI_BtnTips>(p.gameObject, "btnTips");
-            });
-            menu = ButtonMenu<UI_WorkshopMenu>("UI_WorkshopMenu", 3, list, list);
-            menu.initSelectedIndex = 0;
+            menu = Start.Scenes.WorkshopMenu(new GameObject("Canvas").transform);
+            list = (UI_Workshop)((UI_WorkshopMain)menu.UIs[1]).UIs[0];
         }
 
         /// <summary>A mod as its maker leaves it in the local folder: data.json, the asset bundle and the preview.</summary>
@@ -47,6 +38,7 @@ namespace Game.Tests
             menu.NavigateOpen(false, null);
             PlayerLoop.Frames(2);
             Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
             Press(KeyCode.Return, 3);
             Assert.True(list.gameObject.activeSelf);
         }

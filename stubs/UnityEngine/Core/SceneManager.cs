@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: scenes (SceneManager, Scene); a scene is built by the builder the host registered.
+// Stand-in for the Unity engine: scenes (SceneManager, Scene); a scene is built by the builder the host registered, one without a builder isn't in the build.
 using System;
 using System.Collections.Generic;
 
@@ -140,7 +140,11 @@ namespace UnityEngine.SceneManagement
                 if (bare.EndsWith(".unity", StringComparison.OrdinalIgnoreCase)) bare = bare.Substring(0, bare.Length - 6);
                 for (int i = 0; i < builders.Count; i++)
                     if (string.Equals(builders[i].Key, bare, StringComparison.OrdinalIgnoreCase)) { index = i; name = builders[i].Key; break; }
-                if (index < 0) name = bare;
+                if (index < 0)
+                {
+                    Debug.LogError("Scene '" + bare + "' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
+                    return null;
+                }
             }
             var p = new Pending { name = name, index = index, mode = mode, op = new AsyncOperation(), async = async };
             if (!async) p.op.allowSceneActivation = true;
