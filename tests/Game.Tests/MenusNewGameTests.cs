@@ -1,12 +1,11 @@
 using ralretix;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M3 new game, continue, stage and difficulty: the title's enter-game menu.</summary>
+    /// <summary>M3 new game, continue, stage and difficulty, and M4 other modes: the title's enter-game menu.</summary>
     public class MenusNewGameTests : MenusWorld
     {
         UI_EnterGameMenu enterGame;
@@ -23,12 +22,6 @@ namespace Game.Tests
             enterGame = Start.Scenes.EnterGameMenu(new GameObject("Canvas").transform);
             difficulty = (UI_SelectDifficulty)enterGame.UIs[0];
             stages = (UI_SelectStage)difficulty.UIs[0];
-        }
-
-        /// <summary>The error Unity logs for a scene that isn't in the build (the start builds no level but the prologue).</summary>
-        bool LoggedMissingScene(string name)
-        {
-            return log.ToString().Contains("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
         }
 
         void OpenEnterGame()
@@ -129,6 +122,42 @@ namespace Game.Tests
             Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
             Assert.Equal(0, DataHandle.Load_HeroPorperty().GameProgress);
             Assert.Equal(3, UI_SelectDifficulty.Difficulty);
+        }
+
+        /// <summary>
+        /// Other modes: the blood palace opens the start floors the level reached unlocks (one a
+        /// 20 levels); a locked floor does nothing, an open one loads its scene (not in the
+        /// start's build: Unity's error, the title stays).
+        /// </summary>
+        [Fact]
+        public void OtherModes_BloodPalaceLoadsAnUnlockedFloor()
+        {
+            StartGame(build: BuildMenus);
+            HeroProperty.SaveBloodPalaceLevel(25);
+            OpenEnterGame();
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            var other = (UI_OtherMode)enterGame.UIs[3];
+            Assert.True(other.gameObject.activeSelf);
+            Assert.Equal(2, other.indexSelected);
+
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.Return, 3);
+            var bloodPalace = (UI_BloodPalaceMenu)other.UIs[0];
+            Assert.True(bloodPalace.gameObject.activeSelf);
+            Assert.Equal(3, bloodPalace.indexSelected);
+            Press(KeyCode.Return, 3);
+            Assert.True(bloodPalace.gameObject.activeSelf);
+            Assert.False(LoggedMissingScene("load_xuegong61"));
+
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.Return, 3);
+            Assert.True(LoggedMissingScene("load_xuegong21"));
+            Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
+            Assert.Empty(Exceptions());
         }
     }
 }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M16 workshop mods: a local mod dressed from the title's workshop menu, published through Steam.</summary>
+    /// <summary>M16 workshop mods: a local mod dressed from the title's workshop menu, published through Steam, a scene mod played from other modes (M4).</summary>
     public class MenusWorkshopTests : MenusWorld
     {
         UI_WorkshopMenu menu;
@@ -108,6 +108,56 @@ namespace Game.Tests
             Assert.Single(WorkshopHelp.listDataJson[1]);
             Assert.Equal(json.id, WorkshopHelp.listDataJson[1][0].id);
             Assert.Equal("My Sword", WorkshopHelp.listDataJson[1][0].title);
+        }
+
+        /// <summary>
+        /// A local scene mod dressed in the workshop's trial grounds section is the mod level of
+        /// the enter-game menu's other modes, which loads its scene (a bundle's scene isn't in the
+        /// start's build: Unity's error, the title stays).
+        /// </summary>
+        [Fact]
+        public void DressASceneMod_PlayedAsTheModLevel()
+        {
+            WriteLocalMod("myarena", "My Arena", "80");
+            UI_EnterGameMenu enterGame = null;
+            StartGame(build: () =>
+            {
+                BuildMenus();
+                enterGame = Start.Scenes.EnterGameMenu(new GameObject("Canvas").transform);
+            });
+            menu.InitStack_forRoot();
+            menu.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            for (int i = 0; i < 3; i++)
+            {
+                Press(KeyCode.DownArrow);
+            }
+            Press(KeyCode.Return, 3);
+            var trialGrounds = (UI_WorkshopMonster)((UI_WorkshopMain)menu.UIs[1]).UIs[3];
+            Assert.True(trialGrounds.gameObject.activeSelf);
+            Assert.Equal(80, WorkshopHelp.modKind);
+            Assert.Equal("My Arena", trialGrounds.GetSelectedObj().title);
+            Press(KeyCode.Return);
+            Assert.Equal("myarena", DataMgr.Instance.HeroProperty.dicModSelected[80]);
+            for (int i = 0; i < 3; i++)
+            {
+                Press(KeyCode.Escape, 2);
+            }
+            Assert.False(menu.gameObject.activeSelf);
+
+            enterGame.InitStack_forRoot();
+            enterGame.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.Return, 4);
+            Assert.True(LoggedMissingScene("myarena"));
+            Assert.Equal("_ui_firstScene", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Assert.Empty(Exceptions());
         }
     }
 }

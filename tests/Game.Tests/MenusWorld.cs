@@ -134,28 +134,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A button menu (UI_Setting and its kin): buttons with a label each under btnsRoot, the
-        /// selection frame with its child; inactive until opened.
-        /// </summary>
-        protected static T ButtonMenu<T>(string name, int buttons, params UI_Navigate[] uis) where T : UI_Setting
-        {
-            var root = new GameObject(name);
-            var menu = root.AddComponent<T>();
-            var btns = new GameObject("btns");
-            btns.transform.SetParent(root.transform);
-            for (int i = 0; i < buttons; i++)
-            {
-                Child<Text>(Child<Button>(btns, "btn" + i).gameObject, "label");
-            }
-            menu.btnsRoot = btns.transform;
-            menu.imgBtnSelected = Child<Image>(root, "selected");
-            Child<Image>(menu.imgBtnSelected.gameObject, "frame");
-            menu.UIs = uis;
-            root.SetActive(false);
-            return menu;
-        }
-
-        /// <summary>
         /// A list panel (UI_Standard): scroll view (viewport, content, cells root), selection
         /// background and the cell prefab, whose root is an Image and a Button; the panel's own
         /// fields are set by <paramref name="fields"/>. Inactive until opened.
@@ -243,6 +221,12 @@ namespace Game.Tests
         protected string[] Exceptions()
         {
             return log.ToString().Split('\n').Where(l => l.StartsWith("Exception: ")).ToArray();
+        }
+
+        /// <summary>Whether the log holds the error Unity gives a scene that isn't in the build (the start builds no level but the prologue).</summary>
+        protected bool LoggedMissingScene(string name)
+        {
+            return log.ToString().Contains("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
         }
 
         protected static int Money
