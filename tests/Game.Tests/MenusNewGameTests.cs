@@ -1,12 +1,11 @@
 using ralretix;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M3 new game, continue, stage and difficulty: the title's enter-game menu.</summary>
+    /// <summary>M3 new game, continue, stage and difficulty, and M4 other modes: the title's enter-game menu.</summary>
     public class MenusNewGameTests : MenusWorld
     {
         UI_EnterGameMenu enterGame;
@@ -14,26 +13,15 @@ namespace Game.Tests
         UI_SelectStage stages;
 
         /// <summary>
-        /// Enter-game menu (new game, continue, chapters, other modes, online, back); the first
-        /// three open the difficulty menu (easy, normal, hard, back), which opens the stage list
-        /// for chapters.
+        /// The title's enter-game menu as the start builds it: new game, continue, chapters,
+        /// other modes, online, back; the first three open the difficulty menu (easy, normal,
+        /// hard, back), which opens the stage list for chapters.
         /// </summary>
         void BuildMenus()
         {
-            stages = ListPanel<UI_SelectStage, UI_SelectStage.StageData>("UI_SelectStage", cell =>
-            {
-                Child<Text>(cell, "title");
-                Child<Text>(cell, "levelDesc");
-            }, p =>
-            {
-                p.img = Child<Image>(p.gameObject, "img");
-                p.txtDetail = Child<Text>(p.gameObject, "detail");
-            });
-            difficulty = ButtonMenu<UI_SelectDifficulty>("UI_SelectDifficulty", 4, stages);
-            difficulty.imgDifficulty = Child<Image>(difficulty.gameObject, "imgDifficulty");
-            difficulty.sprDifficulties = new Sprite[3];
-            difficulty.txtInfos = new[] { Child<Text>(difficulty.gameObject, "info0"), Child<Text>(difficulty.gameObject, "info1"), Child<Text>(difficulty.gameObject, "info2") };
-            enterGame = ButtonMenu<UI_EnterGameMenu>("UI_EnterGameMenu", 6, difficulty, difficulty, difficulty);
+            enterGame = Start.Scenes.EnterGameMenu(new GameObject("Canvas").transform);
+            difficulty = (UI_SelectDifficulty)enterGame.UIs[0];
+            stages = (UI_SelectStage)difficulty.UIs[0];
         }
 
         void OpenEnterGame()
@@ -48,6 +36,8 @@ namespace Game.Tests
         [Fact]
         public void NewGame_AsksThenStartsThePrologue()
         {
+            // The start's scenes: the prologue's loading scene is one of them.
+            Start.Scenes.RegisterAll();
             StartGame(build: BuildMenus);
             HeroProperty.SaveSceneName("sence_fenjidi2");
             HeroProperty.SaveGameProgress(5);
@@ -72,7 +62,10 @@ namespace Game.Tests
             Assert.Empty(Exceptions());
         }
 
-        /// <summary>Continue is locked without a save lamp's stage; with one it loads that stage's loading scene.</summary>
+        /// <summary>
+        /// Continue is locked without a save lamp's stage; with one it loads that stage's loading
+        /// scene (not in the start's build: Unity's error, the title stays).
+        /// </summary>
         [Fact]
         public void Continue_IsLockedWithoutASave_ThenLoadsTheSavedStage()
         {
@@ -88,7 +81,9 @@ namespace Game.Tests
             Assert.True(difficulty.gameObject.activeSelf);
             Assert.Equal(1, difficulty.indexSelected);
             Press(KeyCode.Return);
-            Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "load_fenjidi2", 30));
+            PlayerLoop.Frames(30);
+            Assert.True(LoggedMissingScene("load_fenjidi2"));
+            Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
             Assert.False(UI_EnterGameMenu.isNewGame);
             Assert.Equal(5, DataHandle.Load_HeroPorperty().GameProgress);
             Assert.Equal(2, UI_SelectDifficulty.Difficulty);
@@ -96,7 +91,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Chapters: the stages past the one reached are locked; a reached stage asks, then starts
-        /// over from its first scene.
+        /// over from its first scene (not in the start's build: Unity's error, the title stays).
         /// </summary>
         [Fact]
         public void Chapters_OnlyReachedStagesStart()
@@ -123,9 +118,46 @@ namespace Game.Tests
             Press(KeyCode.Return, 2);
             Assert.True(msgBox.gameObject.activeSelf);
             Answer(1);
-            Assert.Equal("load_shangu", SceneManager.GetActiveScene().name);
+            Assert.True(LoggedMissingScene("load_shangu"));
+            Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
             Assert.Equal(0, DataHandle.Load_HeroPorperty().GameProgress);
             Assert.Equal(3, UI_SelectDifficulty.Difficulty);
+        }
+
+        /// <summary>
+        /// Other modes: the blood palace opens the start floors the level reached unlocks (one a
+        /// 20 levels); a locked floor does nothing, an open one loads its scene (not in the
+        /// start's build: Unity's error, the title stays).
+        /// </summary>
+        [Fact]
+        public void OtherModes_BloodPalaceLoadsAnUnlockedFloor()
+        {
+            StartGame(build: BuildMenus);
+            HeroProperty.SaveBloodPalaceLevel(25);
+            OpenEnterGame();
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            var other = (UI_OtherMode)enterGame.UIs[3];
+            Assert.True(other.gameObject.activeSelf);
+            Assert.Equal(2, other.indexSelected);
+
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.Return, 3);
+            var bloodPalace = (UI_BloodPalaceMenu)other.UIs[0];
+            Assert.True(bloodPalace.gameObject.activeSelf);
+            Assert.Equal(3, bloodPalace.indexSelected);
+            Press(KeyCode.Return, 3);
+            Assert.True(bloodPalace.gameObject.activeSelf);
+            Assert.False(LoggedMissingScene("load_xuegong61"));
+
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.Return, 3);
+            Assert.True(LoggedMissingScene("load_xuegong21"));
+            Assert.Equal("_ui_firstScene", SceneManager.GetActiveScene().name);
+            Assert.Empty(Exceptions());
         }
     }
 }

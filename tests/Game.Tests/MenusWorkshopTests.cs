@@ -6,29 +6,20 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M16 workshop mods: a local mod dressed from the title's workshop menu, published through Steam.</summary>
+    /// <summary>M16 workshop mods: a local mod dressed from the title's workshop menu, published through Steam, a scene mod played from other modes (M4).</summary>
     public class MenusWorkshopTests : MenusWorld
     {
         UI_WorkshopMenu menu;
         UI_Workshop list;
 
-        /// <summary>The workshop menu (Steam Workshop, local mods, back) and the mod list (cells: title, description, preview, dressed mark, id).</summary>
+        /// <summary>
+        /// The title's workshop menu as the start builds it (Steam Workshop, local mods, back),
+        /// its sections (weapons first) and the weapon mod list.
+        /// </summary>
         void BuildMenus()
         {
-            list = ListPanel<UI_Workshop, DataJson>("UI_Workshop", cell =>
-            {
-                Child<Text>(cell, "title");
-                Child<Text>(cell, "description");
-                Child<RawImage>(cell, "preview");
-                Child<Image>(cell, "dressed");
-                Child<Text>(cell, "id");
-            }, p =>
-            {
-                p.txtCategory = Child<Text>(p.gameObject, "category");
-                p.btnTips = Child<UI_BtnTips>(p.gameObject, "btnTips");
-            });
-            menu = ButtonMenu<UI_WorkshopMenu>("UI_WorkshopMenu", 3, list, list);
-            menu.initSelectedIndex = 0;
+            menu = Start.Scenes.WorkshopMenu(new GameObject("Canvas").transform);
+            list = (UI_Workshop)((UI_WorkshopMain)menu.UIs[1]).UIs[0];
         }
 
         /// <summary>A mod as its maker leaves it in the local folder: data.json, the asset bundle and the preview.</summary>
@@ -47,6 +38,7 @@ namespace Game.Tests
             menu.NavigateOpen(false, null);
             PlayerLoop.Frames(2);
             Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
             Press(KeyCode.Return, 3);
             Assert.True(list.gameObject.activeSelf);
         }
@@ -116,6 +108,56 @@ namespace Game.Tests
             Assert.Single(WorkshopHelp.listDataJson[1]);
             Assert.Equal(json.id, WorkshopHelp.listDataJson[1][0].id);
             Assert.Equal("My Sword", WorkshopHelp.listDataJson[1][0].title);
+        }
+
+        /// <summary>
+        /// A local scene mod dressed in the workshop's trial grounds section is the mod level of
+        /// the enter-game menu's other modes, which loads its scene (a bundle's scene isn't in the
+        /// start's build: Unity's error, the title stays).
+        /// </summary>
+        [Fact]
+        public void DressASceneMod_PlayedAsTheModLevel()
+        {
+            WriteLocalMod("myarena", "My Arena", "80");
+            UI_EnterGameMenu enterGame = null;
+            StartGame(build: () =>
+            {
+                BuildMenus();
+                enterGame = Start.Scenes.EnterGameMenu(new GameObject("Canvas").transform);
+            });
+            menu.InitStack_forRoot();
+            menu.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            for (int i = 0; i < 3; i++)
+            {
+                Press(KeyCode.DownArrow);
+            }
+            Press(KeyCode.Return, 3);
+            var trialGrounds = (UI_WorkshopMonster)((UI_WorkshopMain)menu.UIs[1]).UIs[3];
+            Assert.True(trialGrounds.gameObject.activeSelf);
+            Assert.Equal(80, WorkshopHelp.modKind);
+            Assert.Equal("My Arena", trialGrounds.GetSelectedObj().title);
+            Press(KeyCode.Return);
+            Assert.Equal("myarena", DataMgr.Instance.HeroProperty.dicModSelected[80]);
+            for (int i = 0; i < 3; i++)
+            {
+                Press(KeyCode.Escape, 2);
+            }
+            Assert.False(menu.gameObject.activeSelf);
+
+            enterGame.InitStack_forRoot();
+            enterGame.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            Press(KeyCode.UpArrow);
+            Press(KeyCode.Return, 4);
+            Assert.True(LoggedMissingScene("myarena"));
+            Assert.Equal("_ui_firstScene", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Assert.Empty(Exceptions());
         }
     }
 }
