@@ -422,7 +422,7 @@ namespace ralretix
         //参数没有后缀
         public static string FileFullPath_StreamingAssets(string fileNameDefault)
         {
-            return fileNameDefault + GetLang_Suffix();
+            return Application.streamingAssetsPath + "/xml/" + fileNameDefault + GetLang_Suffix() + ".xml";
         }
 
         /// <summary>
