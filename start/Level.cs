@@ -265,8 +265,9 @@ namespace Start
             menu.txtBtnAchieveTag = Kit.Label("txtTag", buttons[5].transform, "");
             menu.txtBtnIntroTag = Kit.Label("txtTag", buttons[6].transform, "");
             var panel = Menu<UI_Setting>("Panel", canvas, new[] { "Back" });
-            menu.UIs = new UI_Navigate[] { panel, panel, panel, panel, panel, panel, panel, panel };
+            menu.UIs = new UI_Navigate[] { CharacterScreen(canvas), EquipmentScreen(canvas), WeaponSkillScreen(canvas), RuneScreen(canvas), ItemScreen(canvas), AchievementScreen(canvas), BestiaryScreen(canvas), panel };
             gm.mainMenu = menu;
+            gm.shop = ShopScreen(canvas);
         }
     }
 }

@@ -61,6 +61,7 @@ namespace ralretix
                               0 :
                               equipNormal.ListLvUpInfo[ equipNew.level - 2 ].Key[ 3 ];
             equipNew.skillNum = ( int )f;
+            equipNew.ListLvUpInfo = equipNormal.ListLvUpInfo;
             equipNew.skills = new List<SpecialSkill>();
             // Accessories (ids above 6000000) take up to the first five catalogue skills whatever
             // the mask says.

@@ -206,8 +206,41 @@ namespace ralretix
             DoSelectCell(index[indexScroll], indexScroll);
         }
 
+        /// <summary>
+        /// Confirm: with every material PayForLvUp shows owned, they are spent and the next level
+        /// of the item takes its place, in this screen and in the bag (worn or not). A table entry
+        /// has no level in its id, so its id_lv is id * 100 + level.
+        /// </summary>
         void Action_Button0()
         {
+            var eq = equipScrolls[indexScroll].data[index[indexScroll]];
+            if (eq.level < 1 || eq.level >= 3 || eq.ListLvUpInfo.Count == 0 || eq.ListLvUpInfo[eq.level - 1].Value.Exists(item => !Item.HaveEnough(item.Key, item.Value)))
+            {
+                return;
+            }
+            foreach (var item in eq.ListLvUpInfo[eq.level - 1].Value)
+            {
+                Item.ChangeItemCount(item.Key, -item.Value, false);
+            }
+
+            int id_lv = eq.id < 1000000 ? eq.id * 100 + eq.level : eq.id;
+            var next = eq.ClonePropertys(id_lv + 1);
+            equipScrolls[indexScroll].data[index[indexScroll]] = next;
+            int inBag = Equipment.listInBag.FindIndex(e => e.id == id_lv);
+            if (inBag >= 0)
+            {
+                int slot = Equipment.listDressed.IndexOf(Equipment.listInBag[inBag]);
+                if (slot >= 0)
+                {
+                    Equipment.listDressed[slot] = next;
+                }
+                Equipment.listInBag[inBag] = next;
+                DataHandle.Save_EquipInBag(Equipment.listInBag.ConvertAll(e => e.id));
+                Equipment.DataHandle_SaveDressed();
+            }
+
+            equipScrolls[indexScroll].scroller.ReloadData();
+            DoSelectCell(index[indexScroll], indexScroll);
         }
 
         void Action_Button1()

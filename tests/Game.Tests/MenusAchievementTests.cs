@@ -11,34 +11,6 @@ namespace Game.Tests
     {
         UI_Achievement screen;
 
-        /// <summary>The achievement list (cells: number, frame, title, description, received mark, count, claimable mark), its reward line and count badges.</summary>
-        void BuildScreen()
-        {
-            screen = ListPanel<UI_Achievement, Achievement>("UI_Achievement", cell =>
-            {
-                Child<Text>(cell, "number");
-                Child<Image>(cell, "frame");
-                Child<Text>(cell, "title");
-                Child<Text>(cell, "description");
-                Child<Image>(cell, "received");
-                Child<Text>(cell, "count");
-                Child<Image>(cell, "claimable");
-            }, p =>
-            {
-                p.txtCategory = Child<Text>(p.gameObject, "category");
-                p.txtInfo = Child<Text>(p.gameObject, "reward");
-                p.txtNums = new Text[4];
-                for (int i = 0; i < 4; i++)
-                {
-                    var tab = new GameObject("tab" + i);
-                    tab.transform.SetParent(p.transform);
-                    Child<Image>(Child<Image>(tab, "bg").gameObject, "size");
-                    Child<Text>(tab, "label");
-                    p.txtNums[i] = Child<Text>(tab, "num");
-                }
-            });
-        }
-
         void Open()
         {
             screen.InitStack_forRoot();
@@ -63,7 +35,7 @@ namespace Game.Tests
         [Fact]
         public void ReachedAchievement_IsClaimedOnce_AndUnlockedOnSteam()
         {
-            StartGame("sence_chengzhen1", BuildScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.AchievementScreen(null));
             Assert.True(Achievement.IncreaseCurrent(10001));
             PlayerLoop.Frames(2);
             Assert.Equal(MsgTips.Dic["achieve_Reach"] + Get(10001).title, msgBox.msgAutoHide.transform.GetChild(0).GetComponent<Text>().text);
@@ -98,7 +70,7 @@ namespace Game.Tests
         [Fact]
         public void RewardKinds_AndUnreached()
         {
-            StartGame("sence_chengzhen1", BuildScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.AchievementScreen(null));
             Open();
             Press(KeyCode.DownArrow);           // 10002: defeat 10 enemies, rewards sword mastery
             Press(KeyCode.Return, 2);

@@ -1,3 +1,4 @@
+using System.Linq;
 using ralretix;
 using UnityEngine;
 using UnityEngine.UI;
@@ -5,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M12 the bestiary and the item list of the pause menu.</summary>
+    /// <summary>M12 the bestiary, the item list and the character sheet of the pause menu.</summary>
     public class MenusBestiaryTests : MenusWorld
     {
         /// <summary>A newly met unit is marked new and counted until it is looked at.</summary>
@@ -13,21 +14,7 @@ namespace Game.Tests
         public void Bestiary_NewUnitIsMarkedUntilSeen()
         {
             UI_UnitInto screen = null;
-            StartGame("sence_chengzhen1", () =>
-            {
-                screen = ListPanel<UI_UnitInto, UnitIntro>("UI_UnitInto", cell =>
-                {
-                    Child<Text>(cell, "title");
-                    Child<Image>(cell, "new");
-                }, p =>
-                {
-                    p.txtCategory = Child<Text>(p.gameObject, "category");
-                    p.img = Child<Image>(p.gameObject, "img");
-                    p.txtTitle = Child<Text>(p.gameObject, "title");
-                    p.txtDescription = Child<Text>(p.gameObject, "description");
-                    p.txtNums = new[] { Child<Text>(p.gameObject, "num0"), Child<Text>(p.gameObject, "num1") };
-                });
-            });
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.BestiaryScreen(null));
             Assert.True(UnitIntro.HasUnlock(10001));
             Assert.True(UnitIntro.UnlockUnit(10003));
             Assert.False(UnitIntro.UnlockUnit(10003));
@@ -53,18 +40,7 @@ namespace Game.Tests
         public void Items_ListsOwnedItemsWithCounts()
         {
             UI_Item screen = null;
-            StartGame("sence_chengzhen1", () =>
-            {
-                screen = ListPanel<UI_Item, Item>("UI_Item", ItemCell, p =>
-                {
-                    p.img = Child<Image>(p.gameObject, "img");
-                    p.txtTitle = Child<Text>(p.gameObject, "title");
-                    p.txtNum = Child<Text>(p.gameObject, "num");
-                    p.txtDesc = Child<Text>(p.gameObject, "desc");
-                    p.txtSell0 = Child<Text>(p.gameObject, "sell0");
-                    p.txtSell0Value = Child<Text>(p.gameObject, "sell0Value");
-                });
-            });
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.ItemScreen(null));
             var ore = Item.GetItemById(10002);
             Item.ChangeItemCount(10002, 3, false);
             Item.ChangeItemCount(10001, 250);
@@ -83,6 +59,35 @@ namespace Game.Tests
             Item.ChangeItemCount(10002, -3, false);
             screen.ReloadData(0);
             Assert.Equal(1, screen.rtCellsRoot.childCount);
+        }
+
+        /// <summary>
+        /// The character sheet shows the hero's numbers and, under the first weapon's title, the
+        /// skills of the weapon worn there; closing it hides its backdrop.
+        /// </summary>
+        [Fact]
+        public void CharacterSheet_ShowsTheHeroAndTheWornWeaponsSkills()
+        {
+            UI_ActorInfo screen = null;
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.CharacterScreen(null));
+            var hero = DataMgr.Instance.HeroProperty;
+            var sword = Equipment.PickEquip(1010103, false);
+            Equipment.listDressed[0] = sword;
+
+            screen.InitStack_forRoot();
+            screen.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Assert.Equal(hero.level.ToString(), screen.txtLv.text);
+            Assert.Equal(Mathf.CeilToInt(hero.life) + "/" + hero.lifeMax, screen.txtLife.text);
+            Assert.Equal(Mathf.RoundToInt(hero.defenceCriticalRating * 100) + "%", screen.txtDefenceCriticalRating.text);
+            var lines = screen.tfEquipSkillRoot.GetComponentsInChildren<Text>(false).Select(t => t.text);
+            Assert.Equal(new[] { screen.txtTitle0.text, sword.skills[0].description }, lines);
+            Assert.True(screen.imgBg.gameObject.activeSelf);
+
+            Press(KeyCode.Escape);
+            Assert.False(screen.gameObject.activeSelf);
+            Assert.False(screen.imgBg.gameObject.activeSelf);
+            Assert.Empty(Exceptions());
         }
     }
 }

@@ -1,6 +1,4 @@
 using System.Linq;
-using DG.Tweening;
-using EnhancedUI.EnhancedScroller;
 using ralretix;
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,63 +10,6 @@ namespace Game.Tests
     public class MenusEquipTests : MenusWorld
     {
         UI_Equipment screen;
-
-        /// <summary>
-        /// The equipment screen: nine slot toggles (label, frame, "new" mark), the item grid
-        /// (scroller of rows of three), the slot-front cover and the equipment detail.
-        /// </summary>
-        void BuildEquipScreen()
-        {
-            var root = new GameObject("UI_Equipment");
-            var slotGo = new GameObject("equipSlot");
-            slotGo.transform.SetParent(root.transform);
-            var slot = slotGo.AddComponent<UI_EquipSlot>();
-            var slotRoot = new GameObject("slots");
-            slotRoot.transform.SetParent(slotGo.transform);
-            for (int i = 0; i < 9; i++)
-            {
-                var group = new GameObject("slot" + i);
-                group.transform.SetParent(slotRoot.transform);
-                var toggle = Child<Toggle>(group, "toggle");
-                Child<Text>(toggle.gameObject, "label");
-                Child<Image>(group, "frame");
-                Child<Image>(group, "new");
-            }
-            slot.slotRoot = slotRoot.transform;
-
-            var scrollGo = new GameObject("equipScroll");
-            scrollGo.transform.SetParent(root.transform);
-            var scroll = scrollGo.AddComponent<UI_EquipmentScroll>();
-            var scrollerGo = new GameObject("scroller");
-            scrollerGo.transform.SetParent(scrollGo.transform);
-            var rect = scrollerGo.AddComponent<ScrollRect>();
-            scroll.vScroller = scrollerGo.AddComponent<EnhancedScroller>();
-            rect.content = Child<Image>(scrollerGo, "content").rectTransform;
-            var cellPrefab = Resources.RegisterPrefab("tests/equipmentCell", go =>
-            {
-                var cell = go.AddComponent<UI_EquipmentCell>();
-                cell.images = new Image[3];
-                cell.txtsDressed = new Text[3];
-                cell.txtsNew = new Text[3];
-                for (int i = 0; i < 3; i++)
-                {
-                    var quality = Child<Image>(go, "quality" + i);
-                    cell.images[i] = Child<Image>(quality.gameObject, "icon");
-                    Child<Image>(cell.images[i].gameObject, "glow");
-                    Child<Image>(cell.images[i].gameObject, "frame").gameObject.AddComponent<DOTweenAnimation>();
-                    cell.txtsDressed[i] = Child<Text>(quality.gameObject, "dressed");
-                    cell.txtsNew[i] = Child<Text>(quality.gameObject, "new");
-                }
-            });
-            scroll.vCellViewPrefab = cellPrefab.GetComponent<UI_EquipmentCell>();
-
-            screen = root.AddComponent<UI_Equipment>();
-            screen.equipSlot = slot;
-            screen.equipScroll = scroll;
-            screen.imgSlotFront = Child<Image>(root, "slotFront");
-            screen.equipmentInfo = EquipInfo(root);
-            root.SetActive(false);
-        }
 
         void Open()
         {
@@ -85,7 +26,7 @@ namespace Game.Tests
         [Fact]
         public void DressUndressAndReplace_FromTheGrid()
         {
-            StartGame("sence_chengzhen1", BuildEquipScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.EquipmentScreen(null));
             var sword = Equipment.PickEquip(1010102, false);
             var spear = Equipment.PickEquip(1020101, false);
             Open();
@@ -126,7 +67,7 @@ namespace Game.Tests
         [Fact]
         public void Sort_OrdersTheBagById_AndSavesIt()
         {
-            StartGame("sence_chengzhen1", BuildEquipScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.EquipmentScreen(null));
             Equipment.PickEquip(5000101, false);
             Equipment.PickEquip(1020101, false);
             Equipment.PickEquip(2000102, false);

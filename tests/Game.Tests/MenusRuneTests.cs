@@ -1,4 +1,3 @@
-using DG.Tweening;
 using ralretix;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,74 +10,6 @@ namespace Game.Tests
     {
         UI_Rune screen;
 
-        /// <summary>
-        /// The rune screen: the rune grid (cells: frame, icon, level, mark, key label, two upgrade
-        /// badges), the info texts, and the key-setting part with its three slots and two key-name
-        /// panels (keyboard, pad).
-        /// </summary>
-        void BuildRuneScreen()
-        {
-            var root = new GameObject("UI_Rune");
-            screen = root.AddComponent<UI_Rune>();
-            screen.txtLevel = Child<Text>(root, "level");
-            screen.txtTitle = Child<Text>(root, "title");
-            screen.tfInputTextParent = Child<Text>(root, "inputs").transform;
-            screen.txtDescription = Child<Text>(root, "description");
-            screen.txtNext = Child<Text>(root, "next");
-            screen.txtCurrent = Child<Text>(root, "current");
-            screen.txtBookName = Child<Text>(root, "bookName");
-            screen.txtPrice = Child<Text>(root, "price");
-            var scroll = Child<ScrollRect>(root, "scroll");
-            var content = Child<Image>(Child<Image>(scroll.gameObject, "viewport").gameObject, "content");
-            screen.scrollRect = scroll;
-            screen.rtBtnSkillRoot = Child<Image>(content.gameObject, "skills").rectTransform;
-            screen.rtSelectedSkillBg = Child<Image>(root, "selectedBg").rectTransform;
-            screen.rtSelectedSkillBg.gameObject.AddComponent<DOTweenAnimation>();
-            screen.prefabCell = Resources.RegisterPrefab("tests/runeCell", go =>
-            {
-                go.AddComponent<Image>();
-                go.AddComponent<Button>();
-                Child<Image>(go, "frame");
-                Child<Image>(go, "icon");
-                Child<Text>(go, "level");
-                Child<Image>(go, "mark");
-                Child<Text>(go, "key");
-                Child<Image>(go, "badge");
-                Child<Image>(go, "upgrade");
-            });
-
-            var settingGo = new GameObject("btnSetting");
-            settingGo.transform.SetParent(root.transform);
-            var setting = settingGo.AddComponent<UI_Rune_btnSetting>();
-            setting.goBg = new GameObject("bg");
-            setting.goBg.transform.SetParent(settingGo.transform);
-            setting.goBg_HideTitleAndLeft = new GameObject("bgHide");
-            setting.goBg_HideTitleAndLeft.transform.SetParent(settingGo.transform);
-            setting.imgSelect = Child<Image>(settingGo, "select");
-            setting.imgSelect.gameObject.AddComponent<DOTweenAnimation>();
-            setting.txtTips = Child<Text>(settingGo, "tips");
-            var keys = new GameObject("keyNames");
-            keys.transform.SetParent(settingGo.transform);
-            foreach (var panel in new[] { "keyboard", "pad" })
-            {
-                var p = new GameObject(panel);
-                p.transform.SetParent(keys.transform);
-                foreach (var key in new[] { "Z", "X", "C" })
-                {
-                    Child<Text>(p, key).text = panel == "keyboard" ? key : "pad" + key;
-                }
-            }
-            setting.inputKeyName = keys.transform;
-            setting.rtRightPanelImages = new RectTransform[3];
-            for (int i = 0; i < 3; i++)
-            {
-                setting.rtRightPanelImages[i] = Child<Image>(Child<Image>(settingGo, "slot" + i).gameObject, "rune").rectTransform;
-            }
-            Child<UI_BtnTips>(settingGo, "tips");
-            screen.btnSetting = setting;
-            root.SetActive(false);
-        }
-
         void Open()
         {
             screen.InitStack_forRoot();
@@ -90,7 +21,7 @@ namespace Game.Tests
         [Fact]
         public void LearnALevel_SpendsRuneBooks()
         {
-            StartGame("sence_chengzhen1", BuildRuneScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.RuneScreen(null));
             var rune = RuneSkill.ListAll[0];
             int price = rune.listLevelInfo[0].Value;
             int book = Item.ItemIdByRuneSkill(rune);
@@ -137,7 +68,7 @@ namespace Game.Tests
         [Fact]
         public void BindALearnedRune_ToAQuickUseSlot()
         {
-            StartGame("sence_chengzhen1", BuildRuneScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.RuneScreen(null));
             Open();
             Assert.Equal(-1, UI_Rune_btnSetting.RuneSkillIDBy(0));
 
@@ -149,7 +80,7 @@ namespace Game.Tests
             Assert.False(screen.btnSetting.IsKeySetting);
             Assert.Equal(10005, UI_Rune_btnSetting.RuneSkillIDBy(0));
             Assert.Equal(10005, DataHandle.Load_RuneSkillKeySetting()[0, 1]);
-            Assert.Equal("Z", screen.rtBtnSkillRoot.GetChild(4).GetChild(4).GetComponent<Text>().text);
+            Assert.Equal("1", screen.rtBtnSkillRoot.GetChild(4).GetChild(4).GetComponent<Text>().text);
 
             // A rune not learned yet can't be bound.
             Press(KeyCode.UpArrow, 2);

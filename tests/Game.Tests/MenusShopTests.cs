@@ -1,6 +1,7 @@
 using System.Linq;
 using ralretix;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -15,50 +16,19 @@ namespace Game.Tests
         UI_Shop_SellEquip sellEquip;
         UI_Shop_SellItems sellItems;
 
-        /// <summary>The shop menu (buy equipment, buy rune books, sell equipment, sell items, leave) and its four lists.</summary>
+        /// <summary>The shop of the in-game UI (buy equipment, buy rune books, sell equipment, sell items, leave) and its four lists.</summary>
+        void Shop(UI_ShopMenu menu)
+        {
+            shop = menu;
+            buyEquip = (UI_Shop_BuyEquip)shop.UIs[0];
+            buyRune = (UI_Shop_BuyRuneBook)shop.UIs[1];
+            sellEquip = (UI_Shop_SellEquip)shop.UIs[2];
+            sellItems = (UI_Shop_SellItems)shop.UIs[3];
+        }
+
         void BuildShop()
         {
-            buyEquip = ListPanel<UI_Shop_BuyEquip, Equipment>("UI_Shop_BuyEquip", ItemCell, p =>
-            {
-                p.equipInfo = EquipInfo(p.gameObject);
-                p.txtMoney = Child<Text>(p.gameObject, "money");
-                p.txtFirstSecond = Child<Text>(p.gameObject, "firstSecond");
-            });
-            buyRune = ListPanel<UI_Shop_BuyRuneBook, Item>("UI_Shop_BuyRuneBook", ItemCell, p =>
-            {
-                p.txtSkillDesc = Child<Text>(p.gameObject, "skillDesc");
-                p.txtTotalMoney = Child<Text>(p.gameObject, "money");
-                p.txtNeedInfo = Child<Text>(p.gameObject, "need");
-            });
-            sellEquip = ListPanel<UI_Shop_SellEquip, Equipment>("UI_Shop_SellEquip", ItemCell, p =>
-            {
-                p.equipInfo = EquipInfo(p.gameObject);
-                p.txtMoney = Child<Text>(p.gameObject, "money");
-                p.txtFirstSecond = Child<Text>(p.gameObject, "firstSecond");
-            });
-            sellItems = ListPanel<UI_Shop_SellItems, Item>("UI_Shop_SellItems", ItemCell, p =>
-            {
-                p.img = Child<Image>(p.gameObject, "img");
-                p.txtTitle = Child<Text>(p.gameObject, "title");
-                p.txtNum = Child<Text>(p.gameObject, "num");
-                p.txtDesc = Child<Text>(p.gameObject, "desc");
-                p.txtSell0 = Child<Text>(p.gameObject, "sell0");
-                p.txtSell0Value = Child<Text>(p.gameObject, "sell0Value");
-                p.txtMoney = Child<Text>(p.gameObject, "money");
-            });
-
-            var root = new GameObject("UI_ShopMenu");
-            shop = root.AddComponent<UI_ShopMenu>();
-            var btns = new GameObject("btns");
-            btns.transform.SetParent(root.transform);
-            for (int i = 0; i < 5; i++)
-            {
-                Child<Text>(Child<Button>(btns, "btn" + i).gameObject, "label");
-            }
-            shop.btnsRoot = btns.transform;
-            shop.imgBtnSelected = Child<Image>(root, "selected");
-            shop.UIs = new UI_Navigate[] { buyEquip, buyRune, sellEquip, sellItems };
-            root.SetActive(false);
+            Shop(Start.Scenes.ShopScreen(null));
         }
 
         /// <summary>Opens shop 0 as a save stone does and enters the list of button <paramref name="button"/>.</summary>
@@ -74,27 +44,71 @@ namespace Game.Tests
             Press(KeyCode.Return, 10);
         }
 
+        /// <summary>
+        /// The program's prologue (the hero, the in-game UI with GameMgr.shop) with a save stone
+        /// put beside the hero: E starts the prayer, its end opens shop 0 and pauses the game; a
+        /// piece of equipment is bought, then sold back at 30 %; leaving the shop unpauses.
+        /// </summary>
         [Fact]
-        public void BuyEquipment_PaysThePrice_AndPutsItInTheBag()
+        public void SaveStone_OpensTheShop_WhereEquipmentIsBoughtAndSold()
         {
-            StartGame("sence_chengzhen1", BuildShop);
+            GameStatics.Restore();
+            // The prayer clip runs past the stone's 1–1.25 s moment.
+            WorldScene.ClipAsset("dongzuo/zhujuenew/fangjin@cundang", "cundang", 2.5f);
+            Start.Scenes.RegisterAll();
+            StartGame("boot");
+            SceneManager.LoadScene("sence_xu");
+            PlayerLoop.Frames(3);
+            msgBox = MsgBoxMgr.Instance.msgBox;
+            Shop(GameMgr.Instance.shop);
+            var hero = GameObject.Find("fj");
+            Resources.RegisterPrefab("ditunew/ditu_sd", p => p.AddComponent<gensui_new>());
+            var go = new GameObject("wumian_shibei");
+            go.transform.position = hero.transform.position + new Vector3(0f, 0f, 1.5f);
+            go.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Standard"));
+            var stone = go.AddComponent<wumian_shibei>();
+            stone.texiao = WorldScene.Child<Light>(go.transform, "texiao").gameObject;
+            stone.texiao.AddComponent<AudioSource>();
+            stone.texiao1 = WorldScene.Child<ParticleSystem>(go.transform, "texiao1").gameObject;
+            stone.texiao2 = WorldScene.Child<ParticleSystem>(go.transform, "texiao2").gameObject;
+            stone.texiao3 = WorldScene.Child<ParticleSystem>(go.transform, "texiao3").gameObject;
+            stone.texiao4 = WorldScene.Child<ParticleSystem>(go.transform, "texiao4").gameObject;
+            PlayerLoop.Frame();
             Item.ChangeItemCount(10001, 5000);
-            OpenShopList(0);
-            Assert.True(buyEquip.gameObject.activeSelf);
 
+            Press(KeyCode.E);
+            Assert.True(RunUntil(() => shop.gameObject.activeSelf, 180), "the prayer opens the shop\n" + string.Join("\n", Exceptions()));
+            Assert.True(zhuangtai.Zantingpd);
+            Press(KeyCode.Return, 10);      // buy equipment
             var ware = buyEquip.GetSelectedObj();
-            Assert.NotNull(ware);
-            Assert.False(Equipment.IsInBag(ware.id));
             Press(KeyCode.Return, 2);
             Assert.Equal(MsgTips.Dic["rune_sureBuy"], msgBox.txtMsg.text);
             Answer(1);
-
             Assert.True(Equipment.IsInBag(ware.id));
             Assert.Equal(5000 - ware.buyPrice, Money);
             Assert.Equal((5000 - ware.buyPrice).ToString(), buyEquip.txtMoney.text);
-            var cellPrice = buyEquip.rtCellsRoot.GetChild(0).GetChild(1).GetComponent<Text>();
-            Assert.Equal(MsgTips.Dic["shop_hasOwned"], cellPrice.text);
+            Assert.Equal(MsgTips.Dic["shop_hasOwned"], buyEquip.rtCellsRoot.GetChild(0).GetChild(1).GetComponent<Text>().text);
             Assert.Contains(ware.id, DataHandle.Load_EquipInBag());
+            // Again: owned. The box this Return opens waits for its own press.
+            Press(KeyCode.Return, 2);
+            Assert.Equal(MsgTips.Dic["skill_hasOwned"], msgBox.txtMsg.text);
+            Answer(1);
+
+            Press(KeyCode.Escape, 10);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 10);      // sell equipment
+            Assert.Equal(ware.id, sellEquip.GetSelectedObj().id);
+            Press(KeyCode.Return, 2);
+            Assert.Equal(MsgTips.Dic["rune_sureSell"], msgBox.txtMsg.text);
+            Answer(1);
+            Assert.False(Equipment.IsInBag(ware.id));
+            Assert.Equal(5000 - ware.buyPrice + (int)(ware.buyPrice * 0.3f), Money);
+
+            Press(KeyCode.Escape, 10);
+            Press(KeyCode.Escape, 10);
+            Assert.False(shop.gameObject.activeSelf);
+            Assert.False(zhuangtai.Zantingpd);
             Assert.Empty(Exceptions());
         }
 

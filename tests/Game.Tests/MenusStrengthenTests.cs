@@ -1,4 +1,3 @@
-using EnhancedUI.EnhancedScroller;
 using ralretix;
 using UnityEngine;
 using UnityEngine.UI;
@@ -6,61 +5,16 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M8 strengthen (preview only): the next level's stats against the current ones, and the materials it takes.</summary>
+    /// <summary>M8 strengthen: the next level's stats against the current ones, the materials it takes, and the upgrade its confirm makes.</summary>
     public class MenusStrengthenTests : MenusWorld
     {
         UI_Strengthen screen;
-        PayForLvUp payFor;
 
-        /// <summary>
-        /// The strengthen screen: a weapon and an armour scroll (cells: selection frame, icon,
-        /// title), the equipment detail, the materials list and the owned-items column; the
-        /// joystick controller it binds its input to.
-        /// </summary>
-        void BuildScreen()
+        void Open()
         {
-            new GameObject("JoyStickCtl").AddComponent<JoyStickCtl>();
-            var cell = Resources.RegisterPrefab("tests/strengthenCell", go =>
-            {
-                go.AddComponent<Image>();
-                go.AddComponent<Button>();
-                var c = go.AddComponent<Cell00>();
-                c.imgRect = Child<Image>(go, "rect");
-                c.img = Child<Image>(go, "icon");
-                c.txtTitle = Child<Text>(go, "title");
-            });
-            var itemRow = Resources.RegisterPrefab("tests/simpleItem", go =>
-            {
-                go.AddComponent<Text>();
-                Child<Text>(go, "count");
-            });
-
-            var root = new GameObject("UI_Strengthen");
-            screen = root.AddComponent<UI_Strengthen>();
-            screen.info = EquipInfo(root);
-            payFor = Child<PayForLvUp>(root, "payFor");
-            payFor.txtTitles = new[] { Child<Text>(payFor.gameObject, "t0"), Child<Text>(payFor.gameObject, "t1"), Child<Text>(payFor.gameObject, "t2") };
-            payFor.txtNeeds = new[] { Child<Text>(payFor.gameObject, "n0"), Child<Text>(payFor.gameObject, "n1"), Child<Text>(payFor.gameObject, "n2") };
-            screen.payFor = payFor;
-            screen.simpleItem = Child<SimpleItem>(root, "items");
-            screen.simpleItem.prefabItemSimple = itemRow;
-            screen.equipScrolls = new[] { Scroll(root, "weapon", cell), Scroll(root, "armor", cell) };
-            root.SetActive(false);
-        }
-
-        static EquipmentScroll Scroll(GameObject parent, string type, GameObject cell)
-        {
-            var go = new GameObject(type);
-            go.transform.SetParent(parent.transform);
-            var scroll = go.AddComponent<EquipmentScroll>();
-            var scrollerGo = new GameObject("scroller");
-            scrollerGo.transform.SetParent(go.transform);
-            var rect = scrollerGo.AddComponent<ScrollRect>();
-            scroll.scroller = scrollerGo.AddComponent<EnhancedScroller>();
-            rect.content = Child<Image>(scrollerGo, "cells").rectTransform;
-            scroll.cellPrefab = cell;
-            scroll.type = type;
-            return scroll;
+            screen.InitStack_forRoot();
+            screen.NavigateOpen(false, null);
+            PlayerLoop.Frames(3);
         }
 
         /// <summary>
@@ -70,12 +24,11 @@ namespace Game.Tests
         [Fact]
         public void Preview_NextLevelStatsAndMaterials()
         {
-            StartGame("sence_chengzhen1", BuildScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.StrengthenScreen(null));
             Item.ChangeItemCount(10002, 5, false);
-            screen.InitStack_forRoot();
-            screen.NavigateOpen(false, null);
-            PlayerLoop.Frames(3);
+            Open();
 
+            var payFor = screen.payFor;
             var weapon = screen.equipScrolls[0].data[0];
             Assert.Equal(1, weapon.level);
             Assert.Equal(weapon.title, screen.info.txtName.text);
@@ -101,6 +54,47 @@ namespace Game.Tests
             Assert.Equal(armor.title, screen.info.txtName.text);
             Assert.Equal((armor.defence + 10).ToString(), screen.info.txtPropertiesNotDressed[0].text);
             Assert.True(armorCell.GetComponent<Cell00>().imgRect.enabled);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
+        /// The confirm (the controller's button 0) does nothing while a material is short; with
+        /// all of them owned it spends them and puts the next level in the item's place, on the
+        /// screen and in the bag, worn and saved; the preview moves on to the level after.
+        /// </summary>
+        [Fact]
+        public void Confirm_SpendsTheMaterials_AndPutsTheNextLevelInPlace()
+        {
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.StrengthenScreen(null));
+            Equipment.listDressed[0] = Equipment.PickEquip(1010101, false);
+            var weapon = screen.equipScrolls[0];
+            Open();
+            var row = weapon.data[0].ListLvUpInfo[0].Value;
+            Assert.Equal(1010101, weapon.data[0].id * 100 + weapon.data[0].level);
+            Item.ChangeItemCount(row[0].Key, row[0].Value, false);
+            Item.ChangeItemCount(row[1].Key, row[1].Value - 1, false);
+
+            JoyStickCtl.Instance.Action_Btns[0]();
+            Assert.Equal(1, weapon.data[0].level);
+            Assert.Equal(row[0].Value, Item.GetItemCount(row[0].Key));
+            Assert.Equal(1010101, Equipment.listDressed[0].id);
+
+            Item.ChangeItemCount(row[1].Key, 1, false);
+            JoyStickCtl.Instance.Action_Btns[0]();
+            var upgraded = weapon.data[0];
+            Assert.Equal(1010102, upgraded.id);
+            Assert.Equal(2, upgraded.level);
+            Assert.Equal(0, Item.GetItemCount(row[0].Key));
+            Assert.Equal(0, Item.GetItemCount(row[1].Key));
+            Assert.Same(upgraded, Equipment.listDressed[0]);
+            Assert.True(Equipment.IsInBag(1010102));
+            Assert.False(Equipment.IsInBag(1010101));
+            Assert.Equal("2", screen.info.txtLevel.text);
+            var after = upgraded.ListLvUpInfo[1].Value[0];
+            Assert.Equal(string.Format("<color=red>*{0}</color>/0", after.Value), screen.payFor.txtNeeds[0].text);
+
+            Restart("sence_chengzhen1");
+            Assert.Equal(1010102, Equipment.listDressed[0].id);
             Assert.Empty(Exceptions());
         }
     }

@@ -10,32 +10,10 @@ namespace Game.Tests
     {
         UI_WeaponSkill screen;
 
-        /// <summary>The weapon-skill list: one category a weapon kind, the detail texts and a count badge a kind.</summary>
-        void BuildScreen()
-        {
-            screen = ListPanel<UI_WeaponSkill, WeaponSkill>("UI_WeaponSkill", ItemCell, p =>
-            {
-                p.txtCategory = Child<Text>(p.gameObject, "category");
-                p.txtKeys = Child<Text>(p.gameObject, "keys");
-                p.txtKeys2 = Child<Text>(p.gameObject, "keys2");
-                p.txtDescription = Child<Text>(p.gameObject, "description");
-                p.txtMoney = Child<Text>(p.gameObject, "mastery");
-                p.txtNums = new Text[6];
-                for (int i = 0; i < 6; i++)
-                {
-                    var tab = new GameObject("tab" + i);
-                    tab.transform.SetParent(p.transform);
-                    Child<Image>(Child<Image>(tab, "bg").gameObject, "size");
-                    Child<Text>(tab, "label");
-                    p.txtNums[i] = Child<Text>(tab, "num");
-                }
-            });
-        }
-
         [Fact]
         public void LearnASkill_SpendsItsKindsMastery()
         {
-            StartGame("sence_chengzhen1", BuildScreen);
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.WeaponSkillScreen(null));
             WeaponMastery.ChangeMastery(1, 50);
             screen.InitStack_forRoot();
             screen.NavigateOpen(false, null);

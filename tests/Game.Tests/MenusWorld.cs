@@ -184,54 +184,6 @@ namespace Game.Tests
             return panel;
         }
 
-        /// <summary>
-        /// The equipment detail (UI_EquipInfo): icon in its quality frame, name, level,
-        /// description, price, four stat rows (name, worn value, compared value, arrow, up mark)
-        /// and five skill lines.
-        /// </summary>
-        protected static UI_EquipInfo EquipInfo(GameObject parent)
-        {
-            var go = new GameObject("equipInfo");
-            go.transform.SetParent(parent.transform);
-            var info = go.AddComponent<UI_EquipInfo>();
-            info.imgIcon = Child<Image>(Child<Image>(go, "quality").gameObject, "icon");
-            info.txtName = Child<Text>(go, "name");
-            info.txtLevel = Child<Text>(go, "level");
-            info.txtDescription = Child<Text>(go, "description");
-            info.txtPrice = Child<Text>(go, "price");
-            const int rows = 4;
-            info.txtPropertyNames = new Text[rows];
-            info.txtHasDressed = new Text[rows];
-            info.txtPropertiesNotDressed = new Text[rows];
-            info.imgArrows = new Image[rows];
-            info.imgUps = new Image[rows];
-            for (int i = 0; i < rows; i++)
-            {
-                var row = new GameObject("row" + i);
-                row.transform.SetParent(go.transform);
-                info.txtPropertyNames[i] = Child<Text>(row, "name");
-                info.txtHasDressed[i] = Child<Text>(row, "dressed");
-                info.txtPropertiesNotDressed[i] = Child<Text>(row, "compared");
-                info.imgArrows[i] = Child<Image>(row, "arrow");
-                info.imgUps[i] = Child<Image>(row, "up");
-            }
-            info.skillDescriptions = new Text[5];
-            for (int i = 0; i < 5; i++)
-            {
-                info.skillDescriptions[i] = Child<Text>(go, "skill" + i);
-            }
-            return info;
-        }
-
-        /// <summary>A list cell's children: title, number, quality frame, icon.</summary>
-        protected static void ItemCell(GameObject cell)
-        {
-            Child<Text>(cell, "title");
-            Child<Text>(cell, "num");
-            Child<Image>(cell, "quality");
-            Child<Image>(cell, "icon");
-        }
-
         protected static T Child<T>(GameObject parent, string name) where T : Component
         {
             var go = new GameObject(name);

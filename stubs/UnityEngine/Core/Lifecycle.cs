@@ -190,7 +190,8 @@ namespace UnityEngine
             return behaviours.ToArray();
         }
         internal static void RunFixedUpdate() { foreach (var mb in Snapshot()) if (mb.started && mb.live && !mb.destroyed && mb.table.fixedUpdate != null) mb.CallFixedUpdate(); }
-        internal static void RunUpdate() { foreach (var mb in Snapshot()) if (mb.started && mb.live && !mb.destroyed && mb.table.update != null) mb.CallUpdate(); }
+        // As in Unity, a script enabled during the Update pass gets its first Update in the next frame.
+        internal static void RunUpdate() { foreach (var mb in Array.FindAll(Snapshot(), b => b.live)) if (mb.started && mb.live && !mb.destroyed && mb.table.update != null) mb.CallUpdate(); }
         internal static void RunLateUpdate() { foreach (var mb in Snapshot()) if (mb.started && mb.live && !mb.destroyed && mb.table.lateUpdate != null) mb.CallLateUpdate(); }
         internal static void RunOnGUI() { foreach (var mb in Snapshot()) if (mb.live && !mb.destroyed && mb.table.onGUI != null) mb.CallOnGUI(); }
         internal static void SendToAll(string message, object arg)
