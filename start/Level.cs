@@ -235,9 +235,9 @@ namespace Start
 
         /// <summary>
         /// The in-game UI scene (loaded on top of a level): the message box, GameMgr with the
-        /// gamer card and the pause menu (UI_Menu, buttons 0-7 open the game's panels, 8 quits to
-        /// the title). Button 7 opens the settings menu (SettingMenu); the panels behind 0-6 are
-        /// not on the start's path: each opens a stand-in panel with only a Back button.
+        /// gamer card, the pause menu (UI_Menu, buttons 0-7 open the game's screens: character,
+        /// equipment, weapon skills, runes, items, achievements, bestiary, settings; 8 quits to the
+        /// title) and the shop a save stone opens.
         /// </summary>
         static void InGameUi()
         {
@@ -264,9 +264,9 @@ namespace Start
             menu.txtBtnRuneTag = Kit.Label("txtTag", buttons[3].transform, "");
             menu.txtBtnAchieveTag = Kit.Label("txtTag", buttons[5].transform, "");
             menu.txtBtnIntroTag = Kit.Label("txtTag", buttons[6].transform, "");
-            var panel = Menu<UI_Setting>("Panel", canvas, new[] { "Back" });
-            menu.UIs = new UI_Navigate[] { panel, panel, panel, panel, panel, panel, panel, SettingMenu(canvas) };
+            menu.UIs = new UI_Navigate[] { CharacterScreen(canvas), EquipmentScreen(canvas), WeaponSkillScreen(canvas), RuneScreen(canvas), ItemScreen(canvas), AchievementScreen(canvas), BestiaryScreen(canvas), SettingMenu(canvas) };
             gm.mainMenu = menu;
+            gm.shop = ShopScreen(canvas);
         }
     }
 }
