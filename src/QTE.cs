@@ -249,7 +249,8 @@ public class QTE : MonoBehaviour {
 					}
 					anniuxianshipd = true;
 					// Input stops being taken once shujucc reaches the expected length (1 here, 2
-					// and 3 in later stages), so extra presses are ignored.
+					// in the next stage, the length of shuju3 in the last), so extra presses are
+					// ignored.
 					if(shujucc.Length < 1){
 						if(Input.GetKeyDown(KeyCode.W) ||Input.GetKeyDown(KeyCode.UpArrow)){
 							shujucc += "w";
@@ -474,7 +475,7 @@ public class QTE : MonoBehaviour {
 						Time.timeScale = 1f;
 					}
 					anniuxianshipd = true;
-					if(shujucc.Length < 3){
+					if(shujucc.Length < shuju3.Length){
 						if(Input.GetKeyDown(KeyCode.W) ||Input.GetKeyDown(KeyCode.UpArrow)){
 							shujucc += "w";
 						}else if(Input.GetKeyDown(KeyCode.S) ||Input.GetKeyDown(KeyCode.DownArrow)){
