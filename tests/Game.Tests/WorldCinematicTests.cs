@@ -213,6 +213,7 @@ namespace Game.Tests
         public void EndingMovieGoesOnToTheLoadingScreenOfItsEnding()
         {
             PlayerPrefs.SetString("loadname", "sence_finish4_2");
+            UnityEngine.SceneManagement.SceneManager.RegisterScene("load _jiemian_qy", () => { });
             WorldScene.Load("sence_CG", () =>
             {
                 WorldScene.Basics();
