@@ -267,6 +267,7 @@ namespace Start
             var panel = Menu<UI_Setting>("Panel", canvas, new[] { "Back" });
             menu.UIs = new UI_Navigate[] { panel, panel, panel, panel, panel, panel, panel, panel };
             gm.mainMenu = menu;
+            MiniGames(gm, canvas);
         }
     }
 }

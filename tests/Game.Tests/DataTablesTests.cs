@@ -46,7 +46,7 @@ namespace Game.Tests
             }
 
             // equipment: every slot kind, and the ids the code names.
-            foreach (int id in new[] { 30001, 60012, 60001 })
+            foreach (int id in new[] { 30001, 60012, 60001, 50008, 40008, 20008, 30008, 60006, 60005, 60008 })
             {
                 Assert.Contains(Equipment.listAll, e => e.id == id);
             }

@@ -1,65 +1,85 @@
+using System.IO;
 using System.Linq;
-using DG.Tweening;
 using ralretix;
 using UnityEngine;
-using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M17 mini-games: the sliding-block puzzle a locked chest opens (HuaRongDao, level_01), the shell game a jar opens.</summary>
+    /// <summary>
+    /// M17 mini-games, each started by the world object a level places (in the start's level, with
+    /// the in-game UI scene the start builds, whose GameMgr holds the games): the sliding-block
+    /// puzzle of a locked chest, the shell game of a jar, rat shooting, ring toss, the pouring
+    /// reroll.
+    /// </summary>
     public class MenusMiniGameTests : MenusWorld
     {
-        GameObject puzzlePrefab;
-        bool? quitWon;
-        int quitSteps;
+        readonly StringWriter output = new StringWriter();
+        Start.Commands commands;
 
         /// <summary>
-        /// The puzzle prefab a locked chest instantiates: a root holding the (inactive) board with
-        /// its cell, block, exit, selection and UI parts, and the cell and block prefabs.
+        /// The title's start-up (the Steam user, DataMgr with the tables, the sound manager), then
+        /// the start's level, whose UI root loads the start's _ui_all; the message box is that
+        /// scene's.
         /// </summary>
-        void BuildScene()
+        void Level()
         {
-            new GameObject("JoyStickMapping").AddComponent<JoyStickMapping>();
-            var cell = Resources.RegisterPrefab("tests/hrdCell", go => Child<MeshRenderer>(go, "label").gameObject.AddComponent<TextMesh>());
-            var blockV = Resources.RegisterPrefab("tests/hrdBlockV", go => { go.AddComponent<MeshRenderer>(); go.AddComponent<OneBlock>(); });
-            var blockH = Resources.RegisterPrefab("tests/hrdBlockH", go => { go.AddComponent<MeshRenderer>(); go.AddComponent<OneBlock>().isHorV = true; });
-            puzzlePrefab = Resources.RegisterPrefab("tests/huarongdao", root =>
-            {
-                var boardGo = new GameObject("HuaRongDao");
-                boardGo.transform.SetParent(root.transform);
-                boardGo.AddComponent<AudioSource>();
-                var board = boardGo.AddComponent<HuaRongDao>();
-                board.prefabCell = cell;
-                board.prefabBlockV = blockV.GetComponent<OneBlock>();
-                board.prefabBlockH = blockH.GetComponent<OneBlock>();
-                board.matHero = new Material(Shader.Find("Standard"));
-                board.cellRoot = Part(boardGo, "cells");
-                board.blockRoot = Part(boardGo, "blocks");
-                board.tfExit = Part(boardGo, "exit");
-                board.tfExit.localPosition = new Vector3(7f, -2f, 0f);
-                board.tfSelected = Part(boardGo, "selected");
-                board.rootUI = Part(root, "ui");
-                board.txtStep = Child<Text>(board.rootUI.gameObject, "step");
-                boardGo.SetActive(false);
-            });
+            GameStatics.Restore();
+            Start.Scenes.RegisterAll();
+            StartGame();
+            SceneManager.RegisterScene("sence_chengzhen1", Start.Scenes.WorldLevel);
+            SceneManager.LoadScene("sence_chengzhen1");
+            Assert.True(RunUntil(() => GameMgr.Instance != null, 10), "the in-game UI scene loads");
+            msgBox = MsgBoxMgr.Instance.msgBox;
+            commands = new Start.Commands(output, false);
         }
 
-        static Transform Part(GameObject parent, string name)
+        /// <summary>A world object with its script at <paramref name="at"/>; its Start runs in the next frame.</summary>
+        static T Place<T>(string name, Vector3 at) where T : Component
         {
             var go = new GameObject(name);
-            go.transform.SetParent(parent.transform);
-            return go.transform;
+            go.transform.position = at;
+            return go.AddComponent<T>();
         }
 
-        /// <summary>As kaibaoxiang does for a locked chest: a copy of the prefab, the level started, time frozen.</summary>
-        HuaRongDao OpenPuzzle(int level)
+        static GameObject SceneLight()
         {
-            var copy = (GameObject)Object.Instantiate(puzzlePrefab);
-            var board = copy.GetComponentInChildren<HuaRongDao>(true);
-            board.StartGame(level, (won, steps) => { quitWon = won; quitSteps = steps; Time.timeScale = 1; });
-            Time.timeScale = 0;
+            return Place<Light>("lightcj", new Vector3(0f, 5f, 0f)).gameObject;
+        }
+
+        void Type(params string[] lines)
+        {
+            foreach (var line in lines) commands.Run(line);
+        }
+
+        /// <summary>A chest 1.5 ahead of the hero, facing him, locked: E in front of it opens the puzzle.</summary>
+        static kaibaoxiang LockedChest()
+        {
+            var chest = Place<kaibaoxiang>("baoxiang", new Vector3(0f, 0f, 1.5f));
+            chest.transform.eulerAngles = new Vector3(0f, 180f, 0f);
+            chest.gameObject.AddComponent<AudioSource>();
+            chest.shangsuo = true;
+            chest.kaiqipos = new GameObject("kaiqipos");
+            chest.kaiqipos.transform.position = new Vector3(0f, 0f, 0.5f);
+            chest.xiangzigai_open = new GameObject("xiangzigai_open");
+            chest.xiangzigai_open.SetActive(false);
+            chest.xiangzigai_close = new GameObject("xiangzigai_close");
+            chest.jinghua_obj = Resources.RegisterPrefab("test/jinghuaqishou", p => { });
+            chest.jinghua_num = 3;
+            chest.jinghua_dis = 0.2f;
+            chest.huarongdao = GameMgr.Instance.prefabHuaRongDao;
+            return chest;
+        }
+
+        /// <summary>E before the locked chest: the puzzle of the level the test plays (the chest's Start draws one at random).</summary>
+        HuaRongDao OpenPuzzle(kaibaoxiang chest)
+        {
             PlayerLoop.Frame();
+            chest.huarongdao_guanqia = 1;
+            Press(KeyCode.E);
+            var board = HuaRongDao.Instance;
+            Assert.True(board != null && board.gameObject.activeInHierarchy, "E opens the puzzle");
             return board;
         }
 
@@ -84,22 +104,24 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Level 1: the two blocking pieces slide down out of the hero's row, the hero slides out
-        /// right; the win box closes the puzzle and reports the win and the move count.
+        /// A locked chest opens the sliding-block puzzle with time frozen. Level 1: the two
+        /// blocking pieces slide down out of the hero's row, the hero slides out right; the win box
+        /// closes the puzzle, the chest is unlocked and E opens it: the lid, its orbs.
         /// </summary>
         [Fact]
-        public void SolveLevel1_Wins()
+        public void LockedChest_SolvedPuzzleOpensIt()
         {
-            StartGame("sence_chengzhen1", BuildScene);
-            var board = OpenPuzzle(1);
+            Level();
+            var chest = LockedChest();
+            var board = OpenPuzzle(chest);
             Assert.Equal("/level_01", board.gameObject.name);
             Assert.True(GameMgr.IsInLittleGame);
+            Assert.Equal(0f, Time.timeScale);
             Assert.True(board.hero.isHero);
             Assert.Equal(3, board.blockRoot.childCount);
 
             Push(KeyCode.D, 2);                         // the hero stops at the first blocker
             Assert.Equal(1, board.hero.indexX);
-
             var blocker = Block(board, 3, 1);
             Click(blocker);
             Push(KeyCode.A, 1);                         // a vertical piece doesn't slide sideways
@@ -109,117 +131,80 @@ namespace Game.Tests
             Click(tall);
             Push(KeyCode.S, 4);                         // stops at the board's edge
             Assert.Equal(3, tall.indexY);
-
             Click(board.hero);
             Push(KeyCode.D, 3);
             Assert.Equal(4, board.hero.indexX);
             Assert.Equal("step:4", board.txtStep.text);
-            Assert.Null(quitWon);
 
             Assert.True(RunUntil(() => msgBox.gameObject.activeSelf, 200));
             Assert.Equal(MsgTips.Dic["HuaRongDao_win"], msgBox.txtMsg.text);
             Answer(1);
-            Assert.True(quitWon);
-            Assert.Equal(4, quitSteps);
             Assert.False(board);
             Assert.False(GameMgr.IsInLittleGame);
+            Assert.Equal(1f, Time.timeScale);
+            Assert.False(chest.shangsuo);
+
+            PlayerLoop.Frame();
+            Press(KeyCode.E);
+            Assert.True(RunUntil(() => chest.xiangzigai_open.activeSelf, 120), "the unlocked chest opens\n" + log);
+            Assert.Equal(3, Object.FindObjectsOfType<Transform>().Count(t => t.name == "jinghuaqishou(Clone)"));
             Assert.Empty(Exceptions());
         }
 
-        /// <summary>Escape asks before leaving: cancel goes on playing, OK leaves without a win.</summary>
+        /// <summary>
+        /// Escape asks before leaving: OK leaves without a win, the chest stays locked and E opens
+        /// the puzzle again; there, cancel goes on playing.
+        /// </summary>
         [Fact]
-        public void Escape_AsksBeforeGivingUp()
+        public void Puzzle_EscapeAsksBeforeGivingUp()
         {
-            StartGame("sence_chengzhen1", BuildScene);
-            var board = OpenPuzzle(1);
+            Level();
+            var chest = LockedChest();
+            var board = OpenPuzzle(chest);
+            Press(KeyCode.Escape);
+            Assert.Equal(MsgTips.Dic["menu_sureQuit"], msgBox.txtMsg.text);
+            Answer(1);
+            Assert.False(board);
+            Assert.True(chest.shangsuo);
+            Assert.Equal(1f, Time.timeScale);
+
+            board = OpenPuzzle(chest);
             Press(KeyCode.Escape);
             Assert.Equal(MsgTips.Dic["menu_sureQuit"], msgBox.txtMsg.text);
             Answer(2);
             Assert.True(board);
             Push(KeyCode.D, 1);
             Assert.Equal(1, board.hero.indexX);
-
-            Press(KeyCode.Escape);
-            Answer(1);
-            Assert.False(quitWon);
-            Assert.False(board);
         }
 
-        /// <summary>
-        /// The shell game a jar opens (caiguanzi's prefab): a panel (score, game-over text) and the
-        /// game: three cups (lid, rigid body) at slots x -1.5, 0, 1.5, the coin in the first, the
-        /// three arcs between slots, the camera, the pick buttons.
-        /// </summary>
-        GameObject BuildShellGame()
+        /// <summary>The jar's challenge accepted with a page (10003) to pay: the shell game, its cups shuffling.</summary>
+        UI_GameWhich OpenShellGame()
         {
-            return Resources.RegisterPrefab("tests/caiguanzi", root =>
-            {
-                var panelGo = new GameObject("UI_GameWhich");
-                panelGo.transform.SetParent(root.transform);
-                var panel = panelGo.AddComponent<UI_GameWhich>();
-                panel.txtScore = Child<Text>(panelGo, "score");
-                panel.txtGameOverInfo = Child<Text>(panelGo, "gameOver");
-                panel.txtGameOverInfo.gameObject.AddComponent<I2.Loc.Localize>();
-
-                var gameGo = new GameObject("Game_Which");
-                gameGo.transform.SetParent(root.transform);
-                gameGo.AddComponent<AudioSource>().clip = new AudioClip();
-                var game = gameGo.AddComponent<Game_Which>();
-                game.moveTimes = 4;
-                game.tfs = new Transform[3];
-                for (int i = 0; i < 3; i++)
-                {
-                    var cup = new GameObject("cup" + i);
-                    cup.transform.SetParent(gameGo.transform);
-                    cup.transform.localPosition = new Vector3(-1.5f + 1.5f * i, 0f, 0f);
-                    cup.AddComponent<Rigidbody>();
-                    Part(cup, "lid");
-                    game.tfs[i] = cup.transform;
-                }
-                game.goCoin = new GameObject("coin");
-                game.goCoin.transform.SetParent(game.tfs[0]);
-                game.path1_2 = Arc(gameGo, "path1_2", -1.5f, 0f);
-                game.path1_3 = Arc(gameGo, "path1_3", -1.5f, 1.5f);
-                game.path2_3 = Arc(gameGo, "path2_3", 0f, 1.5f);
-                game.cam = Child<Camera>(gameGo, "camera");
-                game.rtBtns = Child<Image>(gameGo, "btns").rectTransform;
-                Child<Image>(game.rtBtns.gameObject, "btn1");
-                panel.game = game;
-                panelGo.SetActive(false);
-            });
-        }
-
-        static DOTweenPath Arc(GameObject parent, string name, float fromX, float toX)
-        {
-            var path = Part(parent, name).gameObject.AddComponent<DOTweenPath>();
-            path.autoPlay = false;
-            path.wps = new System.Collections.Generic.List<Vector3> { new Vector3(fromX, 0f, 0f), new Vector3((fromX + toX) / 2f, 0f, 1f), new Vector3(toX, 0f, 0f) };
-            return path;
-        }
-
-        /// <summary>As caiguanzi does: a copy of the prefab, its panel shown, the game started with the start prompt.</summary>
-        UI_GameWhich OpenShellGame(GameObject prefab)
-        {
-            var panel = ((GameObject)Object.Instantiate(prefab)).GetComponentInChildren<UI_GameBase>(true);
-            panel.gameObject.SetActive(true);
-            panel.StartGame((won, score) => { quitWon = won; quitSteps = score; }, "start", null);
+            Item.ChangeItemCount(10003, 1);
+            var jar = Place<caiguanzi>("caiguanzi", new Vector3(0f, 0f, 1f));
+            jar.caiguanziobj = GameMgr.Instance.prefabGames[3];
             PlayerLoop.Frame();
+            Assert.Equal("你敢挑战一下我的手速吗？", msgBox.txtMsg.text);
             Answer(1);
-            return (UI_GameWhich)panel;
+            Assert.True(RunUntil(() => UI_GameWhich.Instance != null && msgBox.gameObject.activeSelf, 30), "the shell game and its start prompt");
+            Assert.Equal(0, Item.GetItemCount(10003));
+            Answer(1);
+            var panel = UI_GameWhich.Instance;
+            Assert.True(RunUntil(() => panel.game.CanFind, 600));
+            return panel;
         }
 
         /// <summary>
         /// The cups shuffle, then a pick on the coin's cup scores, pays a reward (gear or an item)
-        /// and offers another round; leaving reports the win and the score.
+        /// and offers another round; leaving reports the win to the jar, which lets the world go on.
         /// </summary>
         [Fact]
         public void ShellGame_RightPickScoresAndRewards()
         {
-            GameObject prefab = null;
-            StartGame("sence_chengzhen1", () => prefab = BuildShellGame());
-            var panel = OpenShellGame(prefab);
-            Assert.True(RunUntil(() => panel.game.CanFind, 600));
+            Level();
+            var panel = OpenShellGame();
             Assert.True(GameMgr.IsInLittleGame);
+            Assert.True(zhuangtai.ui);
             int bag = Equipment.listInBag.Count;
             int items = Item.listItemsOwned[0].Sum(i => i.count);
 
@@ -231,9 +216,9 @@ namespace Game.Tests
             Assert.True(Equipment.listInBag.Count == bag + 1 || Item.listItemsOwned[0].Sum(i => i.count) == items + 1);
 
             Answer(2);
-            Assert.True(quitWon);
-            Assert.Equal(1, quitSteps);
             Assert.False(panel);
+            Assert.Contains("win:Truescore:1", log.ToString());
+            Assert.False(zhuangtai.ui);
             Assert.Empty(Exceptions());
         }
 
@@ -241,16 +226,261 @@ namespace Game.Tests
         [Fact]
         public void ShellGame_WrongPickEndsTheGame()
         {
-            GameObject prefab = null;
-            StartGame("sence_chengzhen1", () => prefab = BuildShellGame());
-            var panel = OpenShellGame(prefab);
-            Assert.True(RunUntil(() => panel.game.CanFind, 600));
+            Level();
+            var panel = OpenShellGame();
             panel.Btn_CheckCorrect(panel.game.CorrectSlot() % 3 + 1);
             Assert.Equal(0, panel.Score);
             Assert.True(RunUntil(() => msgBox.gameObject.activeSelf, 120));
             Answer(1);
-            Assert.False(quitWon);
             Assert.False(panel);
+            Assert.Contains("win:Falsescore:0", log.ToString());
+        }
+
+        /// <summary>
+        /// The rat catcher asks for help; the game dims the scene light. The left stick moves the
+        /// aim (and turns the camera) onto a walking rat, Enter shoots: the arrow flies into the
+        /// rat (a collision), which scores; the rat dies and another takes its lane. The third rat
+        /// wins the first prize (the accessory 6000602, ticked on the prize board). Leaving
+        /// reports the win; the light comes back.
+        /// </summary>
+        [Fact]
+        public void RatShooting_ArrowAtARatScores()
+        {
+            Level();
+            var light = SceneLight();
+            var catcher = Place<zhuolaoshu>("zhuolaoshu", new Vector3(0f, 0f, 1f));
+            catcher.zhuolaoshuobj = GameMgr.Instance.prefabGames[2];
+            catcher.lightcj = light;
+            PlayerLoop.Frame();
+            Assert.Equal("你可以帮我除掉老鼠吗？", msgBox.txtMsg.text);
+            Answer(1);
+            Assert.True(RunUntil(() => UI_rat.Instance != null && msgBox.gameObject.activeSelf, 30), "the game and its start prompt");
+            Assert.False(light.GetComponent<Light>().enabled);
+            PlayerLoop.Frames(10);                      // the game wakes (its Start locks the bow until the prompt is answered)
+            Answer(1);
+            var panel = UI_rat.Instance;
+            var game = Game_Rat.Instance;
+
+            var rat = ShootRat(game);
+            Assert.True(RunUntil(() => panel.Score == 1, 60), "the arrow hits the rat\n" + log);
+            Assert.Equal("1", panel.txtScore.text);
+            Assert.False(rat.GetComponent<Collider>().enabled);
+            float lane = rat.position.z;
+            Assert.True(RunUntil(() => Rats(game).Any(r => r != rat && r.position.z == lane), 10), "another rat takes the lane");
+            Assert.DoesNotContain(Equipment.listInBag, e => e.id == 6000602);
+
+            ShootRat(game);
+            Assert.True(RunUntil(() => panel.Score == 2, 60), "the second rat\n" + log);
+            ShootRat(game);
+            Assert.True(RunUntil(() => panel.Score == 3, 60), "the third rat\n" + log);
+            Assert.Contains(Equipment.listInBag, e => e.id == 6000602);
+            Assert.True(panel.GetComponentsInChildren<UnityEngine.UI.Toggle>()[0].isOn);
+
+            Press(KeyCode.Escape);
+            Assert.Equal(MsgTips.Dic["menu_sureQuit"], msgBox.txtMsg.text);
+            Answer(1);
+            Assert.False(panel);
+            Assert.Contains("win:Truescore:3", log.ToString());
+            Assert.True(light.GetComponent<Light>().enabled);
+            Assert.False(GameMgr.IsInLittleGame);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>The live rats (the objects the arrow knows by the name "rat…").</summary>
+        static Transform[] Rats(Game_Rat game)
+        {
+            return game.transform.Cast<Transform>().Where(t => t.name.StartsWith("rat") && t.GetComponent<Collider>().enabled).ToArray();
+        }
+
+        /// <summary>
+        /// Once the bow is ready and a rat walks the middle of its lane: the stick brings the aim
+        /// onto the rat's body as the camera sees it where the rat will be when the arrow lands
+        /// (0.3 s on), that is onto the ground behind it; then Enter.
+        /// </summary>
+        static Transform ShootRat(Game_Rat game)
+        {
+            Transform rat = null;
+            Assert.True(RunUntil(() => game.arrow.GetComponent<Rigidbody>().isKinematic && (rat = Rats(game).FirstOrDefault(r => Mathf.Abs(r.position.x) < 2.5f)) != null, 900), "a rat walks its lane");
+            Vector3 last = rat.position;
+            bool aimed = RunUntil(() =>
+            {
+                Vector3 body = rat.position + (rat.position - last) * 60f * 0.3f + new Vector3(0f, 0.25f, 0f);
+                last = rat.position;
+                Vector3 eye = game.cam3d.transform.position;
+                Vector3 behind = eye + (body - eye) * ((100f - eye.y) / (body.y - eye.y));
+                Vector3 d = behind - game.targetPos;
+                Input.SetAxis("Horizontal", Mathf.Clamp(d.x * 3f, -1f, 1f));
+                Input.SetAxis("Vertical", Mathf.Clamp(d.z * 3f, -1f, 1f));
+                return Mathf.Abs(d.x) < 0.1f && Mathf.Abs(d.z) < 0.1f;
+            }, 600);
+            Input.SetAxis("Horizontal", 0f);
+            Input.SetAxis("Vertical", 0f);
+            Assert.True(aimed, "the aim is on the rat: " + game.targetPos + " " + rat.position);
+            Press(KeyCode.Return);
+            return rat;
+        }
+
+        /// <summary>
+        /// The ring-toss stand asks for the fee and opens the menu of stage blocks; the first block
+        /// starts the game at stage 1. Each stage is won by ringing every prize (Enter throws when
+        /// the swinging ring is over one); the tenth stage is a prize stage: winning it gives a
+        /// piece of its prize equipment (50008, boots). Leaving gives the world back.
+        /// </summary>
+        [Fact]
+        public void RingToss_PrizeStageGivesItsPrize()
+        {
+            Level();
+            var light = SceneLight();
+            var stand = Place<taoquan>("taoquan", new Vector3(0f, 0f, 1f));
+            stand.lightcj = light;
+            stand.cameralcc = GameObject.Find("Main Camera");
+            PlayerLoop.Frame();
+            Assert.Equal("是否花费200血灵开始游戏？", msgBox.txtMsg.text);
+            Answer(1);
+            Assert.True(RunUntil(() => GameMgr.Instance.circleMenu.gameObject.activeSelf, 30), "the stage menu");
+            Type("click Btn_CircleMenu_1");
+            Assert.True(GameMgr.Instance.circleMenu.gameObject.activeSelf, "stages 11-20 are not open yet");
+            Type("click Btn_CircleMenu_0", "wait 5");
+            Assert.True(msgBox.gameObject.activeSelf, "the start prompt: " + output);
+            Assert.Equal(MsgTips.Dic["game_startGame"], msgBox.txtMsg.text);
+            Answer(1);
+            var game = Circle.Instance;
+
+            for (int stage = 1; stage <= 10; stage++)
+            {
+                Assert.Equal(stage, game.stage);
+                while (game.tfItemRoot.Cast<Transform>().Any(p => p.gameObject.activeSelf))
+                {
+                    ThrowAtPrize(game);
+                }
+                Assert.True(RunUntil(() => msgBox.gameObject.activeSelf, 120), "stage " + stage + " won\n" + log);
+                if (stage < 10) Answer(1);
+            }
+            Assert.Equal(MsgTips.Dic["circle_perfect"], msgBox.txtMsg.text);
+            Assert.Contains(Equipment.listInBag, e => e.id / 100 == 50008);
+            Assert.Equal(10, DataMgr.Instance.HeroProperty.GameCircle_Level);
+            Answer(2);
+            Assert.False(game);
+            Assert.False(zhuangtai.ui);
+            Assert.True(light.GetComponent<Light>().enabled);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>Waits until the swinging ring is over a prize still standing, throws, and waits out the throw.</summary>
+        static void ThrowAtPrize(Circle game)
+        {
+            Assert.True(RunUntil(() => game.tfItemRoot.Cast<Transform>().Any(p =>
+            {
+                Vector3 d = p.position - game.rigiCircle.transform.position;
+                return p.gameObject.activeSelf && new Vector2(d.x, d.z).magnitude < 0.2f;
+            }), 600), "the ring swings over a prize");
+            Press(KeyCode.Return, 55);
+        }
+
+        /// <summary>
+        /// The pouring stand asks for an iron block (10006) and opens the equipment choice; the
+        /// chosen sword (1010102) starts the game, its stage drawn.
+        /// </summary>
+        UI_GameFruid OpenPouring()
+        {
+            Equipment.PickEquip(1010102, false);
+            Item.ChangeItemCount(10006, 1);
+            var stand = Place<daojiu>("daojiu", new Vector3(0f, 0f, 1f));
+            stand.lightcj = SceneLight();
+            stand.cameralcc = GameObject.Find("Main Camera");
+            PlayerLoop.Frame();
+            Assert.Equal("是否花费1个生铁块开始游戏？", msgBox.txtMsg.text);
+            Answer(1);
+            Assert.True(RunUntil(() => GameMgr.Instance.equipSelect.gameObject.activeSelf, 30), "the equipment choice");
+            Assert.Equal(0, Item.GetItemCount(10006));
+            Type("wait 2", "click cell_equipSelect(Clone)", "wait 2");
+            Assert.True(msgBox.gameObject.activeSelf, "the start prompt: " + output);
+            Answer(1);
+            var panel = UI_GameFruid.Instance;
+            Assert.True(RunUntil(() => Cup(panel) != null, 60), "a layout is drawn");
+            return panel;
+        }
+
+        /// <summary>
+        /// Held mouse pours from the spout. Poured while the cup is away, the drops fall into the
+        /// dead zone: the try ends at once (its drops cleared) and is lost (3 → 2). Poured as the
+        /// cup passes under the spout, they settle in it; the win trigger, switched on once the
+        /// flow has settled, finds them: the sword is rerolled one grade up (1010102 → 1010103).
+        /// </summary>
+        [Fact]
+        public void Pouring_SpillCostsATryWinRerolls()
+        {
+            Level();
+            var panel = OpenPouring();
+            Assert.Equal(Equipment.listInBag.Single(e => e.id == 1010102).title, panel.txtEquipName.text);
+            var cup = Cup(panel);
+
+            Spill(panel, cup);
+            Assert.Equal("2", panel.txtChanceTimes.text);
+
+            Assert.True(RunUntil(() => Mathf.Abs(cup.position.x - Spout(panel)) < 0.2f, 1200), "the cup passes under the spout");
+            Pour();
+            Assert.True(RunUntil(() => msgBox.gameObject.activeSelf, 600), "the liquid settles in the cup\n" + log);
+            Assert.Equal(MsgTips.Dic["fluid_win_quit"], msgBox.txtMsg.text);
+            Assert.Equal("1", panel.txtChanceTimes.text);
+            Assert.Contains(Equipment.listInBag, e => e.id == 1010103);
+            Assert.DoesNotContain(Equipment.listInBag, e => e.id == 1010102);
+            Answer(1);
+            Assert.False(panel);
+            Assert.False(zhuangtai.ui);
+            Assert.Equal(0.02f, Time.fixedDeltaTime);
+            Assert.True(GameObject.Find("lightcj").GetComponent<Light>().enabled);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>The third spill uses up the tries: the game is lost and the sword stays as it was.</summary>
+        [Fact]
+        public void Pouring_ThirdSpillLosesTheGame()
+        {
+            Level();
+            var panel = OpenPouring();
+            var cup = Cup(panel);
+            Spill(panel, cup);
+            Spill(panel, cup);
+            Assert.True(RunUntil(() => Mathf.Abs(cup.position.x - Spout(panel)) > 3f, 900), "the cup moves away");
+            Pour();
+            Assert.Equal("0", panel.txtChanceTimes.text);
+            Assert.True(RunUntil(() => msgBox.gameObject.activeSelf, 120), "the spill ends the game");
+            Assert.Equal(MsgTips.Dic["fluid_fail"], msgBox.txtMsg.text);
+            Answer(1);
+            Assert.False(panel);
+            Assert.Contains(Equipment.listInBag, e => e.id == 1010102);
+        }
+
+        /// <summary>A pour while the cup is away; the spill ends the try well before the flow would settle (its drops are cleared).</summary>
+        void Spill(UI_GameFruid panel, Transform cup)
+        {
+            Assert.True(RunUntil(() => Mathf.Abs(cup.position.x - Spout(panel)) > 3f, 900), "the cup moves away");
+            Pour();
+            Assert.True(RunUntil(() => Object.FindObjectsOfType<Rigidbody2D>().Length == 0, 200), "the spill ends the try\n" + log);
+            PlayerLoop.Frames(30);
+        }
+
+        static float Spout(UI_GameFruid panel)
+        {
+            return panel.tfStageRoot.Find("spout").position.x;
+        }
+
+        /// <summary>The cup of the layout drawn for this try (the active one in "current").</summary>
+        static Transform Cup(UI_GameFruid panel)
+        {
+            foreach (Transform layout in panel.tfStageRoot.Find("current"))
+                if (layout.gameObject.activeSelf) return layout.GetChild(0);
+            return null;
+        }
+
+        /// <summary>The mouse held for 0.1 s, then let go.</summary>
+        static void Pour()
+        {
+            Input.SetMouseButton(0, true);
+            PlayerLoop.Frames(6);
+            Input.SetMouseButton(0, false);
+            PlayerLoop.Frame();
         }
     }
 }

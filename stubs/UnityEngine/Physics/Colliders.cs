@@ -149,8 +149,6 @@ namespace UnityEngine
         }
     }
 
-    public class Collider2D : Behaviour { }
-
     public class Collision
     {
         public Collider collider { get; internal set; }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: physics queries (ray casts, overlaps), gravity, triggers and rigid body steps.
+// Stand-in for the Unity engine: physics queries (ray casts, overlaps), gravity, trigger and collision messages, rigid body steps.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -66,6 +66,8 @@ namespace UnityEngine
         }
 
         static HashSet<Pair> touching = new HashSet<Pair>(new PairComparer());
+        // The pairs of solid colliders in contact at the last step (OnCollisionEnter is sent when a pair first meets).
+        static HashSet<Pair> contacts = new HashSet<Pair>(new PairComparer());
 
 #pragma warning disable CA2255 // registers the per-step system when the stand-ins load
         [System.Runtime.CompilerServices.ModuleInitializer]
@@ -73,7 +75,7 @@ namespace UnityEngine
         internal static void Register()
         {
             PlayerLoop.AddFixedSystem(Step);
-            PlayerLoop.AddResetSystem(() => { touching.Clear(); known = null; });
+            PlayerLoop.AddResetSystem(() => { touching.Clear(); contacts.Clear(); known = null; });
         }
 
         // The colliders on active objects, found again only after a collider was added or an object activated.
@@ -187,6 +189,15 @@ namespace UnityEngine
             return ra != null || rb != null || a is CharacterController || b is CharacterController;
         }
 
+        // A pair of solid colliders meets when one of them belongs to a moving (not kinematic) rigid body; colliders of one
+        // body do not meet each other.
+        static bool CanCollide(Collider a, Rigidbody ra, Collider b, Rigidbody rb)
+        {
+            if (a.isTrigger || b.isTrigger) return false;
+            if (ra != null && ReferenceEquals(ra, rb)) return false;
+            return ra != null && !ra.isKinematic || rb != null && !rb.isKinematic;
+        }
+
         static void Send(Collider to, string message, Collider other)
         {
             if (to && to.gameObject.activeInHierarchy)
@@ -208,6 +219,7 @@ namespace UnityEngine
                 live.Add(c); bodies.Add(c.attachedRigidbody); mins.Add(min); maxs.Add(max);
             }
             HashSet<Pair> now = new HashSet<Pair>(new PairComparer());
+            HashSet<Pair> meeting = new HashSet<Pair>(new PairComparer());
             int[] order = new int[live.Count];
             for (int i = 0; i < order.Length; i++) order[i] = i;
             System.Array.Sort(order, (x, y) => mins[x].x.CompareTo(mins[y].x));
@@ -215,9 +227,11 @@ namespace UnityEngine
                 for (int oj = oi + 1; oj < order.Length && mins[order[oj]].x <= maxs[order[oi]].x; oj++)
                 {
                     int i = order[oi], j = order[oj];
-                    if (!CanTrigger(live[i], bodies[i], live[j], bodies[j]) || !Overlap(mins[i], maxs[i], mins[j], maxs[j])) continue;
-                    Pair p = new Pair(live[i], live[j]);
-                    if (!touching.Contains(new Pair(live[j], live[i]))) now.Add(p); else now.Add(new Pair(live[j], live[i]));
+                    if (!Overlap(mins[i], maxs[i], mins[j], maxs[j])) continue;
+                    HashSet<Pair> set = CanTrigger(live[i], bodies[i], live[j], bodies[j]) ? now : CanCollide(live[i], bodies[i], live[j], bodies[j]) ? meeting : null;
+                    if (set == null) continue;
+                    HashSet<Pair> last = set == now ? touching : contacts;
+                    if (!last.Contains(new Pair(live[j], live[i]))) set.Add(new Pair(live[i], live[j])); else set.Add(new Pair(live[j], live[i]));
                 }
             HashSet<Pair> before = touching;
             touching = now;
@@ -230,6 +244,22 @@ namespace UnityEngine
                 Send(p.a, message, p.b);
                 if (p.a.IsLive && p.b.IsLive) Send(p.b, message, p.a);
             }
+            HashSet<Pair> met = contacts;
+            contacts = meeting;
+            foreach (Pair p in meeting)
+            {
+                if (met.Contains(p) || !p.a.IsLive || !p.b.IsLive) continue;
+                // Both sides hear of the contact, even if the first one's script switches its collider off.
+                Collision toA = new Collision { collider = p.b }, toB = new Collision { collider = p.a };
+                SendCollision(p.a, toA);
+                SendCollision(p.b, toB);
+            }
+        }
+
+        static void SendCollision(Collider to, Collision collision)
+        {
+            if (to && to.gameObject.activeInHierarchy)
+                to.gameObject.SendMessage("OnCollisionEnter", collision, SendMessageOptions.DontRequireReceiver);
         }
     }
 }
