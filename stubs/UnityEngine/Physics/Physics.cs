@@ -75,7 +75,7 @@ namespace UnityEngine
         internal static void Register()
         {
             PlayerLoop.AddFixedSystem(Step);
-            PlayerLoop.AddResetSystem(() => { touching.Clear(); contacts.Clear(); known = null; });
+            PlayerLoop.AddResetSystem(() => { touching.Clear(); contacts.Clear(); known = null; Physics.gravity = new Vector3(0f, -9.81f, 0f); });
         }
 
         // The colliders on active objects, found again only after a collider was added or an object activated.
