@@ -267,6 +267,7 @@ namespace Start
             menu.UIs = new UI_Navigate[] { CharacterScreen(canvas), EquipmentScreen(canvas), WeaponSkillScreen(canvas), RuneScreen(canvas), ItemScreen(canvas), AchievementScreen(canvas), BestiaryScreen(canvas), SettingMenu(canvas) };
             gm.mainMenu = menu;
             gm.shop = ShopScreen(canvas);
+            MiniGames(gm, canvas);
         }
     }
 }
