@@ -195,7 +195,7 @@ namespace ralretix {
             } else {
                 txt.gameObject.SetActive(false);
                 // With an image, the text shown is the one under the image, not child 0.
-                txt = img.transform.GetComponentInChildren<Text>();
+                txt = img.transform.GetComponentInChildren<Text>(true);
                 img.gameObject.SetActive(true);
                 img.sprite = Resources.Load<Sprite>(msg.urlImage);
             }
