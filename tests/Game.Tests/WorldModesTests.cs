@@ -1,5 +1,8 @@
 using System.Linq;
 using UnityEngine;
+using ralretix;
+using UnityEngine.AI;
+using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -40,12 +43,7 @@ namespace Game.Tests
             PlayerLoop.Frames(600);
             end.SetActive(true);
             PlayerLoop.Frames(2);
-            Facepunch.Steamworks.Leaderboard.Entry[] mine = null;
-            Facepunch.Steamworks.Client.Instance.GetLeaderboard("hell_time")
-                .FetchUsersScores(Facepunch.Steamworks.Leaderboard.RequestType.Global, new[] { ralretix.ConstData.UserID }, r => mine = r);
-            Assert.True(RunUntil(() => mine != null, 5), Errors);
-            Assert.Single(mine);
-            Assert.InRange(mine[0].Score, 9900, 10100);
+            Assert.InRange(BoardScore("hell_time"), 9900, 10100);
             Assert.True(Errors == "", Errors);
         }
         [Fact]
@@ -216,6 +214,135 @@ namespace Game.Tests
             Assert.True(Errors == "", Errors);
         }
 
+        [Fact]
+        public void ChaseRunStartsTheRunnerFleesAndTheEndTriggerStopsIt()
+        {
+            GameObject fj = null, start = null, runner = null;
+            WorldScene.Load("sence_paoku", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(Vector3.zero);
+                start = WorldScene.Trigger("paoku_start", new Vector3(0, 1, 2), new Vector3(4, 2, 1));
+                start.AddComponent<paoku_chufa>().once = true;
+                WorldScene.Trigger("paoku_stop", new Vector3(0, 1, 30), new Vector3(4, 2, 1)).AddComponent<paoku_chufa>().stop = true;
+                // The fleeing girl and her waypoints; the last one is her goal.
+                runner = new GameObject("fangli");
+                runner.transform.position = new Vector3(0, 0, 10);
+                WorldScene.Animated(runner);
+                runner.AddComponent<NavMeshAgent>().enabled = false;
+                runner.AddComponent<paoku_fangli>().targetpos = new[] { new GameObject("pos1"), new GameObject("pos2") };
+                runner.GetComponent<paoku_fangli>().targetpos[0].transform.position = new Vector3(0, 0, 25);
+                runner.GetComponent<paoku_fangli>().targetpos[1].transform.position = new Vector3(0, 0, 60);
+            });
+            Input.SetKey(KeyCode.W, true);
+            Assert.True(RunUntil(() => zhuangtai.paoku == 10, 60), "the chase starts\n" + Errors);
+            Assert.False(start.activeSelf);
+            PlayerLoop.Frames(30);
+            Assert.True(runner.GetComponent<NavMeshAgent>().enabled && runner.transform.position.z > 10.5f, "she flees: " + runner.transform.position);
+            Assert.True(RunUntil(() => zhuangtai.paoku == 0, 300), "the end trigger stops the chase: hero at " + fj.transform.position + "\n" + Errors);
+            Input.SetKey(KeyCode.W, false);
+            // Past her next-to-last waypoint she stops for good.
+            Assert.True(RunUntil(() => !runner.GetComponent<NavMeshAgent>().enabled, 600), "she stops: " + runner.transform.position);
+            Assert.InRange(runner.transform.position.z, 23f, 25.5f);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
+        public void ResultsScreenRatesTheStageAndMovesOnAfterItsReveal()
+        {
+            pingjia screen = null;
+            zhuangtai.hard = 1;
+            zhuangtai_guanqia.Progress_easy = 1;
+            zhuangtai.pingjia_zhandou = 5;
+            zhuangtai.shijianleijia = 125.2f;
+            zhuangtai.pingjia_shijian = 125;
+            zhuangtai.pingjia_shouji = 8;
+            zhuangtai.pingjia_mietuan = 0;
+            SceneManager.RegisterScene("sence_finish2_1", () => { });
+            WorldScene.Load("sence_finish1_3", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.Hero(Vector3.zero);
+                LevelState();
+                screen = new GameObject("pingjia").AddComponent<pingjia>();
+                screen.xiayiguan_name = "sence_finish2_1";
+                screen.skin = new GUISkin();
+                foreach (var f in typeof(pingjia).GetFields().Where(f => f.FieldType == typeof(Texture2D))) f.SetValue(screen, new Texture2D());
+            });
+            Assert.Equal(2, zhuangtai_guanqia.Progress_easy);
+            Assert.Equal(0f, Time.timeScale);
+            // Confirm waits for the reveal (5 s of its clock).
+            Press(KeyCode.Return);
+            Assert.Equal("sence_finish1_3", SceneManager.GetActiveScene().name);
+            PlayerLoop.Frames(30);
+            Assert.Equal(new[] { "腾龙", "2分5秒", "8", "0" }, GUI.DrawnTexts);
+            // Rating 5 - 1, under 2000 s +1, under 10 hits +1, no wipe +1: SSS.
+            Assert.Same(screen.sss, typeof(pingjia).GetField("finishtu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen));
+            PlayerLoop.Frames(20);
+            Press(KeyCode.Return);
+            Assert.Equal("sence_finish2_1", SceneManager.GetActiveScene().name);
+            Assert.Equal(1f, Time.timeScale);
+            Assert.Equal(0, zhuangtai.pingjia_shouji);
+            Assert.Equal(1, zhuangtai.pingjia_zhandou);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
+        public void DuelCountsRoundsToThreeWinsAndPostsThePoints()
+        {
+            PK_guanqia duel = null;
+            GameObject fj = null, rival = null, wall = null;
+            NetMgr.isHost = true;
+            WorldScene.Load("_GameClient_Game_pk", () =>
+            {
+                WorldScene.Basics();
+                rival = Rival(new Vector3(0, 0, 6));
+                fj = WorldScene.Hero(Vector3.zero);
+                var overlay = new GameObject("fuhuo_ui").AddComponent<fuhuo_ui>();
+                overlay.hei = overlay.xt_fuhuodi = overlay.xt_fuhuo = overlay.xt_fuhuo1 = new Texture2D();
+                fj.GetComponent<PersonHit_nan1>().siwang = overlay.gameObject;
+                duel = new GameObject("PK_guanqia").AddComponent<PK_guanqia>();
+                duel.fj = fj;
+                duel.fj_wanjia = rival;
+                duel.xj = GameObject.Find("target");
+                duel.host_pos = new GameObject("host_pos");
+                duel.feihost_pos = new GameObject("feihost_pos");
+                duel.feihost_pos.transform.position = new Vector3(0, 0, 6);
+                wall = duel.kongqiqiang = new GameObject("kongqiqiang");
+                duel.kongqiqiang_zb = new GameObject("kongqiqiang_zb");
+                duel.jiangdinandu = Inactive("jiangdinandu");
+                foreach (var f in new[] { "audio_san", "audio_er", "audio_yi", "audio_kaishi", "changjingyinyue" })
+                    typeof(PK_guanqia).GetField(f).SetValue(duel, new GameObject(f, typeof(AudioSource)));
+                foreach (var f in new[] { "xiangzi1_host", "xiangzi2_host", "xiangzi1_feihost", "xiangzi2_feihost", "muisc", "muisc1" })
+                    typeof(PK_guanqia).GetField(f).SetValue(duel, Inactive(f));
+                duel.skin = new GUISkin();
+                duel.wenzidi = duel.wenzidi1 = new Texture2D();
+            });
+            OnlineSession();
+            PlayerLoop.frameStep = 0.1f;
+            Assert.True(RunUntil(() => !wall.activeSelf, 40), "both fighters there: the wall drops\n" + Errors);
+            // Rounds: the rival falls, the hero falls, the rival falls twice (the rival's state comes by sync).
+            foreach (var hero in new[] { rival, fj, rival, rival })
+            {
+                Assert.True(RunUntil(() => duel.time_daojishi < 0, 220), "the round starts\n" + Errors);
+                hero.GetComponent<PersonHit_nan1>().Persondie();
+                int before = duel.fj_win + duel.fjwanjia_win;
+                Assert.True(RunUntil(() => duel.fj_win + duel.fjwanjia_win > before, 70), "the round is counted\n" + Errors);
+                rival.GetComponent<PersonHit_nan1>().state = PersonHit_nan1.Hero_Hit.hit0;
+            }
+            Assert.Equal(3, duel.fj_win);
+            Assert.Equal(1, duel.fjwanjia_win);
+            Assert.True(duel.xiangzi1_host.activeSelf && duel.xiangzi2_host.activeSelf && duel.xiangzi1_feihost.activeSelf);
+            Assert.True(RunUntil(() => GameObject.Find("MsgBox") != null, 140), "the result box\n" + Errors);
+            Assert.Equal("您获得了9积分\n您的积分已录入排行榜，恭喜！", GameObject.Find("MsgBox").GetComponent<MsgBox>().txtMsg.text);
+            Assert.True(duel.muisc.activeSelf);
+            PlayerLoop.Frames(10);
+            Assert.Equal(9, BoardScore("pk_score"));
+            Press(KeyCode.Return);
+            Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "_GameClient_Lobby", 10), "back to the lobby\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
         /// <summary>
         /// The level's state object (zhuangtai, whose Start reads the scene's name, with the
         /// area's image settings) and the image effects those settings switch on the main camera.
@@ -229,6 +356,59 @@ namespace Game.Tests
             var state = new GameObject("zhuangtai");
             state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
             state.AddComponent<zhuangtai>();
+        }
+
+        /// <summary>
+        /// The other player's fighter in an online game ("fj_wanjia(Clone)"): the nan1 hero's
+        /// model and scripts, driven by the sync rather than by input.
+        /// </summary>
+        static GameObject Rival(Vector3 position)
+        {
+            var go = WorldScene.Hero(position);
+            go.name = "fj_wanjia(Clone)";
+            go.GetComponent<caozuo_nan1>().enabled = false;
+            go.AddComponent<Person_lianwang_wanjia>();
+            go.GetComponent<PersonAnimation_nan1>().target.name = "target_wanjia";
+            go.transform.parent.name = "zhujue_wanjia";
+            return go;
+        }
+
+        /// <summary>
+        /// What an online game's scene holds once the room has started, as host: the network
+        /// manager's host (its client connected to its own server; leaving loads the lobby), the
+        /// client API, NetMgr and the voice chat root. Added after the scene's first frames, as
+        /// NetMgr wakes on the tables the title loaded.
+        /// </summary>
+        static void OnlineSession()
+        {
+            SceneManager.RegisterScene("_GameClient_Lobby", () => { });
+            var nm = new GameObject("NetworkManager").AddComponent<NetworkManager>();
+            nm.autoCreatePlayer = false;
+            nm.offlineScene = "_GameClient_Lobby";
+            nm.networkPort = FreePort();
+            nm.StartHost();
+            new GameObject("MyClientApi").AddComponent<MyClientApi>().useNetworkManager = true;
+            new GameObject("NetMgr").AddComponent<NetMgr>().goPlayer = GameObject.Find("fj");
+            new GameObject("MyGME").AddComponent<MyGME>();
+        }
+
+        static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        /// <summary>The player's own score on a Steam board (-1 when not on it).</summary>
+        static int BoardScore(string board)
+        {
+            Facepunch.Steamworks.Leaderboard.Entry[] mine = null;
+            Facepunch.Steamworks.Client.Instance.GetLeaderboard(board)
+                .FetchUsersScores(Facepunch.Steamworks.Leaderboard.RequestType.Global, new[] { ConstData.UserID }, r => mine = r);
+            for (int i = 0; i < 5 && mine == null; i++) PlayerLoop.Frame();
+            return mine.Length == 0 ? -1 : mine[0].Score;
         }
 
         static void Press(KeyCode key)
