@@ -115,8 +115,8 @@ public class yadianna_guanqia : MonoBehaviour
 
 
     /// <summary>
-    /// numceng is static so other scripts can read and advance it. Start resets it to 0 for each
-    /// run.
+    /// numceng counts the waves begun; Update advances it when a wave's group comes. Start
+    /// resets it to 0 for each run.
     /// </summary>
     public static int numceng = 0;
 
@@ -393,6 +393,11 @@ public class yadianna_guanqia : MonoBehaviour
         }
         else
         {
+            // A group that comes after the countdown ran out is the next wave.
+            if (time_daojishi <= 0)
+            {
+                numceng++;
+            }
             // The wait is 20 s before wave 25 and 25 s after. It is always 25 s while jiangdinandu
             // is active.
             if (!jiangdinandu.activeSelf)

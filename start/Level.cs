@@ -169,7 +169,7 @@ namespace Start
         /// points; no art here): every empty GameObject field but <paramref name="except"/> gets
         /// an inactive child of that name with a renderer and its material.
         /// </summary>
-        static void Effects(Component script, Transform parent, params string[] except)
+        internal static void Effects(Component script, Transform parent, params string[] except)
         {
             foreach (var f in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
             {

@@ -343,6 +343,110 @@ namespace Game.Tests
             Assert.True(Errors == "", Errors);
         }
 
+        [Fact]
+        public void AntiCheatSendsARageFreezerBackToTheLobby()
+        {
+            GameObject fj = null;
+            WorldScene.Load("_GameClient_Game_pk", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(Vector3.zero);
+                // The break-free's effects, children of the hero in the scene.
+                var attack = fj.GetComponent<PersonAttack_nan1>();
+                attack.hundun = WorldScene.Child<Transform>(fj.transform, "hundun").gameObject;
+                attack.hunduntexiao1 = WorldScene.Child<ParticleSystem>(fj.transform, "hunduntexiao1").gameObject;
+                attack.hunduntexiao2 = WorldScene.Child<ParticleSystem>(fj.transform, "hunduntexiao2").gameObject;
+                attack.hundunlight = WorldScene.Child<Light>(fj.transform, "hundunlight").gameObject;
+                new GameObject("waiguajiance").AddComponent<waiguajiance>().fj = fj;
+            });
+            OnlineSession();
+            // An honest break-free (zhengtuo) spends 25 rage.
+            BreakFree(fj);
+            PlayerLoop.Frames(60);
+            Assert.Null(GameObject.Find("MsgBox"));
+            PlayerLoop.Frames(60);
+            // With a freezer holding the rage full, the spend shows only in the mirrored value.
+            BreakFree(fj);
+            Assert.True(RunUntil(() => { zhuangtai.nuqi_nan1 = zhuangtai.nuqimax_nan1; return GameObject.Find("MsgBox") != null; }, 60), "the notice\n" + Errors);
+            Assert.True(waiguajiance.wuxianshixue);
+            Assert.StartsWith("请不要使用修改器进行擂台切磋", GameObject.Find("MsgBox").GetComponent<MsgBox>().txtMsg.text);
+            Press(KeyCode.Return);
+            Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "_GameClient_Lobby", 10), "back to the lobby\n" + Errors);
+            Assert.False(zhuangtai.ui);
+            Assert.True(Errors == "", Errors);
+        }
+
+        static void BreakFree(GameObject fj)
+        {
+            zhuangtai.nuqi_nan1 = zhuangtai.nuqimax_nan1;
+            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
+            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.zhengtuo;
+            PlayerLoop.Frame();
+            Assert.Equal(zhuangtai.nuqimax_nan1 - 25f, waiguajiance.nuqipd, 1);
+        }
+
+        [Fact]
+        public void GoddessDefenceSendsWavesAndIsLostWithTheGoddess()
+        {
+            yadianna_guanqia waves = null;
+            GameObject wall = null;
+            var spawners = new GameObject[32];
+            var groups = new GameObject[32];
+            WorldScene.Load("_GameClient_Game", () =>
+            {
+                WorldScene.Basics();
+                var goddess = Fighter("fj_yadianna", new Vector3(0, 0, 3));
+                Start.Scenes.Effects(goddess.AddComponent<PersonEffect_nan1>(), goddess.transform, "Ghost", "Ghost_dazhao");
+                var rival = Rival(new Vector3(2, 0, 0));
+                var fj = WorldScene.Hero(Vector3.zero);
+                wall = new GameObject("kongqiqiang");
+                var guard = new GameObject("shouhuyadianna").AddComponent<shouhuyadianna>();
+                guard.yadianna = goddess;
+                guard.fj = fj;
+                guard.fj_wanjia = rival;
+                guard.guaiobj = new GameObject[0];
+                guard.putong_meimei = new GameObject("putong_meimei");
+                guard.dudou_meimei = new GameObject("dudou_meimei");
+                guard.kongqiqiang = wall;
+                guard.skin = new GUISkin();
+                waves = new GameObject("yadianna_guanqia").AddComponent<yadianna_guanqia>();
+                waves.kongqiqiang = wall;
+                for (int i = 0; i < 32; i++)
+                {
+                    spawners[i] = Inactive("shuaguai" + (i + 1));
+                    groups[i] = Inactive("guai" + (i + 1));
+                    typeof(yadianna_guanqia).GetField("shuaguai" + (i + 1)).SetValue(waves, spawners[i]);
+                    typeof(yadianna_guanqia).GetField("guai" + (i + 1)).SetValue(waves, groups[i]);
+                }
+                waves.jiangdinandu = Inactive("jiangdinandu");
+                waves.skin = new GUISkin();
+                waves.wenzidi = waves.wenzidi1 = new Texture2D();
+                var lose = new GameObject("yadianna_shibai_ui").AddComponent<yadianna_shibai_ui>();
+                lose.fj = fj;
+                lose.fj_wanjia = rival;
+                lose.hei = new Texture2D();
+            });
+            OnlineSession();
+            PlayerLoop.frameStep = 0.1f;
+            Assert.True(RunUntil(() => !wall.activeSelf, 40), "both players there: the wall drops\n" + Errors);
+            PlayerLoop.Frame();
+            Assert.Contains("距离第 1 波敌人进攻还有19秒", GUI.DrawnTexts);
+            Assert.True(RunUntil(() => spawners[0].activeSelf, 210), "wave 1 comes after 20 s\n" + Errors);
+            // The players meet the spawner: its group comes (shuaguai), is fought and cleared.
+            groups[0].SetActive(true);
+            PlayerLoop.Frames(2);
+            Assert.Contains("当前关卡数: 1/28", GUI.DrawnTexts);
+            groups[0].SetActive(false);
+            PlayerLoop.Frame();
+            Assert.Contains("距离第 2 波敌人进攻还有19秒", GUI.DrawnTexts);
+
+            // The goddess falls: the defeat screen, then back to the lobby.
+            shouhuyadianna.life_yadianna = 0;
+            Assert.True(RunUntil(() => yadianna_shibai_ui.yadianna_shibaipd, 70), "defeat\n" + Errors);
+            Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "_GameClient_Lobby", 400), "back to the lobby\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
         /// <summary>
         /// The level's state object (zhuangtai, whose Start reads the scene's name, with the
         /// area's image settings) and the image effects those settings switch on the main camera.
@@ -359,17 +463,24 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The other player's fighter in an online game ("fj_wanjia(Clone)"): the nan1 hero's
-        /// model and scripts, driven by the sync rather than by input.
+        /// A fighter on the nan1 hero's model and scripts that the player does not steer
+        /// (its camera rig renamed, so "fj" and "target" stay the hero's).
         /// </summary>
-        static GameObject Rival(Vector3 position)
+        static GameObject Fighter(string name, Vector3 position)
         {
             var go = WorldScene.Hero(position);
-            go.name = "fj_wanjia(Clone)";
+            go.name = name;
             go.GetComponent<caozuo_nan1>().enabled = false;
+            go.GetComponent<PersonAnimation_nan1>().target.name = "target_" + name;
+            go.transform.parent.name = "zhujue_" + name;
+            return go;
+        }
+
+        /// <summary>The other player's fighter in an online game, driven by the sync.</summary>
+        static GameObject Rival(Vector3 position)
+        {
+            var go = Fighter("fj_wanjia(Clone)", position);
             go.AddComponent<Person_lianwang_wanjia>();
-            go.GetComponent<PersonAnimation_nan1>().target.name = "target_wanjia";
-            go.transform.parent.name = "zhujue_wanjia";
             return go;
         }
 
