@@ -1,6 +1,6 @@
 using System.Linq;
-using UnityEngine;
 using ralretix;
+using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
@@ -46,6 +46,7 @@ namespace Game.Tests
             Assert.InRange(BoardScore("hell_time"), 9900, 10100);
             Assert.True(Errors == "", Errors);
         }
+
         [Fact]
         public void HellFloorLocksItsDifficultyAndShowsTheFloor()
         {
@@ -225,7 +226,7 @@ namespace Game.Tests
                 start = WorldScene.Trigger("paoku_start", new Vector3(0, 1, 2), new Vector3(4, 2, 1));
                 start.AddComponent<paoku_chufa>().once = true;
                 WorldScene.Trigger("paoku_stop", new Vector3(0, 1, 30), new Vector3(4, 2, 1)).AddComponent<paoku_chufa>().stop = true;
-                // The fleeing girl and her waypoints; the last one is her goal.
+                // The fleeing girl and her waypoints.
                 runner = new GameObject("fangli");
                 runner.transform.position = new Vector3(0, 0, 10);
                 WorldScene.Animated(runner);
@@ -376,15 +377,6 @@ namespace Game.Tests
             Assert.True(Errors == "", Errors);
         }
 
-        static void BreakFree(GameObject fj)
-        {
-            zhuangtai.nuqi_nan1 = zhuangtai.nuqimax_nan1;
-            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
-            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.zhengtuo;
-            PlayerLoop.Frame();
-            Assert.Equal(zhuangtai.nuqimax_nan1 - 25f, waiguajiance.nuqipd, 1);
-        }
-
         [Fact]
         public void GoddessDefenceSendsWavesAndIsLostWithTheGoddess()
         {
@@ -460,6 +452,16 @@ namespace Game.Tests
             var state = new GameObject("zhuangtai");
             state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
             state.AddComponent<zhuangtai>();
+        }
+
+        /// <summary>The hero breaks free (zhengtuo) from full rage; the move spends 25 and mirrors it to the anti-cheat.</summary>
+        static void BreakFree(GameObject fj)
+        {
+            zhuangtai.nuqi_nan1 = zhuangtai.nuqimax_nan1;
+            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
+            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.zhengtuo;
+            PlayerLoop.Frame();
+            Assert.Equal(zhuangtai.nuqimax_nan1 - 25f, waiguajiance.nuqipd, 1);
         }
 
         /// <summary>
