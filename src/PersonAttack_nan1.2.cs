@@ -271,7 +271,89 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			bianxingzhan_cd = 0f;
 		}
+		// A move the presses queued (state_yushe, named as the move) starts once the running move
+		// frees attackLockjn; the queue is emptied as it starts.
+		if (!this.attackLockjn && this.state_yushe != PersonAttack_nan1.Hero_Attack_yushe.attack0)
+		{
+			this.state = (PersonAttack_nan1.Hero_Attack)System.Enum.Parse(typeof(PersonAttack_nan1.Hero_Attack), this.state_yushe.ToString());
+			this.state_yushe = PersonAttack_nan1.Hero_Attack_yushe.attack0;
+			base.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
+		}
 		// Cooldowns are updated before AttackUpdate so the attack logic sees this tick's values.
 		this.AttackUpdate();
+	}
+
+	// The opening moves of each weapon set, by zhuangtai.fjwuqi (0 fist, 1 sword, 2 spear, 3 great
+	// sword, 4 the fangli form, 5 dual blades), and how many moves in a row of Hero_Attack_yushe
+	// make the chain each one opens.
+	private static readonly PersonAttack_nan1.Hero_Attack_yushe[] qinggongji = { Hero_Attack_yushe.quan_attack1, Hero_Attack_yushe.attack1, Hero_Attack_yushe.qiang_attack1, Hero_Attack_yushe.dajian_attack1, Hero_Attack_yushe.attack1_fangli, Hero_Attack_yushe.shuangchi_attack1 };
+	private static readonly int[] qinggongji_duan = { 4, 5, 4, 3, 5, 4 };
+	private static readonly PersonAttack_nan1.Hero_Attack_yushe[] kongqinggongji = { Hero_Attack_yushe.quan_kongattack1, Hero_Attack_yushe.kongattack1, Hero_Attack_yushe.qiang_kongattack1, Hero_Attack_yushe.dajian_kongattack1, Hero_Attack_yushe.kongattack1_fangli, Hero_Attack_yushe.shuangchi_kongattack1 };
+	private static readonly int[] kongqinggongji_duan = { 1, 3, 1, 1, 1, 3 };
+	private static readonly PersonAttack_nan1.Hero_Attack_yushe[] zhonggongji = { Hero_Attack_yushe.quan_attackzhong1, Hero_Attack_yushe.dmzhongji1, Hero_Attack_yushe.qiang_xuli, Hero_Attack_yushe.dajian_attackzhong1, Hero_Attack_yushe.attackzhong1_fangli, Hero_Attack_yushe.shuangchi_attackzhong1 };
+	private static readonly int[] zhonggongji_duan = { 3, 1, 1, 3, 1, 2 };
+	private static readonly PersonAttack_nan1.Hero_Attack_yushe[] kongzhonggongji = { Hero_Attack_yushe.quan_kongattackzhong1, Hero_Attack_yushe.kongzhongji, Hero_Attack_yushe.qiang_kongzhongji, Hero_Attack_yushe.dajian_kongattackzhong1, Hero_Attack_yushe.kongattackzhong1_fangli, Hero_Attack_yushe.shuangchi_kongattackzhong1 };
+	private static readonly int[] kongzhonggongji_duan = { 1, 1, 1, 1, 1, 2 };
+	private static readonly PersonAttack_nan1.Hero_Attack_yushe[] shanbi = { Hero_Attack_yushe.quan_shanbi, Hero_Attack_yushe.miss, Hero_Attack_yushe.miss, Hero_Attack_yushe.miss, Hero_Attack_yushe.miss_fangli, Hero_Attack_yushe.shuangchi_shanbi };
+
+	/// <summary>
+	/// The player's presses queue a move in state_yushe: light (X, left mouse button), heavy (Y,
+	/// right mouse button) and B (throw; the fangli form charges it), each on the ground or in the
+	/// air, the guard (LB, left Alt; the sets fangyu1 holds) and the dodge (LT, left Shift). The
+	/// moves carry on from there with the buttons held. Only the player's hero reads them, and not
+	/// online, in a chase (paoku), dead, hit, stunned or frozen.
+	/// </summary>
+	private void Update()
+	{
+		if (!this.caozuo.enabled || ralretix.NetMgr.isNetGame || zhuangtai.paoku > 0f || zhuangtai.life_nan1 <= 0f)
+		{
+			return;
+		}
+		PersonAnimation_nan1.Hero_State dongzuo = base.GetComponent<PersonAnimation_nan1>().state;
+		if (dongzuo == PersonAnimation_nan1.Hero_State.hit || dongzuo == PersonAnimation_nan1.Hero_State.xuanyun || dongzuo == PersonAnimation_nan1.Hero_State.dingshen)
+		{
+			return;
+		}
+		ralretix.JoyStickMapping shoubing = ralretix.JoyStickMapping.Instance;
+		int zu = this.caozuo.zhonglei == 2 ? 4 : zhuangtai.fjwuqi;
+		bool di = base.GetComponent<CharacterController>().isGrounded;
+		if (Input.GetMouseButtonDown(0) || (shoubing != null && shoubing.X_WasPressed))
+		{
+			this.yushe(di ? qinggongji[zu] : kongqinggongji[zu], di ? qinggongji_duan[zu] : kongqinggongji_duan[zu]);
+		}
+		else if (Input.GetMouseButtonDown(1) || (shoubing != null && shoubing.Y_WasPressed))
+		{
+			this.yushe(di ? zhonggongji[zu] : kongzhonggongji[zu], di ? zhonggongji_duan[zu] : kongzhonggongji_duan[zu]);
+		}
+		else if (shoubing != null && shoubing.B_WasPressed)
+		{
+			this.yushe(zu == 4 ? (di ? Hero_Attack_yushe.xuli_fangli : Hero_Attack_yushe.kongyuancheng1_fangli) : (di ? Hero_Attack_yushe.dmyuancheng_yuandi : Hero_Attack_yushe.kongyuancheng1), 1);
+		}
+		else if (di && (zu == 1 || zu == 2 || zu == 5) && (Input.GetKeyDown(KeyCode.LeftAlt) || (shoubing != null && shoubing.LeftBumper_WasPressed)))
+		{
+			this.yushe(Hero_Attack_yushe.fangyu1, 1);
+		}
+		else if (Input.GetKeyDown(KeyCode.LeftShift) || (shoubing != null && shoubing.LeftTrigger_WasPressed))
+		{
+			this.yushe(di ? shanbi[zu] : (zu == 4 ? Hero_Attack_yushe.kongmiss_fangli : Hero_Attack_yushe.kongmiss), 1);
+		}
+	}
+
+	/// <summary>
+	/// Queues the first of <paramref name="duan"/> moves in a row, or the next one while a move of
+	/// that row plays; a move playing is not queued again.
+	/// </summary>
+	private void yushe(PersonAttack_nan1.Hero_Attack_yushe kaishi, int duan)
+	{
+		bool gongji = base.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.attack;
+		PersonAttack_nan1.Hero_Attack_yushe dangqian;
+		if (gongji && System.Enum.TryParse(this.state.ToString(), out dangqian) && dangqian >= kaishi && dangqian < kaishi + duan - 1)
+		{
+			this.state_yushe = dangqian + 1;
+		}
+		else if (!gongji || this.state.ToString() != kaishi.ToString())
+		{
+			this.state_yushe = kaishi;
+		}
 	}
 }

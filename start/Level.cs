@@ -20,9 +20,12 @@ namespace Start
             {
                 var go = asset as GameObject;
                 int at = path.LastIndexOf('@');
-                if (go == null || at < 0 || go.GetComponent<Animation>() != null) return;
+                if (go == null || at < 0) return;
                 string clip = path.Substring(at + 1);
-                var anim = go.AddComponent<Animation>();
+                // The engine stand-in may have given it its 1 s clip already: that clip takes the length.
+                var anim = go.GetComponent<Animation>();
+                if (anim != null && anim.clip != null) { anim.clip.length = Clips.Length(clip); return; }
+                if (anim == null) anim = go.AddComponent<Animation>();
                 anim.clip = new AnimationClip(clip, Clips.Length(clip));
                 anim.AddClip(anim.clip, clip);
             };
@@ -101,6 +104,11 @@ namespace Start
             cam.AddComponent<AmplifyOcclusionEffect>();
             cam.AddComponent<BeautifyEffect.Beautify>();
             cam.AddComponent<CC_BrightnessContrastGamma>();
+            cam.AddComponent<CC_HueSaturationValue>().enabled = false;
+            // The shakes the hero's moves and hit reactions ask for (CameraShake1, CameraShake).
+            cam.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
+            cam.AddComponent<CameraShake>();
+            cam.AddComponent<CameraShake1>();
 
             var state = Kit.Go("zhuangtai");
             state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
@@ -143,7 +151,7 @@ namespace Start
             move.target = rig;
             move.target_xunlu = rig.gameObject;
             var attack = fj.AddComponent<PersonAttack_nan1>();
-            fj.AddComponent<PersonHit_nan1>();
+            var hit = fj.AddComponent<PersonHit_nan1>();
             var effect = fj.AddComponent<PersonEffect_nan1>();
             fj.AddComponent<caozuo_nan1>();
             fj.AddComponent<caozuo_nan1ai>().enabled = false;
@@ -160,6 +168,21 @@ namespace Start
             // The female form's model ("fl"), the one fjwuqi 4 switches to.
             attack.fangli_model = Model("fl", fj.transform);
             attack.fangli_model.SetActive(false);
+            // The weapon models the moves show and hide, and the moves' effects (fangjin_model, the
+            // male form the female one switches back to, stays empty on the male form).
+            Effects(attack, fj.transform, "fangjin_model");
+            // Its hit sounds, the defeat overlay (fuhuo_ui) its death opens, and its hit and block
+            // effects (the online opponents stay empty).
+            hit.shoujiyinxiao = Kit.Go("shoujiyinxiao", fj.transform);
+            hit.shoujiyinxiao.AddComponent<AudioSource>();
+            hit.shoujiyinxiao.AddComponent<shouji_muisc>();
+            hit.shoujiyinxiaopeiyin = Kit.Go("shoujiyinxiaopeiyin", fj.transform);
+            hit.shoujiyinxiaopeiyin.AddComponent<AudioSource>();
+            hit.shoujiyinxiaopeiyin.AddComponent<shouji_muiscpeiyin>();
+            var overlay = Kit.Go("fuhuo_ui").AddComponent<fuhuo_ui>();
+            overlay.hei = overlay.xt_fuhuodi = overlay.xt_fuhuo = overlay.xt_fuhuo1 = new Texture2D();
+            hit.siwang = overlay.gameObject;
+            Effects(hit, fj.transform, "Person_pk1", "Person_pk_hithe1", "die_target");
             Effects(effect, fj.transform, "Ghost", "Ghost_dazhao");
             return fj;
         }
@@ -185,6 +208,8 @@ namespace Start
             var group = Kit.Go("guai", at);
             var g = group.AddComponent<guai>();
             group.AddComponent<lianjicc>();
+            // The group's loot table (wupin.open rolls it when one of its enemies dies).
+            group.AddComponent<wupin>().wupincc = new[] { Resources.Load<GameObject>("diaoluo/diaoluo_jiaxue"), Resources.Load<GameObject>("diaoluo/diaoluo_nuqi") };
             g.nojishi = true;
             g.zhixiang = Kit.Go("zhixiang", group.transform);
             g.zhixiangjuli = Kit.Go("zhixiangjuli", group.transform);
@@ -202,7 +227,11 @@ namespace Start
             Kit.AddClips(anim, Clips.Js);
             js.AddComponent<NavMeshAgent>();
             js.AddComponent<AudioSource>();
-            js.AddComponent<JsCaozuo>().target = hero.transform;
+            var ai = js.AddComponent<JsCaozuo>();
+            ai.target = hero.transform;
+            // The base interval between its swings, in seconds (0 would start the next swing the
+            // frame the last one ends, before its clip has rewound).
+            ai.cc = 1f;
             var ja = js.AddComponent<JsAnimation>();
             ja.target = hero.transform;
             ja.body = Kit.Go("body", js.transform);
@@ -212,6 +241,16 @@ namespace Start
             hit.nan1 = hero.transform;
             hit.xiangjitarget = rig;
             hit.qteanniu = Kit.Go("qteanniu", js.transform, false);
+            // The essence orbs it lets out when it dies (jinghua_open loads the orb).
+            hit.jingyuan = Kit.Go("jingyuan", group.transform);
+            hit.jingyuan.AddComponent<jinghua_open>().jinghua_num = 3;
+            // Its hit sound and its hit, block and death effects.
+            hit.shoujiyinxiao = Kit.Go("shoujiyinxiao", js.transform);
+            hit.shoujiyinxiao.AddComponent<AudioSource>();
+            hit.shoujiyinxiao.AddComponent<shouji_muisc>();
+            hit.xueji3 = Kit.Go("xueji3", js.transform, false);
+            hit.xueji3.AddComponent<xueji1>();
+            Effects(hit, js.transform, "wupin", "shuaguai", "jian_dingshen");
             js.AddComponent<xuetiao_js_dao>();
             var music = js.AddComponent<Jsmuisc>();
             music.ren = js;
