@@ -60,8 +60,11 @@ namespace Game.Tests
             float run = fj.transform.position.z;
             Input.SetKey(KeyCode.W, false);
             PlayerLoop.Frames(60);
-            fj.transform.position = Vector3.zero;
+            // A Shift press dodges (it binds LT, the dodge); held after the dodge, it walks.
             Input.SetKey(KeyCode.LeftShift, true);
+            Assert.True(RunUntil(() => State(fj) == PersonAnimation_nan1.Hero_State.attack, 10), "dodges");
+            Assert.True(RunUntil(() => State(fj) != PersonAnimation_nan1.Hero_State.attack, 120), "dodged");
+            fj.transform.position = Vector3.zero;
             Input.SetKey(KeyCode.W, true);
             PlayerLoop.Frames(30);
             Assert.True(fj.GetComponent<PersonAnimation_nan1>().zoulu);
