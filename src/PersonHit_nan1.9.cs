@@ -19,7 +19,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		{
 			return;
 		}
-		// The enemy an enemy weapon belongs to (diren); every counter in fangfan raises fangfanchenggong.
+		// The enemy a weapon hitbox belongs to; every counter in fangfan raises fangfanchenggong.
 		GameObject diren = other.GetComponent<HouziQuantou>() ? other.GetComponent<HouziQuantou>().guai : null;
 		if (diren)
 		{
@@ -40,13 +40,13 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		{
 			return;
 		}
-		if (other.gameObject.name == "Bip001 L Hand" && tmpd)//虎子
+		if (other.gameObject.name == "Bip001 L Hand" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<HouziAttack>().state == HouziAttack.Hero_Attack.attack1) shouji(diren.transform, 6, 0.3f, 1, 1, 1);
 			else if (diren.GetComponent<HouziAttack>().state == HouziAttack.Hero_Attack.attack2) shouji(diren.transform, 9, 0.5f, 6, 2, 2);
 		}
-		else if (other.gameObject.name == "Bip01" && tmpd)//蝙蝠
+		else if (other.gameObject.name == "Bip01" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<BianfuAnimation>().state == BianfuAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<BianfuAttack>().state == BianfuAttack.Hero_Attack.attack3) shouji(diren.transform, 5, 0.3f, 5, 5, 2);
@@ -70,23 +70,23 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			other.gameObject.GetComponent<BoxCollider>().enabled = false;
 			shouji(other.transform, other.gameObject.name == "daqipao_xuanni" ? 5 : 10, 0.7f, 2, 2, 4);
 		}
-		else if (other.gameObject.name == "Bone07" && tmpd)//守卫
+		else if (other.gameObject.name == "Bone07" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<ShouweiAnimation>().state == ShouweiAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<ShouweiAttack>().state == ShouweiAttack.Hero_Attack.attack1) shouji(diren.transform, 6, 0.3f, 1, 1, 1);
 		}
-		else if (other.gameObject.name == "Bone09" && tmpd)//守卫狼
+		else if (other.gameObject.name == "Bone09" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<ShouweilangAnimation>().state == ShouweilangAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<ShouweilangAttack>().state == ShouweilangAttack.Hero_Attack.attack1) shouji(diren.transform, 12, 0.3f, 5, 5, 2);
 		}
-		else if (other.gameObject.name == "Point05" && tmpd)//Js
+		else if (other.gameObject.name == "Point05" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<JsAnimation>().state == JsAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<JsAttack>().state == JsAttack.Hero_Attack.attack1) shouji(diren.transform, 6, 0.3f, 1, 1, 1);
 			else if (diren.GetComponent<JsAttack>().state == JsAttack.Hero_Attack.attack2) shouji(diren.transform, 10, 0.3f, 6, 6, 2);
 		}
-		else if ((other.gameObject.name == "yushou_wuqi(Clone)" || other.gameObject.name == "longjuanfeng" || other.gameObject.name == "Bip01 R Foot") && tmpd)//鸟人
+		else if ((other.gameObject.name == "yushou_wuqi(Clone)" || other.gameObject.name == "longjuanfeng" || other.gameObject.name == "Bip01 R Foot") && tmpd)
 		{
 			if (tanfan(diren.GetComponent<NiaorenAnimation>().state == NiaorenAnimation.Hero_State.hit)) return;
 			NiaorenAttack.Hero_Attack niaoren = diren.GetComponent<NiaorenAttack>().state;
@@ -98,12 +98,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		{
 			shouji(other.transform, 7, 0.3f, 3, 3, 1);
 		}
-		else if (other.gameObject.name == "jiguangpz(Clone)" && tmpd)//石头
+		else if (other.gameObject.name == "jiguangpz(Clone)" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<ShitouAnimation>().state == ShitouAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<ShitouAttack>().state == ShitouAttack.Hero_Attack.attack2) shouji(diren.transform, 18, 0.3f, 5, 5, 2);
 		}
-		else if ((other.gameObject.name == "Bone01" || other.gameObject.name == "Bip01 Prop2" || other.gameObject.name == "dian(Clone)") && tmpd)//Ys
+		else if ((other.gameObject.name == "Bone01" || other.gameObject.name == "Bip01 Prop2" || other.gameObject.name == "dian(Clone)") && tmpd)
 		{
 			if (tanfan(diren.GetComponent<YsAnimation>().state == YsAnimation.Hero_State.hit)) return;
 			YsAttack.Hero_Attack ys = diren.GetComponent<YsAttack>().state;
@@ -111,15 +111,16 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			else if (other.gameObject.name == "Bip01 Prop2" && ys == YsAttack.Hero_Attack.attack2) shouji(diren.transform, 2 * 0.7f, 0.1f, 2.5f, 2.5f, 1);
 			else if (other.gameObject.name == "dian(Clone)" && ys == YsAttack.Hero_Attack.attack3) shouji(diren.transform, 15 * 0.7f, 0.1f, 1.5f, 1.5f, 1);
 		}
-		else if (other.gameObject.name == "Bip001 Spine" && tmpd)//猪: knocks down, takes nothing
+		else if (other.gameObject.name == "Bip001 Spine" && tmpd)
 		{
+			// The boar's charge and the blast below knock the hero down and take nothing.
 			if (other.gameObject.GetComponent<ZhuQuantou>().guai.GetComponent<ZhuAttack>().state == ZhuAttack.Hero_Attack.attack1) shouji(other.gameObject.GetComponent<ZhuQuantou>().guai.transform, 0, 0.5f, 15, 15, 3);
 		}
 		else if (other.gameObject.name == "zibao(Clone)" && tmpd)
 		{
 			shouji(other.transform, 0, 0.5f, 15, 15, 3);
 		}
-		else if (other.gameObject.name == "Bip001 R Hand" && tmpd)//Boss
+		else if (other.gameObject.name == "Bip001 R Hand" && tmpd)
 		{
 			GameObject boss = other.gameObject.GetComponent<BossQuantou>().guai;
 			BossAttack.Hero_Attack bossgongji = boss.GetComponent<BossAttack>().state;
@@ -127,13 +128,13 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			else if (bossgongji == BossAttack.Hero_Attack.attack2 || bossgongji == BossAttack.Hero_Attack.attack2_1 || bossgongji == BossAttack.Hero_Attack.attack6) shouji(boss.transform, 8, 0.3f, 12, 12, 3);
 			else if (bossgongji == BossAttack.Hero_Attack.attack3) shouji(boss.transform, 5, 0.3f, 8, 8, 3);
 		}
-		else if ((other.gameObject.name == "shujing_wuqiyou" || other.gameObject.name == "shujing_wuqizuo") && tmpd)//树精
+		else if ((other.gameObject.name == "shujing_wuqiyou" || other.gameObject.name == "shujing_wuqizuo") && tmpd)
 		{
 			GameObject shujing = other.gameObject.GetComponent<BossQuantou>().guai;
 			if (shujing.GetComponent<ShujingAttack>().state == ShujingAttack.Hero_Attack.attack1) shouji(shujing.transform, 15, 0.5f, 8, 8, 3);
 			else if (shujing.GetComponent<ShujingAttack>().state == ShujingAttack.Hero_Attack.attack2) shouji(shujing.transform, 10, 0.5f, 8, 8, 3);
 		}
-		else if (other.gameObject.name == "fengongzi_wuqi" && tmpd)//疯公子
+		else if (other.gameObject.name == "fengongzi_wuqi" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<FenggongziAnimation>().state == FenggongziAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1) shouji(diren.transform, 8, 0.3f, 0.2f, 1, 1);
@@ -152,21 +153,21 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			shouji(other.transform, 10, 0.3f, 8, 7, 2);
 			Destroy(other.gameObject);
 		}
-		else if (other.gameObject.name == "Bone20" && tmpd)//剑客
+		else if (other.gameObject.name == "Bone20" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<JiankeAnimation>().state == JiankeAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<JiankeAttack>().state == JiankeAttack.Hero_Attack.attack1) shouji(diren.transform, 5, 0.3f, 1, 1, 1);
 			else if (diren.GetComponent<JiankeAttack>().state == JiankeAttack.Hero_Attack.attack2) shouji(diren.transform, 15, 0.3f, 6, 6, 2);
 			else if (diren.GetComponent<JiankeAttack>().state == JiankeAttack.Hero_Attack.attack3) shouji(diren.transform, 10, 0.3f, 6, 6, 2);
 		}
-		else if (other.gameObject.name == "Bone18" && tmpd)//男弟子
+		else if (other.gameObject.name == "Bone18" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<NandiziAnimation>().state == NandiziAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<NandiziAttack>().state == NandiziAttack.Hero_Attack.attack1) shouji(diren.transform, 2, 0.3f, 1, 1, 1);
 			else if (diren.GetComponent<NandiziAttack>().state == NandiziAttack.Hero_Attack.attack2) shouji(diren.transform, 5, 0.3f, 6, 6, 2);
 			else if (diren.GetComponent<NandiziAttack>().state == NandiziAttack.Hero_Attack.attack3) shouji(diren.transform, 3, 0.3f, 6, 6, 2);
 		}
-		else if (other.gameObject.name == "Bone14" && tmpd)//锤子
+		else if (other.gameObject.name == "Bone14" && tmpd)
 		{
 			if (tanfan(diren.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.hit)) return;
 			if (diren.GetComponent<ChuiziAttack>().state == ChuiziAttack.Hero_Attack.attack1) shouji(diren.transform, 12, 0.3f, 4, 6, 2);
@@ -232,7 +233,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				shouji(other.transform, 5, 0.7f, 0, 0, 4);
 			}
 		}
-		else if ((other.gameObject.name == "shaerdan_zuoshou" || other.gameObject.name == "shaerdan_youshou") && tmpd)//沙尔丹
+		else if ((other.gameObject.name == "shaerdan_zuoshou" || other.gameObject.name == "shaerdan_youshou") && tmpd)
 		{
 			shouji(other.transform, 16, 0.3f, 6, 5, 2);
 		}
@@ -352,7 +353,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		{
 			Personhit2_di();
 		}
-		dajitexiao(texiao2, 0, 0, -5, 1.5f);//打击特效
+		dajitexiao(texiao2, 0, 0, -5, 1.5f);
 		if (Random.Range(0, 10) < 7)
 		{
 			dajitexiao(xueji1, 0, 195, -5, 1.5f);

@@ -40,7 +40,7 @@ namespace Start
             ("daiji_shangtizi", 1f), ("daiji_xiatizi", 1.7f), ("shangtizi_over", 1.5f), ("xiatizi_over", 1f),
             ("shangtizi_loop", 1f), ("tizidaiji2", 1f), ("shangtizi_loop2", 1f), ("tizidaiji1", 1f), ("xiatizi_loop", 1f),
             ("xiatizi_loop2", 1f), ("putongdaiji", 1f), ("paozhuanshen", 1f), ("paobu_jiting", 1.2f),
-            ("zhouyin_fenshen", 1.4f), ("zhouyin_baozou", 1.6f), ("zhouyin_nuhou", 1.4f), ("cundang", 1f), ("feibiao1_1", 1f),
+            ("zhouyin_fenshen", 1.4f), ("zhouyin_baozou", 1.6f), ("zhouyin_nuhou", 1.4f), ("cundang", 2.5f), ("feibiao1_1", 1f),
             ("shunyi_gj", 1f), ("zhouyin_gaosu", 1.02f), ("feibiao1_2", 1f), ("feibiao1_3", 1.05f), ("feibiao_kong1_1", 1f),
             ("putonggongji1", 1f), ("putonggongji2", 1.3f), ("putonggongji3", 2.1f), ("putonggongji4", 1.2f),
             ("putonggongji5", 1.8f), ("kongzhong_gj1", 1.15f), ("zhongji1", 1f), ("xuli_fangli", 11.1f),

@@ -66,17 +66,39 @@ namespace Start
 
         /// <summary>
         /// The prologue a new game starts in: the hero nan1 ("fj") with his scripts, controller,
-        /// animation and weapon trigger; one group ("guai") holding one enemy Js that takes weapon
-        /// hits; the camera rig "target" (MouseLookcc) with the main camera; the scene state
-        /// (zhuangtai, maincc) and the UI root (UI_chufa_new), which loads _ui_all on top.
+        /// animation and weapon trigger; a save lamp; one group ("guai") holding one enemy Js that
+        /// takes weapon hits and strikes back; the camera rig "target" (MouseLookcc) with the main
+        /// camera; the scene state (zhuangtai, maincc) and the UI root (UI_chufa_new), which loads
+        /// _ui_all on top.
         /// </summary>
         static void Prologue()
         {
             HookArt();
             GameObject rig;
             var hero = HeroAndCamera(out rig);
+            SaveLamp(new Vector3(0f, 0f, 1.5f));
             EnemyGroup(hero, rig, new Vector3(0f, 0f, 20f));
             GameUiRoot();
+        }
+
+        /// <summary>
+        /// A save lamp (cundang_deng: E near it, the hero prays; it saves the prologue as the stage a
+        /// defeat reloads) with its effects.
+        /// </summary>
+        static void SaveLamp(Vector3 at)
+        {
+            var lamp = Kit.Go("cundang_deng", at).AddComponent<cundang_deng>();
+            lamp.cjname = "sence_xu";
+            lamp.pohuai = Kit.Go("pohuai", lamp.transform);
+            lamp.texiao = Kit.Go("texiao", lamp.transform);
+            lamp.texiao.AddComponent<Light>();
+            lamp.texiao.AddComponent<AudioSource>();
+            lamp.texiao1 = Kit.Go("texiao1", lamp.transform);
+            lamp.texiao1.AddComponent<ParticleSystem>();
+            lamp.texiao2 = Kit.Go("texiao2", lamp.transform);
+            lamp.texiao2.AddComponent<ParticleSystem>();
+            lamp.texiao3 = Kit.Go("texiao3", lamp.transform);
+            lamp.texiao3.AddComponent<Light>();
         }
 
         /// <summary>

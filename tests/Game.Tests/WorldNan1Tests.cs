@@ -75,6 +75,14 @@ namespace Game.Tests
             Assert.Equal(PersonAttack_nan1.Hero_Attack.attack1, Move);
             Assert.True(fj.GetComponent<Animation>().IsPlaying("putonggongji1"));
             Assert.True(RunUntil(() => hit.life < life, 60), "the sword landed\n" + Errors);
+
+            // Hit on, Js dies and lets out its essence orbs.
+            Assert.True(RunUntil(() => Move == PersonAttack_nan1.Hero_Attack.attack0, 120));
+            hit.life = 10f;
+            FaceJs();
+            Press(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => js == null, 60), "Js died\n" + Errors);
+            Assert.Contains(Object.FindObjectsOfType<Transform>(), t => t.name == "diaoluo_jingyuan(Clone)");
             Assert.True(Errors == "", Errors);
         }
 
