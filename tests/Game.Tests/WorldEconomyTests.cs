@@ -1,0 +1,176 @@
+using System;
+using System.Linq;
+using ralretix;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Economy in the world: W53 picking up a life or rage drop (wupindiaoluo), W56 buying a trap
+    /// (jiguan_fangzhi_bushoujia) or a furnace tower (jiguan_fangzhi_fangyuta), W57 the altar trade
+    /// (lingxujitan_zhulin).
+    /// </summary>
+    public class WorldEconomyTests : WorldTest
+    {
+        GameObject fj;
+
+        void Level(Action build = null)
+        {
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(Vector3.zero);
+                build?.Invoke();
+            });
+        }
+
+        static void Press(KeyCode key)
+        {
+            Input.SetKey(key, true);
+            PlayerLoop.Frame();
+            Input.SetKey(key, false);
+            PlayerLoop.Frame();
+        }
+
+        /// <summary>A life or rage drop as an enemy's loot table holds it: thrown up, glowing once settled, then drawn to the hero.</summary>
+        static GameObject Orb(string reward, bool life)
+        {
+            return Resources.RegisterPrefab("test/diaoluo_" + reward, p =>
+            {
+                p.AddComponent<Rigidbody>();
+                p.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.3f, 0.3f);
+                var drop = p.AddComponent<wupindiaoluo>();
+                drop.name = reward;
+                drop.jingyuan = true;
+                drop.jiaxuepd = life;
+                drop.nuqipd = !life;
+                drop.texiao = WorldScene.Child<Transform>(p.transform, "texiao").gameObject;
+                drop.texiaoyouhua = WorldScene.Child<Transform>(p.transform, "texiaoyouhua").gameObject;
+                drop.baofa = Resources.RegisterPrefab("test/baofa", b => { });
+                drop.ui_jianqi = new Texture2D();
+            });
+        }
+
+        [Fact]
+        public void LifeAndRageDropsRefillTheHero()
+        {
+            Level();
+            zhuangtai.life_nan1 = 10f;
+            zhuangtai.nuqi_nan1 = 0f;
+            var life = (GameObject)UnityEngine.Object.Instantiate(Orb("jiaxue", true), new Vector3(0.5f, 0.3f, 0.5f), Quaternion.identity);
+            var rage = (GameObject)UnityEngine.Object.Instantiate(Orb("nuqi", false), new Vector3(3f, 0.3f, 3f), Quaternion.identity);
+            Assert.True(RunUntil(() => life == null && rage == null, 900), "both drops reached the hero\n" + Errors);
+            Assert.Equal(13.5f, zhuangtai.life_nan1);
+            Assert.Equal(4f, zhuangtai.nuqi_nan1);
+        }
+
+        /// <summary>Blood (item 10001) as the save holds it, mirrored in zhuangtai.jingyuan as the level's start does.</summary>
+        static void Blood(int count)
+        {
+            Item.ChangeItemCount(10001, count - Item.GetItemCount(10001), false);
+            zhuangtai.jingyuan = Item.GetItemCount(10001);
+        }
+
+        [Fact]
+        public void BuyingATrapOrAFurnaceSpendsBloodAndPlacesIt()
+        {
+            // The trap bar: key 1 (Left) while idle, the trap appears in front once the stoop passes 0.3 s.
+            Level(() => WorldScene.Prefabs(fj.AddComponent<jiguan_fangzhi_bushoujia>()));
+            var bar = fj.GetComponent<jiguan_fangzhi_bushoujia>();
+            Blood(120);
+            Press(KeyCode.Alpha1);
+            Assert.True(RunUntil(() => zhuangtai.jingyuan < 120, 60), "bought\n" + Errors);
+            Assert.Equal(70, zhuangtai.jingyuan);
+            Assert.Equal(70, Item.GetItemCount(10001));
+            var trap = GameObject.Find(bar.bushoujia1.name + "(Clone)");
+            Assert.NotNull(trap);
+            Assert.Equal(1.58f, trap.transform.position.z, 2);
+            // The next costs 65: with 70 left it still sells, then 80 is more than 5.
+            PlayerLoop.Frames(60);
+            Press(KeyCode.Alpha1);
+            Assert.True(RunUntil(() => zhuangtai.jingyuan == 5, 60), "second trap\n" + Errors);
+            PlayerLoop.Frames(60);
+            Press(KeyCode.Alpha1);
+            PlayerLoop.Frames(60);
+            Assert.Equal(5, zhuangtai.jingyuan);
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == trap.name));
+
+            // The furnace: hold key 1, the hero prays (cundang) and past 1.38 s the furnace stands
+            // in front of him, its scripts told its kind and lifetime; 250 paid.
+            WorldScene.ClipAsset("dongzuo/zhujuenew/fangjin@cundang", "cundang", 2.5f);
+            var furnace = Resources.RegisterPrefab("test/wanfalu", p =>
+            {
+                p.AddComponent<YaoluCaozuo>().enabled = false;
+                p.AddComponent<jiguan_fangyuta>().enabled = false;
+            });
+            Level(() =>
+            {
+                var tower = fj.AddComponent<jiguan_fangzhi_fangyuta>();
+                tower.red = new GameObject("red"); tower.blue = new GameObject("blue"); tower.green = new GameObject("green");
+                tower.red_caizhi = new Material(); tower.blue_caizhi = new Material(); tower.green_caizhi = new Material();
+                tower.shengcheng = furnace;
+                tower.jiangdinandu = new GameObject("jiangdinandu");
+                tower.jiangdinandu.SetActive(false);
+            });
+            Blood(300);
+            Input.SetKey(KeyCode.Alpha1, true);
+            Assert.True(RunUntil(() => zhuangtai.jingyuan < 300, 150), "summoned\n" + Errors);
+            Input.SetKey(KeyCode.Alpha1, false);
+            Assert.Equal(50, Item.GetItemCount(10001));
+            var placed = GameObject.Find("wanfalu(Clone)");
+            Assert.Equal(new Vector3(0, -0.4f, 1.18f).ToString(), placed.transform.position.ToString());
+            Assert.Equal(1, placed.GetComponent<YaoluCaozuo>().zhonglei);
+            Assert.Equal(50f, placed.GetComponent<jiguan_fangyuta>().xiaoshitime);
+        }
+
+        [Fact]
+        public void TheAltarTradesARuneForAStatBoost()
+        {
+            // The prayer clip runs past the altar's 1–1.25 s moment.
+            WorldScene.ClipAsset("dongzuo/zhujuenew/fangjin@cundang", "cundang", 2.5f);
+            lingxujitan_zhulin altar = null;
+            Level(() =>
+            {
+                var go = new GameObject("lingxujitan");
+                go.transform.position = new Vector3(0, 0, 1.5f);
+                altar = go.AddComponent<lingxujitan_zhulin>();
+                altar.fj = fj;
+                altar.lizi = WorldScene.Child<ParticleSystem>(go.transform, "lizi").gameObject;
+                altar.light1 = WorldScene.Child<Light>(go.transform, "light1").gameObject;
+                altar.light2 = WorldScene.Child<Light>(go.transform, "light2").gameObject;
+                altar.light2.AddComponent<LightShake>();
+                altar.muisc1 = WorldScene.Child<AudioSource>(go.transform, "muisc1").gameObject;
+                altar.muisc2 = WorldScene.Child<AudioSource>(go.transform, "muisc2").gameObject;
+                altar.zhouyin_xjtarget = WorldScene.Child<Transform>(go.transform, "zhouyin_xjtarget").gameObject;
+                WorldScene.Prefabs(altar);
+            });
+            RuneSkill.LearnSkill(10028);
+            var levels = RuneSkill.ListAll.ToDictionary(r => r, r => r.level);
+            float life = zhuangtai.lifemax_nan1, rage = zhuangtai.nuqimax_nan1, attack = zhuangtai.gongji_shixue2, defence = zhuangtai.fangyu_shixue2;
+
+            // E at the altar: the hero prays; this roll of the altar's 18 effects is 0, a stat boost.
+            UnityEngine.Random.InitState(11);
+            Press(KeyCode.E);
+            Assert.Equal(PersonAttack_nan1.Hero_Attack.qidao, fj.GetComponent<PersonAttack_nan1>().state);
+            Assert.True(RunUntil(() => MsgBoxMgr.Instance.msgBox.gameObject.activeSelf, 120), "the offer\n" + Errors);
+            Assert.StartsWith("随机减少某个嗜血印技能1级", MsgBoxMgr.Instance.msgBox.txtMsg.text);
+            Assert.True(zhuangtai.ui);
+
+            // Accept: the rune loses its level and the next box names the boost; OK applies it.
+            Press(KeyCode.Return);
+            Assert.True(RunUntil(() => MsgBoxMgr.Instance.msgBox.gameObject.activeSelf, 30), "the result\n" + Errors);
+            var rune = Assert.Single(RuneSkill.ListAll, r => r.level != levels[r]);
+            Assert.Equal(levels[rune] - 1, rune.level);
+            string result = MsgBoxMgr.Instance.msgBox.txtMsg.text;
+            Assert.StartsWith("减少嗜血印：" + rune.title + "1级\n获得", result);
+            Press(KeyCode.Return);
+            float gained = (zhuangtai.lifemax_nan1 - life) + (zhuangtai.nuqimax_nan1 - rage) + (zhuangtai.gongji_shixue2 - attack) + (zhuangtai.fangyu_shixue2 - defence);
+            Assert.Contains("获得" + gained + "点", result);
+            Assert.InRange(gained, 10f, 79f);
+            Assert.False(zhuangtai.ui);
+            // The altar dims and is spent.
+            Assert.True(RunUntil(() => !altar.enabled, 120), "the altar is used up\n" + Errors);
+        }
+    }
+}
