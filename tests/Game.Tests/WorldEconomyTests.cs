@@ -33,6 +33,15 @@ namespace Game.Tests
             PlayerLoop.Frame();
         }
 
+        /// <summary>One push of the pad's stick along <paramref name="axis"/>, back to the centre.</summary>
+        static void Stick(string axis, float value)
+        {
+            Input.SetAxis(axis, value);
+            PlayerLoop.Frame();
+            Input.SetAxis(axis, 0f);
+            PlayerLoop.Frame();
+        }
+
         /// <summary>A life or rage drop as an enemy's loot table holds it: thrown up, glowing once settled, then drawn to the hero.</summary>
         static GameObject Orb(string reward, bool life)
         {
@@ -171,6 +180,121 @@ namespace Game.Tests
             Assert.False(zhuangtai.ui);
             // The altar dims and is spent.
             Assert.True(RunUntil(() => !altar.enabled, 120), "the altar is used up\n" + Errors);
+        }
+
+        /// <summary>The art a scene gives a screen script (its still-empty texture, style and skin fields): blank ones here.</summary>
+        static T Art<T>(T c) where T : Component
+        {
+            foreach (var f in typeof(T).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+            {
+                if (f.GetValue(c) != null) continue;
+                if (f.FieldType == typeof(Texture2D) || f.FieldType == typeof(Texture)) f.SetValue(c, new Texture2D());
+                else if (f.FieldType == typeof(GUIStyle)) f.SetValue(c, new GUIStyle { hover = new GUIStyleState { background = new Texture2D() } });
+                else if (f.FieldType == typeof(GUISkin)) f.SetValue(c, ScriptableObject.CreateInstance<GUISkin>());
+            }
+            return c;
+        }
+
+        /// <summary>
+        /// A level (its scene state zhuangtai) with the in-level settings screen (huamianshezhi with its quality row
+        /// huamianshezhi_gaoji, closed), the camera's graphics script xiangjishezhi, the menu
+        /// sounds and a music source that follows the music volume.
+        /// </summary>
+        GameObject SettingsLevel(out AudioSource music)
+        {
+            GameObject screen = null;
+            AudioSource source = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                Camera.main.gameObject.AddComponent<xiangjishezhi>();
+                // The scene state (the UI clock the screens step by, the quality read at start) and the
+                // camera's image effects its area script switches.
+                var cam = Camera.main.gameObject;
+                cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
+                cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
+                cam.AddComponent<AmplifyOcclusionEffect>();
+                cam.AddComponent<BeautifyEffect.Beautify>();
+                cam.AddComponent<CC_BrightnessContrastGamma>();
+                var state = new GameObject("zhuangtai");
+                state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
+                state.AddComponent<zhuangtai>();
+                new GameObject("huiche_muisc").AddComponent<AudioSource>();
+                new GameObject("esc_muisc").AddComponent<AudioSource>();
+                var bgm = new GameObject("bjyinyue");
+                source = bgm.AddComponent<AudioSource>();
+                bgm.AddComponent<bjyinyueshezhi>().yinyue = true;
+                screen = new GameObject("huamianshezhi");
+                screen.SetActive(false);
+                Art(screen.AddComponent<huamianshezhi>()).xitongcaidan = new GameObject("xitongcaidan");
+                Art(screen.AddComponent<huamianshezhi_gaoji>());
+            });
+            music = source;
+            return screen;
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReadBackNextTime()
+        {
+            QualitySettings.SetQualityLevel(3);
+            AudioSource music;
+            var screen = SettingsLevel(out music);
+            // The system menu opens the screen; rows (stepped with the pad's stick): 1 brightness,
+            // 2 quality, … 7 subtitles.
+            screen.SetActive(true);
+            PlayerLoop.Frame();
+            Assert.Contains("画面品质:优良的", GUI.DrawnTexts);
+            Stick("Vertical", -1);
+            Stick("Horizontal", -1);
+            Assert.Contains("画面品质:普通", GUI.DrawnTexts);
+            for (int i = 0; i < 5; i++) Stick("Vertical", -1);
+            Press(KeyCode.Return);
+            // Esc saves and goes back to the system menu.
+            Press(KeyCode.Escape);
+            Assert.False(screen.activeSelf);
+            Assert.True(screen.GetComponent<huamianshezhi>().xitongcaidan.activeSelf);
+            Assert.Equal(2, zhuangtai.shezhi);
+            Assert.True(zhuangtai.zimu);
+            Assert.Equal("true", PlayerPrefs.GetString("zimu"));
+            // The camera applies the quality; the music plays at the music setting.
+            PlayerLoop.Frame();
+            Assert.Equal(2, QualitySettings.GetQualityLevel());
+            Assert.Equal(0.958f * UI_SettingDetail.BackgroundMusic, music.volume, 3);
+
+            // The next level starts on the saved quality and its screen shows it.
+            screen = SettingsLevel(out music);
+            Assert.Equal(2, zhuangtai.shezhi);
+            screen.SetActive(true);
+            PlayerLoop.Frame();
+            Assert.Contains("画面品质:普通", GUI.DrawnTexts);
+        }
+
+        [Fact]
+        public void ASlowFrameRateLowersTheQualityOnceWithANotice()
+        {
+            // Ultra on a machine that runs at 18 frames a second, the option ticked in the settings (zimu).
+            QualitySettings.SetQualityLevel(5);
+            AudioSource music;
+            SettingsLevel(out music);
+            var tck = new GameObject("tck");
+            tck.AddComponent<AudioSource>();
+            Art(tck.AddComponent<tanchukuang>());
+            Camera.main.GetComponent<xiangjishezhi>().tck = tck;
+            new GameObject("fps").AddComponent<fps>();
+            zhuangtai.zimu = true;
+            PlayerLoop.frameStep = 1f / 18f;
+            Assert.Equal(5, zhuangtai.shezhi);
+
+            // Some 700 frames below 32 fps (the level also slows the game to 0.6): the quality drops
+            // three steps and the banner says why.
+            Assert.True(RunUntil(() => zhuangtai.shezhi != 5, 800), "lowered\n" + Errors);
+            Assert.Equal(2, zhuangtai.shezhi);
+            Assert.True(RunUntil(() => GUI.DrawnTexts.Contains("当前帧数低于35帧，系统自动降低了您的游戏画质~"), 30), "the notice\n" + Errors);
+            Assert.Equal(2, QualitySettings.GetQualityLevel());
+            // Once only: the banner goes and the quality stays.
+            PlayerLoop.Frames(400);
+            Assert.Equal(2, zhuangtai.shezhi);
+            Assert.False(tck.GetComponent<tanchukuang>().open);
         }
     }
 }
