@@ -712,5 +712,8 @@ public partial class zhuangtai_zhuangbei : MonoBehaviour
                 this.youshou.gameObject.AddComponent<xiaotou>();
             }
         }
+        // The worn equipment sets the weapon type, armour ids, stats and accessory flags the
+        // model switching reads.
+        this.zhuangbei_quzhi();
     }
 }

@@ -7,9 +7,12 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Economy in the world: W53 picking up a life or rage drop (wupindiaoluo), W56 buying a trap
-    /// (jiguan_fangzhi_bushoujia) or a furnace tower (jiguan_fangzhi_fangyuta), W57 the altar trade
-    /// (lingxujitan_zhulin).
+    /// Economy, settings, tutorial, pop-ups and gear in the world: W53 picking up a life or rage
+    /// drop (wupindiaoluo), W56 buying a trap (jiguan_fangzhi_bushoujia) or a furnace
+    /// (jiguan_fangzhi_fangyuta), W57 the altar trade (lingxujitan_zhulin), W69 the in-level
+    /// settings (huamianshezhi, huamianshezhi_gaoji, xiangjishezhi, bjyinyueshezhi), W70 a tutorial
+    /// prompt (xinshoujiaoxue), W71 a pop-up (tanchukuang_mimifangqi), W72 the worn outfit on the
+    /// hero (zhuangtai_zhuangbei).
     /// </summary>
     public class WorldEconomyTests : WorldTest
     {
@@ -196,9 +199,26 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A level (its scene state zhuangtai) with the in-level settings screen (huamianshezhi with its quality row
-        /// huamianshezhi_gaoji, closed), the camera's graphics script xiangjishezhi, the menu
-        /// sounds and a music source that follows the music volume.
+        /// The scene state a level holds (zhuangtai: the UI clock the pop-ups and screens step by,
+        /// the quality read at start), with the camera's image effects its area script switches.
+        /// </summary>
+        static void SceneState()
+        {
+            var cam = Camera.main.gameObject;
+            cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
+            cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
+            cam.AddComponent<AmplifyOcclusionEffect>();
+            cam.AddComponent<BeautifyEffect.Beautify>();
+            cam.AddComponent<CC_BrightnessContrastGamma>();
+            var state = new GameObject("zhuangtai");
+            state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
+            state.AddComponent<zhuangtai>();
+        }
+
+        /// <summary>
+        /// A level (its scene state zhuangtai) with the in-level settings screen (huamianshezhi with
+        /// its quality row huamianshezhi_gaoji, closed), the camera's graphics script xiangjishezhi,
+        /// the menu sounds and a music source that follows the music volume.
         /// </summary>
         GameObject SettingsLevel(out AudioSource music)
         {
@@ -208,17 +228,7 @@ namespace Game.Tests
             {
                 WorldScene.Basics();
                 Camera.main.gameObject.AddComponent<xiangjishezhi>();
-                // The scene state (the UI clock the screens step by, the quality read at start) and the
-                // camera's image effects its area script switches.
-                var cam = Camera.main.gameObject;
-                cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
-                cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
-                cam.AddComponent<AmplifyOcclusionEffect>();
-                cam.AddComponent<BeautifyEffect.Beautify>();
-                cam.AddComponent<CC_BrightnessContrastGamma>();
-                var state = new GameObject("zhuangtai");
-                state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
-                state.AddComponent<zhuangtai>();
+                SceneState();
                 new GameObject("huiche_muisc").AddComponent<AudioSource>();
                 new GameObject("esc_muisc").AddComponent<AudioSource>();
                 var bgm = new GameObject("bjyinyue");
@@ -295,6 +305,131 @@ namespace Game.Tests
             PlayerLoop.Frames(400);
             Assert.Equal(2, zhuangtai.shezhi);
             Assert.False(tck.GetComponent<tanchukuang>().open);
+        }
+
+        [Fact]
+        public void ATutorialPromptPausesUntilItIsAnswered()
+        {
+            GameObject next = null;
+            Level(() =>
+            {
+                var go = WorldScene.Trigger("xinshoujiaoxue", new Vector3(0, 1, 3), new Vector3(4, 2, 1));
+                go.AddComponent<AudioSource>();
+                var lesson = Art(go.AddComponent<xinshoujiaoxue>());
+                lesson.hardccccccc = true;
+                lesson.wenzi = "按ESC继续";
+                next = new GameObject("jiaoxuenew");
+                next.SetActive(false);
+                lesson.jiaoxuenew = next;
+            });
+            // Walking in: a second later the game stops and the lesson shows.
+            Input.SetKey(KeyCode.W, true);
+            Assert.True(RunUntil(() => Time.timeScale == 0f, 180), "paused\n" + Errors);
+            Input.SetKey(KeyCode.W, false);
+            PlayerLoop.Frame();
+            Assert.True(zhuangtai.ui);
+            Assert.Contains("按ESC继续", GUI.DrawnTexts);
+            PlayerLoop.Frames(30);
+            Assert.Equal(0f, Time.timeScale);
+
+            // Esc passes it: the game goes on, the next lesson comes, this one is gone.
+            Press(KeyCode.Escape);
+            Assert.Equal(1f, Time.timeScale);
+            Assert.False(zhuangtai.ui);
+            Assert.True(next.activeSelf);
+            Assert.Null(GameObject.Find("xinshoujiaoxue"));
+            Assert.DoesNotContain("按ESC继续", GUI.DrawnTexts);
+        }
+
+        [Fact]
+        public void LosingASecretRealmAsksToRetryOrGoBack()
+        {
+            bool story = false;
+            UnityEngine.SceneManagement.SceneManager.RegisterScene("sence_test_juqing", () => story = true);
+            GameObject popup = null, lost = null;
+            Level(() =>
+            {
+                SceneState();
+                new GameObject("tck").AddComponent<AudioSource>();
+                new GameObject("huiche_muisc").AddComponent<AudioSource>();
+                new GameObject("esc_muisc").AddComponent<AudioSource>();
+                popup = new GameObject("tanchukuang_mimifangqi");
+                var box = Art(popup.AddComponent<tanchukuang_mimifangqi>());
+                box.wenzi = "挑战失败，是否重新挑战？";
+                box.fanhuijuqing = "sence_test_juqing";
+                popup.SetActive(false);
+                // The level turns its failure object on when the hero loses.
+                lost = new GameObject("mimiguanqia_shibai");
+                lost.SetActive(false);
+                var shibai = lost.AddComponent<mimiguanqia_shibai>();
+                shibai.fangqi = popup;
+                shibai.changjingname = "sence_test";
+            });
+            lost.SetActive(true);
+
+            // The screen darkens; after 3 s the game stops and asks.
+            Assert.True(RunUntil(() => popup.activeSelf, 240), "asked\n" + Errors);
+            Assert.Equal(0f, Time.timeScale);
+            Assert.Equal("sence_test", popup.GetComponent<tanchukuang_mimifangqi>().jixutiaozhan);
+            Assert.True(RunUntil(() => GUI.DrawnTexts.Contains("挑战失败，是否重新挑战？"), 30), "the question shows\n" + Errors);
+
+            // The second choice goes back to the story.
+            Press(KeyCode.RightArrow);
+            Assert.Equal(2, popup.GetComponent<tanchukuang_mimifangqi>().num);
+            Press(KeyCode.Return);
+            PlayerLoop.Frame();
+            Assert.True(story, "back in the story\n" + Errors);
+            Assert.Equal("sence_test_juqing", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Assert.Equal(1f, Time.timeScale);
+        }
+
+        [Fact]
+        public void TheWornOutfitShowsOnTheHero()
+        {
+            // The title has loaded the tables; the save dresses the chain mail (30002, 锁子甲).
+            WorldScene.Load("title_test", WorldScene.Basics);
+            Equipment.listDressed[3] = Equipment.PickEquip(3000201, false);
+            Resources.RegisterPrefab("juese/youhuantaozhuangnew", Outfit);
+            Resources.RegisterPrefab("juese/fangjin_junzhuang", Outfit);
+            zhuangtai_zhuangbei gear = null;
+            GameObject plain = null, chainMail = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                var cam = new GameObject("Main Camera");
+                cam.tag = "MainCamera";
+                cam.AddComponent<Camera>();
+                fj = WorldScene.Hero(Vector3.zero);
+                // The hero's model: the plain outfit with its body parts, the set models beside it.
+                var anim = fj.GetComponent<PersonAnimation_nan1>();
+                anim.fjshamate = WorldScene.Child<Transform>(fj.transform, "fjhz_shamate").gameObject;
+                plain = anim.fjmeimei = WorldScene.Child<Transform>(fj.transform, "meimei").gameObject;
+                chainMail = anim.fjyexing = WorldScene.Child<Transform>(fj.transform, "yexing").gameObject;
+                chainMail.SetActive(false);
+                anim.qiboss = WorldScene.Child<Transform>(fj.transform, "qiboss").gameObject;
+                anim.qiboss.SetActive(false);
+                anim.gouobj = WorldScene.Child<Transform>(fj.transform, "gou").gameObject;
+                anim.gouobj.SetActive(false);
+                gear = fj.AddComponent<zhuangtai_zhuangbei>();
+                gear.meimei = plain;
+                foreach (var f in typeof(zhuangtai_zhuangbei).GetFields())
+                    if (f.FieldType == typeof(GameObject[])) f.SetValue(gear, new GameObject[0]);
+                foreach (var part in "toufa jiao shou shenzi bianzi hair face eyes_nei eyes_wai".Split(' '))
+                    typeof(zhuangtai_zhuangbei).GetField(part).SetValue(gear, WorldScene.Child<Transform>(plain.transform, part).gameObject);
+            });
+            // The plain model's own hair, face and limbs are hidden; the worn set's model shows instead of it.
+            Assert.False(gear.toufa.activeSelf);
+            Assert.False(gear.shenzi.activeSelf);
+            Assert.True(RunUntil(() => chainMail.activeSelf, 30), "the chain mail shows: " + zhuangtai.zhuangbei_fuzhuang + "\n" + Errors);
+            Assert.False(plain.activeSelf);
+            Assert.Equal(3000201, zhuangtai.zhuangbei_fuzhuang);
+        }
+
+        /// <summary>A costume model prefab (the casual and the uniform set): its bones follow the hero's, its parts listed per slot.</summary>
+        static void Outfit(GameObject p)
+        {
+            p.AddComponent<Person_muounan1>();
+            var parts = p.AddComponent<youhuan_fuzhi>();
+            parts.youhuan_fuzhuang = parts.youhuan_shoutao = parts.youhuan_xiezi = parts.youhuan_maozi = new GameObject[0];
         }
     }
 }
