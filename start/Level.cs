@@ -120,7 +120,18 @@ namespace Start
             cam.tag = "MainCamera";
             cam.AddComponent<Camera>();
             cam.AddComponent<AudioListener>();
-            // The image effects the scene scripts switch (huamianshizhe_shixueyin and others).
+            LevelState(cam);
+            var main = Kit.Go("maincc").AddComponent<maincc>();
+            main.nan1 = hero;
+            return hero;
+        }
+
+        /// <summary>
+        /// The scene state each level holds (zhuangtai, with the area script huamianshizhe_shixueyin)
+        /// and the main camera's image effects and shakes that the scene's scripts switch.
+        /// </summary>
+        internal static void LevelState(GameObject cam)
+        {
             cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
             cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
             cam.AddComponent<AmplifyOcclusionEffect>();
@@ -131,13 +142,9 @@ namespace Start
             cam.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
             cam.AddComponent<CameraShake>();
             cam.AddComponent<CameraShake1>();
-
             var state = Kit.Go("zhuangtai");
             state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
             state.AddComponent<zhuangtai>();
-            var main = Kit.Go("maincc").AddComponent<maincc>();
-            main.nan1 = hero;
-            return hero;
         }
 
         /// <summary>

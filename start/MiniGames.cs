@@ -361,31 +361,7 @@ namespace Start
                 Kit.Label("txtProperty", cell.transform, "").gameObject.AddComponent<Outline>();
             });
 
-            var info = Kit.Ui("equipmentInfo", go.transform).AddComponent<UI_EquipInfo>();
-            var quality = Kit.Image("imgQuality", info.transform, Color.white);
-            info.imgIcon = Kit.Image("imgIcon", quality.transform, Color.white);
-            info.txtName = Kit.Label("txtName", info.transform, "");
-            info.txtLevel = Kit.Label("txtLevel", info.transform, "");
-            info.txtDescription = Kit.Label("txtDescription", info.transform, "");
-            info.txtPrice = Kit.Label("txtPrice", info.transform, "");
-            const int rows = 4;
-            info.txtPropertyNames = new Text[rows];
-            info.txtHasDressed = new Text[rows];
-            info.txtPropertiesNotDressed = new Text[rows];
-            info.imgArrows = new Image[rows];
-            info.imgUps = new Image[rows];
-            for (int i = 0; i < rows; i++)
-            {
-                var row = Kit.Ui("row" + i, info.transform).transform;
-                info.txtPropertyNames[i] = Kit.Label("txtName", row, "");
-                info.txtHasDressed[i] = Kit.Label("txtDressed", row, "");
-                info.txtPropertiesNotDressed[i] = Kit.Label("txtCompared", row, "");
-                info.imgArrows[i] = Kit.Image("imgArrow", row, Color.white);
-                info.imgUps[i] = Kit.Image("imgUp", row, Color.white);
-            }
-            info.skillDescriptions = new Text[5];
-            for (int i = 0; i < 5; i++) info.skillDescriptions[i] = Kit.Label("txtSkill" + i, info.transform, "");
-            select.equipmentInfo = info;
+            select.equipmentInfo = EquipInfo(go.transform);
             return select;
         }
     }

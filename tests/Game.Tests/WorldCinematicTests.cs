@@ -54,23 +54,6 @@ namespace Game.Tests
             Press(key);
         }
 
-        /// <summary>
-        /// The scene state every level holds (zhuangtai, whose game clock drives the QTE fades, with
-        /// the per-area settings that switch the main camera's image effects).
-        /// </summary>
-        static void LevelState()
-        {
-            var cam = Camera.main.gameObject;
-            cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
-            cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
-            cam.AddComponent<AmplifyOcclusionEffect>();
-            cam.AddComponent<BeautifyEffect.Beautify>();
-            cam.AddComponent<CC_BrightnessContrastGamma>();
-            var state = new GameObject("zhuangtai");
-            state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
-            state.AddComponent<zhuangtai>();
-        }
-
         /// <summary>A dialogue canvas as the levels have it: juqing_duihua on a child, lines advanced by E (RT).</summary>
         static GameObject DialogueCanvas(params string[] lines)
         {
@@ -316,7 +299,7 @@ namespace Game.Tests
             WorldScene.Load("sence_test", () =>
             {
                 WorldScene.Basics();
-                LevelState();
+                Start.Scenes.LevelState(Camera.main.gameObject);
                 var go = new GameObject("QTE");
                 qte = go.AddComponent<QTE>();
                 qte.muisc_chenggong = new AudioClip();
@@ -358,7 +341,7 @@ namespace Game.Tests
             WorldScene.Load("sence_test", () =>
             {
                 WorldScene.Basics();
-                LevelState();
+                Start.Scenes.LevelState(Camera.main.gameObject);
                 fj = WorldScene.Hero(Vector3.zero);
                 var rig = GameObject.Find("target");
                 rig.AddComponent<MouseLookcc1>().enabled = false;

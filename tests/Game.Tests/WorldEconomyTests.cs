@@ -199,23 +199,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The scene state a level holds (zhuangtai: the UI clock the pop-ups and screens step by,
-        /// the quality read at start), with the camera's image effects its area script switches.
-        /// </summary>
-        static void SceneState()
-        {
-            var cam = Camera.main.gameObject;
-            cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
-            cam.AddComponent<UnityStandardAssets.ImageEffects.SunShafts>();
-            cam.AddComponent<AmplifyOcclusionEffect>();
-            cam.AddComponent<BeautifyEffect.Beautify>();
-            cam.AddComponent<CC_BrightnessContrastGamma>();
-            var state = new GameObject("zhuangtai");
-            state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
-            state.AddComponent<zhuangtai>();
-        }
-
-        /// <summary>
         /// A level (its scene state zhuangtai) with the in-level settings screen (huamianshezhi with
         /// its quality row huamianshezhi_gaoji, closed), the camera's graphics script xiangjishezhi,
         /// the menu sounds and a music source that follows the music volume.
@@ -228,7 +211,7 @@ namespace Game.Tests
             {
                 WorldScene.Basics();
                 Camera.main.gameObject.AddComponent<xiangjishezhi>();
-                SceneState();
+                Start.Scenes.LevelState(Camera.main.gameObject);
                 new GameObject("huiche_muisc").AddComponent<AudioSource>();
                 new GameObject("esc_muisc").AddComponent<AudioSource>();
                 var bgm = new GameObject("bjyinyue");
@@ -349,7 +332,7 @@ namespace Game.Tests
             GameObject popup = null, lost = null;
             Level(() =>
             {
-                SceneState();
+                Start.Scenes.LevelState(Camera.main.gameObject);
                 new GameObject("tck").AddComponent<AudioSource>();
                 new GameObject("huiche_muisc").AddComponent<AudioSource>();
                 new GameObject("esc_muisc").AddComponent<AudioSource>();

@@ -77,7 +77,7 @@ namespace Game.Tests
             {
                 WorldScene.Basics();
                 WorldScene.Hero(Vector3.zero);
-                LevelState();
+                Start.Scenes.LevelState(Camera.main.gameObject);
                 for (int i = 0; i < 3; i++)
                 {
                     chests[i] = Inactive("baoxiang" + i);
@@ -264,7 +264,7 @@ namespace Game.Tests
             {
                 WorldScene.Basics();
                 WorldScene.Hero(Vector3.zero);
-                LevelState();
+                Start.Scenes.LevelState(Camera.main.gameObject);
                 screen = new GameObject("pingjia").AddComponent<pingjia>();
                 screen.xiayiguan_name = "sence_finish2_1";
                 screen.skin = new GUISkin();
@@ -437,21 +437,6 @@ namespace Game.Tests
             Assert.True(RunUntil(() => yadianna_shibai_ui.yadianna_shibaipd, 70), "defeat\n" + Errors);
             Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "_GameClient_Lobby", 400), "back to the lobby\n" + Errors);
             Assert.True(Errors == "", Errors);
-        }
-
-        /// <summary>
-        /// The level's state object (zhuangtai, whose Start reads the scene's name, with the
-        /// area's image settings) and the image effects those settings switch on the main camera.
-        /// </summary>
-        static void LevelState()
-        {
-            var cam = Camera.main.gameObject;
-            cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;
-            cam.AddComponent<AmplifyOcclusionEffect>();
-            cam.AddComponent<BeautifyEffect.Beautify>();
-            var state = new GameObject("zhuangtai");
-            state.AddComponent<huamianshizhe_shixueyin>().camera_main = cam;
-            state.AddComponent<zhuangtai>();
         }
 
         /// <summary>The hero breaks free (zhengtuo) from full rage; the move spends 25 and mirrors it to the anti-cheat.</summary>
