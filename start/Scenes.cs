@@ -48,7 +48,7 @@ namespace Start
         }
 
         /// <summary>The objects every UI scene holds: the message box (MsgBoxMgr) and the quality assets.</summary>
-        static MsgBox MessageBox(Transform canvas)
+        internal static MsgBox MessageBox(Transform canvas)
         {
             var mgr = Kit.Ui("MsgBoxMgr", canvas).AddComponent<MsgBoxMgr>();
             var box = Kit.Ui("MsgBox", mgr.transform, false).AddComponent<MsgBox>();
@@ -59,6 +59,12 @@ namespace Start
             box.tf2btn = Kit.Ui("2btn", box.transform).transform;
             Kit.Button("Btn_MsgOK", box.tf2btn, "OK", () => box.BtnClick(1));
             Kit.Button("Btn_MsgCancel", box.tf2btn, "Cancel", () => box.BtnClick(2), -60f);
+            // The trade panel (selling a number of items): its text, the amount and its slider.
+            var trade = Kit.Ui("Trade", box.transform, false);
+            box.txtMsgTradeInfo = Kit.Label("txtMsgTradeInfo", trade.transform, "");
+            box.txtTradeNum = Kit.Label("txtTradeNum", trade.transform, "");
+            box.sliderNum = Kit.Ui("sliderNum", trade.transform).AddComponent<Slider>();
+            box.sliderNum.onValueChanged.AddListener(v => box.OnSlider());
             // The auto-hiding notice: child 0 text, 1 quality frame, 2 item image with its text.
             var notice = Kit.Ui("msgAutoHide", mgr.transform, false);
             notice.AddComponent<CanvasGroup>();

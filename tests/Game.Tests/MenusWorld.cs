@@ -41,12 +41,10 @@ namespace Game.Tests
                 var mgr = new GameObject("DataMgr");
                 mgr.AddComponent<DataMgr>();
                 var ui = new GameObject("UI_Global");
-                ui.AddComponent<UI_Assets>().colorQualities = new[] { Color.white, Color.green, Color.blue, Color.magenta, Color.yellow, Color.red };
-                ui.GetComponent<UI_Assets>().sprQualities = new Sprite[6];
                 var sound = new GameObject("SoundMgr");
                 sound.AddComponent<AudioSource>();
                 sound.AddComponent<SoundMgr>();
-                msgBox = BuildMsgBox(ui.transform);
+                msgBox = Start.Scenes.MessageBox(ui.transform);
                 if (build != null)
                 {
                     build();
@@ -101,36 +99,6 @@ namespace Game.Tests
             Assert.True(msgBox.gameObject.activeSelf, "no message box open");
             msgBox.BtnClick(button);
             PlayerLoop.Frames(2);
-        }
-
-        /// <summary>The message box: notices on msgAutoHide (text, quality frame, image with text), a one- and a two-button row.</summary>
-        static MsgBox BuildMsgBox(Transform parent)
-        {
-            var root = new GameObject("MsgBoxMgr");
-            root.transform.SetParent(parent);
-            var mgr = root.AddComponent<MsgBoxMgr>();
-            var boxGo = new GameObject("MsgBox");
-            boxGo.transform.SetParent(root.transform);
-            var box = boxGo.AddComponent<MsgBox>();
-            box.txtMsg = Child<Text>(boxGo, "txtMsg");
-            box.tf1btn = new GameObject("1btn").transform;
-            box.tf1btn.SetParent(boxGo.transform);
-            box.tf2btn = new GameObject("2btn").transform;
-            box.tf2btn.SetParent(boxGo.transform);
-            box.sliderNum = Child<Slider>(boxGo, "slider");
-            box.txtTradeNum = Child<Text>(boxGo, "txtTradeNum");
-
-            var auto = new GameObject("msgAutoHide");
-            auto.transform.SetParent(root.transform);
-            Child<Text>(auto, "txt");
-            Child<Image>(auto, "bg");
-            var img = Child<Image>(auto, "img");
-            auto.AddComponent<CanvasGroup>();
-            Child<Text>(img.gameObject, "txt");
-            auto.SetActive(false);
-            box.msgAutoHide = auto;
-            mgr.msgBox = box;
-            return box;
         }
 
         /// <summary>

@@ -257,21 +257,7 @@ namespace Game.Tests
         /// </summary>
         public static MsgBox MessageBox()
         {
-            var canvas = new GameObject("Canvas").transform;
-            var mgr = Child<MsgBoxMgr>(canvas, "MsgBoxMgr");
-            var box = Child<MsgBox>(mgr.transform, "MsgBox");
-            mgr.msgBox = box;
-            box.txtMsg = Child<Text>(box.transform, "txtMsg");
-            box.tf1btn = Child<RectTransform>(box.transform, "1btn");
-            box.tf2btn = Child<RectTransform>(box.transform, "2btn");
-            box.gameObject.SetActive(false);
-            var notice = Child<CanvasGroup>(mgr.transform, "msgAutoHide").gameObject;
-            Child<Text>(notice.transform, "Text");
-            Child<Image>(notice.transform, "ImgQuality");
-            Child<Text>(Child<Image>(notice.transform, "ImgItem").transform, "Text");
-            notice.SetActive(false);
-            box.msgAutoHide = notice;
-            return box;
+            return Start.Scenes.MessageBox(new GameObject("Canvas").transform);
         }
 
         /// <summary>The object enemies aim at (GameObject.Find("gongjimubiao")).</summary>
