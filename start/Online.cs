@@ -50,11 +50,21 @@ namespace Start
     {
         static GameObject playerSyncPrefab, enemySyncPrefab;
 
-        /// <summary>The networked prefabs (DataForSync): the one each player gets, and the one the host spawns for an enemy.</summary>
+        /// <summary>
+        /// The networked prefabs (DataForSync, with the NetworkTransform that carries the place its
+        /// owner gives it to the other clients): the one each player gets, and the one the host
+        /// spawns for an enemy.
+        /// </summary>
         static void SyncPrefabs()
         {
-            if (!playerSyncPrefab) playerSyncPrefab = Resources.RegisterPrefab("prefab/DataForSync_player", go => go.AddComponent<DataForSync>().isPlayerOrEnemy = true);
-            if (!enemySyncPrefab) enemySyncPrefab = Resources.RegisterPrefab("prefab/DataForSync_enemy", go => go.AddComponent<DataForSync>().isPlayerOrEnemy = false);
+            if (!playerSyncPrefab) playerSyncPrefab = Resources.RegisterPrefab("prefab/DataForSync_player", go => SyncObject(go, true));
+            if (!enemySyncPrefab) enemySyncPrefab = Resources.RegisterPrefab("prefab/DataForSync_enemy", go => SyncObject(go, false));
+        }
+
+        static void SyncObject(GameObject go, bool isPlayer)
+        {
+            go.AddComponent<DataForSync>().isPlayerOrEnemy = isPlayer;
+            go.AddComponent<NetworkTransform>();
         }
 
         /// <summary>A room's game server (what the zone server starts): MyGameServer and DataInServer with the enemy prefab.</summary>
@@ -247,11 +257,11 @@ namespace Start
 
         /// <summary>
         /// The protect-Li game (mode 1, the room's default): the hero and camera of a level, the
-        /// other players' stand-ins (fj_wanjia1-3 and the invader; each shows its name), the
+        /// copies of the other players' heroes (three and the invader's; each shows its name), the
         /// enemy root (EnemyContainer, no enemies here), a push door that opens over the network
         /// (tuimen, lianwang), NetMgr with its item list (the door), Network_forMirovio with the
-        /// opening air wall, UI_netGame (back to the lobby), the voice chat root (MyGME), and the
-        /// level's UI root, which loads _ui_all.
+        /// opening air wall, the invasion switch (Network_ruqin), UI_netGame (back to the lobby),
+        /// the voice chat root (MyGME), and the level's UI root, which loads _ui_all.
         /// </summary>
         static void NetGame()
         {
@@ -266,16 +276,15 @@ namespace Start
             cam.AddComponent<CameraShake>();
 
             var others = new GameObject[4];
-            string[] names = { "fj_wanjia1", "fj_wanjia2", "fj_wanjia3", "fj_wanjia_ruqin" };
             for (int i = 0; i < others.Length; i++)
-            {
-                others[i] = Kit.Go(names[i], new Vector3(2f * (i + 1), 0f, -2f));
-                Kit.Go("name", others[i].transform).AddComponent<TextMesh>();
-            }
+                others[i] = OtherHero(new Vector3(2f * (i + 1), 0f, -2f), rig.transform);
             var enemies = Kit.Go("guai_net");
             enemies.AddComponent<EnemyContainer>().goEnemies = new GameObject[0];
             var door = Door(hero, new Vector3(0f, 0f, 1.5f));
 
+            // Before NetMgr: MyGME's Start gives NetMgr the callback (Act_OnCheckGamerCount) that
+            // NetMgr's Start calls with the number of players, which starts voice chat.
+            Kit.Go("MyGME").AddComponent<MyGME>();
             var mgr = Kit.Go("NetMgr").AddComponent<NetMgr>();
             mgr.goPlayer = hero;
             mgr.goOther0 = others[0];
@@ -294,6 +303,17 @@ namespace Start
             net.fj_wanjia2 = others[1];
             net.fj_wanjia3 = others[2];
 
+            // The invasion (Network_ruqin): the host's copy of an invader (fuqin_wanjia) and, for the
+            // invader, the stick figure it plays as, the blood-palace group it joins and the level's
+            // waves it stops (yadianna_guanqia, the goddess defence, whose waves are not built here).
+            var ruqin = Kit.Go("Network_ruqin").AddComponent<Network_ruqin>();
+            ruqin.fj = hero;
+            ruqin.huochairen = Kit.Go("huochairen", hero.transform, false);
+            ruqin.yadianna_guanqia = Kit.Go("yadianna_guanqia");
+            ruqin.yadianna_guanqia.AddComponent<yadianna_guanqia>().enabled = false;
+            ruqin.fuqin_wanjia = others[3];
+            ruqin.guai_xuegong_1 = Kit.Go("guai_xuegong_1", null, false);
+
             var canvas = Kit.Canvas("Canvas_netGame");
             var ui = Kit.Go("UI_netGame", canvas.transform).AddComponent<UI_netGame>();
             ui.canvas = canvas;
@@ -301,9 +321,22 @@ namespace Start
             ui.txtInfo = Kit.Label("txtInfo", canvas.transform, "");
             ui.cams = new[] { cam.GetComponent<Camera>() };
             Kit.Button("Btn_NetGameBack", canvas.transform, "Back to lobby", ui.BtnBack);
-            Kit.Go("MyGME").AddComponent<MyGME>();
 
             GameUiRoot();
+        }
+
+        /// <summary>
+        /// The copy of another player's hero (fj_wanjia): the hero's scripts, moved by what comes
+        /// over the network (Person_lianwang_wanjia) rather than by the keys, with the player's name above it.
+        /// </summary>
+        static GameObject OtherHero(Vector3 at, Transform rig)
+        {
+            var go = Hero(at, rig);
+            go.name = "fj_wanjia";
+            go.GetComponent<caozuo_nan1>().enabled = false;
+            go.AddComponent<Person_lianwang_wanjia>();
+            Kit.Go("name", go.transform).AddComponent<TextMesh>();
+            return go;
         }
 
         /// <summary>A push door (tuimen) that opens over the network: two leaves with their opening clips, dust, the camera zones it switches, its sound.</summary>

@@ -316,7 +316,6 @@ namespace UnityEngine.Networking
             {
                 bindIp = ipAddress;
                 var l = new TcpListener(NetPump.BindAddress(ipAddress), serverListenPort);
-                l.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 l.Start();
                 listener = l;
                 m_ListenPort = ((IPEndPoint)l.LocalEndpoint).Port;

@@ -1,0 +1,252 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using MasterServerKit;
+using ralretix;
+using TencentMobileGaming;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Online play in the game (W73, M20), two players on this machine: this test is the host,
+    /// whose program runs the master and zone servers and the room's game server; the other
+    /// player is the program itself in a process of its own, typed at as a player would.
+    /// </summary>
+    public class NetInGameTests : WorldTest
+    {
+        readonly StringWriter output = new StringWriter();
+        readonly Start.Commands commands;
+        readonly string oldPort = Environment.GetEnvironmentVariable("MSK_MASTER_PORT");
+        OtherPlayer other;
+
+        public NetInGameTests()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Environment.SetEnvironmentVariable("MSK_MASTER_PORT", port.ToString());
+            Start.Scenes.RegisterAll();
+            CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
+            Assert.True(Start.OnlineServers.Start(), "the master server listens");
+            new Facepunch.Steamworks.Client(991780);
+            commands = new Start.Commands(output, false);
+        }
+
+        public override void Dispose()
+        {
+            if (other != null) other.Dispose();
+            Start.OnlineServers.Stop();
+            CloudSave.CloudSaveServer.Stop();
+            Environment.SetEnvironmentVariable("MSK_MASTER_PORT", oldPort);
+            base.Dispose();
+        }
+
+        static bool Shows(string text) => ScreenText.Lines().Contains(text);
+        static string Scene => SceneManager.GetActiveScene().name;
+        string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + log + Errors + (other != null ? "\nthe other player:\n" + other.Tail() : "");
+
+        void Type(params string[] lines)
+        {
+            foreach (var line in lines) commands.Run(line);
+        }
+
+        /// <summary>Runs frames here, and one there for each, until the condition holds.</summary>
+        bool RunBoth(Func<bool> condition, double seconds = 10)
+            => RunUntilNet(() => { other.Type("wait 1"); return condition(); }, seconds);
+
+        /// <summary>Until the other player's screen shows the text (asked anew each frame).</summary>
+        bool OtherShows(string text)
+        {
+            other.Mark();
+            return RunBoth(() => { other.Type("screen"); return other.Printed().Contains("  | " + text + "\n"); });
+        }
+
+        /// <summary>
+        /// This player from the title (where it first types <paramref name="atTitle"/>) to the
+        /// lobby, and the other player, started meanwhile, to its lobby too.
+        /// </summary>
+        void BothToLobby(params string[] atTitle)
+        {
+            other = new OtherPlayer(Path.Combine(dataRoot, "other"));
+            other.Type("wait 2400", "click Btn_ADv_0", "click Btn_EnterGame", "click Btn_EnterGame_4", "wait 5", "click Btn_NetGameMenu_0");
+            SceneManager.LoadScene("_ui_firstScene");
+            Assert.True(RunUntilNet(() => Shows("进入游戏") && Shows("确定"), 30), "the title\n" + Errors);
+            Type("click Btn_ADv_0", "wait 30");
+            Type(atTitle);
+            Type("click Btn_EnterGame", "wait 30", "click Btn_EnterGame_4", "wait 5", "click Btn_NetGameMenu_0");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Lobby" && Shows("创建房间")), "logged in, the lobby\n" + Screen);
+            Assert.True(OtherShows("入侵游戏"), "the other player's lobby\n" + Screen);
+        }
+
+        /// <summary>This player makes a room and the other joins it (the lobby's random join), then this one starts the game.</summary>
+        void PlayTogether(params string[] atTitle)
+        {
+            BothToLobby(atTitle);
+            Type("wait 5", "click Btn_CreateRoom", "wait 2");
+            Assert.True(RunUntilNet(() => GameObject.Find("DropdownServer").GetComponent<Dropdown>().options.Count == 2), "the zone server is listed\n" + Screen);
+            Type("type InputRoomName MyRoom", "choose DropdownServer 1", "click Btn_CreateOrJoin");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room\n" + Screen);
+            other.Type("click Btn_JoinRandomRoom");
+            Assert.True(RunBoth(() => Shows("Other")), "the other player came into the room\n" + Screen);
+            Type("click Btn_Start");
+            Assert.True(RunBoth(() => Scene == "_GameClient_Game" && Network_forMirovio.Instance != null && Network_forMirovio.Instance.bAllClientSceneLoaded),
+                "both in the game\n" + Screen);
+        }
+
+        [Fact]
+        public void W73_TheOtherPlayersHeroCopy_RunsWhereAndAsThePlayerRuns()
+        {
+            PlayTogether();
+            var copy = NetMgr.Instance.goOther0;
+            Assert.True(copy.activeInHierarchy, "the other player's hero copy shows\n" + Screen);
+            Assert.Equal("76561190000000002,Other", copy.GetComponentInChildren<TextMesh>().text);
+
+            other.Type("key W down");
+            Assert.True(RunBoth(() => copy.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.run && copy.transform.position.z > 1f),
+                "the copy runs forward\n" + Screen);
+            other.Type("key W up");
+            Assert.True(RunBoth(() => copy.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.idle), "the copy stops\n" + Screen);
+            // Where the player stopped, as the other program prints it, is where the copy stands.
+            other.Mark();
+            other.Type("wait 10", "where fj");
+            Assert.True(RunBoth(() => other.Printed().Contains(" fj at ")), Screen);
+            string at = Regex.Match(other.Printed(), @" fj at (\([^)]*\))").Groups[1].Value;
+            Assert.True(RunBoth(() => Format(copy.transform.position) == at), "the copy at " + at + ", not " + Format(copy.transform.position));
+            NoExceptions();
+        }
+
+        [Fact]
+        public void W73_AnInvaderJoinsTheGameInPlayAndAppears()
+        {
+            BothToLobby();
+            Type("wait 5", "click Btn_CreateRoom", "wait 2");
+            Assert.True(RunUntilNet(() => GameObject.Find("DropdownServer").GetComponent<Dropdown>().options.Count == 2), "the zone server is listed\n" + Screen);
+            Type("type InputRoomName MyRoom", "choose DropdownServer 1", "click ToggleAllowInvade", "click Btn_CreateOrJoin");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room\n" + Screen);
+            Type("click Btn_Start");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Game" && Network_forMirovio.Instance != null && Network_forMirovio.Instance.bAllClientSceneLoaded), "alone in the game\n" + Screen);
+            // No invader yet: after two seconds the game lets one in.
+            var invader = NetMgr.Instance.goOtherInvader;
+            Assert.False(invader.activeSelf);
+            Assert.True(RunUntilNet(() => MasterServer.Rooms[0].isInGame && MasterServer.Rooms[0].allowEnter), "the game in play is open to an invader\n" + Screen);
+
+            other.Type("click Btn_InvadeRandomRoom");
+            Assert.True(RunBoth(() => invader.activeSelf && invader.GetComponentInChildren<TextMesh>().text == "76561190000000002,Other", 15), "the invader appears\n" + Screen);
+            Assert.True(NetMgr.Instance.arrOther.Take(3).All(o => !o.activeSelf), "as the invader, not as a fellow player");
+            Assert.True(RunBoth(() => !MasterServer.Rooms[0].allowEnter && MasterServer.Rooms[0].numPlayers == 2), "the game is closed to more invaders");
+            // The invader plays as the stick figure, and stands where the copy stands.
+            other.Mark();
+            other.Type("wait 10", "where huochairen", "where fj");
+            Assert.True(RunBoth(() => other.Printed().Contains(" fj at ")), Screen);
+            Assert.Contains("  huochairen at ", other.Printed());
+            string at = Regex.Match(other.Printed(), @" fj at (\([^)]*\))").Groups[1].Value;
+            Assert.True(RunBoth(() => Format(invader.transform.position) == at), "the invader at " + at + ", not " + Format(invader.transform.position));
+            NoExceptions();
+        }
+
+        [Fact]
+        public void M20_VoiceChatEntersItsRoomWithTheSettingsAndLeavesWhenTheGameEnds()
+        {
+            // The voice settings at the title: the next voice, the microphone off.
+            PlayTogether("click Btn_Setting", "click Btn_Setting_2", "click Btn_VoiceNext", "click Toggle_Mic", "click Btn_ChatSave", "click Btn_Setting_5");
+            var gme = ITMGContext.GetInstance();
+            Assert.True(RunBoth(() => gme.IsRoomEntered()), "voice chat enters its room\n" + Screen);
+            Assert.Equal(NetMgr.roomIp + "_" + NetMgr.roomPort, gme.RoomId);
+            var chat = AVChatViewController.Instance;
+            Assert.True(RunBoth(() => gme.GetAudioEffectCtrl().VoiceType == 1), "the chosen voice\n" + Screen);
+            Assert.False(chat.micToggle.isOn);
+            Assert.True(chat.speakerToggle.isOn);
+            Assert.Equal(118f / 200f, chat.micVolScrollBar.value, 3);
+
+            Type("click Btn_NetGameBack");
+            Assert.True(RunBoth(() => Scene == "_GameClient_Lobby" && !gme.IsRoomEntered()), "back in the lobby, out of the voice room\n" + Screen);
+            NoExceptions();
+        }
+
+        /// <summary>Neither program logged an exception.</summary>
+        void NoExceptions()
+        {
+            Assert.True(!Errors.Contains("Exception"), Errors);
+            Assert.True(!other.Tail(int.MaxValue).Contains("Exception"), other.Tail());
+        }
+
+        static string Format(Vector3 v)
+            => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.00}, {1:0.00}, {2:0.00})", v.x, v.y, v.z);
+
+        /// <summary>
+        /// The other player: the program (start/) in a process of its own, with its own run folder
+        /// and Steam user, on this test's master server (its own cannot take the port); what it
+        /// prints is kept.
+        /// </summary>
+        sealed class OtherPlayer : IDisposable
+        {
+            readonly Process process;
+            readonly StringBuilder printed = new StringBuilder();
+            int mark;
+
+            public OtherPlayer(string dataRoot)
+            {
+                var info = new ProcessStartInfo("dotnet")
+                {
+                    RedirectStandardInput = true,
+                    RedirectStandardOutput = true,
+                    StandardOutputEncoding = Encoding.UTF8,
+                    UseShellExecute = false
+                };
+                info.ArgumentList.Add(typeof(Start.Commands).Assembly.Location);
+                info.ArgumentList.Add("--fast");
+                info.ArgumentList.Add("--data");
+                info.ArgumentList.Add(dataRoot);
+                info.Environment["GAME_STEAM_ID"] = "76561190000000002";
+                info.Environment["GAME_STEAM_NAME"] = "Other";
+                process = Process.Start(info);
+                process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (printed) printed.Append(e.Data).Append('\n'); };
+                process.BeginOutputReadLine();
+            }
+
+            public void Type(params string[] lines)
+            {
+                foreach (var line in lines) process.StandardInput.WriteLine(line);
+                process.StandardInput.Flush();
+            }
+
+            /// <summary>What it printed since the last <see cref="Mark"/>.</summary>
+            public string Printed()
+            {
+                lock (printed) return printed.ToString(mark, printed.Length - mark);
+            }
+
+            /// <summary>Its last lines but waits (for failure messages).</summary>
+            public string Tail(int count = 60)
+            {
+                string[] lines;
+                lock (printed) lines = printed.ToString().Split('\n').Where(l => l != "> wait 1").ToArray();
+                return string.Join("\n", lines.Skip(Math.Max(0, lines.Length - count)));
+            }
+
+            public void Mark()
+            {
+                lock (printed) mark = printed.Length;
+            }
+
+            public void Dispose()
+            {
+                try
+                {
+                    Type("quit");
+                    if (!process.WaitForExit(5000)) process.Kill();
+                }
+                catch (Exception) { }
+                process.Dispose();
+            }
+        }
+    }
+}
