@@ -17,7 +17,8 @@ namespace Game.Tests
     /// <summary>
     /// Online play in the game (W73, M20), two players on this machine: this test is the host,
     /// whose program runs the master and zone servers and the room's game server; the other
-    /// player is the program itself in a process of its own, typed at as a player would.
+    /// player is the program itself in a process of its own, typed at as a player would. The
+    /// brawl (W73), a level against computer fighters, is placed in a test world.
     /// </summary>
     public class NetInGameTests : WorldTest
     {
@@ -86,14 +87,22 @@ namespace Game.Tests
             Assert.True(OtherShows("入侵游戏"), "the other player's lobby\n" + Screen);
         }
 
+        /// <summary>This player makes the room MyRoom on the zone server, with the choices <paramref name="options"/> typed.</summary>
+        void CreateRoom(params string[] options)
+        {
+            Type("wait 5", "click Btn_CreateRoom", "wait 2");
+            Assert.True(RunUntilNet(() => GameObject.Find("DropdownServer").GetComponent<Dropdown>().options.Count == 2), "the zone server is listed\n" + Screen);
+            Type("type InputRoomName MyRoom", "choose DropdownServer 1");
+            Type(options);
+            Type("click Btn_CreateOrJoin");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room\n" + Screen);
+        }
+
         /// <summary>This player makes a room and the other joins it (the lobby's random join), then this one starts the game.</summary>
         void PlayTogether(params string[] atTitle)
         {
             BothToLobby(atTitle);
-            Type("wait 5", "click Btn_CreateRoom", "wait 2");
-            Assert.True(RunUntilNet(() => GameObject.Find("DropdownServer").GetComponent<Dropdown>().options.Count == 2), "the zone server is listed\n" + Screen);
-            Type("type InputRoomName MyRoom", "choose DropdownServer 1", "click Btn_CreateOrJoin");
-            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room\n" + Screen);
+            CreateRoom();
             other.Type("click Btn_JoinRandomRoom");
             Assert.True(RunBoth(() => Shows("Other")), "the other player came into the room\n" + Screen);
             Type("click Btn_Start");
@@ -127,10 +136,7 @@ namespace Game.Tests
         public void W73_AnInvaderJoinsTheGameInPlayAndAppears()
         {
             BothToLobby();
-            Type("wait 5", "click Btn_CreateRoom", "wait 2");
-            Assert.True(RunUntilNet(() => GameObject.Find("DropdownServer").GetComponent<Dropdown>().options.Count == 2), "the zone server is listed\n" + Screen);
-            Type("type InputRoomName MyRoom", "choose DropdownServer 1", "click ToggleAllowInvade", "click Btn_CreateOrJoin");
-            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room\n" + Screen);
+            CreateRoom("click ToggleAllowInvade");
             Type("click Btn_Start");
             Assert.True(RunUntilNet(() => Scene == "_GameClient_Game" && Network_forMirovio.Instance != null && Network_forMirovio.Instance.bAllClientSceneLoaded), "alone in the game\n" + Screen);
             // No invader yet: after two seconds the game lets one in.
@@ -169,6 +175,86 @@ namespace Game.Tests
             Type("click Btn_NetGameBack");
             Assert.True(RunBoth(() => Scene == "_GameClient_Lobby" && !gme.IsRoomEntered()), "back in the lobby, out of the voice room\n" + Screen);
             NoExceptions();
+        }
+
+        /// <summary>
+        /// W73 the brawl (zhulinroubo_luoji, the bamboo-forest level sence_zhulindaroubo): the hero
+        /// and two fighters (Fj_renji, their AI off: the brawl reads their kills and crowns), the
+        /// crown over the hero, the round's chest, shop, monster groups and bosses, the altar, the
+        /// tree at the end. The leader wears the crown; the round runs down its 1200 ticks of
+        /// 0.58 s; then the fighters go and the hero's kills against the best give his rating.
+        /// </summary>
+        [Fact]
+        public void W73_TheBrawlCrownsTheLeaderAndRatesTheHeroWhenTheRoundEnds()
+        {
+            zhulinroubo_luoji brawl = null;
+            GameObject[] bots = null;
+            WorldScene.Load("sence_zhulindaroubo", () =>
+            {
+                WorldScene.Basics();
+                var fj = WorldScene.Hero(Vector3.zero);
+                var go = new GameObject("zhulinroubo_luoji");
+                brawl = go.AddComponent<zhulinroubo_luoji>();
+                brawl.fj = fj;
+                brawl.skin = ScriptableObject.CreateInstance<GUISkin>();
+                brawl.huangguan_zhujue = Off("huangguan_zhujue", fj.transform);
+                bots = new GameObject[2];
+                for (int i = 0; i < bots.Length; i++)
+                {
+                    bots[i] = new GameObject("fj_renji" + i);
+                    var bot = bots[i].AddComponent<Fj_renji>();
+                    bot.enabled = false;
+                    bot.huangguan = Off("huangguan", bots[i].transform);
+                }
+                brawl.fj_renji = bots;
+                brawl.taldenix = new[] { new GameObject("taldenix") };
+                brawl.gou = new[] { new GameObject("gou") };
+                brawl.damoyao = new[] { Off("damoyao", null) };
+                brawl.tufu = Off("tufu", null);
+                brawl.shixue1 = Off("shixue1", null);
+                brawl.shixue2 = Off("shixue2", null);
+                brawl.baoxiang1 = Off("baoxiang1", null);
+                brawl.shangdian = Off("shangdian", null);
+                brawl.shuaguai = Off("shuaguai", null);
+                brawl.lishu = Off("lishu", null);
+                brawl.jitan = new GameObject("jitan");
+            });
+            Assert.Equal(1200, zhulinroubo_luoji.daojishi_zhulin);
+            Assert.Equal(1, zhuangtai.hard);
+
+            // A fighter's kills lead: it wears the crown; then the hero's lead, and the crown is his.
+            bots[1].GetComponent<Fj_renji>().zhanji = 3;
+            PlayerLoop.Frame();
+            Assert.Equal(3, zhulinroubo_luoji.shouweizhanji);
+            Assert.True(bots[1].GetComponent<Fj_renji>().huangguan.activeSelf && !brawl.huangguan_zhujue.activeSelf);
+            zhuangtai.zhulin_zhanji = 4;
+            PlayerLoop.Frame();
+            Assert.Equal(4, zhulinroubo_luoji.shouweizhanji);
+            Assert.True(brawl.huangguan_zhujue.activeSelf && !bots[1].GetComponent<Fj_renji>().huangguan.activeSelf);
+
+            // The round runs down (frames of 0.29 s): the chest, the shop, the bosses on time; then the end.
+            PlayerLoop.frameStep = 0.29f;
+            Assert.True(RunUntil(() => zhulinroubo_luoji.daojishi_zhulin < 500, 3000), "the round runs\n" + Errors);
+            PlayerLoop.Frame();
+            Assert.True(brawl.baoxiang1.activeSelf && brawl.shangdian.activeSelf && brawl.tufu.activeSelf && brawl.shixue1.activeSelf);
+            Assert.False(brawl.gou[0]);
+            Assert.Equal(4, zhuangtai.hard);
+            Assert.True(RunUntil(() => zhulinroubo_luoji.daojishi_zhulin <= 0, 3000), "the round ends\n" + Errors);
+            PlayerLoop.Frame();
+            Assert.True(bots.All(b => !b) && brawl.lishu.activeSelf && !brawl.shixue1.activeSelf && !brawl.jitan);
+            var screen = ScreenText.Lines();
+            Assert.Contains("你的击杀数：4", screen);
+            Assert.Contains("首位战绩：4", screen);
+            Assert.Contains("评价：完美", screen);
+            Assert.True(!Errors.Contains("Exception"), Errors);
+        }
+
+        static GameObject Off(string name, Transform parent)
+        {
+            var go = new GameObject(name);
+            if (parent != null) go.transform.SetParent(parent, false);
+            go.SetActive(false);
+            return go;
         }
 
         /// <summary>Neither program logged an exception.</summary>
