@@ -63,11 +63,11 @@ namespace Game.Tests
         bool RunBoth(Func<bool> condition, double seconds = 10)
             => RunUntilNet(() => { other.Type("wait 1"); return condition(); }, seconds);
 
-        /// <summary>Until the other player's screen shows the text (asked anew each frame).</summary>
+        /// <summary>Until the other player's screen shows the text (asked anew each frame; its program may take a while to start).</summary>
         bool OtherShows(string text)
         {
             other.Mark();
-            return RunBoth(() => { other.Type("screen"); return other.Printed().Contains("  | " + text + "\n"); });
+            return RunBoth(() => { other.Type("screen"); return other.Printed().Contains("  | " + text + "\n"); }, 30);
         }
 
         /// <summary>
@@ -222,7 +222,8 @@ namespace Game.Tests
             Assert.Equal(1200, zhulinroubo_luoji.daojishi_zhulin);
             Assert.Equal(1, zhuangtai.hard);
 
-            // A fighter's kills lead: it wears the crown; then the hero's lead, and the crown is his.
+            // The kill counts FjHit.die would raise (no script sets the killer it reads, die_target):
+            // a fighter leads and wears the crown; then the hero leads, and the crown is his.
             bots[1].GetComponent<Fj_renji>().zhanji = 3;
             PlayerLoop.Frame();
             Assert.Equal(3, zhulinroubo_luoji.shouweizhanji);
