@@ -73,10 +73,11 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         }
 
         // attack0 is the empty move. Attack state with nothing active falls back to idle, unless a
-        // ranged move is queued that is still waiting to be promoted.
+        // move is queued that is still waiting to be promoted (a press from idle queues it one tick
+        // before it is promoted).
         if (state == Hero_Attack.attack0 && gameObject.GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.attack)
         {
-            if (state_yushe != Hero_Attack_yushe.dmyuancheng_yuandi)
+            if (state_yushe == Hero_Attack_yushe.attack0)
             {
                 gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
             }

@@ -1,0 +1,263 @@
+using UnityEngine;
+using UnityEngine.AI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// W4–W11: the other heroes (nan2 "lh", nv1 "welnetro", nv2 "qy", the legacy generic hero),
+    /// switching heroes, an AI ally, the dog form and the ultimate cut-in, each from its key to its
+    /// result, with Js as the enemy.
+    /// </summary>
+    public class WorldHeroesTests : WorldTest
+    {
+        /// <summary>The clips nan2's scripts play or read (PersonAnimation_nan2, PersonAttack_nan2, PersonHit_nan2, caozuo_nan2*).</summary>
+        const string ClipsNan2 =
+            "chongfeng chongfengqitiao chongfengqitiao_xunhuan chongfengting daiji_guodu daiji_zhandou daijiguodu daodiduoshan " +
+            "dazhao1 dazhao2 dazhao2new dazhao3 dazhaopose dimianhuali2 dimianhualijineng1 dimianhualijineng_2 dimianqishou " +
+            "dimianqishou1_1 dimianqishou1_2 dimianqishou1_3 dimianshangtiao dimianshangtiao_1 dimianyuancheng dimianzhongji1-1 " +
+            "dimianzhongji1-3 dimianzhongji1-xuli duoshan erliantiao_1 erliantiao_2 fangyu1 fangyu2 fangyu3 fanji jumpdaiji " +
+            "jumpluodi jumpqitiao kongputonggongji3 kongzha kongzhonghuali_1 kongzhonghuali_2 kongzhonghualijineng_2 " +
+            "kongzhonghualijineng_3 kongzhongputong1 kongzhongputong2 kongzhongputongshouji kongzhongqishou_1 kongzhongshangtiao " +
+            "kongzhongshouzhongji kongzhongxiapi_1 kongzhongxiapi_2 kongzhongxiapi_3 kongzhongyuancheng_2 pinggou putongfangyui " +
+            "putonggongji01=1.5 putonggongji02=3 putonggongji03=3 putonggongji_3 putonggongji_4 putongshouji run shoushi shouzhongji " +
+            "shouzhongjiqishen_1 siwang_1 siwang_2 tuijiguan tuijiguanxunhuan zhanbai_1 zhanbai_2 zhanbai_3 zhanlidaiji zhengtuo " +
+            "zhongjfangyui";
+
+        /// <summary>The clips nv1's scripts play or read (PersonAnimation_nv1, PersonAttack_nv1, PersonHit_nv1, PersonEffect_nv1, caozuo_nv1*).</summary>
+        const string ClipsNv1 =
+            "bing1=1.5 bing2 bing3 bingdunfangyu binghuodazhao bingwu bingxiyinchang chongfeng daiji_guodu daiji_zhandou " +
+            "daijiyinchang=2.2 daodiduoshan dazhao2 dazhaopose dimianqishou1_2 dimianqishou1_3 dimianyuancheng fangyu-shouji " +
+            "fangyu-shouzhongji fangyu2 fangyu3 gongji01 gongji02 huo1 huo2 huo3_1 huo3_2 huoxiyinchang_1 huoxiyinchang_2 " +
+            "huoxiyinchang_3 jumpluodi jumpqitiao kangjuhuohuan kongzhongdaiji kongzhongerliantiao1 kongzhongerliantiao2 " +
+            "kongzhonghuali2 kongzhonghuali_1 kongzhonghuali_2 kongzhonghualijineng_3 kongzhongputonggongji kongzhongputonggongji2 " +
+            "kongzhongputonggongji3 kongzhongputongshouji kongzhongqishou_1 kongzhongshangtiao kongzhongshouzhongji kongzhongxiapi_1 " +
+            "kongzhongxiapi_2 kongzhongxiapi_3 kongzhongyuancheng2 putongdaiji putonggongji1 putonggongji2 putonggongji3 " +
+            "putonggongji4 putonggongji5 putongshouji qishen run shanxian shoushi shouzhongji siwang_1 siwang_2 ting " +
+            "xiuxiandaiji1 yinchangdaiji zhanbai_1 zhanbai_2 zhanbai_3 zhandoudaiji zhengtuo";
+
+        /// <summary>
+        /// A model's Animation holding placeholder clips with the given names, of 1 s unless the
+        /// name says otherwise ("clip=seconds", for the clips whose scripts wait past 1 s).
+        /// </summary>
+        static Animation Clips(GameObject go, string names)
+        {
+            var anim = go.AddComponent<Animation>();
+            foreach (var entry in names.Split(' '))
+            {
+                var parts = entry.Split('=');
+                anim.AddClip(new AnimationClip(parts[0], parts.Length > 1 ? float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture) : 1f), parts[0]);
+            }
+            return anim;
+        }
+
+        /// <summary>A hero's body: tag, model clips and controller, as each hero's prefab carries them.</summary>
+        static GameObject Body(string name, Vector3 position, string clips)
+        {
+            var go = new GameObject(name);
+            go.transform.SetParent(GameObject.Find("zhujue").transform, false);
+            go.tag = "Player";
+            go.transform.position = position;
+            Clips(go, clips);
+            var cc = go.AddComponent<CharacterController>();
+            cc.height = 2f; cc.radius = 0.4f; cc.center = new Vector3(0, 1, 0);
+            go.AddComponent<NavMeshAgent>();
+            go.AddComponent<AudioSource>();
+            return go;
+        }
+
+        /// <summary>A hero's weapon trigger, a child named as the enemies' hit scripts know it, off until a move opens it.</summary>
+        static GameObject Weapon(GameObject hero, string name)
+        {
+            var wuqi = new GameObject(name);
+            wuqi.transform.SetParent(hero.transform, false);
+            var box = wuqi.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.enabled = false;
+            return wuqi;
+        }
+
+        /// <summary>The path follower of a hero (xunlu_*: the rig it follows, the body it moves), which the story levels give each companion.</summary>
+        static T Follower<T>(string name, GameObject hero) where T : MonoBehaviour
+        {
+            var follower = new GameObject(name).AddComponent<T>();
+            var type = typeof(T);
+            type.GetField("target").SetValue(follower, GameObject.Find("target"));
+            type.GetField("ren").SetValue(follower, hero);
+            return follower;
+        }
+
+        /// <summary>The nan2 hero "lh" with the components a level gives him (needs the camera rig "target" of <see cref="WorldScene.Hero"/>).</summary>
+        static GameObject Lh(Vector3 position)
+        {
+            WorldScene.ClipAsset("xinjineng/lh@kongzhongduoshan", "kongzhongduoshan", 1f);
+            WorldScene.ClipAsset("xinjineng/lh@zhongjieji_dimian", "zhongjieji_dimian", 3f);
+            var lh = Body("lh", position, ClipsNan2);
+            var move = lh.AddComponent<PersonAnimation_nan2>();
+            move.target = GameObject.Find("target").transform;
+            move.target_xunlu = move.target.gameObject;
+            move.xunlu_nan2 = Follower<xunlu_nan2>("xunlu_nan2", lh).gameObject;
+            move.rumo = new Material(Shader.Find("Standard"));
+            move.rumonq = new Material(Shader.Find("Standard"));
+            var attack = lh.AddComponent<PersonAttack_nan2>();
+            attack.wuqi = Weapon(lh, "wuqi_nan2");
+            lh.AddComponent<PersonHit_nan2>();
+            lh.AddComponent<caozuo_nan2>();
+            lh.AddComponent<caozuo_nan2ai>().enabled = false;
+            return lh;
+        }
+
+        /// <summary>A child object of <paramref name="parent"/> with a renderer and its material (a model part or an effect).</summary>
+        static GameObject Part(string name, GameObject parent)
+        {
+            var go = new GameObject(name);
+            go.transform.SetParent(parent.transform, false);
+            go.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Standard"));
+            return go;
+        }
+
+        /// <summary>
+        /// The nv1 caster "welnetro" with the components a level gives her: her staff orb, body
+        /// parts, ice shield body, the charge bar art, and the spell prefabs her effects script
+        /// casts (the ice spike "bing1" a trigger that hits what it lands on).
+        /// </summary>
+        static GameObject Welnetro(Vector3 position)
+        {
+            WorldScene.ClipAsset("xinjineng/welnetro@zhongjieji_dimian", "zhongjieji_dimian", 3f);
+            var nv1 = Body("welnetro", position, ClipsNv1);
+            var move = nv1.AddComponent<PersonAnimation_nv1>();
+            move.target = GameObject.Find("target").transform;
+            move.target_xunlu = move.target.gameObject;
+            move.xunlu_nv1 = Follower<xunlu_nv1>("xunlu_nv1", nv1).gameObject;
+            move.fazhu = Part("fazhu", nv1);
+            var attack = nv1.AddComponent<PersonAttack_nv1>();
+            attack.wuqi = Weapon(nv1, "wuqi_nv1");
+            attack.bingwu = Weapon(nv1, "bingwu");
+            attack.fazhu = move.fazhu;
+            attack.body = new[] { Part("body", nv1) };
+            attack.toushi = Part("toushi", nv1);
+            attack.bingdongbody = Part("bingdongbody", nv1);
+            var shield = attack.bingdongbody.AddComponent<nv1bingdun>();
+            shield.person = nv1;
+            shield.bing = new Material(Shader.Find("Standard"));
+            Clips(attack.bingdongbody, "bingdunfangyu");
+            attack.yinchangdi_bing = attack.yinchangtiao_bing = attack.yinchangdi_huo = attack.yinchangtiao_huo = new Texture2D();
+            attack.bing1ui = attack.bing2ui = attack.bing3ui = attack.huo1ui = attack.huo2ui = attack.huo3ui = new Texture2D();
+            attack.bingxuli = attack.bingxunhuan = attack.huoxuli = attack.huoxunhuan = new Texture[] { new Texture2D() };
+            nv1.AddComponent<PersonHit_nv1>();
+            var effect = nv1.AddComponent<PersonEffect_nv1>();
+            effect.bing1 = Resources.RegisterPrefab("test/welnetro/bing1", p =>
+            {
+                var box = p.AddComponent<BoxCollider>();
+                box.isTrigger = true;
+                box.size = new Vector3(2, 4, 2);
+                p.AddComponent<Rigidbody>().isKinematic = true;
+            });
+            // Where a spell lands with no enemy picked: a point ahead of her.
+            effect.bing1target = new GameObject("bing1target");
+            effect.bing1target.transform.SetParent(nv1.transform, false);
+            effect.bing1target.transform.localPosition = new Vector3(0, 0, 5);
+            WorldScene.Prefabs(effect);
+            Part("faqiuguang", nv1);
+            nv1.AddComponent<caozuo_nv1>();
+            nv1.AddComponent<caozuo_nv1ai>().enabled = false;
+            return nv1;
+        }
+
+        /// <summary>
+        /// Runs frames until the next one holds a fixed step: the heroes' attack scripts read
+        /// presses (GetKeyDown) in FixedUpdate, which a frame without a fixed step skips.
+        /// </summary>
+        static void ToFixedStep()
+        {
+            while (Time.fixedTime + Time.fixedDeltaTime > Time.time + PlayerLoop.frameStep * Time.timeScale + 1e-6f)
+                PlayerLoop.Frame();
+        }
+
+        /// <summary>Presses and releases a key (or mouse button) in frames that run a fixed step.</summary>
+        static void Press(KeyCode key)
+        {
+            ToFixedStep();
+            Input.SetKey(key, true);
+            PlayerLoop.Frame();
+            Input.SetKey(key, false);
+        }
+
+        /// <summary>
+        /// A level played with <paramref name="hero"/> (built after fj, who stands aside with his
+        /// input and AI off) and one Js in front of it: the camera rig follows the hero, and the
+        /// group hands fj to the enemy as the nan1 ally.
+        /// </summary>
+        GameObject js;
+
+        GameObject Level(System.Func<GameObject> hero, float enemyAt = 1.5f)
+        {
+            GameObject played = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                var fj = WorldScene.Hero(new Vector3(20, 0, 0));
+                fj.GetComponent<caozuo_nan1>().enabled = false;
+                played = hero();
+                GameObject.Find("target").GetComponent<MouseLookcc>().person = played;
+                js = WorldScene.Js(new Vector3(0, 0, enemyAt));
+                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
+                Camera.main.gameObject.AddComponent<CameraShake>();
+                Camera.main.gameObject.AddComponent<CameraShake1>();
+                Camera.main.gameObject.AddComponent<MotionBlurcc>();
+                js.transform.parent.GetComponent<guai>().target_AInan1 = fj.transform;
+            });
+            js.GetComponent<JsCaozuo>().enabled = false;
+            return played;
+        }
+
+        [Fact]
+        public void Nan2ComboHurtsJs()
+        {
+            var lh = Level(() => Lh(Vector3.zero));
+            var attack = lh.GetComponent<PersonAttack_nan2>();
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            float life = hit.life;
+
+            // LMB: the first blow of the combo, whose weapon hurts the enemy.
+            Press(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nan2.Hero_Attack.attack1, 5), attack.state + "\n" + Errors);
+            Assert.True(lh.GetComponent<Animation>().IsPlaying("putonggongji01"));
+            Assert.True(RunUntil(() => hit.life < life, 60), "the first blow landed\n" + Errors);
+            Assert.Equal(life - 20f, hit.life);
+
+            // LMB again inside the first blow: the second follows it and lands too.
+            life = hit.life;
+            Press(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nan2.Hero_Attack.attack2, 90), attack.state + "\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < life, 120), "the second blow landed\n" + Errors);
+
+            // Shift: a dodge.
+            PlayerLoop.Frames(200);
+            Press(KeyCode.LeftShift);
+            Assert.Equal(PersonAttack_nan2.Hero_Attack.miss, attack.state);
+        }
+    
+        [Fact]
+        public void Nv1ChargedIceSpikeHitsJs()
+        {
+            var nv1 = Level(() => Welnetro(Vector3.zero), 5f);
+            var attack = nv1.GetComponent<PersonAttack_nv1>();
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            float life = hit.life;
+
+            // Holding Q gathers ice; LMB then casts the first ice spell, a spike ahead of her.
+            Input.SetKey(KeyCode.Q, true);
+            PlayerLoop.Frames(150);
+            Press(KeyCode.Mouse0);
+            Input.SetKey(KeyCode.Q, false);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nv1.Hero_Attack.bing1, 5), attack.state + "\n" + Errors);
+            Assert.True(RunUntil(() => GameObject.Find("bing1(Clone)") != null, 60), "the spike came\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < life, 30), "the spike hit\n" + Errors);
+            Assert.Equal(life - 20f, hit.life);
+        }
+    }
+}
