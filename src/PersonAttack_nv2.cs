@@ -444,8 +444,8 @@ public class PersonAttack_nv2 : MonoBehaviour
             adown -= Time.deltaTime * 3f;
             ddown -= Time.deltaTime * 3f;
             // Catches an attack state left with no running attack and returns it to idle, except
-            // during the ranged move.
-            if (state == Hero_Attack.attack0 && gameObject.GetComponent<PersonAnimation_nv2>().state == PersonAnimation_nv2.Hero_State.attack && state_yushe != Hero_Attack_yushe.dmyuancheng_yuandi)
+            // while a move is queued (a press from idle queues it one tick before it is promoted).
+            if (state == Hero_Attack.attack0 && gameObject.GetComponent<PersonAnimation_nv2>().state == PersonAnimation_nv2.Hero_State.attack && state_yushe == Hero_Attack_yushe.attack0)
             {
                 gameObject.GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.idle;
             }

@@ -36,6 +36,33 @@ namespace Game.Tests
             "putonggongji4 putonggongji5 putongshouji qishen run shanxian shoushi shouzhongji siwang_1 siwang_2 ting " +
             "xiuxiandaiji1 yinchangdaiji zhanbai_1 zhanbai_2 zhanbai_3 zhandoudaiji zhengtuo";
 
+        /// <summary>The clips nv2's scripts play or read (PersonAnimation_nv2, PersonAttack_nv2, PersonHit_nv2, PersonEffect_nv2, caozuo_nv2*).</summary>
+        const string ClipsNv2 =
+            "beijidaiji buff chongfeng daiji_guodu daiji_zhandou daodiduoshan daodiqishen dazhao dazhaopose dimianhualijineng1 " +
+            "dimianhualijineng2 dimianqishou dimianshangti dimianzhongji1_1 dimianzhongji1_2 dimianzhongji1_3 dimianzhongji2 duoshan " +
+            "erliantiao_1 erliantiao_2 fangyu-shouji fangyu-shouzhongji gongji01 gongji02 jiasuo jumpluodi jumpqitiao kongzhong_laguai " +
+            "kongzhongattack kongzhongcaita kongzhongdaiji kongzhonghuali2 kongzhonghuali_1 kongzhonghuali_2 kongzhonghualijineng_3 " +
+            "kongzhongshouji kongzhongshouzhongji kongzhongxiapi_3 kongzhongzhongji kongzhongzhongji1 laguai=1.5 putongdaiji putonggongji " +
+            "putonggongji-hou putonggongji-you putonggongji-zuo putonggongji_laguai=2 putonggongji_qian putongshouji qianxing_qishen " +
+            "qianxing_xiadun qianxing_xiadun_xunhuan run shoushi shouzhongji siwang_1 siwang_2 ting xiuxiandaiji2 zhanbai_1 zhanbai_2 " +
+            "zhanbai_3 zhengtuo";
+
+        /// <summary>The clips the legacy hero's scripts play or read (PersonAnimation, PersonAttack, caozuo).</summary>
+        const string ClipsLegacy =
+            "daiji daodiduoshan dazhaopose dimianhualijineng_2 dimianhualijineng_3 dimianqishou1_1 dimianqishou1_2 dimianqishou1_3 " +
+            "dimianqishou_2 dimianshangtiao2 dimianshangtiao_1 dimianshouji dimianshouzhongji dimianyuancheng dimianyuancheng_hou " +
+            "dimianyuancheng_qian dimianzhongji_1 dimianzhongji_2 dimianzhongji_3 duoshan erliantiao_1 erliantiao_2 fangyu1 fangyu2 " +
+            "fangyu3 jumpdaiji jumpluodi jumpqitiao kongzhonghuali_1 kongzhonghuali_2 kongzhonghualijineng_2 kongzhonghualijineng_3 " +
+            "kongzhongputonggongji_1 kongzhongputonggongji_2 kongzhongputonggongji_3 kongzhongqianchong kongzhongqishou_1 " +
+            "kongzhongshangtiao kongzhongshouji kongzhongshouzhongji kongzhongxiapi_1 kongzhongxiapi_2 kongzhongxiapi_3 " +
+            "kongzhongyuancheng_2 luodi02 putongfangyui putonggongji_1=2 putonggongji_2 putonggongji_3=2 putonggongji_4=2.6 " +
+            "putonggongji_5 run shouzhongjiqishen_1 siwang_1 siwang_2 ting xiuxiandaiji1 xiuxiandaiji2 xiuxiandaiji3 zhongjfangyui";
+
+        /// <summary>The clips the boar Zhu's scripts play or read (ZhuAnimation, ZhuAttack, ZhuCaozuo, ZhuHit).</summary>
+        const string ClipsZhu =
+            "beiji01 beiji02 beiji03 beiji04 beiji06 beiji07 beiji_tiao beijidaiji dimianhualijineng_2 gongji01=2.5 kongzhonghuali_1 " +
+            "kongzhonghualijineng_2 kongzhonghualijineng_3 putongdaiji putonggongji_4 zibao zouhou zouqian zouyou zouzuo";
+
         /// <summary>
         /// A model's Animation holding placeholder clips with the given names, of 1 s unless the
         /// name says otherwise ("clip=seconds", for the clips whose scripts wait past 1 s).
@@ -55,7 +82,6 @@ namespace Game.Tests
         static GameObject Body(string name, Vector3 position, string clips)
         {
             var go = new GameObject(name);
-            go.transform.SetParent(GameObject.Find("zhujue").transform, false);
             go.tag = "Player";
             go.transform.position = position;
             Clips(go, clips);
@@ -66,11 +92,12 @@ namespace Game.Tests
             return go;
         }
 
-        /// <summary>A hero's weapon trigger, a child named as the enemies' hit scripts know it, off until a move opens it.</summary>
+        /// <summary>A hero's weapon trigger in the hand, a child named as the enemies' hit scripts know it, off until a move opens it.</summary>
         static GameObject Weapon(GameObject hero, string name)
         {
             var wuqi = new GameObject(name);
             wuqi.transform.SetParent(hero.transform, false);
+            wuqi.transform.localPosition = new Vector3(0, 1, 0.8f);
             var box = wuqi.AddComponent<BoxCollider>();
             box.isTrigger = true;
             box.enabled = false;
@@ -162,6 +189,92 @@ namespace Game.Tests
             nv1.AddComponent<caozuo_nv1>();
             nv1.AddComponent<caozuo_nv1ai>().enabled = false;
             return nv1;
+        }
+
+        /// <summary>
+        /// The nv2 rope fighter "qy" with the components a level gives her: her feet (which her
+        /// attack script makes her kicking weapons), the crossbows, and the rope prefab her effects
+        /// script throws from her hand: it stretches along its back (the model's length axis) and
+        /// its tip "shengsuocc" is what the enemies' hit scripts know.
+        /// </summary>
+        static GameObject Qy(Vector3 position)
+        {
+            WorldScene.ClipAsset("xinjineng/qy@kongzhong_zhongjieji", "kongzhong_zhongjieji", 3f);
+            var nv2 = Body("qy", position, ClipsNv2);
+            nv2.AddComponent<HeadLookController>();
+            nv2.AddComponent<LegAnimator>();
+            var move = nv2.AddComponent<PersonAnimation_nv2>();
+            move.target = GameObject.Find("target").transform;
+            move.target_xunlu = move.target.gameObject;
+            move.xunlu_nv2 = Follower<xunlu_nv2>("xunlu_nv2", nv2).gameObject;
+            move.nu1 = Part("nu1", nv2);
+            move.nu1_jian = Part("nu1_jian", nv2);
+            move.nu2 = Part("nu2", nv2);
+            move.nu2_jian = Part("nu2_jian", nv2);
+            var attack = nv2.AddComponent<PersonAttack_nv2>();
+            attack.kongjian = Part("kongjian", nv2);
+            attack.bodycaizhi = new Material(Shader.Find("Standard"));
+            nv2.AddComponent<PersonHit_nv2>();
+            var effect = nv2.AddComponent<PersonEffect_nv2>();
+            effect.zuojiaotarget = Part("zuojiaotarget", nv2);
+            effect.youjiaotarget = Part("youjiaotarget", nv2);
+            effect.shengzitarget = Part("shengzitarget", nv2);
+            effect.shengzitarget.transform.localPosition = new Vector3(0.3f, 1.2f, 0.3f);
+            effect.shengzi = Resources.RegisterPrefab("test/qy/shengzi", p =>
+            {
+                p.AddComponent<shengzishifang>();
+                var rope = p.AddComponent<BoxCollider>();
+                rope.isTrigger = true;
+                rope.center = new Vector3(0, 0, -0.5f);
+                rope.size = new Vector3(0.3f, 0.3f, 1f);
+                p.AddComponent<Rigidbody>().isKinematic = true;
+                var tip = new GameObject("shengsuocc");
+                tip.transform.SetParent(p.transform, false);
+                tip.transform.localPosition = new Vector3(0, 0, -1f);
+                var box = tip.AddComponent<BoxCollider>();
+                box.isTrigger = true;
+                box.size = new Vector3(0.5f, 0.5f, 0.05f);
+            });
+            WorldScene.Prefabs(effect);
+            nv2.AddComponent<caozuo_nv2>();
+            nv2.AddComponent<caozuo_nv2ai>().enabled = false;
+            return nv2;
+        }
+
+        /// <summary>
+        /// The legacy generic hero (PersonAnimation, PersonAttack, its input caozuo and the key
+        /// buffer jianpancc) with the sword bone "Bone01" his weapon trigger is, as the boar Zhu's
+        /// hit script knows it.
+        /// </summary>
+        static GameObject LegacyHero(Vector3 position)
+        {
+            var ren = Body("ren", position, ClipsLegacy);
+            ren.AddComponent<HeadLookController>();
+            ren.AddComponent<LegAnimator>();
+            ren.AddComponent<PersonAnimation>().target = GameObject.Find("target").transform;
+            ren.AddComponent<PersonAttack>().wuqi = Weapon(ren, "Bone01");
+            ren.AddComponent<jianpancc>();
+            ren.AddComponent<caozuo>();
+            return ren;
+        }
+
+        /// <summary>The boar Zhu (the legacy hero's enemy), aimed at <paramref name="hero"/> as its scene sets it, with its tusk trigger and loot group.</summary>
+        static GameObject Zhu(Vector3 position, GameObject hero)
+        {
+            var group = new GameObject("guai_zhu");
+            group.AddComponent<wupin>().wupincc = new GameObject[0];
+            var zhu = Body("zhu", position, ClipsZhu);
+            zhu.tag = "Untagged";
+            zhu.transform.SetParent(group.transform, true);
+            zhu.transform.rotation = Quaternion.Euler(0, 180, 0);
+            zhu.AddComponent<ZhuAnimation>().target = hero.transform;
+            zhu.AddComponent<ZhuCaozuo>().target = hero.transform;
+            zhu.AddComponent<ZhuAttack>().wuqi = Weapon(zhu, "wuqi_zhu");
+            var hit = zhu.AddComponent<ZhuHit>();
+            hit.wupin = group;
+            hit.xueji3 = Resources.RegisterPrefab("test/xueji3", p => p.AddComponent<xueji1>());
+            WorldScene.Prefabs(hit);
+            return zhu;
         }
 
         /// <summary>
@@ -258,6 +371,54 @@ namespace Game.Tests
             Assert.True(RunUntil(() => GameObject.Find("bing1(Clone)") != null, 60), "the spike came\n" + Errors);
             Assert.True(RunUntil(() => hit.life < life, 30), "the spike hit\n" + Errors);
             Assert.Equal(life - 20f, hit.life);
+        }
+    
+        [Fact]
+        public void Nv2RopeCatchesJsAndPullsHerIn()
+        {
+            var qy = Level(() => Qy(Vector3.zero), 10f);
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            // A fight (game mode 2, as an engaged boss sets it) with the enemy she locks on, which
+            // the boss levels' group (Bossguai) hands the played heroine; guai hands it to fj only.
+            maincc.gamenum = 2;
+            qy.GetComponent<PersonAnimation_nv2>().target_guai = js.transform;
+            float life = hit.life;
+
+            // F throws the rope: its tip catches the enemy and she is pulled in to it.
+            Press(KeyCode.F);
+            Assert.True(RunUntil(() => GameObject.Find("shengzi(Clone)") != null, 60), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < life, 60), "the rope caught\n" + Errors);
+            Assert.Equal(life - 4f, hit.life);
+            Assert.True(RunUntil(() => qy.GetComponent<PersonAttack_nv2>().state == PersonAttack_nv2.Hero_Attack.shengzi_genjin, 120), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
+            Assert.True(RunUntil(() => Vector3.Distance(qy.transform.position, js.transform.position) < 3f, 120), "pulled in: " + qy.transform.position + "\n" + Errors);
+        }
+    
+        [Fact]
+        public void LegacyHeroComboHurtsTheBoar()
+        {
+            GameObject ren = null, zhu = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                var rig = new GameObject("target");
+                rig.transform.position = new Vector3(0, 1, -6);
+                ren = LegacyHero(Vector3.zero);
+                zhu = Zhu(new Vector3(0, 0, 1.5f), ren);
+                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
+                Camera.main.gameObject.AddComponent<CameraShake>();
+            });
+            zhu.GetComponent<ZhuCaozuo>().enabled = false;
+            var attack = ren.GetComponent<PersonAttack>();
+            var hit = zhu.GetComponent<ZhuHit>();
+            PlayerLoop.Frames(30);
+
+            // LMB: the first blow; its sword hurts the boar.
+            Press(KeyCode.Mouse0);
+            Assert.True(attack.state == PersonAttack.Hero_Attack.attack1, attack.state + "\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < 100, 60), "the blow landed\n" + Errors);
+            Assert.Equal(90, hit.life);
         }
     }
 }
