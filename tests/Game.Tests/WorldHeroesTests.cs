@@ -325,6 +325,117 @@ namespace Game.Tests
             return played;
         }
 
+        /// <summary>
+        /// A boss fight (game mode 2) as the levels with maincc_boss hold it: fj played, the other
+        /// three heroes his companions on their AI, Js the enemy of the fight's group (Bossguai,
+        /// which hands it to the companions) and of its own guai, and maincc_boss that switches
+        /// the played hero.
+        /// </summary>
+        GameObject fj, lh, welnetro, qy;
+        maincc_boss main;
+
+        void BossFight()
+        {
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                fj = WorldScene.Hero(Vector3.zero);
+                var rig = GameObject.Find("target");
+                rig.AddComponent<MouseLookcc1>().enabled = false;
+                rig.GetComponent<MouseLookcc1>().person = fj;
+                Camera.main.gameObject.AddComponent<xiangjipz>().target = rig;
+                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
+                Camera.main.gameObject.AddComponent<CameraShake>();
+                Camera.main.gameObject.AddComponent<CameraShake1>();
+                Camera.main.gameObject.AddComponent<MotionBlurcc>();
+                lh = Lh(new Vector3(3, 0, -2));
+                welnetro = Welnetro(new Vector3(-3, 0, -2));
+                qy = Qy(new Vector3(0, 0, -4));
+                lh.GetComponent<caozuo_nan2>().enabled = false;
+                welnetro.GetComponent<caozuo_nv1>().enabled = false;
+                qy.GetComponent<caozuo_nv2>().enabled = false;
+                js = WorldScene.Js(new Vector3(0, 0, 12));
+                var g = js.transform.parent.GetComponent<guai>();
+                g.target_AInan2 = lh.transform;
+                g.target_AInv1 = welnetro.transform;
+                g.target_AInv2 = qy.transform;
+                var fight = new GameObject("Bossguai").AddComponent<Bossguai>();
+                fight.houzi = new[] { js };
+                fight.boss = js;
+                fight.targetxj = rig;
+                fight.target_AInan2 = lh.transform;
+                fight.target_AInv1 = welnetro.transform;
+                fight.target_AInv2 = qy.transform;
+                fight.zhixiang = new GameObject("zhixiang");
+                fight.zhixiangjuli = new GameObject("zhixiangjuli");
+                fight.zhuangqiang = Part("zhuangqiang", fight.gameObject);
+                fight.zhuangqiang1 = Part("zhuangqiang1", fight.gameObject);
+                foreach (var ai in new MonoBehaviour[] { lh.GetComponent<caozuo_nan2ai>(), welnetro.GetComponent<caozuo_nv1ai>(), qy.GetComponent<caozuo_nv2ai>() })
+                {
+                    ai.enabled = true;
+                    ai.GetType().GetField("guai").SetValue(ai, g.gameObject);
+                }
+                main = new GameObject("main").AddComponent<maincc_boss>();
+                main.Bossguai = fight.gameObject;
+                main.nan1 = fj;
+                main.nan2 = lh;
+                main.nv1 = welnetro;
+                main.nv2 = qy;
+                main.ui = new GameObject("ui");
+            });
+            maincc.gamenum = 2;
+        }
+
+        [Fact]
+        public void SwitchingDashesTheNewHeroAtTheEnemy()
+        {
+            BossFight();
+            js.GetComponent<JsCaozuo>().enabled = false;
+            PlayerLoop.Frames(10);
+            // The enemy fj has locked on.
+            fj.GetComponent<PersonAnimation_nan1>().target_guai = js.transform;
+
+            // The switch to nan2 (nothing in src calls it: its private pair is reached by name, the
+            // way a message would): he takes over fj's target and dashes at it, the camera follows him.
+            main.gameObject.SendMessage("huannan2_attack");
+            main.gameObject.SendMessage("huannan2");
+            Assert.True(lh.GetComponent<caozuo_nan2>().enabled && !lh.GetComponent<caozuo_nan2ai>().enabled);
+            Assert.True(fj.GetComponent<caozuo_nan1ai>().enabled && !fj.GetComponent<caozuo_nan1>().enabled);
+            Assert.Equal(PersonAttack_nan2.Hero_Attack.qishou2, lh.GetComponent<PersonAttack_nan2>().state);
+            var look = GameObject.Find("target").GetComponent<MouseLookcc>();
+            Assert.True(RunUntil(() => look.person == lh, 120), "the camera took lh\n" + Errors);
+            Assert.True(RunUntil(() => !maincc_boss.huanren_bool, 120), "the dash ended\n" + Errors);
+            Assert.True(Vector3.Distance(lh.transform.position, js.transform.position) < 7f, "dashed in: " + lh.transform.position + "\n" + Errors);
+        }
+
+        [Fact]
+        public void AllyFollowsThenFights()
+        {
+            BossFight();
+            js.GetComponent<JsCaozuo>().enabled = false;
+            welnetro.GetComponent<caozuo_nv1ai>().enabled = false;
+            qy.GetComponent<caozuo_nv2ai>().enabled = false;
+            var rig = GameObject.Find("target");
+            var hit = js.GetComponent<JsHit>();
+            float life = hit.life;
+
+            // Between fights (mode 1) the companion's follower walks him after the camera rig
+            // when it is more than 8 m off, and stops within 6.7 m.
+            maincc.gamenum = 1;
+            fj.transform.position = new Vector3(-20, 0, 0);
+            rig.transform.position = new Vector3(-20, 1, -6);
+            Assert.True(RunUntil(() => Vector3.Distance(lh.transform.position, rig.transform.position) < 8f, 600), "followed: " + lh.transform.position + "\n" + Errors);
+            PlayerLoop.Frames(30);
+            Assert.Equal(PersonAnimation_nan2.Hero_State.idle, lh.GetComponent<PersonAnimation_nan2>().state);
+
+            // In a fight (mode 2) his AI takes over: the group hands him the enemy, he runs at it and strikes.
+            maincc.gamenum = 2;
+            Assert.True(RunUntil(() => hit.life < life, 900), "the ally struck: " + lh.transform.position + " " + lh.GetComponent<PersonAttack_nan2>().state + "\n" + Errors);
+            Assert.True(lh.GetComponent<caozuo_nan2ai>().enabled);
+            Assert.Equal(js.transform, lh.GetComponent<PersonAnimation_nan2>().target_guai);
+        }
+
         [Fact]
         public void Nan2ComboHurtsJs()
         {
