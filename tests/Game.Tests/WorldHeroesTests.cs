@@ -63,6 +63,12 @@ namespace Game.Tests
             "beiji01 beiji02 beiji03 beiji04 beiji06 beiji07 beiji_tiao beijidaiji dimianhualijineng_2 gongji01=2.5 kongzhonghuali_1 " +
             "kongzhonghualijineng_2 kongzhonghualijineng_3 putongdaiji putonggongji_4 zibao zouhou zouqian zouyou zouzuo";
 
+        /// <summary>The clips the dog's scripts play or read (GouAnimation, GouAttack, GouHit, GouCaozuo).</summary>
+        const string ClipsGou =
+            "beiji01 beiji02 beiji03 beiji06 beiji07 beiji10 beiji_tiao beijidaiji beijiluodi fangyu_qingshouji fangyu_xunhuan " +
+            "fangyu_zhongshouji gongji01=1.8 gongji02 gongji03 gongji04 gongji05 gongji06 pajinqu paqiang pomu putongdaiji siwang1 " +
+            "siwang2 siwang_quan tiaoyue xuruo zouhou zouqian zouyou zouzuo";
+
         /// <summary>
         /// A model's Animation holding placeholder clips with the given names, of 1 s unless the
         /// name says otherwise ("clip=seconds", for the clips whose scripts wait past 1 s).
@@ -278,6 +284,29 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The controlled dog model fj's dog form is (the asset "bianshen/SiZuGuai_skin (caozuo)"
+        /// PersonAnimation_nan1 puts on him): the dog's scripts with its AI (GouCaozuo) off, under
+        /// the player's control (GouAnimation.kongzhi, Gou_kongzhi), steered from the camera rig.
+        /// </summary>
+        static void DogModel()
+        {
+            Resources.RegisterPrefab("bianshen/SiZuGuai_skin (caozuo)", gou =>
+            {
+                Clips(gou, ClipsGou);
+                var cc = gou.AddComponent<CharacterController>();
+                cc.height = 0.6f; cc.radius = 0.3f; cc.center = new Vector3(0, 0.3f, 0);
+                var move = gou.AddComponent<GouAnimation>();
+                move.kongzhi = true;
+                move.target = GameObject.Find("target").transform;
+                move.body = Part("body", gou);
+                gou.AddComponent<GouCaozuo>().enabled = false;
+                gou.AddComponent<GouAttack>().wuqi = Weapon(gou, "wuqi_gou");
+                WorldScene.Prefabs(gou.AddComponent<GouHit>());
+                gou.AddComponent<Gou_kongzhi>();
+            });
+        }
+
+        /// <summary>
         /// Runs frames until the next one holds a fixed step: the heroes' attack scripts read
         /// presses (GetKeyDown) in FixedUpdate, which a frame without a fixed step skips.
         /// </summary>
@@ -434,6 +463,43 @@ namespace Game.Tests
             Assert.True(RunUntil(() => hit.life < life, 900), "the ally struck: " + lh.transform.position + " " + lh.GetComponent<PersonAttack_nan2>().state + "\n" + Errors);
             Assert.True(lh.GetComponent<caozuo_nan2ai>().enabled);
             Assert.Equal(js.transform, lh.GetComponent<PersonAnimation_nan2>().target_guai);
+        }
+
+        [Fact]
+        public void DogFormRunsAndBites()
+        {
+            GameObject fj = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(Vector3.zero);
+                DogModel();
+                new GameObject("maincc").AddComponent<maincc>().nan1 = fj;
+            });
+            var gou = fj.GetComponent<PersonAnimation_nan1>().gouobj;
+            // fj turns into the dog (what the altar or the finisher on a dog sets).
+            fj.GetComponent<PersonAnimation_nan1>().biangoupd = true;
+            PlayerLoop.Frames(10);
+            Assert.True(zhuangtai.biangou);
+            Assert.Contains("轻攻击：鼠标左键（手柄X）", GUI.DrawnTexts);
+            Assert.Contains("变回苏叶锦：键盘E（手柄RT）", GUI.DrawnTexts);
+
+            // W runs the dog.
+            Input.SetKey(KeyCode.W, true);
+            PlayerLoop.Frames(30);
+            Assert.Equal(GouAnimation.Hero_State.runqian, gou.GetComponent<GouAnimation>().state);
+            Assert.True(gou.transform.position.z > 1f, "ran: " + gou.transform.position + "\n" + Errors);
+            Input.SetKey(KeyCode.W, false);
+            Assert.True(RunUntil(() => gou.GetComponent<GouAnimation>().state == GouAnimation.Hero_State.idle, 30), "stopped\n" + Errors);
+
+            // Its bite (the form's press is not in src: the state is set as it would be) opens the
+            // form's larger jaw box, then ends.
+            var jaw = gou.GetComponent<GouAttack>().wuqi.GetComponent<BoxCollider>();
+            gou.GetComponent<GouAnimation>().state = GouAnimation.Hero_State.attack;
+            gou.GetComponent<GouAttack>().state = GouAttack.Hero_Attack.attack1;
+            Assert.True(RunUntil(() => jaw.enabled, 60), "bit\n" + Errors);
+            Assert.Equal(new Vector3(1.6f, 1.5f, 1.6f), jaw.size);
+            Assert.True(RunUntil(() => gou.GetComponent<GouAnimation>().state == GouAnimation.Hero_State.idle, 120), "the bite ended\n" + Errors);
         }
 
         [Fact]
