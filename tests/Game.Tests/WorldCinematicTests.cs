@@ -58,7 +58,7 @@ namespace Game.Tests
         /// The scene state every level holds (zhuangtai, whose game clock drives the QTE fades, with
         /// the per-area settings that switch the main camera's image effects).
         /// </summary>
-        static void LevelState()
+        internal static void LevelState()
         {
             var cam = Camera.main.gameObject;
             cam.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>().enabled = false;

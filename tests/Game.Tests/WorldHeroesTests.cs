@@ -503,6 +503,39 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UltimateCutInPlaysAndTheStrikeHits()
+        {
+            GameObject fj = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                fj = WorldScene.Hero(Vector3.zero);
+                js = WorldScene.Js(new Vector3(0, 0, 4));
+                Camera.main.gameObject.AddComponent<CameraShake1>();
+                WorldCinematicTests.LevelState();
+                new GameObject("UI").AddComponent<dazhao_fj>();
+                // The model's ultimate clip (its strikes fall between 1.6 s and 4.4 s).
+                fj.GetComponent<Animation>().AddClip(new AnimationClip("dazhao", 4.7f), "dazhao");
+            });
+            js.GetComponent<JsCaozuo>().enabled = false;
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            float life = hit.life;
+
+            // P plays the cut-in: the banner holds the screen, then fades and lets it go.
+            Press(KeyCode.P);
+            Assert.True(zhuangtai.dazhaoui, Errors);
+            Assert.True(RunUntil(() => !zhuangtai.dazhaoui, 300), "the cut-in ended\n" + Errors);
+
+            // The ultimate's strike (nothing in src starts it and its pose stage cannot hand on:
+            // set as it would be) sweeps its wide blade box through the enemy.
+            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
+            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.dazhao1_2;
+            Assert.True(RunUntil(() => hit.life < life, 180), "the strike hit\n" + Errors);
+        }
+
+        [Fact]
         public void Nan2ComboHurtsJs()
         {
             var lh = Level(() => Lh(Vector3.zero));
