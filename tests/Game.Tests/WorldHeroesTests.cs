@@ -5,9 +5,9 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// W4–W11: the other heroes (nan2 "lh", nv1 "welnetro", nv2 "qy", the legacy generic hero),
-    /// switching heroes, an AI ally, the dog form and the ultimate cut-in, each from its key to its
-    /// result, with Js as the enemy.
+    /// W4–W11: the other heroes (nan2 "lh", nv1 "welnetro", nv2 "qy" against Js; the legacy
+    /// generic hero against the boar Zhu), switching heroes with the dash, an AI ally, the dog form
+    /// and the ultimate cut-in, each from its key to its result.
     /// </summary>
     public class WorldHeroesTests : WorldTest
     {
@@ -306,6 +306,16 @@ namespace Game.Tests
             });
         }
 
+        /// <summary>The main camera's shake and blur scripts, which the heroes' moves drive.</summary>
+        static void CameraScripts()
+        {
+            var cam = Camera.main.gameObject;
+            cam.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
+            cam.AddComponent<CameraShake>();
+            cam.AddComponent<CameraShake1>();
+            cam.AddComponent<MotionBlurcc>();
+        }
+
         /// <summary>
         /// Runs frames until the next one holds a fixed step: the heroes' attack scripts read
         /// presses (GetKeyDown) in FixedUpdate, which a frame without a fixed step skips.
@@ -325,13 +335,13 @@ namespace Game.Tests
             Input.SetKey(key, false);
         }
 
+        GameObject js;
+
         /// <summary>
         /// A level played with <paramref name="hero"/> (built after fj, who stands aside with his
         /// input and AI off) and one Js in front of it: the camera rig follows the hero, and the
         /// group hands fj to the enemy as the nan1 ally.
         /// </summary>
-        GameObject js;
-
         GameObject Level(System.Func<GameObject> hero, float enemyAt = 1.5f)
         {
             GameObject played = null;
@@ -344,15 +354,15 @@ namespace Game.Tests
                 played = hero();
                 GameObject.Find("target").GetComponent<MouseLookcc>().person = played;
                 js = WorldScene.Js(new Vector3(0, 0, enemyAt));
-                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
-                Camera.main.gameObject.AddComponent<CameraShake>();
-                Camera.main.gameObject.AddComponent<CameraShake1>();
-                Camera.main.gameObject.AddComponent<MotionBlurcc>();
+                CameraScripts();
                 js.transform.parent.GetComponent<guai>().target_AInan1 = fj.transform;
             });
             js.GetComponent<JsCaozuo>().enabled = false;
             return played;
         }
+
+        GameObject fj, lh, welnetro, qy;
+        maincc_boss main;
 
         /// <summary>
         /// A boss fight (game mode 2) as the levels with maincc_boss hold it: fj played, the other
@@ -360,9 +370,6 @@ namespace Game.Tests
         /// which hands it to the companions) and of its own guai, and maincc_boss that switches
         /// the played hero.
         /// </summary>
-        GameObject fj, lh, welnetro, qy;
-        maincc_boss main;
-
         void BossFight()
         {
             WorldScene.Load("sence_test", () =>
@@ -374,10 +381,7 @@ namespace Game.Tests
                 rig.AddComponent<MouseLookcc1>().enabled = false;
                 rig.GetComponent<MouseLookcc1>().person = fj;
                 Camera.main.gameObject.AddComponent<xiangjipz>().target = rig;
-                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
-                Camera.main.gameObject.AddComponent<CameraShake>();
-                Camera.main.gameObject.AddComponent<CameraShake1>();
-                Camera.main.gameObject.AddComponent<MotionBlurcc>();
+                CameraScripts();
                 lh = Lh(new Vector3(3, 0, -2));
                 welnetro = Welnetro(new Vector3(-3, 0, -2));
                 qy = Qy(new Vector3(0, 0, -4));
@@ -414,6 +418,101 @@ namespace Game.Tests
                 main.ui = new GameObject("ui");
             });
             maincc.gamenum = 2;
+        }
+
+        [Fact]
+        public void Nan2ComboHurtsJs()
+        {
+            var lh = Level(() => Lh(Vector3.zero));
+            var attack = lh.GetComponent<PersonAttack_nan2>();
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            float life = hit.life;
+
+            // LMB: the first blow of the combo, whose weapon hurts the enemy.
+            Press(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nan2.Hero_Attack.attack1, 5), attack.state + "\n" + Errors);
+            Assert.True(lh.GetComponent<Animation>().IsPlaying("putonggongji01"));
+            Assert.True(RunUntil(() => hit.life < life, 60), "the first blow landed\n" + Errors);
+            Assert.Equal(life - 20f, hit.life);
+
+            // LMB again inside the first blow: the second follows it and lands too.
+            life = hit.life;
+            Press(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nan2.Hero_Attack.attack2, 90), attack.state + "\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < life, 120), "the second blow landed\n" + Errors);
+
+            // Shift: a dodge.
+            PlayerLoop.Frames(200);
+            Press(KeyCode.LeftShift);
+            Assert.Equal(PersonAttack_nan2.Hero_Attack.miss, attack.state);
+        }
+
+        [Fact]
+        public void Nv1ChargedIceSpikeHitsJs()
+        {
+            var nv1 = Level(() => Welnetro(Vector3.zero), 5f);
+            var attack = nv1.GetComponent<PersonAttack_nv1>();
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            float life = hit.life;
+
+            // Holding Q gathers ice; LMB then casts the first ice spell, a spike ahead of her.
+            Input.SetKey(KeyCode.Q, true);
+            PlayerLoop.Frames(150);
+            Press(KeyCode.Mouse0);
+            Input.SetKey(KeyCode.Q, false);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nv1.Hero_Attack.bing1, 5), attack.state + "\n" + Errors);
+            Assert.True(RunUntil(() => GameObject.Find("bing1(Clone)") != null, 60), "the spike came\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < life, 30), "the spike hit\n" + Errors);
+            Assert.Equal(life - 20f, hit.life);
+        }
+
+        [Fact]
+        public void Nv2RopeCatchesJsAndPullsHerIn()
+        {
+            var qy = Level(() => Qy(Vector3.zero), 10f);
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            // A fight (game mode 2, as an engaged boss sets it) with the enemy she locks on, which
+            // the boss levels' group (Bossguai) hands the played heroine; guai hands it to fj only.
+            maincc.gamenum = 2;
+            qy.GetComponent<PersonAnimation_nv2>().target_guai = js.transform;
+            float life = hit.life;
+
+            // F throws the rope: its tip catches the enemy and she is pulled in to it.
+            Press(KeyCode.F);
+            Assert.True(RunUntil(() => GameObject.Find("shengzi(Clone)") != null, 60), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < life, 60), "the rope caught\n" + Errors);
+            Assert.Equal(life - 4f, hit.life);
+            Assert.True(RunUntil(() => qy.GetComponent<PersonAttack_nv2>().state == PersonAttack_nv2.Hero_Attack.shengzi_genjin, 120), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
+            Assert.True(RunUntil(() => Vector3.Distance(qy.transform.position, js.transform.position) < 3f, 120), "pulled in: " + qy.transform.position + "\n" + Errors);
+        }
+
+        [Fact]
+        public void LegacyHeroComboHurtsTheBoar()
+        {
+            GameObject ren = null, zhu = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                var rig = new GameObject("target");
+                rig.transform.position = new Vector3(0, 1, -6);
+                ren = LegacyHero(Vector3.zero);
+                zhu = Zhu(new Vector3(0, 0, 1.5f), ren);
+                CameraScripts();
+            });
+            zhu.GetComponent<ZhuCaozuo>().enabled = false;
+            var attack = ren.GetComponent<PersonAttack>();
+            var hit = zhu.GetComponent<ZhuHit>();
+            PlayerLoop.Frames(30);
+
+            // LMB: the first blow; its sword hurts the boar.
+            Press(KeyCode.Mouse0);
+            Assert.True(attack.state == PersonAttack.Hero_Attack.attack1, attack.state + "\n" + Errors);
+            Assert.True(RunUntil(() => hit.life < 100, 60), "the blow landed\n" + Errors);
+            Assert.Equal(90, hit.life);
         }
 
         [Fact]
@@ -512,7 +611,7 @@ namespace Game.Tests
                 WorldScene.AttackMarker();
                 fj = WorldScene.Hero(Vector3.zero);
                 js = WorldScene.Js(new Vector3(0, 0, 4));
-                Camera.main.gameObject.AddComponent<CameraShake1>();
+                CameraScripts();
                 WorldCinematicTests.LevelState();
                 new GameObject("UI").AddComponent<dazhao_fj>();
                 // The model's ultimate clip (its strikes fall between 1.6 s and 4.4 s).
@@ -533,102 +632,6 @@ namespace Game.Tests
             fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
             fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.dazhao1_2;
             Assert.True(RunUntil(() => hit.life < life, 180), "the strike hit\n" + Errors);
-        }
-
-        [Fact]
-        public void Nan2ComboHurtsJs()
-        {
-            var lh = Level(() => Lh(Vector3.zero));
-            var attack = lh.GetComponent<PersonAttack_nan2>();
-            var hit = js.GetComponent<JsHit>();
-            PlayerLoop.Frames(30);
-            float life = hit.life;
-
-            // LMB: the first blow of the combo, whose weapon hurts the enemy.
-            Press(KeyCode.Mouse0);
-            Assert.True(RunUntil(() => attack.state == PersonAttack_nan2.Hero_Attack.attack1, 5), attack.state + "\n" + Errors);
-            Assert.True(lh.GetComponent<Animation>().IsPlaying("putonggongji01"));
-            Assert.True(RunUntil(() => hit.life < life, 60), "the first blow landed\n" + Errors);
-            Assert.Equal(life - 20f, hit.life);
-
-            // LMB again inside the first blow: the second follows it and lands too.
-            life = hit.life;
-            Press(KeyCode.Mouse0);
-            Assert.True(RunUntil(() => attack.state == PersonAttack_nan2.Hero_Attack.attack2, 90), attack.state + "\n" + Errors);
-            Assert.True(RunUntil(() => hit.life < life, 120), "the second blow landed\n" + Errors);
-
-            // Shift: a dodge.
-            PlayerLoop.Frames(200);
-            Press(KeyCode.LeftShift);
-            Assert.Equal(PersonAttack_nan2.Hero_Attack.miss, attack.state);
-        }
-    
-        [Fact]
-        public void Nv1ChargedIceSpikeHitsJs()
-        {
-            var nv1 = Level(() => Welnetro(Vector3.zero), 5f);
-            var attack = nv1.GetComponent<PersonAttack_nv1>();
-            var hit = js.GetComponent<JsHit>();
-            PlayerLoop.Frames(30);
-            float life = hit.life;
-
-            // Holding Q gathers ice; LMB then casts the first ice spell, a spike ahead of her.
-            Input.SetKey(KeyCode.Q, true);
-            PlayerLoop.Frames(150);
-            Press(KeyCode.Mouse0);
-            Input.SetKey(KeyCode.Q, false);
-            Assert.True(RunUntil(() => attack.state == PersonAttack_nv1.Hero_Attack.bing1, 5), attack.state + "\n" + Errors);
-            Assert.True(RunUntil(() => GameObject.Find("bing1(Clone)") != null, 60), "the spike came\n" + Errors);
-            Assert.True(RunUntil(() => hit.life < life, 30), "the spike hit\n" + Errors);
-            Assert.Equal(life - 20f, hit.life);
-        }
-    
-        [Fact]
-        public void Nv2RopeCatchesJsAndPullsHerIn()
-        {
-            var qy = Level(() => Qy(Vector3.zero), 10f);
-            var hit = js.GetComponent<JsHit>();
-            PlayerLoop.Frames(30);
-            // A fight (game mode 2, as an engaged boss sets it) with the enemy she locks on, which
-            // the boss levels' group (Bossguai) hands the played heroine; guai hands it to fj only.
-            maincc.gamenum = 2;
-            qy.GetComponent<PersonAnimation_nv2>().target_guai = js.transform;
-            float life = hit.life;
-
-            // F throws the rope: its tip catches the enemy and she is pulled in to it.
-            Press(KeyCode.F);
-            Assert.True(RunUntil(() => GameObject.Find("shengzi(Clone)") != null, 60), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
-            Assert.True(RunUntil(() => hit.life < life, 60), "the rope caught\n" + Errors);
-            Assert.Equal(life - 4f, hit.life);
-            Assert.True(RunUntil(() => qy.GetComponent<PersonAttack_nv2>().state == PersonAttack_nv2.Hero_Attack.shengzi_genjin, 120), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
-            Assert.True(RunUntil(() => Vector3.Distance(qy.transform.position, js.transform.position) < 3f, 120), "pulled in: " + qy.transform.position + "\n" + Errors);
-        }
-    
-        [Fact]
-        public void LegacyHeroComboHurtsTheBoar()
-        {
-            GameObject ren = null, zhu = null;
-            WorldScene.Load("sence_test", () =>
-            {
-                WorldScene.Basics();
-                WorldScene.AttackMarker();
-                var rig = new GameObject("target");
-                rig.transform.position = new Vector3(0, 1, -6);
-                ren = LegacyHero(Vector3.zero);
-                zhu = Zhu(new Vector3(0, 0, 1.5f), ren);
-                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
-                Camera.main.gameObject.AddComponent<CameraShake>();
-            });
-            zhu.GetComponent<ZhuCaozuo>().enabled = false;
-            var attack = ren.GetComponent<PersonAttack>();
-            var hit = zhu.GetComponent<ZhuHit>();
-            PlayerLoop.Frames(30);
-
-            // LMB: the first blow; its sword hurts the boar.
-            Press(KeyCode.Mouse0);
-            Assert.True(attack.state == PersonAttack.Hero_Attack.attack1, attack.state + "\n" + Errors);
-            Assert.True(RunUntil(() => hit.life < 100, 60), "the blow landed\n" + Errors);
-            Assert.Equal(90, hit.life);
         }
     }
 }
