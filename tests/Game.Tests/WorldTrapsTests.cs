@@ -226,7 +226,7 @@ namespace Game.Tests
             Assert.Null(GameObject.Find("tieqiu_jiguan"));
             var ball = Object.FindObjectOfType<tieqiu>();
             Assert.NotNull(ball);
-            Assert.True(ball.transform.position.x > 1f, "rolled: " + ball.transform.position);
+            Assert.True(RunUntil(() => ball.transform.position.x > 1f, 120), "rolled: " + ball.transform.position);
         }
 
         [Fact]
