@@ -10,6 +10,7 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> pendingDown = new HashSet<KeyCode>(), pendingUp = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+        static float smoothHorizontal, smoothVertical;
         static string pendingString = "", frameString = "";
         static Vector2 pendingScroll, frameScroll;
         static Vector3 s_MousePosition;
@@ -44,11 +45,22 @@ namespace UnityEngine
             pendingDown.Clear(); pendingUp.Clear();
             frameString = pendingString; pendingString = "";
             frameScroll = pendingScroll; pendingScroll = Vector2.zero;
+            smoothHorizontal = Smooth(smoothHorizontal, KeyAxis(KeyCode.D, KeyCode.RightArrow, KeyCode.A, KeyCode.LeftArrow));
+            smoothVertical = Smooth(smoothVertical, KeyAxis(KeyCode.W, KeyCode.UpArrow, KeyCode.S, KeyCode.DownArrow));
+        }
+
+        // A keyboard axis moves towards its keys' value at 3 a second and back to 0 at 3 a second,
+        // at once to 0 when the keys turn the other way.
+        static float Smooth(float value, float keys)
+        {
+            if (keys != 0f && value != 0f && Math.Sign(keys) != Math.Sign(value)) value = 0f;
+            return Mathf.MoveTowards(value, keys, 3f * Time.unscaledDeltaTime);
         }
         internal static void EndFrame() { }
         internal static void Reset()
         {
             held.Clear(); pendingDown.Clear(); pendingUp.Clear(); down.Clear(); up.Clear(); axes.Clear();
+            smoothHorizontal = smoothVertical = 0f;
             pendingString = frameString = ""; pendingScroll = frameScroll = Vector2.zero; s_MousePosition = Vector3.zero;
             joysticks = new string[0];
         }
@@ -70,7 +82,13 @@ namespace UnityEngine
         public static Vector2 mouseScrollDelta => frameScroll;
         public static string[] GetJoystickNames() => (string[])joysticks.Clone();
 
-        public static float GetAxis(string axisName) => GetAxisRaw(axisName);
+        /// <summary>As <see cref="GetAxisRaw"/>, but "Horizontal" and "Vertical" from the keys are smoothed as Unity's keyboard axes are.</summary>
+        public static float GetAxis(string axisName)
+        {
+            if (axisName == "Horizontal" && !axes.ContainsKey(axisName)) return smoothHorizontal;
+            if (axisName == "Vertical" && !axes.ContainsKey(axisName)) return smoothVertical;
+            return GetAxisRaw(axisName);
+        }
         public static float GetAxisRaw(string axisName)
         {
             if (axisName == null) return 0f;
