@@ -48,98 +48,12 @@ public partial class FlHit : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The heroes' weapons and shots, known by name as JsHit knows them, each behind its hero's gate
-	/// (tmpd nan1, tmpd2 nan2, tmpd3 nv1, tmpd4 nv2): the blow with the rating, attack and buff
-	/// bonuses (an AI-driven hero deals 1, its blast 0.5), rage, the combo, and a reaction by the
-	/// hero's move (a heavy swing Houzihit3, in the air Houzihit6). At no life Update turns it to die().
+	/// The heroes' weapons and shots (guaishouji), but not during its entrance (chuchang). At no life
+	/// Update turns it to die().
 	/// </summary>
 	void OnTriggerEnter(Collider other)
 	{
-		// No hit lands during the entrance (chuchang), as with Js.
-		if (GetComponent<FlCaozuo>().chuchang)
-		{
-			return;
-		}
-		// The rating's bonus to a blow; a shot takes 0.4 of it and of the buff.
-		float jiacheng = zhuangtai.pingjia == 3 ? 2.5f : zhuangtai.pingjia == 4 ? 5f : zhuangtai.pingjia == 5 ? 10f : zhuangtai.pingjia == 6 ? 17.5f : zhuangtai.pingjia == 7 ? 25f : 0f;
-		bool wanjia = true;
-		z = 0.5f;
-		if (other.gameObject.name == "wuqi_nan1" && tmpd)
-		{
-			wanjia = nan1.GetComponent<caozuo_nan1>().enabled;
-			life -= wanjia ? 18f + jiacheng + zhuangtai.gongjiadd_nan1 * 0.5f + (zhuangtai.buff_gongjitime_nan1 > 0 || zhuangtai.buff_wuditime_nan1 > 0 ? zhuangtai.buff_gongjiadd : 0f) : 1f;
-			tmpd = false;
-			tm = 0;
-			mintime = 0.2f;
-			zhuangtai.nuqi_nan1 += 1f;
-			if (transform == nan1.GetComponent<PersonAnimation_nan1>().target_guai)
-			{
-				PersonAttack_nan1.dazhong = true;
-			}
-			PersonAttack_nan1.Hero_Attack move = nan1.GetComponent<PersonAttack_nan1>().state;
-			if (move == PersonAttack_nan1.Hero_Attack.attackzhong1 || move == PersonAttack_nan1.Hero_Attack.attackzhong2 || move == PersonAttack_nan1.Hero_Attack.attackzhong3)
-			{
-				z = 1.5f;
-			}
-		}
-		else if (other.gameObject.name == "wuqi_nan2" && tmpd2)
-		{
-			wanjia = nan2.GetComponent<caozuo_nan2>().enabled;
-			life -= wanjia ? 20f + jiacheng + zhuangtai.gongjiadd_nan2 * 0.5f + (zhuangtai.buff_gongjitime_nan2 > 0 || zhuangtai.buff_wuditime_nan2 > 0 ? zhuangtai.buff_gongjiadd : 0f) : 1f;
-			tmpd2 = false;
-			tm2 = 0;
-			mintime2 = 0.2f;
-			zhuangtai.nuqi_nan2 += 1.2f;
-			if (transform == nan2.GetComponent<PersonAnimation_nan2>().target_guai)
-			{
-				PersonAttack_nan2.dazhong = true;
-			}
-		}
-		else if (other.gameObject.name == "qigong(Clone)" && tmpd3)
-		{
-			wanjia = nv1.GetComponent<caozuo_nv1>().enabled;
-			life -= wanjia ? 6f + (jiacheng + (zhuangtai.buff_gongjitime_nv1 > 0 || zhuangtai.buff_wuditime_nv1 > 0 ? zhuangtai.buff_gongjiadd : 0f)) * 0.4f + zhuangtai.gongjiadd_nv1 * 0.2f : 0.5f;
-			tmpd3 = false;
-			tm3 = 0;
-			mintime3 = 0.3f;
-			zhuangtai.nuqi_nv1 += 1f;
-		}
-		else if (other.gameObject.name == "jian(Clone)" && tmpd4)
-		{
-			// The arrow is used up, and deals its full damage whoever drives nv2.
-			Destroy(other.gameObject);
-			life -= 8f + (jiacheng + (zhuangtai.buff_gongjitime_nv2 > 0 || zhuangtai.buff_wuditime_nv2 > 0 ? zhuangtai.buff_gongjiadd : 0f)) * 0.4f + zhuangtai.gongjiadd_nv2 * 0.2f;
-			tmpd4 = false;
-			tm4 = 0;
-			mintime4 = 0.05f;
-			zhuangtai.nuqi_nv2 += 1f;
-			PersonAttack_nv2.dazhong = true;
-		}
-		else
-		{
-			return;
-		}
-		if (wanjia)
-		{
-			lianjicc.lianji++;
-			lianjicc.lianjidjs = 1;
-		}
-		if (!GetComponent<CharacterController>().isGrounded)
-		{
-			Houzihit6();
-		}
-		else if (z > 1f)
-		{
-			Houzihit3();
-		}
-		else if (other.gameObject.name == "wuqi_nan1")
-		{
-			Houzihit2();
-		}
-		else
-		{
-			Houzihit1();
-		}
+		if (!GetComponent<FlCaozuo>().chuchang) guaishouji.shouji(other, transform, nan1, nan2, nv1, wupin, ref life, ref y, ref z, ref tmpd, ref tm, ref mintime, ref tmpd2, ref tm2, ref mintime2, ref tmpd3, ref tm3, ref mintime3, ref tmpd4, ref tm4, ref mintime4, null, Houzihit6, Houzihit10, Houzihitfukong, Houzihit2);
 	}
 
 	/// <summary>
