@@ -28,12 +28,16 @@ public partial class FjHit : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The heroes' weapons and shots (guaishouji), but not during its entrance (chuchang). At no life
-	/// Update turns it to die().
+	/// The heroes' weapons and shots (guaishouji), but not during its entrance (chuchang); the one
+	/// whose blow lands (a rival fighter's weapon, else the hero the weapon or shot belongs to) is
+	/// the killer die() reads (die_target). At no life Update turns it to die().
 	/// </summary>
 	void OnTriggerEnter(Collider other)
 	{
+		float life0 = life;
 		if (!GetComponent<FjCaozuo>().chuchang) guaishouji.shouji(other, transform, nan1, nan2, nv1, wupin, ref life, ref y, ref z, ref tmpd, ref tm, ref mintime, ref tmpd2, ref tm2, ref mintime2, ref tmpd3, ref tm3, ref mintime3, ref tmpd4, ref tm4, ref mintime4, null, Houzihit6, Houzihit10, Houzihitfukong, Houzihit2);
+		FjHit rival = other.GetComponentInParent<FjHit>();
+		if (life < life0) die_target = rival ? rival.gameObject : (other.name == "wuqi_nan2" ? nan2 : other.name.StartsWith("qigong") ? nv1 : other.name == "jian(Clone)" ? nv2 : nan1).gameObject;
 	}
 	
 	private void dajitexiao(GameObject texiao, float x, float y, float z, float posy)

@@ -222,7 +222,7 @@ namespace Game.Tests
             Assert.Equal(1200, zhulinroubo_luoji.daojishi_zhulin);
             Assert.Equal(1, zhuangtai.hard);
 
-            // The kill counts FjHit.die would raise (no script sets the killer it reads, die_target):
+            // The kill counts FjHit.die raises for the killer it reads (die_target), set here:
             // a fighter leads and wears the crown; then the hero leads, and the crown is his.
             bots[1].GetComponent<Fj_renji>().zhanji = 3;
             PlayerLoop.Frame();

@@ -179,6 +179,21 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The fighter Fj credits its death to the one whose blow landed last (die_target): killed by
+        /// the player's hero, 1.8 s into its death it lets out its essence orbs at him.
+        /// </summary>
+        [Fact]
+        public void AFighterKilledByTheHeroLetsOutItsOrbs()
+        {
+            Load("Fj");
+            hit.life = 10f;
+            Swing();
+            Assert.True(RunUntil(() => hit.life <= 0f, 30), "the swing landed\n" + Errors);
+            Assert.True(RunUntil(() => UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == "diaoluo_jingyuan(Clone)") == 3, 300), "the orbs came out\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
         /// nan1's gate (tmpd): a sword wave (jianqi1) meeting the enemy right after the sword's blow
         /// finds it shut and does nothing; one coming after the sword's 0.2 s deals its 5.
         /// </summary>
