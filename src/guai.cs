@@ -59,6 +59,8 @@ public class guai : MonoBehaviour
 			this.targetxj = GameObject.Find("target");
 		}
 		this.diyicinum = 3;
+		// The lock-on range the pickers compare against (nothing else sets it): 18 m, as suanfa3's own cut.
+		guai.juli = 18f;
 		// MouseLookcc.person is the active character, and the target is re-read every Update
 		// because the player can switch characters.
 		this.target = this.targetxj.GetComponent<MouseLookcc>().person.transform;
