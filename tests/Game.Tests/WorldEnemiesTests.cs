@@ -12,7 +12,7 @@ namespace Game.Tests
     /// </summary>
     public class WorldEnemiesTests : WorldTest
     {
-        GameObject fj;
+        protected GameObject fj;
         public int Seed = 26;
 
         /// <summary>
@@ -51,6 +51,52 @@ namespace Game.Tests
             // The mesh its hit flash colours.
             { "Xlx", ("enter001 fangfan fangyu_qingshouji fangyu_xunhuan fangyu_zhongshouji gongji03 gongji04 gongji05 gongji06 gongji07 gongji09 gongji10 gongji11 jiaohu_chenggong pomu xuruo zouqian_slow zouyou_slow zouzuo_slow",
                 go => WorldScene.Child<SkinnedMeshRenderer>(WorldScene.Child<Transform>(go.transform, "xlx_new"), "LXchujibody_01")) },
+            // The rival fighter (Fj_renji) with its gear and skins (zhuangtai_zhuangbei_renji): the hero's scripts
+            // on its model only hold its weapons and effects; its crown, shown near the hero; its
+            // two patrol points, 10 apart on its right.
+            { "Fj", ("attack01_1 attack01_2 attack01_3 attack02 attack03 cundang daiji_shangtizi daiji_xiatizi " +
+                "dajian_kongzhonggongji1 dajian_kongzhonggongji2 dajian_putonggongji1 dajian_putonggongji2 " +
+                "dajian_putonggongji3 dajian_xuligongji1 dajian_xuligongji2 dajian_zhongduangongji1 " +
+                "dajian_zhongduangongji2 dajian_zhonggongji1 dajian_zhonggongji2 dajian_zhonggongji3 daodiduoshan " +
+                "dazhaopose dimianzhongji_1 dmyuancheng_feibiao dmyuancheng_feibiao1 dmyuancheng_feibiao2 fangyu_over " +
+                "fangyu_xunhuan feibiao1_1 feibiao1_2 feibiao1_3 feibiao_dimian feibiao_kong1_1 feibiao_kongzhong " +
+                "gongji03 gongji06 hejiu jian_xulinew kaixiangzi kongzhongZgongji kongzhong_gj1 kongzhong_gj2 " +
+                "kongzhongputonggongji1 kongzhongputonggongji2 kongzhongputonggongji3 kongzhongqianchong " +
+                "kongzhongxiapi_1 kongzhongxiapi_2 kongzuhe1 pomu qiang_fangfan qiang_kongzhonggongji1 " +
+                "qiang_kongzhonggongji1_1 qiang_kongzhonggongji2 qiang_kongzhongji qiang_putonggongji1 " +
+                "qiang_putonggongji2 qiang_putonggongji3 qiang_putonggongji4 qiang_shunyigongji " +
+                "qiang_tingdungongji1_1 qiang_tingdungongji1_2 qiang_tingdungongji1_3 qiang_tingdungongji2_1 " +
+                "qiang_tingdungongji2_2 qiang_tingdungongji3_1 qiang_xuli qiang_xuligongji qiang_zhonggongji " +
+                "qiangfangyu_over quan_kongputonggongji1 quan_putonggongji1 quan_putonggongji2 quan_putonggongji3 " +
+                "quan_putonggongji4 quan_zhonggongji1 quan_zhonggongji2 quan_zhonggongji3 quan_zhua quan_zuhe2_1 " +
+                "quan_zuhe2_2 quan_zuhe2_3 quan_zuhe3 quan_zuhe4 quan_zuhe5_1 quan_zuhe5_2 shangtizi_loop " +
+                "shangtizi_loop2 shangtizi_over shiqu shiqu_fl shuangchi_fangyu_xunhuan shuangchi_kongputonggongji1 " +
+                "shuangchi_kongputonggongji2 shuangchi_kongputonggongji3 shuangchi_kongqingbianxing " +
+                "shuangchi_kongzhongbianxing shuangchi_kongzhonggongji1 shuangchi_kongzhonggongji2 " +
+                "shuangchi_kongzuhe1 shuangchi_kongzuhe2 shuangchi_kongzuhe3 shuangchi_putonggongji1 " +
+                "shuangchi_putonggongji2 shuangchi_putonggongji3 shuangchi_putonggongji4 shuangchi_qingbianxing " +
+                "shuangchi_zhonggongji1 shuangchi_zuhe1_1 shuangchi_zuhe1_2 shuangchi_zuhe1_3 shuangchi_zuhe2_1 " +
+                "shuangchi_zuhe2_2 shuangchi_zuhe3 shuangchi_zuhe4 shunyi_gj shunyi_gongji tiaoyue_zhongluodi " +
+                "tizidaiji1 tizidaiji2 xiahua xiatizi_loop xiatizi_loop2 xiatizi_over xuli_fangli zhonggongji_3 " +
+                "zhonggongji_4 zhonggongji_5 zhongji1 zhongjie_beihou zhongjie_qian1 zhouyin_baozou zhouyin_dieying " +
+                "zhouyin_fenshen zhouyin_gaosu zhouyin_nuhou zhouyin_zhanting zhouyindiehai1 zuhe2_1 zuhe2_2 zuhe2_3 " +
+                "zuhe3 zuhe3_2 zuhe4_1 zuhe4_2 zuhe4_3",
+                go =>
+                {
+                    go.GetComponent<FjCaozuo>().renjipd = true;
+                    Fill(go.AddComponent<PersonAttack_nan1>(), go).enabled = false;
+                    Fill(go.AddComponent<PersonEffect_nan1>(), go).enabled = false;
+                    // Its skins: the model placed in the scene and the ones it loads.
+                    Fill(go.AddComponent<zhuangtai_zhuangbei_renji>(), go).meimei.AddComponent<Person_muounan1>();
+                    foreach (var skin in new[] { "meimei_dudou 1_renji", "meimei_jiangshi 1_renji", "meimei_baowen 1_renji", "meimei_nvjunzhuang_renji", "meimei_hushi_renji" })
+                        Resources.RegisterPrefab("juese/" + skin, p => p.AddComponent<Person_muounan1>());
+                    var rival = Fill(go.AddComponent<Fj_renji>(), go);
+                    rival.huangguan = WorldScene.Child<MeshRenderer>(go.transform, "huangguan").gameObject;
+                    rival.pos = new[] { go.transform.position, go.transform.position + new Vector3(10, 0, 0) }
+                        .Select(p => { var t = new GameObject("pos").transform; t.position = p; return t; }).ToArray();
+                    rival.pos2 = rival.pos.ToArray();
+                    rival.xunluopd = true;
+                }) },
         };
 
         /// <summary>
@@ -59,7 +105,7 @@ namespace Game.Tests
         /// places it. Its scripts' empty object fields get parts of the model (<see cref="Part"/>), its
         /// entrance effect is a prefab with its script.
         /// </summary>
-        GameObject Kind(string kind, Vector3 at)
+        protected GameObject Kind(string kind, Vector3 at)
         {
             var group = new GameObject("guai");
             var g = group.AddComponent<guai>();
@@ -86,7 +132,7 @@ namespace Game.Tests
             cc.height = 2f; cc.radius = 0.5f; cc.center = new Vector3(0, 1, 0);
             enemy.AddComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
             enemy.AddComponent<AudioSource>();
-            var spine = WorldScene.Child<Transform>(enemy.transform, "Bip01 Spine1");
+            WorldScene.Child<Transform>(enemy.transform, "Bip01 Spine1");
             var orbs = WorldScene.Child<jinghua_open>(group.transform, "jingyuan");
             orbs.jinghua_num = 3;
             orbs.jinghua_obj = Resources.RegisterPrefab("test/jinghua", p => { });
@@ -96,25 +142,7 @@ namespace Game.Tests
                 .Select(t => enemy.AddComponent(t)).ToArray();
             var hit = scripts.Last();
             foreach (var script in scripts)
-                foreach (var f in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
-                {
-                    if (f.FieldType == typeof(GameObject) && (f.Name == "xjtarget" || f.Name == "xiangjitarget"))
-                        f.SetValue(script, GameObject.Find("target"));
-                    else if (f.FieldType == typeof(GameObject) && f.Name == "chuchangxl")
-                        f.SetValue(script, Resources.RegisterPrefab("test/chuchangxl", p => p.AddComponent<TongYong_Appear>()));
-                    else if (f.FieldType == typeof(GameObject) && f.GetValue(script) as GameObject == null)
-                        f.SetValue(script, Part(f.Name, enemy.transform));
-                    else if (f.FieldType == typeof(GameObject[]) && ((GameObject[])f.GetValue(script) ?? new GameObject[0]).Length == 0)
-                        f.SetValue(script, Enumerable.Range(0, 3).Select(i => Part(f.Name + i, enemy.transform)).ToArray());
-                    else if (f.FieldType == typeof(Material))
-                        f.SetValue(script, new Material(Shader.Find("Standard")));
-                    else if (f.FieldType == typeof(Transform) && (f.Name == "target" || f.Name == "nan1"))
-                        f.SetValue(script, fj.transform);
-                    else if (f.FieldType == typeof(Transform) && f.Name == "nv2")
-                        f.SetValue(script, qy.transform);
-                    else if (f.FieldType == typeof(Transform) && f.Name.StartsWith("Bip01"))
-                        f.SetValue(script, spine);
-                }
+                Fill(script, enemy);
             hit.GetType().GetField("wupin").SetValue(hit, group);
             hit.GetType().GetField("jingyuan").SetValue(hit, orbs.gameObject);
             ((GameObject)hit.GetType().GetField("shoujiyinxiao").GetValue(hit)).AddComponent<shouji_muisc>();
@@ -122,6 +150,40 @@ namespace Game.Tests
             Kinds[kind].parts(enemy);
             g.houzi = new[] { enemy };
             return enemy;
+        }
+
+        /// <summary>
+        /// Gives a script of an enemy what the scene would: its empty object fields parts of the
+        /// model (<see cref="Part"/>; three for an array), the entrance effect a prefab with its
+        /// script, the camera rig, materials, the spine bone, and the heroes as its targets.
+        /// </summary>
+        static T Fill<T>(T script, GameObject enemy) where T : Component
+        {
+            var fj = GameObject.Find("fj");
+            var spine = enemy.transform.Find("Bip01 Spine1");
+            var qy = fj.transform.parent.Find("qy");
+            foreach (var f in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+            {
+                if (f.FieldType == typeof(GameObject) && (f.Name == "xjtarget" || f.Name == "xiangjitarget"))
+                    f.SetValue(script, GameObject.Find("target"));
+                else if (f.FieldType == typeof(GameObject) && f.Name == "fj")
+                    f.SetValue(script, fj);
+                else if (f.FieldType == typeof(GameObject) && f.Name == "chuchangxl")
+                    f.SetValue(script, Resources.RegisterPrefab("test/chuchangxl", p => p.AddComponent<TongYong_Appear>()));
+                else if (f.FieldType == typeof(GameObject) && f.GetValue(script) as GameObject == null)
+                    f.SetValue(script, Part(f.Name, enemy.transform));
+                else if (f.FieldType == typeof(GameObject[]) && ((GameObject[])f.GetValue(script) ?? new GameObject[0]).Length == 0)
+                    f.SetValue(script, Enumerable.Range(0, 3).Select(i => Part(f.Name + i, enemy.transform)).ToArray());
+                else if (f.FieldType == typeof(Material))
+                    f.SetValue(script, new Material(Shader.Find("Standard")));
+                else if (f.FieldType == typeof(Transform) && (f.Name == "target" || f.Name == "nan1"))
+                    f.SetValue(script, fj.transform);
+                else if (f.FieldType == typeof(Transform) && f.Name == "nv2")
+                    f.SetValue(script, qy);
+                else if (f.FieldType == typeof(Transform) && f.Name.StartsWith("Bip01"))
+                    f.SetValue(script, spine);
+            }
+            return script;
         }
 
         /// <summary>
@@ -148,7 +210,7 @@ namespace Game.Tests
         /// A level: the hero "fj" at the origin under the level's shaking camera, the prefabs the
         /// enemies load (minimap markers, the weakness effect), and what <paramref name="build"/> adds.
         /// </summary>
-        void Level(Action build)
+        protected void Level(Action build)
         {
             WorldScene.Load("sence_test", () =>
             {
@@ -252,6 +314,33 @@ namespace Game.Tests
             Assert.True(Vector3.Angle(cike.transform.forward, fj.transform.position - cike.transform.position) < 5f, "turned to the hero");
             Assert.True(RunUntil(() => !ambush.activeSelf, 90), "the ambush ended\n" + Errors);
             Assert.True(cike.GetComponent<XlxCaozuo>().enabled);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
+        /// W17: the rival fighter (Fj with Fj_renji) walks its patrol, out of the fight, while the
+        /// hero is far; when the hero comes near it takes him on (its AI, FjCaozuo, on and aimed at
+        /// him) and swings at him.
+        /// </summary>
+        [Fact]
+        public void RivalPatrolsThenTakesOnTheHero()
+        {
+            UnityEngine.Random.InitState(Seed);
+            GameObject rival = null;
+            Level(() => rival = Kind("Fj", new Vector3(0, 0, 40)));
+            var renji = rival.GetComponent<Fj_renji>();
+            // It stops within 2 of a point.
+            Assert.True(RunUntil(() => rival.transform.position.x > 7.9f, 300), "walked to its second point: " + rival.transform.position + "\n" + Errors);
+            Assert.True(RunUntil(() => rival.transform.position.x < 2.1f, 300), "and back to the first: " + rival.transform.position + "\n" + Errors);
+            Assert.True(renji.xunluopd);
+            Assert.False(rival.GetComponent<FjCaozuo>().enabled);
+
+            fj.transform.position = rival.transform.position + new Vector3(0, 0, -5);
+            Assert.True(RunUntil(() => !renji.xunluopd, 10), "took on the hero\n" + Errors);
+            PlayerLoop.Frame();
+            Assert.True(rival.GetComponent<FjCaozuo>().enabled);
+            Assert.Equal(fj.transform, rival.GetComponent<FjCaozuo>().target);
+            Assert.True(RunUntil(() => rival.GetComponent<FjAnimation>().state == FjAnimation.Hero_State.attack, 600), "swung at him: " + rival.GetComponent<FjAnimation>().state + "\n" + Errors);
             Assert.True(Errors == "", Errors);
         }
 
