@@ -18,7 +18,8 @@ namespace Game.Tests
         /// <summary>
         /// What a level gives each kind beyond its scripts (XxxAnimation, XxxAttack, XxxCaozuo,
         /// XxxEffect, XxxHit): the clips its scripts play besides those of
-        /// <see cref="WorldScene.Animated"/>, and its other parts.
+        /// <see cref="WorldScene.Animated"/> (1 s long, or as long as "name:seconds" says), and its
+        /// other parts.
         /// </summary>
         static readonly Dictionary<string, (string clips, Action<GameObject> parts)> Kinds = new Dictionary<string, (string clips, Action<GameObject> parts)>
         {
@@ -97,6 +98,14 @@ namespace Game.Tests
                     rival.pos2 = rival.pos.ToArray();
                     rival.xunluopd = true;
                 }) },
+            // The prefabs of its spells: the blades know it through HouziQuantou, the pulling field through xishou.
+            { "Fenggongzi", ("dimianqishou1_2 fangyu fangyushouji gongji03 gongji04 gongji05:5 kongzhongzhengtuo:2 yunxuan",
+                go =>
+                {
+                    var effect = go.GetComponent<FenggongziEffect>();
+                    effect.gongji1 = Resources.RegisterPrefab("test/fenggongzi_gongji1", p => p.AddComponent<HouziQuantou>());
+                    effect.xishou = Resources.RegisterPrefab("test/fenggongzi_xishou", p => p.AddComponent<xishou>());
+                }) },
         };
 
         /// <summary>
@@ -126,8 +135,8 @@ namespace Game.Tests
             enemy.transform.position = at;
             enemy.transform.rotation = Quaternion.Euler(0, 180, 0);
             var anim = WorldScene.Animated(enemy);
-            foreach (var clip in Kinds[kind].clips.Split(' ', StringSplitOptions.RemoveEmptyEntries))
-                anim.AddClip(new AnimationClip(clip, 1f), clip);
+            foreach (var clip in Kinds[kind].clips.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(c => c.Split(':')))
+                anim.AddClip(new AnimationClip(clip[0], clip.Length > 1 ? float.Parse(clip[1]) : 1f), clip[0]);
             var cc = enemy.AddComponent<CharacterController>();
             cc.height = 2f; cc.radius = 0.5f; cc.center = new Vector3(0, 1, 0);
             enemy.AddComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
@@ -341,6 +350,50 @@ namespace Game.Tests
             Assert.True(rival.GetComponent<FjCaozuo>().enabled);
             Assert.Equal(fj.transform, rival.GetComponent<FjCaozuo>().target);
             Assert.True(RunUntil(() => rival.GetComponent<FjAnimation>().state == FjAnimation.Hero_State.attack, 600), "swung at him: " + rival.GetComponent<FjAnimation>().state + "\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
+        /// W18: the boss Fenggongzi, brought under 200 life, calls its mist (attack5 → miwu with
+        /// miwuxiaoshi): the mist thickens, the boss leaps from one of its four points to another
+        /// in it, and when the mist has cleared again the boss is left stunned for the hero.
+        /// </summary>
+        [Fact]
+        public void MistSetPiecePlaysAndLeavesTheBossStunned()
+        {
+            zhuangtai.hard = 2;
+            UnityEngine.Random.InitState(Seed);
+            GameObject boss = null;
+            miwuxiaoshi mist = null;
+            Level(() =>
+            {
+                boss = Kind("Fenggongzi", new Vector3(0, 0, 6));
+                // The arena's mist, clear and off until the boss calls it, with its four points.
+                var go = new GameObject("miwu");
+                go.AddComponent<ParticleSystem>().startColor = new Color(1, 1, 1, 0);
+                mist = go.AddComponent<miwuxiaoshi>();
+                mist.boss = boss;
+                var points = new[] { new Vector3(-8, 0, 8), new Vector3(8, 0, 8), new Vector3(8, 0, -8), new Vector3(-8, 0, -8) }
+                    .Select(p => { var t = new GameObject("pos"); t.transform.position = p; return t; }).ToArray();
+                mist.posa = points[0]; mist.posb = points[1]; mist.posc = points[2]; mist.posd = points[3];
+                go.SetActive(false);
+                boss.GetComponent<FenggongziAttack>().miwu = go;
+            });
+            PlayerLoop.Frames(30);
+            FenggongziHit.life = 150f;
+            Assert.True(RunUntil(() => mist.gameObject.activeSelf, 300), "the mist came\n" + Errors);
+            var particles = mist.GetComponent<ParticleSystem>();
+            Assert.True(RunUntil(() => particles.startColor.a >= 1f, 300), "the mist thickened\n" + Errors);
+            var points = new[] { mist.posa, mist.posb, mist.posc, mist.posd };
+            var reached = new HashSet<GameObject>();
+            Assert.True(RunUntil(() =>
+            {
+                reached.UnionWith(points.Where(p => Vector3.Distance(boss.transform.position, p.transform.position) < 3f));
+                return !mist.gameObject.activeSelf;
+            }, 1500), "the mist cleared\n" + Errors);
+            Assert.True(reached.Count >= 2, "leapt from point to point: " + reached.Count);
+            Assert.Equal(FenggongziAnimation.Hero_State.hit, boss.GetComponent<FenggongziAnimation>().state);
+            Assert.Equal(FenggongziHit.Hero_Hit.yunxuan, boss.GetComponent<FenggongziHit>().state);
             Assert.True(Errors == "", Errors);
         }
 
