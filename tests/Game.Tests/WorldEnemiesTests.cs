@@ -398,6 +398,46 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// W19: the health bar of a Ys (xuetiao_ys) is drawn while the hero's target is that Ys:
+        /// its frame, and over it the life left, as long as the frame when whole (the easiest
+        /// level's 400); a sword hit shortens it by the life it took.
+        /// </summary>
+        [Fact]
+        public void HealthBarDrawsTheLockedEnemysLife()
+        {
+            zhuangtai.hard = 1;
+            UnityEngine.Random.InitState(Seed);
+            GameObject ys = null;
+            Level(() => ys = Kind("Ys", new Vector3(0, 0, 1.2f)));
+            var bar = ys.GetComponent<xuetiao_ys>();
+            bar.xt_boss = new Texture2D { width = 800, height = 40 };
+            bar.xt_life = new Texture2D { width = 800, height = 20 };
+            // It makes its entrance, then stands (its AI off, as in WorldEnemyTests).
+            Assert.True(RunUntil(() => !ys.GetComponent<YsCaozuo>().chuchang, 300), "came in\n" + Errors);
+            ys.GetComponent<YsCaozuo>().enabled = false;
+            PlayerLoop.Frames(30);
+            Assert.DoesNotContain(GUI.DrawnTextures, d => d.image == bar.xt_life);
+
+            // A fight is on (the level's spawn trigger, shuaguai, says so) and the hero locks on the Ys.
+            maincc.gamenum = 3;
+            fj.GetComponent<PersonAnimation_nan1>().target_guai = ys.transform;
+            PlayerLoop.Frames(2);
+            float scale = Screen.width / 1920f;
+            var yh = ys.GetComponent<YsHit>(); Assert.True(bar.enabled, "bar on " + (yh.nan1 == fj.transform) + " " + fj.GetComponent<PersonAnimation_nan1>().target_guai + " " + yh.xiangjitarget + " " + yh.nv2 + " " + yh.nan2 + " " + yh.nv1);
+            Assert.Contains(GUI.DrawnTextures, d => d.image == bar.xt_boss);
+            Assert.Equal(800 * scale, GUI.DrawnTextures.Single(d => d.image == bar.xt_life).position.width, 3);
+
+            float life = ys.GetComponent<YsHit>().life;
+            Swing();
+            Assert.True(RunUntil(() => ys.GetComponent<YsHit>().life < life, 30), "the swing landed\n" + Errors);
+            PlayerLoop.Frame();
+            float left = ys.GetComponent<YsHit>().life / 400f;
+            Assert.True(left < 1f);
+            Assert.Equal(800 * scale * left, GUI.DrawnTextures.Single(d => d.image == bar.xt_life).position.width, 3);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
         /// The hero "fj" at the origin and one enemy group (guai) holding a Js at each of
         /// <paramref name="positions"/>, each with the attack interval (JsCaozuo.cc) given.
         /// </summary>

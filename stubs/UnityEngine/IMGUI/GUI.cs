@@ -7,6 +7,7 @@ namespace UnityEngine
     {
         static GUISkin s_Skin;
         static readonly List<string> s_Drawn = new List<string>();
+        static readonly List<(Rect position, Texture image)> s_DrawnTextures = new List<(Rect position, Texture image)>();
         static readonly List<string> s_Queued = new List<string>();
         static readonly List<string> s_Armed = new List<string>();
         static bool s_Hooked;
@@ -25,7 +26,11 @@ namespace UnityEngine
         public static void Label(Rect position, string text, GUIStyle style) { Record(text); }
         public static void Label(Rect position, Texture image) { Hook(); }
 
-        public static void DrawTexture(Rect position, Texture image) { Hook(); }
+        public static void DrawTexture(Rect position, Texture image)
+        {
+            Hook();
+            if (color.a > 0f) s_DrawnTextures.Add((position, image));
+        }
 
         public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(text); }
 
@@ -46,6 +51,9 @@ namespace UnityEngine
 
         // Stand-in only: the texts (labels, buttons, toggles) drawn in the last OnGUI pass.
         public static IReadOnlyList<string> DrawnTexts { get { Hook(); return s_Drawn.ToArray(); } }
+
+        // Stand-in only: the textures drawn in the last OnGUI pass, with where they were drawn.
+        public static IReadOnlyList<(Rect position, Texture image)> DrawnTextures { get { Hook(); return s_DrawnTextures.ToArray(); } }
 
         static void Record(string text)
         {
@@ -90,6 +98,7 @@ namespace UnityEngine
         static void NewPass()
         {
             s_Drawn.Clear();
+            s_DrawnTextures.Clear();
             s_Armed.Clear();
             s_Armed.AddRange(s_Queued);
             s_Queued.Clear();
