@@ -12,8 +12,12 @@ namespace Game.Tests
     /// </summary>
     public class WorldEnemiesTests : WorldTest
     {
-        protected GameObject fj;
-        public int Seed = 26;
+        GameObject fj;
+        /// <summary>
+        /// The seed each test starts the random sequence from, so the enemies' rolls come out the
+        /// same each run; at the killing blow its first draws roll a loot drop.
+        /// </summary>
+        const int Seed = 26;
 
         /// <summary>
         /// What a level gives each kind beyond its scripts (XxxAnimation, XxxAttack, XxxCaozuo,
@@ -109,12 +113,34 @@ namespace Game.Tests
         };
 
         /// <summary>
+        /// A level: the hero "fj" at the origin under the level's shaking camera, the prefabs the
+        /// enemies load (minimap markers, the weakness effect), and what <paramref name="build"/> adds.
+        /// </summary>
+        void Level(Action build)
+        {
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
+                Camera.main.gameObject.AddComponent<CameraShake>();
+                Resources.RegisterPrefab("ditunew/ditu_guai", p => p.AddComponent<gensui_new>());
+                Resources.RegisterPrefab("ditunew/ditu_boss", p => p.AddComponent<gensui_new>());
+                Resources.RegisterPrefab("texiao/tuxue", p => p.AddComponent<tuxue_powu>().dimiantexiao = WorldScene.Child<ParticleEmitter>(p.transform, "dimiantexiao").gameObject);
+                fj = WorldScene.Hero(Vector3.zero);
+                // The sword's hit box in his hand, at waist height (a boss floats above the ground).
+                fj.GetComponent<PersonAttack_nan1>().wuqi.transform.localPosition = new Vector3(0, 1, 0);
+                build();
+            });
+        }
+
+        /// <summary>
         /// An enemy of <paramref name="kind"/> at <paramref name="at"/> facing -z, in an enemy group
         /// (guai, with its loot table and essence orbs), its targets the hero "fj", as a level
         /// places it. Its scripts' empty object fields get parts of the model (<see cref="Part"/>), its
         /// entrance effect is a prefab with its script.
         /// </summary>
-        protected GameObject Kind(string kind, Vector3 at)
+        GameObject Kind(string kind, Vector3 at)
         {
             var group = new GameObject("guai");
             var g = group.AddComponent<guai>();
@@ -216,25 +242,39 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A level: the hero "fj" at the origin under the level's shaking camera, the prefabs the
-        /// enemies load (minimap markers, the weakness effect), and what <paramref name="build"/> adds.
+        /// A level with one enemy group (guai) holding a Js at each of <paramref name="positions"/>,
+        /// each with the attack interval (JsCaozuo.cc) given.
         /// </summary>
-        protected void Level(Action build)
+        GameObject[] JsGroup(Vector3[] positions, float[] intervals)
         {
-            WorldScene.Load("sence_test", () =>
+            var js = new GameObject[positions.Length];
+            Level(() =>
             {
-                WorldScene.Basics();
-                WorldScene.AttackMarker();
-                Camera.main.gameObject.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
-                Camera.main.gameObject.AddComponent<CameraShake>();
-                Resources.RegisterPrefab("ditunew/ditu_guai", p => p.AddComponent<gensui_new>());
-                Resources.RegisterPrefab("ditunew/ditu_boss", p => p.AddComponent<gensui_new>());
-                Resources.RegisterPrefab("texiao/tuxue", p => p.AddComponent<tuxue_powu>().dimiantexiao = WorldScene.Child<ParticleEmitter>(p.transform, "dimiantexiao").gameObject);
-                fj = WorldScene.Hero(Vector3.zero);
-                // The sword's hit box in his hand, at waist height (a boss floats above the ground).
-                fj.GetComponent<PersonAttack_nan1>().wuqi.transform.localPosition = new Vector3(0, 1, 0);
-                build();
+                for (int i = 0; i < js.Length; i++)
+                {
+                    js[i] = WorldScene.Js(positions[i]);
+                    js[i].GetComponent<JsCaozuo>().cc = intervals[i];
+                    if (i == 0) continue;
+                    // One group holds them all: the others' own groups are left out of the scene.
+                    var own = js[i].transform.parent.gameObject;
+                    js[i].transform.SetParent(js[0].transform.parent, true);
+                    own.SetActive(false);
+                }
+                js[0].transform.parent.GetComponent<guai>().houzi = js;
             });
+            return js;
+        }
+
+        /// <summary>A guard's vision cone (shiye) with its sight line (shouweilook on the hero), as a child of the guard.</summary>
+        GameObject Cone(string name, GameObject guard)
+        {
+            var cone = WorldScene.Trigger(name, guard.transform.position + new Vector3(0, 1, 4), new Vector3(6, 3, 8)).AddComponent<shiye>();
+            cone.transform.SetParent(guard.transform, true);
+            cone.shouwei = guard;
+            cone.targetxj = GameObject.Find("target");
+            cone.shexian = WorldScene.Child<shouweilook>(guard.transform, "shexian" + name).gameObject;
+            cone.shexian.GetComponent<shouweilook>().target = fj;
+            return cone.gameObject;
         }
 
         /// <summary>From the spot in front of the enemy, starts nan1's first sword swing (as in WorldEnemyTests).</summary>
@@ -290,6 +330,83 @@ namespace Game.Tests
             var names = UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.name).ToList();
             Assert.Contains("diaoluo_jingyuan(Clone)", names);
             Assert.Contains("diaoluo_jiaxue(Clone)", names);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
+        /// W14: three Js stand round the hero. The one straight ahead of the camera is the hero's
+        /// target (guai.Update → PersonAnimation_nan1.target_guai), and turning the camera to
+        /// another hands the lock to it. On the easiest level one attacker holds the token
+        /// (guai.guaiattack): the quickest one swings again and again while the other two,
+        /// whose own timers would have run out, never swing.
+        /// </summary>
+        [Fact]
+        public void OneTargetFollowsTheCameraAndOneAttackerHoldsTheToken()
+        {
+            zhuangtai.hard = 1;
+            var js = JsGroup(new[] { new Vector3(0, 0, 2f), new Vector3(-1.6f, 0, 1.2f), new Vector3(1.6f, 0, 1.2f) }, new[] { 0.5f, 1.5f, 1.5f });
+            var nan1 = fj.GetComponent<PersonAnimation_nan1>();
+            var camera = Camera.main.transform;
+            Assert.True(RunUntil(() => nan1.target_guai == js[0].transform, 10), "locked on the one ahead\n" + Errors);
+            camera.LookAt(js[1].transform.position);
+            Assert.True(RunUntil(() => nan1.target_guai == js[1].transform, 10), "the lock follows the camera\n" + Errors);
+
+            var swings = new int[3];
+            var attacking = new bool[3];
+            bool token = false;
+            for (int frame = 0; frame < 360; frame++)
+            {
+                PlayerLoop.Frame();
+                token |= guai.guaiattack;
+                for (int i = 0; i < 3; i++)
+                {
+                    bool now = js[i].GetComponent<JsAnimation>().state == JsAnimation.Hero_State.attack;
+                    if (now && !attacking[i]) swings[i]++;
+                    attacking[i] = now;
+                }
+            }
+            Assert.True(swings[0] >= 2, "the first swung " + swings[0] + "\n" + Errors);
+            Assert.Equal(0, swings[1]);
+            Assert.Equal(0, swings[2]);
+            Assert.True(token, "the token was taken\n" + Errors);
+        }
+
+        /// <summary>
+        /// W15: a guard (xunluo) with his two vision cones (shiye, each with its sight line) walks
+        /// to his first point, stands there through his gongji01 clip, walks to the second and
+        /// turns back, while the hero is far away.
+        /// </summary>
+        [Fact]
+        public void GuardWalksHisPatrol()
+        {
+            xunluo guard = null;
+            Level(() =>
+            {
+                var go = new GameObject("shouwei");
+                go.transform.position = new Vector3(20, 0, 20);
+                WorldScene.Animated(go);
+                go.AddComponent<CharacterController>();
+                go.AddComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
+                go.AddComponent<AudioSource>();
+                guard = go.AddComponent<xunluo>();
+                guard.targetxj = GameObject.Find("target");
+                guard.nv2 = fj;
+                guard.pos1 = new GameObject("pos1");
+                guard.pos1.transform.position = new Vector3(20, 0, 30);
+                guard.pos2 = new GameObject("pos2");
+                guard.pos2.transform.position = new Vector3(30, 0, 30);
+                guard.shiye1 = Cone("shiye1", go);
+                guard.shiye2 = Cone("shiye2", go);
+                guard.fanhuihei = WorldScene.Child<Transform>(go.transform, "fanhuihei").gameObject;
+                guard.ei = WorldScene.Child<AudioSource>(go.transform, "ei").gameObject;
+                guard.gantanhao = WorldScene.Child<Transform>(go.transform, "gantanhao").gameObject;
+            });
+            var anim = guard.GetComponent<Animation>();
+            Func<GameObject, bool> at = point => Vector3.Distance(guard.transform.position, point.transform.position) < 1f;
+            Assert.True(RunUntil(() => at(guard.pos1), 600), "reached the first point: " + guard.transform.position + "\n" + Errors);
+            Assert.True(RunUntil(() => anim.IsPlaying("gongji01"), 30), "stands at the point\n" + Errors);
+            Assert.True(RunUntil(() => at(guard.pos2), 600), "reached the second point: " + guard.transform.position + "\n" + Errors);
+            Assert.True(RunUntil(() => Vector3.Distance(guard.transform.position, guard.pos2.transform.position) > 2f, 600), "turned back\n" + Errors);
             Assert.True(Errors == "", Errors);
         }
 
@@ -423,7 +540,6 @@ namespace Game.Tests
             fj.GetComponent<PersonAnimation_nan1>().target_guai = ys.transform;
             PlayerLoop.Frames(2);
             float scale = Screen.width / 1920f;
-            var yh = ys.GetComponent<YsHit>(); Assert.True(bar.enabled, "bar on " + (yh.nan1 == fj.transform) + " " + fj.GetComponent<PersonAnimation_nan1>().target_guai + " " + yh.xiangjitarget + " " + yh.nv2 + " " + yh.nan2 + " " + yh.nv1);
             Assert.Contains(GUI.DrawnTextures, d => d.image == bar.xt_boss);
             Assert.Equal(800 * scale, GUI.DrawnTextures.Single(d => d.image == bar.xt_life).position.width, 3);
 
@@ -435,124 +551,6 @@ namespace Game.Tests
             Assert.True(left < 1f);
             Assert.Equal(800 * scale * left, GUI.DrawnTextures.Single(d => d.image == bar.xt_life).position.width, 3);
             Assert.True(Errors == "", Errors);
-        }
-
-        /// <summary>
-        /// The hero "fj" at the origin and one enemy group (guai) holding a Js at each of
-        /// <paramref name="positions"/>, each with the attack interval (JsCaozuo.cc) given.
-        /// </summary>
-        GameObject[] JsGroup(Vector3[] positions, float[] intervals)
-        {
-            var js = new GameObject[positions.Length];
-            WorldScene.Load("sence_test", () =>
-            {
-                WorldScene.Basics();
-                WorldScene.AttackMarker();
-                fj = WorldScene.Hero(Vector3.zero);
-                for (int i = 0; i < js.Length; i++)
-                {
-                    js[i] = WorldScene.Js(positions[i]);
-                    js[i].GetComponent<JsCaozuo>().cc = intervals[i];
-                    if (i == 0) continue;
-                    // One group holds them all: the others' own groups are left out of the scene.
-                    var own = js[i].transform.parent.gameObject;
-                    js[i].transform.SetParent(js[0].transform.parent, true);
-                    own.SetActive(false);
-                }
-                js[0].transform.parent.GetComponent<guai>().houzi = js;
-            });
-            return js;
-        }
-
-        /// <summary>
-        /// W14: three Js stand round the hero. The one straight ahead of the camera is the hero's
-        /// target (guai.Update → PersonAnimation_nan1.target_guai), and turning the camera to
-        /// another hands the lock to it. On the easiest level one attacker holds the token
-        /// (guai.guaiattack): the quickest one swings again and again while the other two,
-        /// whose own timers would have run out, never swing.
-        /// </summary>
-        [Fact]
-        public void OneTargetFollowsTheCameraAndOneAttackerHoldsTheToken()
-        {
-            zhuangtai.hard = 1;
-            var js = JsGroup(new[] { new Vector3(0, 0, 2f), new Vector3(-1.6f, 0, 1.2f), new Vector3(1.6f, 0, 1.2f) }, new[] { 0.5f, 1.5f, 1.5f });
-            var nan1 = fj.GetComponent<PersonAnimation_nan1>();
-            var camera = Camera.main.transform;
-            Assert.True(RunUntil(() => nan1.target_guai == js[0].transform, 10), "locked on the one ahead\n" + Errors);
-            camera.LookAt(js[1].transform.position);
-            Assert.True(RunUntil(() => nan1.target_guai == js[1].transform, 10), "the lock follows the camera\n" + Errors);
-
-            var swings = new int[3];
-            var attacking = new bool[3];
-            bool token = false;
-            for (int frame = 0; frame < 360; frame++)
-            {
-                PlayerLoop.Frame();
-                token |= guai.guaiattack;
-                for (int i = 0; i < 3; i++)
-                {
-                    bool now = js[i].GetComponent<JsAnimation>().state == JsAnimation.Hero_State.attack;
-                    if (now && !attacking[i]) swings[i]++;
-                    attacking[i] = now;
-                }
-            }
-            Assert.True(swings[0] >= 2, "the first swung " + swings[0] + "\n" + Errors);
-            Assert.Equal(0, swings[1]);
-            Assert.Equal(0, swings[2]);
-            Assert.True(token, "the token was taken\n" + Errors);
-        }
-
-        /// <summary>
-        /// W15: a guard (xunluo) with his two vision cones (shiye, each with its sight line) walks
-        /// to his first point, stands there through his gongji01 clip, walks to the second and
-        /// turns back, while the hero is far away.
-        /// </summary>
-        [Fact]
-        public void GuardWalksHisPatrol()
-        {
-            xunluo guard = null;
-            WorldScene.Load("sence_test", () =>
-            {
-                WorldScene.Basics();
-                fj = WorldScene.Hero(Vector3.zero);
-                var go = new GameObject("shouwei");
-                go.transform.position = new Vector3(20, 0, 20);
-                WorldScene.Animated(go);
-                go.AddComponent<CharacterController>();
-                go.AddComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
-                go.AddComponent<AudioSource>();
-                guard = go.AddComponent<xunluo>();
-                guard.targetxj = GameObject.Find("target");
-                guard.nv2 = fj;
-                guard.pos1 = new GameObject("pos1");
-                guard.pos1.transform.position = new Vector3(20, 0, 30);
-                guard.pos2 = new GameObject("pos2");
-                guard.pos2.transform.position = new Vector3(30, 0, 30);
-                guard.shiye1 = Cone("shiye1", go);
-                guard.shiye2 = Cone("shiye2", go);
-                guard.fanhuihei = WorldScene.Child<Transform>(go.transform, "fanhuihei").gameObject;
-                guard.ei = WorldScene.Child<AudioSource>(go.transform, "ei").gameObject;
-                guard.gantanhao = WorldScene.Child<Transform>(go.transform, "gantanhao").gameObject;
-            });
-            var anim = guard.GetComponent<Animation>();
-            Func<GameObject, bool> at = point => Vector3.Distance(guard.transform.position, point.transform.position) < 1f;
-            Assert.True(RunUntil(() => at(guard.pos1), 600), "reached the first point: " + guard.transform.position + "\n" + Errors);
-            Assert.True(RunUntil(() => anim.IsPlaying("gongji01"), 30), "stands at the point\n" + Errors);
-            Assert.True(RunUntil(() => at(guard.pos2), 600), "reached the second point: " + guard.transform.position + "\n" + Errors);
-            Assert.True(RunUntil(() => Vector3.Distance(guard.transform.position, guard.pos2.transform.position) > 2f, 600), "turned back\n" + Errors);
-            Assert.True(Errors == "", Errors);
-        }
-
-        /// <summary>A guard's vision cone (shiye) with its sight line (shouweilook on the hero), as a child of the guard.</summary>
-        GameObject Cone(string name, GameObject guard)
-        {
-            var cone = WorldScene.Trigger(name, guard.transform.position + new Vector3(0, 1, 4), new Vector3(6, 3, 8)).AddComponent<shiye>();
-            cone.transform.SetParent(guard.transform, true);
-            cone.shouwei = guard;
-            cone.targetxj = GameObject.Find("target");
-            cone.shexian = WorldScene.Child<shouweilook>(guard.transform, "shexian" + name).gameObject;
-            cone.shexian.GetComponent<shouweilook>().target = fj;
-            return cone.gameObject;
         }
     }
 }
