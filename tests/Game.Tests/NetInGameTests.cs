@@ -20,44 +20,17 @@ namespace Game.Tests
     /// player is the program itself in a process of its own, typed at as a player would. The
     /// brawl (W73), a level against computer fighters, is placed in a test world.
     /// </summary>
-    public class NetInGameTests : WorldTest
+    public class NetInGameTests : OnlineProgramTest
     {
-        readonly StringWriter output = new StringWriter();
-        readonly Start.Commands commands;
-        readonly string oldPort = Environment.GetEnvironmentVariable("MSK_MASTER_PORT");
         OtherPlayer other;
-
-        public NetInGameTests()
-        {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Environment.SetEnvironmentVariable("MSK_MASTER_PORT", port.ToString());
-            Start.Scenes.RegisterAll();
-            CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
-            Assert.True(Start.OnlineServers.Start(), "the master server listens");
-            new Facepunch.Steamworks.Client(991780);
-            commands = new Start.Commands(output, false);
-        }
 
         public override void Dispose()
         {
             if (other != null) other.Dispose();
-            Start.OnlineServers.Stop();
-            CloudSave.CloudSaveServer.Stop();
-            Environment.SetEnvironmentVariable("MSK_MASTER_PORT", oldPort);
             base.Dispose();
         }
 
-        static bool Shows(string text) => ScreenText.Lines().Contains(text);
-        static string Scene => SceneManager.GetActiveScene().name;
         string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + log + Errors + (other != null ? "\nthe other player:\n" + other.Tail() : "");
-
-        void Type(params string[] lines)
-        {
-            foreach (var line in lines) commands.Run(line);
-        }
 
         /// <summary>Runs frames here, and one there for each, until the condition holds.</summary>
         bool RunBoth(Func<bool> condition, double seconds = 10)

@@ -12,18 +12,17 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Online play from the program's start (M18): the master and zone servers it starts on this
-    /// machine, the online scenes it builds, and the commands typed at it — from the title to a
-    /// room's game, where the host's hero state and a door it opens go to the room's server and
-    /// come back through the sync objects.
+    /// The program's start as the online tests run it: the master and zone servers on a free port
+    /// (MSK_MASTER_PORT), the cloud-save server, the scenes registered, the Steam client, and the
+    /// commands typed at it.
     /// </summary>
-    public class StartOnlineTests : WorldTest
+    public abstract class OnlineProgramTest : WorldTest
     {
-        readonly StringWriter output = new StringWriter();
-        readonly Start.Commands commands;
+        protected readonly StringWriter output = new StringWriter();
+        protected readonly Start.Commands commands;
         readonly string oldPort = Environment.GetEnvironmentVariable("MSK_MASTER_PORT");
 
-        public StartOnlineTests()
+        protected OnlineProgramTest()
         {
             var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();
@@ -45,14 +44,25 @@ namespace Game.Tests
             base.Dispose();
         }
 
-        static bool Shows(string text) => ScreenText.Lines().Contains(text);
-        static string Scene => SceneManager.GetActiveScene().name;
-        string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + Errors;
+        protected static bool Shows(string text) => ScreenText.Lines().Contains(text);
+        protected static string Scene => SceneManager.GetActiveScene().name;
 
-        void Type(params string[] lines)
+        protected void Type(params string[] lines)
         {
             foreach (var line in lines) commands.Run(line);
         }
+    }
+
+    /// <summary>
+    /// Online play from the program's start (M18): the master and zone servers it starts on this
+    /// machine, the online scenes it builds, and the commands typed at it — from the title to a
+    /// room's game, where the host's hero state and a door it opens go to the room's server and
+    /// come back through the sync objects.
+    /// </summary>
+    public class StartOnlineTests : OnlineProgramTest
+    {
+        string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + Errors;
+
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 

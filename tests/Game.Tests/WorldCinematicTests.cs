@@ -15,14 +15,6 @@ namespace Game.Tests
     {
         GameObject fj;
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         /// <summary>A blank prefab (effect art the scene assigns).</summary>
         static GameObject Blank(string name) { return Resources.RegisterPrefab("test/" + name, p => { }); }
 

@@ -28,14 +28,6 @@ namespace Game.Tests
             });
         }
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         /// <summary>One push of the pad's stick along <paramref name="axis"/>, back to the centre.</summary>
         static void Stick(string axis, float value)
         {

@@ -142,15 +142,8 @@ namespace Game.Tests
         /// </summary>
         GameObject Kind(string kind, Vector3 at)
         {
-            var group = new GameObject("guai");
-            var g = group.AddComponent<guai>();
-            g.nojishi = true;
-            group.AddComponent<lianjicc>();
-            group.AddComponent<wupin>().wupincc = new[] { Resources.RegisterPrefab("test/diaoluo_jiaxue", p => { }) };
-            g.zhixiang = WorldScene.Child<Transform>(group.transform, "zhixiang").gameObject;
-            g.zhixiangjuli = WorldScene.Child<Transform>(g.zhixiang.transform, "zhixiangjuli").gameObject;
-            g.zhuangqiang = WorldScene.Child<MeshRenderer>(group.transform, "zhuangqiang").gameObject;
-            g.zhuangqiang1 = WorldScene.Child<MeshRenderer>(group.transform, "zhuangqiang1").gameObject;
+            var group = WorldScene.Group();
+            var g = group.GetComponent<guai>();
             // The heroine the level also holds (off while fj is played): the enemies' scripts read her target.
             var qy = new GameObject("qy");
             qy.transform.SetParent(fj.transform.parent, false);
@@ -277,15 +270,6 @@ namespace Game.Tests
             return cone.gameObject;
         }
 
-        /// <summary>From the spot in front of the enemy, starts nan1's first sword swing (as in WorldEnemyTests).</summary>
-        void Swing()
-        {
-            fj.transform.position = Vector3.zero;
-            fj.transform.rotation = Quaternion.identity;
-            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
-            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.attack1;
-            fj.GetComponent<Animation>()["putonggongji1"].time = 0f;
-        }
 
         /// <summary>
         /// W12: the boss Xuanni and the kind Ys come at the hero and swing at him; then, standing
@@ -318,7 +302,7 @@ namespace Game.Tests
                 float before = (float)life.GetValue(hit);
                 // Each hit throws it back: it is put back before the hero.
                 enemy.transform.position = new Vector3(0, 0, 1.2f);
-                Swing();
+                WorldScene.Swing(fj);
                 Assert.True(RunUntil(() => sword.enabled, 30), "the sword came out\n" + Errors);
                 // The loot roll is 10% (Ys) or 30%: the random sequence starts, as the sword meets
                 // it, from a seed whose first draws are low.
@@ -544,7 +528,7 @@ namespace Game.Tests
             Assert.Equal(800 * scale, GUI.DrawnTextures.Single(d => d.image == bar.xt_life).position.width, 3);
 
             float life = ys.GetComponent<YsHit>().life;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => ys.GetComponent<YsHit>().life < life, 30), "the swing landed\n" + Errors);
             PlayerLoop.Frame();
             float left = ys.GetComponent<YsHit>().life / 400f;

@@ -60,15 +60,8 @@ namespace Game.Tests
                 // The weakness effect the kinds' scripts load.
                 Resources.RegisterPrefab("texiao/tuxue", p => p.AddComponent<tuxue_powu>().dimiantexiao = WorldScene.Child<ParticleEmitter>(p.transform, "dimiantexiao").gameObject);
                 fj = WorldScene.Hero(Vector3.zero);
-                var group = new GameObject("guai");
-                var g = group.AddComponent<guai>();
-                g.nojishi = true;
-                group.AddComponent<lianjicc>();
-                group.AddComponent<wupin>().wupincc = new[] { Resources.RegisterPrefab("test/diaoluo_jiaxue", p => { }) };
-                g.zhixiang = WorldScene.Child<Transform>(group.transform, "zhixiang").gameObject;
-                g.zhixiangjuli = WorldScene.Child<Transform>(g.zhixiang.transform, "zhixiangjuli").gameObject;
-                g.zhuangqiang = WorldScene.Child<MeshRenderer>(group.transform, "zhuangqiang").gameObject;
-                g.zhuangqiang1 = WorldScene.Child<MeshRenderer>(group.transform, "zhuangqiang1").gameObject;
+                var group = WorldScene.Group();
+                var g = group.GetComponent<guai>();
                 enemy = new GameObject(kind);
                 enemy.transform.SetParent(group.transform, false);
                 enemy.transform.position = new Vector3(0, 0, 1.2f);
@@ -122,15 +115,6 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>Starts nan1's first sword swing from the spot in front of the enemy (as in WorldEnemyTests).</summary>
-        void Swing()
-        {
-            fj.transform.position = Vector3.zero;
-            fj.transform.rotation = Quaternion.identity;
-            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
-            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.attack1;
-            fj.GetComponent<Animation>()["putonggongji1"].time = 0f;
-        }
 
         public static IEnumerable<object[]> KindNames => Kinds.Keys.Select(kind => new object[] { kind });
 
@@ -142,7 +126,7 @@ namespace Game.Tests
             Load(kind);
             float life = hit.life;
             float rage = zhuangtai.nuqi_nan1;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => hit.life < life, 30), "the swing landed\n" + Errors);
             Assert.Equal(life - 18f, (float)hit.life);
             Assert.Equal(1, lianjicc.lianji);
@@ -166,7 +150,7 @@ namespace Game.Tests
             for (int swing = 1; hit.life > 0f; swing++)
             {
                 float life = hit.life;
-                Swing();
+                WorldScene.Swing(fj);
                 Assert.True(swing < 4 && RunUntil(() => hit.life < life, 30), "swing " + swing + " landed\n" + Errors);
                 PlayerLoop.Frames(20);
             }
@@ -187,7 +171,7 @@ namespace Game.Tests
         {
             Load("Fj");
             hit.life = 10f;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => hit.life <= 0f, 30), "the swing landed\n" + Errors);
             Assert.True(RunUntil(() => UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == "diaoluo_jingyuan(Clone)") == 3, 300), "the orbs came out\n" + Errors);
             Assert.True(Errors == "", Errors);
@@ -202,7 +186,7 @@ namespace Game.Tests
         {
             Load("Hf");
             float life = hit.life;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => hit.life < life, 30), "the swing landed\n" + Errors);
             // The hero steps back out of reach, his swing going on.
             fj.transform.position = new Vector3(0, 0, -5);
@@ -230,7 +214,7 @@ namespace Game.Tests
             float wings = xn.life_dunpai;
             enemy.GetComponent<XnAnimation>().state = XnAnimation.Hero_State.attack;
             enemy.GetComponent<XnAttack>().state = XnAttack.Hero_Attack.fangyu;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => xn.life_dunpai < wings, 30), "the swing landed\n" + Errors);
             Assert.Equal(wings - 18f, xn.life_dunpai);
             Assert.Equal(life, xn.life);

@@ -26,19 +26,6 @@ namespace Game.Tests
             });
         }
 
-        /// <summary>
-        /// From the spot in front of the enemy, starts nan1's first sword swing (nothing in the
-        /// scripts maps a key to it; the AI and the combos set it so). The step each swing takes is
-        /// undone first: the stand-in's controllers do not stop at each other.
-        /// </summary>
-        void Swing()
-        {
-            fj.transform.position = Vector3.zero;
-            fj.transform.rotation = Quaternion.identity;
-            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
-            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.attack1;
-            fj.GetComponent<Animation>()["putonggongji1"].time = 0f;
-        }
 
         [Fact]
         public void WeaponHitsHurtCountAndKill()
@@ -49,7 +36,7 @@ namespace Game.Tests
             PlayerLoop.Frames(30);
             float life = hit.life;
             float rage = zhuangtai.nuqi_nan1;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => hit.life < life, 30), "the swing landed\n" + Errors);
             Assert.Equal(life - 18f, hit.life);
             Assert.Equal(1, lianjicc.lianji);
@@ -60,7 +47,7 @@ namespace Game.Tests
             PlayerLoop.Frames(40);
             hit.life = 5f;
             float combo = lianjicc.lianji;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => js == null, 60), "the enemy died\n" + Errors);
             Assert.Equal(3, Object.FindObjectsOfType<Transform>().Count(t => t.name == "diaoluo_jingyuan(Clone)"));
             Assert.Equal(combo + 1, lianjicc.lianji);
@@ -80,7 +67,7 @@ namespace Game.Tests
             js.GetComponent<JsAnimation>().state = JsAnimation.Hero_State.idle;
             float life = hit.life;
             float rage = zhuangtai.nuqi_nan1;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => zhuangtai.nuqi_nan1 > rage, 30), "the swing touched\n" + Errors);
             PlayerLoop.Frames(10);
             Assert.Equal(life, hit.life);
@@ -94,7 +81,7 @@ namespace Game.Tests
             life = hit.life;
             js.GetComponent<JsAnimation>().state = JsAnimation.Hero_State.attack;
             js.GetComponent<JsAttack>().state = JsAttack.Hero_Attack.attack1;
-            Swing();
+            WorldScene.Swing(fj);
             Assert.True(RunUntil(() => hit.life < life, 30), "the swing landed\n" + Errors);
             Assert.Equal(life - 18f, hit.life);
             Assert.Equal(0, lianjicc.lianji);

@@ -327,7 +327,7 @@ namespace Game.Tests
         }
 
         /// <summary>Presses and releases a key (or mouse button) in frames that run a fixed step.</summary>
-        static void Press(KeyCode key)
+        new static void Press(KeyCode key)
         {
             ToFixedStep();
             Input.SetKey(key, true);

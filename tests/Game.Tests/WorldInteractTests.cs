@@ -45,14 +45,6 @@ namespace Game.Tests
             return leaf.gameObject;
         }
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         [Fact]
         public void PushingOpensTheDoor()
         {

@@ -27,14 +27,6 @@ namespace Game.Tests
             });
         }
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         static GameObject Go(string name, Vector3 position, Transform parent = null)
         {
             var go = new GameObject(name);

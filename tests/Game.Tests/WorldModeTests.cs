@@ -108,13 +108,5 @@ namespace Game.Tests
             go.AddComponent<T>();
             return go;
         }
-
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
     }
 }

@@ -509,14 +509,6 @@ namespace Game.Tests
             return mine.Length == 0 ? -1 : mine[0].Score;
         }
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         static GameObject Inactive(string name)
         {
             var go = new GameObject(name);

@@ -43,7 +43,7 @@ namespace Game.Tests
             fj.transform.rotation = Quaternion.identity;
         }
 
-        static void Press(KeyCode key)
+        new static void Press(KeyCode key)
         {
             Input.SetKey(key, true);
             PlayerLoop.Frame();

@@ -14,14 +14,6 @@ namespace Game.Tests
     {
         GameObject fj;
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         [Fact]
         public void PrayingAtTheSaveLampRefillsAndSaves()
         {

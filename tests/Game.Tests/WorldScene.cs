@@ -260,6 +260,35 @@ namespace Game.Tests
             return Start.Scenes.MessageBox(new GameObject("Canvas").transform);
         }
 
+        /// <summary>
+        /// From the spot in front of the enemy, starts nan1's first sword swing (as the AI and the
+        /// combos set it). The step each swing takes is undone first: the stand-in's controllers do
+        /// not stop at each other.
+        /// </summary>
+        public static void Swing(GameObject fj)
+        {
+            fj.transform.position = Vector3.zero;
+            fj.transform.rotation = Quaternion.identity;
+            fj.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
+            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.attack1;
+            fj.GetComponent<Animation>()["putonggongji1"].time = 0f;
+        }
+
+        /// <summary>An enemy group (guai, with its combo count and its loot table of one drop) and the walls and markers it shows.</summary>
+        public static GameObject Group()
+        {
+            var group = new GameObject("guai");
+            var g = group.AddComponent<guai>();
+            g.nojishi = true;
+            group.AddComponent<lianjicc>();
+            group.AddComponent<wupin>().wupincc = new[] { Resources.RegisterPrefab("test/diaoluo_jiaxue", p => { }) };
+            g.zhixiang = Child<Transform>(group.transform, "zhixiang").gameObject;
+            g.zhixiangjuli = Child<Transform>(g.zhixiang.transform, "zhixiangjuli").gameObject;
+            g.zhuangqiang = Child<MeshRenderer>(group.transform, "zhuangqiang").gameObject;
+            g.zhuangqiang1 = Child<MeshRenderer>(group.transform, "zhuangqiang1").gameObject;
+            return group;
+        }
+
         /// <summary>The object enemies aim at (GameObject.Find("gongjimubiao")).</summary>
         public static void AttackMarker() { new GameObject("gongjimubiao"); }
     }

@@ -116,14 +116,6 @@ namespace Game.Tests
             Assert.False(zhuangtai.duihuapd);
         }
 
-        static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
-        }
-
         void AssertBackInControl()
         {
             Assert.True(cutscene == null, "the cutscene is gone");

@@ -47,6 +47,15 @@ namespace Game.Tests
             return condition();
         }
 
+        /// <summary>A key pressed as a player taps it: down for a frame, then up for a frame.</summary>
+        protected static void Press(UnityEngine.KeyCode key)
+        {
+            UnityEngine.Input.SetKey(key, true);
+            UnityEngine.PlayerLoop.Frame();
+            UnityEngine.Input.SetKey(key, false);
+            UnityEngine.PlayerLoop.Frame();
+        }
+
         /// <summary>The distinct errors and exceptions logged so far, with where they were thrown (for failure messages).</summary>
         protected string Errors => string.Join("\n", errors);
     }
