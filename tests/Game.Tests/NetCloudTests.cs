@@ -1,20 +1,24 @@
 using System.IO;
+using System.Linq;
 using ralretix;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// M1: the cloud save. On quit the game uploads its save files (NetServer.SaveCloud_IfNeed); at
-    /// start-up (DataMgr.InitData_ForSteam, as UI_FirstScene runs it) it finds a newer save in the
-    /// cloud, asks, and on OK writes it back before the tables load. The server is the stand-in
-    /// CloudSave server on this machine, at the address the run gives the game (CLOUD_SAVE_URL).
+    /// M1: the cloud save, on the program's title (start/Scenes.cs). Quitting from it uploads the
+    /// save files (UI_FirstScene.SaveBeforeQuit → NetServer.SaveCloud_IfNeed); at start-up, once a
+    /// key skips the intro movie, the title checks the cloud (DataMgr.InitData_ForSteam), finds a
+    /// newer save, asks, and on OK writes it back before the tables load. The server is the
+    /// stand-in CloudSave server on this machine, at the address the run gives the game (CLOUD_SAVE_URL).
     /// </summary>
     public class NetCloudTests : WorldTest
     {
         readonly string saves;
+        readonly Start.Commands commands = new Start.Commands(TextWriter.Null, false);
 
         public NetCloudTests()
         {
@@ -22,8 +26,6 @@ namespace Game.Tests
             saves = Path.GetFullPath(ConstData.localPath);
             Application.SetDataRoot(GameStatics.ProcessRoot);
             if (Directory.Exists(saves)) Directory.Delete(saves, true);
-            new Facepunch.Steamworks.Client(991780);
-            ConstData.SetUserId(Facepunch.Steamworks.Client.Instance.SteamId);
             CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
             CloudSave.CloudSaveServer.Clear();
         }
@@ -36,102 +38,80 @@ namespace Game.Tests
             base.Dispose();
         }
 
-        static MsgBox box;
-
-        /// <summary>The title scene's part in the start-up: DataMgr, the title menu (its sync overlay) and the message box.</summary>
-        static void TitleScene()
+        void Type(params string[] lines)
         {
-            WorldScene.Load("_ui_firstScene", () =>
-            {
-                var dm = new GameObject("DataMgr");
-                dm.AddComponent<DataMgr>();
-                dm.AddComponent<Setting_Input>();
-                dm.AddComponent<JoyStickMapping>();
-                var canvas = new GameObject("Canvas").transform;
-                var menu = WorldScene.Child<UI_FirstScene>(canvas, "Menu");
-                menu.enabled = false;
-                menu.btnsRoot = WorldScene.Child<RectTransform>(menu.transform, "Btns");
-                WorldScene.Child<Button>(menu.btnsRoot, "Btn_EnterGame");
-                menu.imgBtnSelected = WorldScene.Child<Image>(menu.transform, "ImgSelected");
-                WorldScene.Child<Image>(menu.imgBtnSelected.transform, "Marker");
-                menu.imgBgSync = WorldScene.Child<Image>(canvas, "imgBgSync");
-                WorldScene.Child<Text>(menu.imgBgSync.transform, "txtSync");
-                menu.imgBgSync.gameObject.SetActive(false);
-                box = WorldScene.MessageBox();
-            });
+            foreach (var line in lines) commands.Run(line);
         }
 
-        static void StartUp()
+        /// <summary>The download question is on screen.</summary>
+        static bool Asks => ScreenText.Lines().Contains(MsgTips.SpecialValueByKey(MsgTips.StrUsedBeforeXML.cloud_IfDownloadFromCloud));
+
+        /// <summary>The start-up is over: the tables are loaded and the opening panel is open.</summary>
+        static bool Started => GameObject.Find("Btn_ADv_0") != null;
+
+        /// <summary>A run of the program, as Program.Main starts it: the scenes, the Steam client, the title; a key skips the intro movie.</summary>
+        void Launch()
         {
-            NetServer.isLoading = true;
-            DataMgr.Instance.StartCoroutine(DataMgr.Instance.InitData_ForSteam());
+            Start.Scenes.RegisterAll();
+            new Facepunch.Steamworks.Client(991780);
+            SceneManager.LoadScene("_ui_firstScene");
+            Assert.True(RunUntil(() => MoviePlay_FirstS.isMoviePlaying), "the intro movie plays\n" + Errors);
+            Type("key K down", "key K up");
         }
 
-        static void Press(KeyCode key)
+        /// <summary>The program ends and starts again on this machine: the game's statics fresh, its saves kept.</summary>
+        void Relaunch()
         {
-            Input.SetKey(key, true);
-            PlayerLoop.Frame();
-            Input.SetKey(key, false);
-            PlayerLoop.Frame();
+            PlayerLoop.Reset();
+            GameStatics.Restore();
+            Launch();
+        }
+
+        /// <summary>Past the opening panel, 500 money more, saved as leaving a game saves (DataHandle.SaveAll), then quit from the title.</summary>
+        void PlayAndQuit()
+        {
+            Type("click Btn_ADv_0", "wait 30");
+            Item.ChangeItemCount(10001, 500, false);
+            DataHandle.SaveAll();
+            Type("click Btn_Quit");
+            Assert.True(RunUntilNet(() => Application.quitRequested, 20), "the program quits\n" + Errors);
         }
 
         [Fact]
         public void SaveGoesUpOnQuitAndComesBackOnAnotherMachine()
         {
-            TitleScene();
-            DataMgr.Instance.Init();
+            Launch();
+            Assert.True(RunUntilNet(() => Started), "nothing in the cloud: the start-up goes on\n" + Errors);
             int money = Item.GetItemCount(10001);
-            Item.ChangeItemCount(10001, 500, false);
-            DataHandle.SaveAll();
-
-            NetServer.SaveCloud_IfNeed();
-            Assert.True(RunUntilNet(() => NetServer.uploadState != 3), "upload finished");
+            PlayAndQuit();
             Assert.True(NetServer.uploadState == 1, "uploaded: " + NetServer.uploadState + "\n" + Errors + log);
             string stamp; byte[] data;
             Assert.True(CloudSave.CloudSaveServer.TryGet(ConstData.UserID.ToString(), out stamp, out data));
             Assert.Equal(ConstData.arrKeys.Length + 1, stamp.Split(',').Length);
 
-            // Another machine: no local saves; the game starts from scratch.
-            PlayerLoop.Reset();
-            GameStatics.Restore();
-            Application.SetDataRoot(GameStatics.ProcessRoot);
+            // Another machine: no local saves; the cloud's is offered and the player takes it.
             Directory.Delete(saves, true);
-            new Facepunch.Steamworks.Client(991780);
-            ConstData.SetUserId(Facepunch.Steamworks.Client.Instance.SteamId);
-            TitleScene();
-            StartUp();
-            Assert.True(RunUntilNet(() => box.gameObject.activeSelf), "asks whether to download the cloud save");
+            Relaunch();
+            Assert.True(RunUntilNet(() => Asks), "asks whether to download the cloud save\n" + Errors);
             Assert.True(NetServer.isLoading);
-            Press(KeyCode.Return);
-            Assert.True(RunUntilNet(() => !NetServer.isLoading), "download finished");
-            Assert.True(File.Exists(ConstData.localStampFilePath));
+            Type("click Btn_MsgOK");
+            Assert.True(RunUntilNet(() => Started), "download finished\n" + Errors);
             Assert.Equal(stamp, File.ReadAllText(ConstData.localStampFilePath));
-            PlayerLoop.Frames(5);
             Assert.Equal(money + 500, Item.GetItemCount(10001));
-        }
-    
-        /// <summary>Saves progress (500 money) locally and uploads it, as quitting does.</summary>
-        static void PlayAndQuit()
-        {
-            DataMgr.Instance.Init();
-            Item.ChangeItemCount(10001, 500, false);
-            DataHandle.SaveAll();
-            NetServer.SaveCloud_IfNeed();
-            Assert.True(RunUntilNet(() => NetServer.uploadState != 3), "upload finished");
         }
 
         [Fact]
         public void NoDownloadWhenTheLocalSaveIsNewerOrThePlayerDeclines()
         {
-            TitleScene();
+            Launch();
+            Assert.True(RunUntilNet(() => Started), "start-up\n" + Errors);
             PlayAndQuit();
             Assert.Equal(1, NetServer.uploadState);
 
             // Same machine, later start: the local stamp equals the cloud's, so nothing is asked.
-            TitleScene();
-            StartUp();
-            Assert.True(RunUntilNet(() => !NetServer.isLoading), "start-up check finished");
-            Assert.False(box.gameObject.activeSelf);
+            Relaunch();
+            Assert.True(RunUntilNet(() => Started), "start-up check finished\n" + Errors);
+            Assert.False(Asks);
 
             // A newer cloud save (made elsewhere) is offered; the player says no and keeps the local one.
             string local = File.ReadAllText(ConstData.localStampFilePath);
@@ -144,13 +124,11 @@ namespace Game.Tests
             form.AddBinaryData("fileData", new byte[data.Length], ConstData.UserID + "_data", "application/octet-stream");
             var w = new WWW("http://127.0.0.1:" + GameStatics.CloudPort + "/api/values", form);
             Assert.True(RunUntilNet(() => w.isDone));
-            TitleScene();
-            StartUp();
-            Assert.True(RunUntilNet(() => box.gameObject.activeSelf), "asks");
-            Press(KeyCode.Escape);
-            Assert.True(RunUntilNet(() => !NetServer.isLoading));
+            Relaunch();
+            Assert.True(RunUntilNet(() => Asks), "asks\n" + Errors);
+            Type("click Btn_MsgCancel");
+            Assert.True(RunUntilNet(() => Started), "start-up goes on\n" + Errors);
             Assert.Equal(local, File.ReadAllText(ConstData.localStampFilePath));
-            PlayerLoop.Frames(5);
             Assert.True(Item.GetItemCount(10001) >= 500, "local money kept: " + Item.GetItemCount(10001));
         }
 
@@ -158,16 +136,12 @@ namespace Game.Tests
         public void ServerDownAtStartUpMeansNoUploadThisRun()
         {
             CloudSave.CloudSaveServer.Stop();
-            TitleScene();
-            StartUp();
-            Assert.True(RunUntilNet(() => !NetServer.isLoading), "start-up gives up on the cloud");
-            Assert.False(box.gameObject.activeSelf);
+            Launch();
+            Assert.True(RunUntilNet(() => Started), "start-up gives up on the cloud\n" + Errors);
+            Assert.False(Asks);
             CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
 
-            DataMgr.Instance.Init();
-            DataHandle.SaveAll();
-            NetServer.SaveCloud_IfNeed();
-            PlayerLoop.Frames(5);
+            PlayAndQuit();
             Assert.Equal(0, NetServer.uploadState);
             Assert.True(File.Exists(ConstData.localStampFilePath), "the local stamp is still written");
             string stamp; byte[] data;
