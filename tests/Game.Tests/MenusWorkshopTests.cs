@@ -111,6 +111,39 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The monster skins section names its fourteen kinds from the message table (modKind 20
+        /// on); the sounds section names the hero's first, then the same kinds.
+        /// </summary>
+        [Fact]
+        public void MonstersAndSounds_NameTheirCategories()
+        {
+            StartGame(build: BuildMenus);
+            menu.InitStack_forRoot();
+            menu.NavigateOpen(false, null);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            var monsters = (UI_WorkshopMonster)((UI_WorkshopMain)menu.UIs[1]).UIs[1];
+            Assert.True(monsters.gameObject.activeSelf);
+            Assert.Equal(20, WorkshopHelp.modKind);
+            Assert.Equal("1.低级灵虚", monsters.txtCategory.text);
+            Press(KeyCode.LeftArrow);
+            Assert.Equal(33, WorkshopHelp.modKind);
+            Assert.Equal("14.小鲤", monsters.txtCategory.text);
+
+            Press(KeyCode.Escape, 2);
+            Press(KeyCode.DownArrow);
+            Press(KeyCode.Return, 3);
+            Assert.Equal(49, WorkshopHelp.modKind);
+            Assert.Equal("1.主角音效", monsters.txtCategory.text);
+            Press(KeyCode.RightArrow);
+            Assert.Equal("2.低级灵虚音效", monsters.txtCategory.text);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
         /// A local scene mod dressed in the workshop's trial grounds section is the mod level of
         /// the enter-game menu's other modes, which loads its scene (a bundle's scene isn't in the
         /// start's build: Unity's error, the title stays).
