@@ -177,6 +177,14 @@ namespace Start
             fj.AddComponent<AudioSource>();
             fj.AddComponent<LegAnimator>().enabled = false;
             var move = fj.AddComponent<PersonAnimation_nan1>();
+            // The jump speed the hero's prefab sets (the script keeps Unity's 8). A Space press
+            // starts tiaoyue at clip time 0.1 (caozuo_nan1); from there jump1 sets moveDirection.y =
+            // jumpSpeed × 0.02 (the fixed step) × 2.13, 1.19, 0.47, 0.20 for about 4.3, 4.3, 8.6,
+            // 4.3 frames at 60 fps (clip speed 0.85 × 0.818), each frame moved × 1/60 × zhuangtai.ysbs
+            // 0.25, with no gravity while taking off: a lift of jumpSpeed × 0.0016, about 1 m at 600
+            // (1.4 m from clip time 0, under the hero's height 2); the clip's own fall windows bring
+            // him down by clip time 0.6 (jumpluodi).
+            move.jumpSpeed = 600f;
             move.target = rig;
             move.target_xunlu = rig.gameObject;
             var attack = fj.AddComponent<PersonAttack_nan1>();

@@ -123,8 +123,8 @@ namespace Game.Tests
                 Assert.True(RunUntil(() => Move == next, 120), "then " + next + ": " + Move);
             }
 
-            // The guard (F binds LB) holds while F is down, with the sets fangyu1 has; in the air a
-            // light press opens the air chain.
+            // The guard (F binds LB) holds while F is down, with the sets fangyu1 has; a jump rises
+            // clearly (the jumpSpeed the start gives) and up there a light press opens the air chain.
             zhuangtai.fjwuqi = 1;
             Assert.True(RunUntil(() => Move == PersonAttack_nan1.Hero_Attack.attack0, 600));
             Input.SetKey(KeyCode.F, true);
@@ -133,11 +133,13 @@ namespace Game.Tests
             Assert.Equal(PersonAttack_nan1.Hero_Attack.fangyu2, Move);
             Input.SetKey(KeyCode.F, false);
             Assert.True(RunUntil(() => Move == PersonAttack_nan1.Hero_Attack.attack0, 300), "guard let go");
+            float ground = fj.transform.position.y;
             Press(KeyCode.Space);
-            Assert.True(RunUntil(() => !fj.GetComponent<CharacterController>().isGrounded, 30));
+            Assert.True(RunUntil(() => fj.transform.position.y > ground + 0.8f, 30), "the jump rose to " + fj.transform.position.y);
             Press(KeyCode.Mouse0);
             PlayerLoop.Frame();
             Assert.Equal(PersonAttack_nan1.Hero_Attack.kongattack1, Move);
+            Assert.False(fj.GetComponent<CharacterController>().isGrounded);
             Assert.True(Errors == "", Errors);
         }
 
