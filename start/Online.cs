@@ -11,9 +11,11 @@ using ralretix;
 namespace Start
 {
     /// <summary>
-    /// The game's missing server processes, in this process on 127.0.0.1: the master server (on
-    /// the port of MSK_MASTER_PORT, default 8000) and one zone server, "HHHT1" (the zone the lobby
-    /// names first), which makes each room's game server here: a MyGameServer with the server's
+    /// The game's missing server processes, in this process: the master server (on the port of
+    /// MSK_MASTER_PORT, default 8000, at all the machine's addresses: the LAN lobby's Create room
+    /// starts it on that port again, and the other LAN players reach it at the address its room
+    /// broadcasts from) and, on 127.0.0.1, one zone server, "HHHT1" (the zone the lobby names
+    /// first), which makes each room's game server here: a MyGameServer with the server's
     /// net-game state (DataInServer), on the NetworkManager of the online scenes (so the player
     /// who makes a room is its host).
     /// </summary>
@@ -27,7 +29,7 @@ namespace Start
         {
             int port = KitSettings.MasterServerPort;
             bool ok;
-            try { ok = MasterServer.Start(port, Ip); }
+            try { ok = MasterServer.Start(port, "0.0.0.0"); }
             catch (Exception e) { Debug.LogWarning("master server not started on port " + port + ": " + e.Message); return false; }
             if (!ok)
             {
@@ -109,8 +111,7 @@ namespace Start
         /// NetworkManager (player prefab, enemy prefab, room and lobby scenes), both off until
         /// online play starts; the name box (filled with "steamId,name" from Steam), the
         /// "this machine" toggle, the menu (UI_NetGameMenu: 0 online game, 1 LAN game, 2 back to
-        /// the title) and the spinner (UI_Lan_Loading). The LAN panel is not on the start's path:
-        /// it holds only Back.
+        /// the title), the spinner (UI_Lan_Loading) and the LAN panel (LanLobby).
         /// </summary>
         static void NetStart()
         {
@@ -150,9 +151,7 @@ namespace Start
             var spinner = Kit.Canvas("UI_Lan_Loading").gameObject.AddComponent<UI_Lan_Loading>();
             Kit.Image("imgLoading", spinner.transform, Color.white, false);
 
-            var panelLan = Kit.Ui("PanelLan", go.transform, false);
-            startNet.rtPanelLan = (RectTransform)panelLan.transform;
-            Kit.Button("Btn_LanBack", panelLan.transform, "Back", startNet.BtnBack);
+            startNet.rtPanelLan = LanLobby(go.transform);
         }
 
         /// <summary>
@@ -170,12 +169,53 @@ namespace Start
             lobby.serverInfo = Kit.Ui("ServerInfo", go.transform).AddComponent<UI_ServerInfo>();
             lobby.inputZoneName = InputBox("InputZoneName", go.transform);
             lobby.inputCreateCount = InputBox("InputCreateCount", go.transform);
-            var scroll = Kit.Ui("Scroll View", go.transform).AddComponent<ScrollRect>();
+            lobby.tfScrollContent = MatchList(go.transform);
+            lobby.matchButtonPrefab = MatchButtonPrefab();
+
+            var btns = Kit.Ui("Btns", go.transform).transform;
+            Kit.Button("Btn_CreateRoom", btns, "Create room", lobby.Btn_CreateRoom, 0f);
+            Kit.Button("Btn_JoinRandomRoom", btns, "Join a random room", lobby.Btn_JoinRandomRoom, -60f);
+            Kit.Button("Btn_InvadeRandomRoom", btns, "Invade a game", lobby.Btn_InvadeRandomRoom, -120f);
+            Kit.Button("Btn_JoinAssignedRoom", btns, "Join a room by name", lobby.Btn_JoinAssignedRoom, -180f);
+            Kit.Button("Btn_FindRooms", btns, "Refresh", lobby.Btn_FindRooms_gamers, -240f);
+            Kit.Button("Btn_LobbyBack", btns, "Back", lobby.BtnBack, -300f);
+
+            lobby.ui_CreateGame = CreateGame(canvas);
+        }
+
+        /// <summary>
+        /// The LAN panel (UI_LanLobby_msk): create room, find room (the rooms heard by broadcast,
+        /// each a match button), back; its DiscoveryCtr with Net_discovery is the one the lobby
+        /// finds (DiscoveryCtr.Instance).
+        /// </summary>
+        static RectTransform LanLobby(Transform parent)
+        {
+            var panelLan = Kit.Ui("PanelLan", parent, false);
+            panelLan.AddComponent<Net_discovery>();
+            panelLan.AddComponent<DiscoveryCtr>();
+            var lan = panelLan.AddComponent<UI_LanLobby_msk>();
+            lan.btnCreateGame = Kit.Button("Btn_CreateLanRoom", panelLan.transform, "Create room", null);
+            lan.btnFindRoom = Kit.Button("Btn_FindLanRoom", panelLan.transform, "Find room", null, -60f);
+            lan.btnBack = Kit.Button("Btn_LanBack", panelLan.transform, "Back", null, -120f);
+            lan.tfScrollContent = MatchList(panelLan.transform);
+            lan.matchButtonPrefab = MatchButtonPrefab();
+            return (RectTransform)panelLan.transform;
+        }
+
+        /// <summary>A scroll view; its content holds the match buttons.</summary>
+        static Transform MatchList(Transform parent)
+        {
+            var scroll = Kit.Ui("Scroll View", parent).AddComponent<ScrollRect>();
             var viewport = Kit.Ui("Viewport", scroll.transform);
             var content = Kit.Ui("Content", viewport.transform);
             scroll.content = (RectTransform)content.transform;
-            lobby.tfScrollContent = content.transform;
-            lobby.matchButtonPrefab = Resources.RegisterPrefab("prefab/MatchBtn", cell =>
+            return content.transform;
+        }
+
+        /// <summary>The match button (MyMatchBtn) a room list shows for each room.</summary>
+        static GameObject MatchButtonPrefab()
+        {
+            return Resources.RegisterPrefab("prefab/MatchBtn", cell =>
             {
                 cell.AddComponent<RectTransform>().sizeDelta = new Vector2(800f, 60f);
                 cell.AddComponent<Image>();
@@ -190,16 +230,6 @@ namespace Start
                 match.lockImage = Kit.Image("imgLock", cell.transform, Color.white);
                 button.onClick.AddListener(match.OnButtonPressed);
             });
-
-            var btns = Kit.Ui("Btns", go.transform).transform;
-            Kit.Button("Btn_CreateRoom", btns, "Create room", lobby.Btn_CreateRoom, 0f);
-            Kit.Button("Btn_JoinRandomRoom", btns, "Join a random room", lobby.Btn_JoinRandomRoom, -60f);
-            Kit.Button("Btn_InvadeRandomRoom", btns, "Invade a game", lobby.Btn_InvadeRandomRoom, -120f);
-            Kit.Button("Btn_JoinAssignedRoom", btns, "Join a room by name", lobby.Btn_JoinAssignedRoom, -180f);
-            Kit.Button("Btn_FindRooms", btns, "Refresh", lobby.Btn_FindRooms_gamers, -240f);
-            Kit.Button("Btn_LobbyBack", btns, "Back", lobby.BtnBack, -300f);
-
-            lobby.ui_CreateGame = CreateGame(canvas);
         }
 
         static UI_CreateGame CreateGame(Transform canvas)
@@ -226,8 +256,9 @@ namespace Start
 
         /// <summary>
         /// The room (UI_Room): its name, four player slots (name, Steam avatar, kick button; the
-        /// mode shows two or three), the host's start button, back, and the room chat; NetMgr
-        /// (its player sync object finds it here; no hero in the room).
+        /// mode shows two or three), the host's start button, back, and the room chat, with the
+        /// DiscoveryCtr that broadcasts a LAN room; NetMgr (its player sync object finds it here;
+        /// no hero in the room).
         /// </summary>
         static void Room()
         {
@@ -236,6 +267,8 @@ namespace Start
             mgr.arrItems = new GameObject[0];
 
             var go = Kit.Ui("UI_Room", canvas);
+            go.AddComponent<Net_discovery>();
+            go.AddComponent<DiscoveryCtr>();
             var room = go.AddComponent<UI_Room>();
             room.txtRoomName = Kit.Label("txtRoomName", go.transform, "");
             room.tfPlayerUI_root = Kit.Ui("Players", go.transform).transform;
