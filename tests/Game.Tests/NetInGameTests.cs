@@ -22,27 +22,6 @@ namespace Game.Tests
     /// </summary>
     public class NetInGameTests : OnlineProgramTest
     {
-        OtherPlayer other;
-
-        public override void Dispose()
-        {
-            if (other != null) other.Dispose();
-            base.Dispose();
-        }
-
-        string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + log + Errors + (other != null ? "\nthe other player:\n" + other.Tail() : "");
-
-        /// <summary>Runs frames here, and one there for each, until the condition holds.</summary>
-        bool RunBoth(Func<bool> condition, double seconds = 10)
-            => RunUntilNet(() => { other.Type("wait 1"); return condition(); }, seconds);
-
-        /// <summary>Until the other player's screen shows the text (asked anew each frame; its program may take a while to start).</summary>
-        bool OtherShows(string text)
-        {
-            other.Mark();
-            return RunBoth(() => { other.Type("screen"); return other.Printed().Contains("  | " + text + "\n"); }, 30);
-        }
-
         /// <summary>
         /// This player from the title (where it first types <paramref name="atTitle"/>) to the
         /// lobby, and the other player, started meanwhile, to its lobby too.
@@ -231,82 +210,7 @@ namespace Game.Tests
             return go;
         }
 
-        /// <summary>Neither program logged an exception.</summary>
-        void NoExceptions()
-        {
-            Assert.True(!Errors.Contains("Exception"), Errors);
-            Assert.True(!other.Tail(int.MaxValue).Contains("Exception"), other.Tail());
-        }
-
         static string Format(Vector3 v)
             => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.00}, {1:0.00}, {2:0.00})", v.x, v.y, v.z);
-
-        /// <summary>
-        /// The other player: the program (start/) in a process of its own, with its own run folder
-        /// and Steam user, on this test's master server (its own cannot take the port); what it
-        /// prints is kept.
-        /// </summary>
-        sealed class OtherPlayer : IDisposable
-        {
-            readonly Process process;
-            readonly StringBuilder printed = new StringBuilder();
-            int mark;
-
-            public OtherPlayer(string dataRoot)
-            {
-                var info = new ProcessStartInfo("dotnet")
-                {
-                    RedirectStandardInput = true,
-                    RedirectStandardOutput = true,
-                    StandardOutputEncoding = Encoding.UTF8,
-                    UseShellExecute = false
-                };
-                info.ArgumentList.Add(typeof(Start.Commands).Assembly.Location);
-                info.ArgumentList.Add("--fast");
-                info.ArgumentList.Add("--data");
-                info.ArgumentList.Add(dataRoot);
-                info.Environment["GAME_STEAM_ID"] = "76561190000000002";
-                info.Environment["GAME_STEAM_NAME"] = "Other";
-                process = Process.Start(info);
-                process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (printed) printed.Append(e.Data).Append('\n'); };
-                process.BeginOutputReadLine();
-            }
-
-            public void Type(params string[] lines)
-            {
-                foreach (var line in lines) process.StandardInput.WriteLine(line);
-                process.StandardInput.Flush();
-            }
-
-            /// <summary>What it printed since the last <see cref="Mark"/>.</summary>
-            public string Printed()
-            {
-                lock (printed) return printed.ToString(mark, printed.Length - mark);
-            }
-
-            /// <summary>Its last lines but waits (for failure messages).</summary>
-            public string Tail(int count = 60)
-            {
-                string[] lines;
-                lock (printed) lines = printed.ToString().Split('\n').Where(l => l != "> wait 1").ToArray();
-                return string.Join("\n", lines.Skip(Math.Max(0, lines.Length - count)));
-            }
-
-            public void Mark()
-            {
-                lock (printed) mark = printed.Length;
-            }
-
-            public void Dispose()
-            {
-                try
-                {
-                    Type("quit");
-                    if (!process.WaitForExit(5000)) process.Kill();
-                }
-                catch (Exception) { }
-                process.Dispose();
-            }
-        }
     }
 }

@@ -1,75 +1,52 @@
+using System.IO;
+using System.Text.RegularExpressions;
 using ralretix;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// M19: LAN rooms are found by broadcast. The room's DiscoveryCtr broadcasts "private,mode,players,name";
-    /// the LAN lobby (UI_LanLobby_msk), after "Find room", lists each sender once as a match button.
+    /// M19 LAN play from the program, two players on this machine: this test makes a LAN room
+    /// (the LAN panel's Create room: the master and zone servers, then the lobby's LAN branch
+    /// makes the room, whose DiscoveryCtr broadcasts it); the other player's program finds it
+    /// (Find room lists each sender once, named by its address), joins, and both play.
     /// </summary>
-    public class NetLanTests : WorldTest
+    public class NetLanTests : OnlineProgramTest
     {
         [Fact]
-        public void FindRoomListsTheBroadcastRoomOnce()
+        public void M19_TheOtherFindsTheLanRoomByBroadcast_JoinsIt_AndBothPlay()
         {
-            DiscoveryCtr room = null, lobbyCtr = null;
-            UI_LanLobby_msk lobby = null;
-            WorldScene.Load("_GameClient_Start", () =>
-            {
-                var r = new GameObject("Room");
-                r.AddComponent<Net_discovery>();
-                room = r.AddComponent<DiscoveryCtr>();
+            other = new OtherPlayer(Path.Combine(dataRoot, "other"));
+            other.Type("wait 2400", "click Btn_ADv_0", "click Btn_EnterGame", "click Btn_EnterGame_4", "wait 5", "click Btn_NetGameMenu_1", "click Btn_FindLanRoom");
+            UnityEngine.SceneManagement.SceneManager.LoadScene("_ui_firstScene");
+            Assert.True(RunUntilNet(() => Shows("进入游戏") && Shows("确定"), 30), "the title\n" + Errors);
+            Type("click Btn_ADv_0", "wait 30", "click Btn_EnterGame", "wait 30", "click Btn_EnterGame_4", "wait 5", "click Btn_NetGameMenu_1");
+            Assert.True(Shows("查找房间"), "the LAN panel\n" + Screen);
+            Type("click Btn_CreateLanRoom");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Lobby" && UI_CreateGame.listIp.Count == 1, 15), "logged in, the create window lists the LAN server\n" + Screen);
+            Type("type InputRoomName LanRoom", "click Btn_CreateOrJoin");
+            Assert.True(RunUntilNet(() => Scene == "_GameClient_Room" && Shows("Player")), "the room\n" + Screen);
 
-                var loading = new GameObject("UI_Lan_Loading").AddComponent<UI_Lan_Loading>();
-                WorldScene.Child<RectTransform>(loading.transform, "circle");
-                var go = new GameObject("LanLobby");
-                go.AddComponent<Net_discovery>();
-                lobbyCtr = go.AddComponent<DiscoveryCtr>();
-                lobby = go.AddComponent<UI_LanLobby_msk>();
-                lobby.btnCreateGame = WorldScene.Child<Button>(go.transform, "btnCreateGame");
-                lobby.btnFindRoom = WorldScene.Child<Button>(go.transform, "btnFindRoom");
-                lobby.btnBack = WorldScene.Child<Button>(go.transform, "btnBack");
-                lobby.tfScrollContent = WorldScene.Child<RectTransform>(go.transform, "Content");
-                lobby.matchButtonPrefab = Resources.RegisterPrefab("ui/MatchButton", b =>
-                {
-                    b.AddComponent<Button>();
-                    var m = b.AddComponent<MyMatchBtn>();
-                    m.txtIndex = WorldScene.Child<Text>(b.transform, "txtIndex");
-                    m.txtPing = WorldScene.Child<Text>(b.transform, "txtPing");
-                    m.txtPlaying = WorldScene.Child<Text>(b.transform, "txtPlaying");
-                    m.txtGameMode = WorldScene.Child<Text>(b.transform, "txtGameMode");
-                    m.labelTop = WorldScene.Child<Text>(b.transform, "labelTop");
-                    m.labelBottom = WorldScene.Child<Text>(b.transform, "labelBottom");
-                    m.lockImage = WorldScene.Child<Image>(b.transform, "lock");
-                });
-            });
-            try
-            {
-                NetMgr.isPrivateRoom = false;
-                NetMgr.gameMode = 2;
-                NetMgr.roomName = "LanRoom";
-                UI_Room.playerCount = 1;
-                room.StartAsServer();
-                lobby.btnFindRoom.Click();
-                Transform content = lobby.tfScrollContent;
-                Assert.True(RunUntilNet(() => content.childCount > 0, 5), "the room is listed\n" + Errors);
-                // Further broadcasts from the same sender keep one entry.
-                RunUntilNet(() => false, 0.4);
-                Assert.Equal(1, content.childCount);
-                var btn = content.GetChild(0).GetComponent<MyMatchBtn>();
-                Assert.Equal("LanRoom", btn.labelTop.text.TrimEnd((char)0));
-                Assert.Equal("1/2", btn.labelBottom.text);
-                Assert.Equal(UI_CreateGame.ArrGameMode[2], btn.txtGameMode.text);
-                Assert.True(btn.GetComponent<Button>().interactable);
-                Assert.False(btn.lockImage.gameObject.activeSelf);
-            }
-            finally
-            {
-                room.StopBroadcast();
-                lobbyCtr.StopBroadcast();
-            }
+            // The other hears the broadcasts: the room once, named by the address it came from.
+            Assert.True(OtherShows("1/2"), "the other lists the room\n" + Screen);
+            other.Mark();
+            Assert.True(RunBoth(() => other.Printed().Split("::ffff:").Length > 3), "more broadcasts\n" + Screen);
+            other.Mark();
+            other.Type("screen");
+            Assert.True(RunBoth(() => other.Printed().Contains("> screen\n") && other.Printed().Contains("ms\n")), Screen);
+            Assert.Single(Regex.Matches(other.Printed(), @"  \| 1/2\n"));
+            string from = Regex.Match(other.Tail(int.MaxValue), @"::ffff:([0-9.]+)False,1,1,LanRoom").Groups[1].Value;
+            other.Type("click " + from);
+            Assert.True(RunBoth(() => Shows("Other")), "the other came into the room\n" + Screen);
+
+            Type("click Btn_Start");
+            Assert.True(RunBoth(() => Scene == "_GameClient_Game" && Network_forMirovio.Instance != null && Network_forMirovio.Instance.bAllClientSceneLoaded),
+                "both in the game\n" + Screen);
+            var copy = NetMgr.Instance.goOther0;
+            Assert.True(copy.activeInHierarchy, "the other player's hero\n" + Screen);
+            Assert.Equal("76561190000000002,Other", copy.GetComponentInChildren<TextMesh>().text);
+            NoExceptions();
         }
     }
 }

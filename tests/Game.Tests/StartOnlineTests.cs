@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Linq;
 using System.Reflection;
 using MasterServerKit;
@@ -14,12 +16,14 @@ namespace Game.Tests
     /// <summary>
     /// The program's start as the online tests run it: the master and zone servers on a free port
     /// (MSK_MASTER_PORT), the cloud-save server, the scenes registered, the Steam client, and the
-    /// commands typed at it.
+    /// commands typed at it; and, when a test starts it, the other player's program.
     /// </summary>
     public abstract class OnlineProgramTest : WorldTest
     {
         protected readonly StringWriter output = new StringWriter();
         protected readonly Start.Commands commands;
+        /// <summary>The other player's program, when a test starts one.</summary>
+        protected OtherPlayer other;
         readonly string oldPort = Environment.GetEnvironmentVariable("MSK_MASTER_PORT");
 
         protected OnlineProgramTest()
@@ -38,6 +42,7 @@ namespace Game.Tests
 
         public override void Dispose()
         {
+            if (other != null) other.Dispose();
             Start.OnlineServers.Stop();
             CloudSave.CloudSaveServer.Stop();
             Environment.SetEnvironmentVariable("MSK_MASTER_PORT", oldPort);
@@ -51,6 +56,94 @@ namespace Game.Tests
         {
             foreach (var line in lines) commands.Run(line);
         }
+
+        protected string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + log + Errors + (other != null ? "\nthe other player:\n" + other.Tail() : "");
+
+        /// <summary>Runs frames here, and one there for each, until the condition holds.</summary>
+        protected bool RunBoth(Func<bool> condition, double seconds = 10)
+            => RunUntilNet(() => { other.Type("wait 1"); return condition(); }, seconds);
+
+        /// <summary>Until the other player's screen shows the text (asked anew each frame; its program may take a while to start).</summary>
+        protected bool OtherShows(string text)
+        {
+            other.Mark();
+            return RunBoth(() => { other.Type("screen"); return other.Printed().Contains("  | " + text + "\n"); }, 30);
+        }
+
+        /// <summary>Neither program logged an exception.</summary>
+        protected void NoExceptions()
+        {
+            Assert.True(!Errors.Contains("Exception"), Errors);
+            Assert.True(!other.Tail(int.MaxValue).Contains("Exception"), other.Tail());
+        }
+
+        /// <summary>
+        /// The other player: the program (start/) in a process of its own, with its own run folder
+        /// and Steam user, on this test's master server (its own cannot take the port); what it
+        /// prints is kept.
+        /// </summary>
+        protected sealed class OtherPlayer : IDisposable
+        {
+            readonly Process process;
+            readonly StringBuilder printed = new StringBuilder();
+            int mark;
+
+            public OtherPlayer(string dataRoot)
+            {
+                var info = new ProcessStartInfo("dotnet")
+                {
+                    RedirectStandardInput = true,
+                    RedirectStandardOutput = true,
+                    StandardOutputEncoding = Encoding.UTF8,
+                    UseShellExecute = false
+                };
+                info.ArgumentList.Add(typeof(Start.Commands).Assembly.Location);
+                info.ArgumentList.Add("--fast");
+                info.ArgumentList.Add("--data");
+                info.ArgumentList.Add(dataRoot);
+                info.Environment["GAME_STEAM_ID"] = "76561190000000002";
+                info.Environment["GAME_STEAM_NAME"] = "Other";
+                process = Process.Start(info);
+                process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (printed) printed.Append(e.Data).Append('\n'); };
+                process.BeginOutputReadLine();
+            }
+
+            public void Type(params string[] lines)
+            {
+                foreach (var line in lines) process.StandardInput.WriteLine(line);
+                process.StandardInput.Flush();
+            }
+
+            /// <summary>What it printed since the last <see cref="Mark"/>.</summary>
+            public string Printed()
+            {
+                lock (printed) return printed.ToString(mark, printed.Length - mark);
+            }
+
+            /// <summary>Its last lines but waits (for failure messages).</summary>
+            public string Tail(int count = 60)
+            {
+                string[] lines;
+                lock (printed) lines = printed.ToString().Split('\n').Where(l => l != "> wait 1").ToArray();
+                return string.Join("\n", lines.Skip(Math.Max(0, lines.Length - count)));
+            }
+
+            public void Mark()
+            {
+                lock (printed) mark = printed.Length;
+            }
+
+            public void Dispose()
+            {
+                try
+                {
+                    Type("quit");
+                    if (!process.WaitForExit(5000)) process.Kill();
+                }
+                catch (Exception) { }
+                process.Dispose();
+            }
+        }
     }
 
     /// <summary>
@@ -61,9 +154,6 @@ namespace Game.Tests
     /// </summary>
     public class StartOnlineTests : OnlineProgramTest
     {
-        string Screen => string.Join(" / ", ScreenText.Lines()) + "\n" + output + Errors;
-
-
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         /// <summary>The lobby's create-room window, once it lists the zone server (after its ping).</summary>
