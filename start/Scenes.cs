@@ -248,16 +248,15 @@ namespace Start
         }
 
         /// <summary>
-        /// The Steam leaderboards (UI_Leaderboards on UI_Standard): the category title, a tab a
-        /// board (a tab's change refreshes the player's row), the list (ScrollRect / viewport /
-        /// content / cells root) of cells made from the cell prefab (a button with rank, avatar,
-        /// name and score), the selection frame and the player's row.
+        /// The Steam leaderboards (UI_Leaderboards on UI_Standard): a tab a board (a tab's change
+        /// refreshes the player's row), the list (ScrollRect / viewport / content / cells root) of
+        /// cells made from the cell prefab (a button with rank, avatar, name and score), the
+        /// selection frame and the player's row.
         /// </summary>
         internal static UI_Leaderboards Leaderboards(Transform parent)
         {
             var go = Kit.Ui("Leaderboards", parent, false);
             var lb = go.AddComponent<UI_Leaderboards>();
-            lb.txtCategory = Kit.Label("txtCategory", go.transform, "");
             var tabs = Kit.Ui("Tabs", go.transform);
             var group = tabs.AddComponent<ToggleGroup>();
             for (int i = 0; i < 3; i++)

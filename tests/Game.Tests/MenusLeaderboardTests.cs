@@ -10,7 +10,7 @@ namespace Game.Tests
     {
         UI_Leaderboards screen;
 
-        /// <summary>The title's leaderboard screen as the start builds it: the board's name, cells (rank, avatar, name, value), the player's own rank, avatar, name and value.</summary>
+        /// <summary>The title's leaderboard screen as the start builds it: a tab a board, cells (rank, avatar, name, value), the player's own rank, avatar, name and value.</summary>
         void BuildScreen()
         {
             screen = Start.Scenes.Leaderboards(new GameObject("Canvas").transform);
