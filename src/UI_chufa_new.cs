@@ -271,6 +271,7 @@ public class UI_chufa_new : MonoBehaviour {
         if (jiangepd > 1)
         {
             jiangepd = 0;
+            zhuangtai_ralretix = DataMgr.Instance.HeroProperty;
             zhuangtai_ralretix.life = zhuangtai.life_nan1;
             zhuangtai_ralretix.lifeMax = zhuangtai.lifemax_nan1;
             zhuangtai_ralretix.angryBar = zhuangtai.nuqi_nan1;

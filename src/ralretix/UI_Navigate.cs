@@ -158,12 +158,12 @@ namespace ralretix
                 InitStack_forRoot();
             }
 
-            // A modal open leaves the screen below active. A normal open hides it. Both push this
-            // screen.
-            if (stackUI.Count > 0 && !isModal)
+            // A modal open leaves the screen below active but reading no input until it is shown
+            // again. A normal open hides it. Both push this screen.
+            if (stackUI.Count > 0)
             {
                 var lastUI = stackUI.Peek();
-                lastUI.Close();
+                if (!isModal) lastUI.Close();
                 lastUI.isOpenModal = isModal;
             }
 

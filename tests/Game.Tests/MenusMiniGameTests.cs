@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using ralretix;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -18,20 +17,10 @@ namespace Game.Tests
         readonly StringWriter output = new StringWriter();
         Start.Commands commands;
 
-        /// <summary>
-        /// The title's start-up (the Steam user, DataMgr with the tables, the sound manager), then
-        /// the start's level, whose UI root loads the start's _ui_all; the message box is that
-        /// scene's.
-        /// </summary>
+        /// <summary>The start's level (StartLevel) and the commands typed at it.</summary>
         void Level()
         {
-            GameStatics.Restore();
-            Start.Scenes.RegisterAll();
-            StartGame();
-            SceneManager.RegisterScene("sence_chengzhen1", Start.Scenes.WorldLevel);
-            SceneManager.LoadScene("sence_chengzhen1");
-            Assert.True(RunUntil(() => GameMgr.Instance != null, 10), "the in-game UI scene loads");
-            msgBox = MsgBoxMgr.Instance.msgBox;
+            StartLevel();
             commands = new Start.Commands(output, false);
         }
 

@@ -135,6 +135,60 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// A key that answers a dialog over the controls page (reset all keys?) is not taken by
+        /// the page below: Enter starts no rebinding, Escape leaves the page open (the next one
+        /// leaves it).
+        /// </summary>
+        [Fact]
+        public void KeyAnsweringADialog_NotTakenByThePageBelow()
+        {
+            StartGame(build: BuildSettings);
+            Open(input);
+            input.Btn_ResetAllKey();
+            PlayerLoop.Frame();
+            Assert.Equal(MsgTips.Dic["setting_ResetInput"], msgBox.txtMsg.text);
+            Press(KeyCode.Return, 2);
+            Assert.False(msgBox.gameObject.activeSelf);
+            Assert.Equal(MsgTips.Dic["setting_Info1"], input.txtInfo.text);
+            Press(KeyCode.J, 2);
+            Assert.Equal("Space", Setting_Input.Instance.PlayerActions.A.Bindings[0].Name);
+
+            input.Btn_ResetAllKey();
+            PlayerLoop.Frame();
+            Press(KeyCode.Escape, 2);
+            Assert.False(msgBox.gameObject.activeSelf);
+            Assert.True(input.gameObject.activeSelf);
+            Press(KeyCode.Escape);
+            Assert.False(input.gameObject.activeSelf);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
+        /// The language switched in a level (pause menu, settings, Save) reloads the tables into a
+        /// new hero record; the level's UI root keeps writing the hero's numbers and life into it.
+        /// </summary>
+        [Fact]
+        public void LanguageSwitchedInALevel_TheSheetKeepsTheHero()
+        {
+            StartLevel();
+            var commands = new Start.Commands(System.IO.TextWriter.Null, false);
+            // Past the UI root's 1.58 s block on the pause menu; its sync has run.
+            PlayerLoop.Frames(120);
+            float defence = DataMgr.Instance.HeroProperty.defence;
+
+            foreach (var line in new[] { "key Escape down", "key Escape up", "wait 10", "click Btn_Menu_7", "click Btn_Setting_0",
+                "click Btn_LanguageNext", "click Btn_SettingSave", "wait 10", "click Btn_Setting_5" })
+            {
+                commands.Run(line);
+            }
+            zhuangtai.life_nan1 = 40f;
+            PlayerLoop.Frames(60);
+            Assert.Equal(defence, DataMgr.Instance.HeroProperty.defence);
+            Assert.Equal(40f, DataMgr.Instance.HeroProperty.life);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
         /// Voice chat, opened from the settings menu: a voice effect and the microphone switched
         /// off are kept by Save (PlayerPrefs) and read back by the next run.
         /// </summary>

@@ -45,6 +45,7 @@ namespace Game.Tests
                 sound.AddComponent<AudioSource>();
                 sound.AddComponent<SoundMgr>();
                 msgBox = Start.Scenes.MessageBox(ui.transform);
+                msgBox.gameObject.SetActive(true);
                 if (build != null)
                 {
                     build();
@@ -57,6 +58,22 @@ namespace Game.Tests
             msgBox.gameObject.SetActive(false);
             msgBox.InitStack_forRoot();
             DataMgr.Instance.Init();
+        }
+
+        /// <summary>
+        /// The title's start-up (the Steam user, DataMgr with the tables, the sound manager), then
+        /// the start's level, whose UI root loads the start's _ui_all; the message box is that
+        /// scene's.
+        /// </summary>
+        protected void StartLevel()
+        {
+            GameStatics.Restore();
+            Start.Scenes.RegisterAll();
+            StartGame();
+            SceneManager.RegisterScene("sence_chengzhen1", Start.Scenes.WorldLevel);
+            SceneManager.LoadScene("sence_chengzhen1");
+            Assert.True(RunUntil(() => GameMgr.Instance != null, 10), "the in-game UI scene loads");
+            msgBox = MsgBoxMgr.Instance.msgBox;
         }
 
         /// <summary>
@@ -79,6 +96,7 @@ namespace Game.Tests
             UI_EnterGameMenu.isNewGame = false;
             zhuangtai.cjname = "";
             NetMgr.isNetGame = false;
+            MyPlayerActions.OnChange = null;
         }
 
         /// <summary>A key press as a player makes it: down one frame, then up.</summary>
