@@ -472,6 +472,7 @@ namespace ralretix
             WeaponSkill.ResetData();
             WeaponMastery.ResetData();
             UI_Rune_btnSetting.ResetData();
+            Instance.Init();
         }
 
         public static void ClearItemAndEquip(bool remainAllEquipDressed = false)

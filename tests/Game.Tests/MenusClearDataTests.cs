@@ -12,8 +12,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// Clear data takes effect only after its 3 s wait; then money, gear, runes, skills,
-        /// mastery, achievements, quick-use keys and progress start over (the next run loads a new
-        /// save).
+        /// mastery, achievements, quick-use keys and progress start over, in the running game too (a
+        /// later full save doesn't write the old progress back; the next run loads a new save).
         /// </summary>
         [Fact]
         public void ClearData_AfterTheWait_StartsTheSaveOver()
@@ -45,6 +45,8 @@ namespace Game.Tests
             Assert.Equal(1, RuneSkill.GetSkillLv(10005));
             Assert.Equal(0, WeaponMastery.dicWeaponMastery[1]);
             Assert.Equal(0, Achievement.ListAll.SelectMany(l => l).Single(a => a.id == 10002).reachCurrent);
+            Assert.Equal(string.Empty, DataMgr.Instance.HeroProperty.stage_SceneName);
+            DataHandle.SaveAll();
 
             Restart();
             var hero = DataMgr.Instance.HeroProperty;
