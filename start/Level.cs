@@ -103,8 +103,8 @@ namespace Start
 
         /// <summary>
         /// What each level holds: the hero nan1 ("fj") at the origin, the camera rig "target"
-        /// (MouseLookcc) with the main camera and its image effects, and the scene state
-        /// (zhuangtai, maincc).
+        /// (MouseLookcc) with the main camera on its offset holder and its image effects, and the
+        /// scene state (zhuangtai, maincc).
         /// </summary>
         static GameObject HeroAndCamera(out GameObject rig)
         {
@@ -115,8 +115,11 @@ namespace Start
             look.person = hero;
             look.xiangjipos1 = Kit.Go("xiangjipos1", new Vector3(0f, 3f, -5f), rig.transform);
             look.xiangjirot1 = Kit.Go("xiangjirot1", new Vector3(0f, 1.5f, 0f), rig.transform);
-            var cam = Kit.Go("Main Camera", rig.transform);
-            cam.transform.localPosition = new Vector3(0f, 2.5f, -6f);
+            // The keys steer the hero away from his target: the rig's point behind him, which turns with the camera.
+            hero.GetComponent<PersonAnimation_nan1>().target = look.xiangjipos1.transform;
+            // The camera's offset sits on a holder: CameraShake zeroes the camera's own local x and z.
+            var cam = Kit.Go("Main Camera", Kit.Go("xiangji", new Vector3(0f, 0f, -6f), rig.transform).transform);
+            cam.transform.localPosition = new Vector3(0f, 2.5f, 0f);
             cam.tag = "MainCamera";
             cam.AddComponent<Camera>();
             cam.AddComponent<AudioListener>();

@@ -169,6 +169,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void WRunsAlongTheCamerasHeading()
+        {
+            Prologue();
+            var rig = GameObject.Find("target").transform;
+            Input.SetAxis("mouse x", 0.1f);
+            PlayerLoop.Frames(50);
+            Input.SetAxis("mouse x", 0f);
+            PlayerLoop.Frames(30);
+            float heading = rig.eulerAngles.y;
+            Assert.InRange(heading, 45f, 135f);
+            Vector3 from = fj.transform.position;
+            Input.SetKey(KeyCode.W, true);
+            PlayerLoop.Frames(30);
+            Input.SetKey(KeyCode.W, false);
+            Vector3 run = fj.transform.position - from;
+            Assert.InRange(Mathf.DeltaAngle(heading, fj.transform.eulerAngles.y), -5f, 5f);
+            Assert.InRange(Vector3.Angle(new Vector3(run.x, 0f, run.z), rig.forward), 0f, 10f);
+        }
+
+        [Fact]
         public void JsSwingLowersLifeAndStaggersTheHero()
         {
             Prologue();
