@@ -90,6 +90,10 @@ namespace Start
             InputMgr();
             var canvas = Kit.Canvas(canvasName).transform;
             MessageBox(canvas);
+            // Master Server Kit's alert window: its OK button, shown while an alert is open.
+            var alert = Kit.Ui(AlertDialog.WindowName, canvas, false);
+            Kit.Button("Btn_AlertOK", alert.transform, "OK", AlertDialog.OnButtonPressed);
+            WindowManager.Instance.windowObjects[AlertDialog.WindowName] = alert;
             return canvas;
         }
 
@@ -256,9 +260,9 @@ namespace Start
 
         /// <summary>
         /// The room (UI_Room): its name, four player slots (name, Steam avatar, kick button; the
-        /// mode shows two or three), the host's start button, back, and the room chat, with the
-        /// DiscoveryCtr that broadcasts a LAN room; NetMgr (its player sync object finds it here;
-        /// no hero in the room).
+        /// mode shows two or three), the host's start button, back, and the room chat (its text,
+        /// input field and send button), with the DiscoveryCtr that broadcasts a LAN room; NetMgr
+        /// (its player sync object finds it here; no hero in the room).
         /// </summary>
         static void Room()
         {
@@ -285,7 +289,10 @@ namespace Start
             }
             room.btnStart = Kit.Button("Btn_Start", go.transform, "Start", room.Btn_Start, -300f).gameObject;
             Kit.Button("Btn_RoomBack", go.transform, "Back", room.Btn_Back, -360f);
-            room.chatDialog = Kit.Ui("ChatDialog", go.transform).AddComponent<ChatDialog>();
+            var chat = room.chatDialog = Kit.Ui("ChatDialog", go.transform).AddComponent<ChatDialog>();
+            chat.chatText = Kit.Label("txtChat", chat.transform, "");
+            var input = InputBox("InputChat", chat.transform);
+            Kit.Button("Btn_ChatSend", chat.transform, "Send", () => chat.OnSendButtonPressed(input.text), -60f);
         }
 
         /// <summary>

@@ -1,7 +1,8 @@
-// Stand-in for Master Server Kit (studio-modified copy): the demo UI's windows (alert, loading, chat); they only hold their state.
+// Stand-in for Master Server Kit (studio-modified copy): the demo UI's windows (alert, loading, chat); they hold their state, show the window objects a scene gives them and write the chat into its Text.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace MasterServerKit
 {
@@ -30,17 +31,27 @@ namespace MasterServerKit
         /// <summary>Open windows, oldest first.</summary>
         public readonly List<KitWindow> openWindows = new List<KitWindow>();
 
+        /// <summary>A scene's window objects by window name (the start's alert window, with its button): each is active while its window is open.</summary>
+        public readonly Dictionary<string, GameObject> windowObjects = new Dictionary<string, GameObject>();
+
         public KitWindow OpenWindow(string name, string title, string text)
         {
             var w = new KitWindow { name = name, title = title, text = text };
             openWindows.Add(w);
+            Show(name);
             Debug.Log("[window " + name + "] " + (string.IsNullOrEmpty(title) ? "" : title + ": ") + text);
             return w;
         }
 
         public bool IsOpen(string name) => openWindows.Exists(w => w.name == name);
 
-        public void CloseWindow(string name) { openWindows.RemoveAll(w => w.name == name); }
+        public void CloseWindow(string name) { openWindows.RemoveAll(w => w.name == name); Show(name); }
+
+        void Show(string name)
+        {
+            GameObject go;
+            if (windowObjects.TryGetValue(name, out go) && go) go.SetActive(IsOpen(name));
+        }
     }
 
     public static class WindowUtils
@@ -84,12 +95,10 @@ namespace MasterServerKit
     public class ChatDialog : MonoBehaviour
     {
         public Action<string> onSendButtonPressed;
-        readonly List<string> lines = new List<string>();
+        /// <summary>The chat text shown, one line a message (a Text the scene gives it).</summary>
+        public Text chatText;
 
-        /// <summary>The chat text shown, one line a message.</summary>
-        public string text => string.Join("\n", lines);
-
-        public void WriteText(string text) { lines.Add(text); }
+        public void WriteText(string text) { chatText.text += (chatText.text.Length == 0 ? "" : "\n") + text; }
 
         /// <summary>The send button with what was typed.</summary>
         public void OnSendButtonPressed(string typed)

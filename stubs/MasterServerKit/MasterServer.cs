@@ -57,7 +57,7 @@ namespace MasterServerKit
             s.RegisterHandler(AuthenticationNetworkProtocol.RequestPlayerLogin, OnLogin);
             s.RegisterHandler(GameRoomsNetworkProtocol.RequestFindGameRooms, OnFindRooms);
             s.RegisterHandler(GameRoomsNetworkProtocol.RequestJoinGameRoom, OnJoinRoom);
-            s.RegisterHandler(GameRoomsNetworkProtocol.NotifyQuitFromRoom, m => m.ReadMessage<RoomAddressMessage>());
+            s.RegisterHandler(GameRoomsNetworkProtocol.NotifyQuitFromRoom, OnQuitFromRoom);
             s.RegisterHandler(GameRoomsNetworkProtocol.RequestAllowedZoneServer, OnAllowedZones);
             s.RegisterHandler(GameRoomsNetworkProtocol.NotifyEnterGame, OnEnterGame);
             s.RegisterHandler(GameRoomsNetworkProtocol.UpdateGameServerState, OnGameServerState);
@@ -150,6 +150,14 @@ namespace MasterServerKit
             if (r == null) return;
             r.info.isInGame = true;
             r.info.allowEnter = false;
+        }
+
+        /// <summary>A player left the room before its start (its game server sends no count then): one fewer in it.</summary>
+        static void OnQuitFromRoom(NetworkMessage m)
+        {
+            var msg = m.ReadMessage<RoomAddressMessage>();
+            Room r = FindRoom(msg.ip, msg.port);
+            if (r != null && r.info.numPlayers > 0) r.info.numPlayers--;
         }
 
         /// <summary>maxPlayers -1: a player came or went (only the count changes); otherwise the host opened or closed the room to newcomers.</summary>

@@ -15,10 +15,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Online play in the game (W73, M20), two players on this machine: this test is the host,
-    /// whose program runs the master and zone servers and the room's game server; the other
-    /// player is the program itself in a process of its own, typed at as a player would. The
-    /// brawl (W73), a level against computer fighters, is placed in a test world.
+    /// Online play in the room and the game (W73, M20), two players on this machine: this test is
+    /// the host, whose program runs the master and zone servers and the room's game server; the
+    /// other player is the program itself in a process of its own, typed at as a player would.
+    /// The brawl (W73), a level against computer fighters, is placed in a test world.
     /// </summary>
     public class NetInGameTests : OnlineProgramTest
     {
@@ -60,6 +60,37 @@ namespace Game.Tests
             Type("click Btn_Start");
             Assert.True(RunBoth(() => Scene == "_GameClient_Game" && Network_forMirovio.Instance != null && Network_forMirovio.Instance.bAllClientSceneLoaded),
                 "both in the game\n" + Screen);
+        }
+
+        /// <summary>
+        /// A player who leaves the room before the start tells the master, which lists the room with
+        /// one player fewer: it can be joined again. (No check for exceptions: the host's
+        /// DataForSync.OnNetworkDestroy reads the leaver's hero copy, which the room doesn't have.)
+        /// </summary>
+        [Fact]
+        public void APlayerWhoLeavesTheRoomBeforeTheStart_FindsItOpenAgain()
+        {
+            BothToLobby();
+            CreateRoom();
+            other.Type("click Btn_JoinRandomRoom");
+            Assert.True(RunBoth(() => Shows("Other")), "the other player came into the room\n" + Screen);
+            other.Type("click Btn_RoomBack");
+            Assert.True(OtherShows("1/2"), "the other's lobby lists the room with one player\n" + Screen);
+            Assert.False(Shows("Other"));
+            other.Type("click Btn_JoinRandomRoom");
+            Assert.True(RunBoth(() => Shows("Other")), "the other player came back into the room\n" + Screen);
+        }
+
+        [Fact]
+        public void ALineTypedInTheRoomChat_ShowsInTheOtherPlayersChat()
+        {
+            BothToLobby();
+            CreateRoom();
+            other.Type("click Btn_JoinRandomRoom");
+            Assert.True(RunBoth(() => Shows("Other")), "the other player came into the room\n" + Screen);
+            other.Type("type InputChat hello", "click Btn_ChatSend");
+            Assert.True(RunBoth(() => Shows("Other: hello")), "the line in this player's chat\n" + Screen);
+            NoExceptions();
         }
 
         [Fact]

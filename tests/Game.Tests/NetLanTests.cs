@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text.RegularExpressions;
+using MasterServerKit;
 using ralretix;
 using UnityEngine;
 using Xunit;
@@ -14,8 +15,8 @@ namespace Game.Tests
     /// </summary>
     public class NetLanTests : OnlineProgramTest
     {
-        [Fact]
-        public void M19_TheOtherFindsTheLanRoomByBroadcast_JoinsIt_AndBothPlay()
+        /// <summary>This player makes LanRoom; the other player's program hears it (Find room): the room's button name, the address it came from.</summary>
+        string LanRoomTheOtherHears()
         {
             other = new OtherPlayer(Path.Combine(dataRoot, "other"));
             other.Type("wait 2400", "click Btn_ADv_0", "click Btn_EnterGame", "click Btn_EnterGame_4", "wait 5", "click Btn_NetGameMenu_1", "click Btn_FindLanRoom");
@@ -36,7 +37,13 @@ namespace Game.Tests
             other.Type("screen");
             Assert.True(RunBoth(() => other.Printed().Contains("> screen\n") && other.Printed().Contains("ms\n")), Screen);
             Assert.Single(Regex.Matches(other.Printed(), @"  \| 1/2\n"));
-            string from = Regex.Match(other.Tail(int.MaxValue), @"::ffff:([0-9.]+)False,1,1,LanRoom").Groups[1].Value;
+            return Regex.Match(other.Tail(int.MaxValue), @"::ffff:([0-9.]+)False,1,1,LanRoom").Groups[1].Value;
+        }
+
+        [Fact]
+        public void M19_TheOtherFindsTheLanRoomByBroadcast_JoinsIt_AndBothPlay()
+        {
+            string from = LanRoomTheOtherHears();
             other.Type("click " + from);
             Assert.True(RunBoth(() => Shows("Other")), "the other came into the room\n" + Screen);
 
@@ -46,6 +53,25 @@ namespace Game.Tests
             var copy = NetMgr.Instance.goOther0;
             Assert.True(copy.activeInHierarchy, "the other player's hero\n" + Screen);
             Assert.Equal("76561190000000002,Other", copy.GetComponentInChildren<TextMesh>().text);
+            NoExceptions();
+        }
+
+        /// <summary>
+        /// A LAN join that fails (the room started before the other clicked it: no room open to
+        /// join) alerts; the alert's OK closes it and runs what the failed LAN join left it,
+        /// the lobby's Back to the online start.
+        /// </summary>
+        [Fact]
+        public void AFailedLanJoinAlerts_AndTheAlertsOK_TakesTheOtherBackToTheStart()
+        {
+            string from = LanRoomTheOtherHears();
+            Type("click Btn_Start");
+            Assert.True(RunBoth(() => Scene == "_GameClient_Game" && MasterServer.Rooms[0].isInGame), "the room started\n" + Screen);
+            other.Mark();
+            other.Type("click " + from);
+            Assert.True(RunBoth(() => { other.Type("screen"); return other.Printed().Contains("  [ERROR] 没有可以加入的房间\n"); }, 30), "the other's alert\n" + Screen);
+            other.Type("click Btn_AlertOK");
+            Assert.True(OtherShows("查找房间"), "the other is back at the online start's LAN panel\n" + Screen);
             NoExceptions();
         }
     }

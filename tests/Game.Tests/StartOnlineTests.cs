@@ -222,10 +222,10 @@ namespace Game.Tests
             OpenCreateRoom();
             Type("click Btn_CreateOrJoin");
             Assert.Equal("请输入房间名", Alert);
-            AlertDialog.OnButtonPressed();
+            Type("click Btn_AlertOK");
             Type("type InputRoomName MyRoom", "click Btn_CreateOrJoin");
             Assert.Equal("请先选择服务器", Alert);
-            AlertDialog.OnButtonPressed();
+            Type("click Btn_AlertOK");
             Type("type InputRoomName 一二三四五六七八九十一", "choose DropdownServer 1", "click Btn_CreateOrJoin");
             Assert.Equal("输入的内容太长", Alert);
             PlayerLoop.Frames(30);
