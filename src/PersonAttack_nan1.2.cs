@@ -297,10 +297,10 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 	private static readonly PersonAttack_nan1.Hero_Attack_yushe[] shanbi = { Hero_Attack_yushe.quan_shanbi, Hero_Attack_yushe.miss, Hero_Attack_yushe.miss, Hero_Attack_yushe.miss, Hero_Attack_yushe.miss_fangli, Hero_Attack_yushe.shuangchi_shanbi };
 
 	/// <summary>
-	/// The player's presses queue a move in state_yushe: light (X, left mouse button), heavy (Y,
-	/// right mouse button) and B (throw; the fangli form charges it), each on the ground or in the
-	/// air, the guard (LB, left Alt; the sets fangyu1 holds) and the dodge (LT, left Shift). The
-	/// moves carry on from there with the buttons held. Only the player's hero reads them, and not
+	/// The player's presses, through the bindings (JoyStickMapping), queue a move in state_yushe:
+	/// light (X) and heavy (Y) and B (throw; the fangli form charges it), each on the ground or in
+	/// the air, the guard (LB; the sets fangyu1 holds) and the dodge (LT). The moves carry on from
+	/// there with the buttons held. Only the player's hero reads them, and not
 	/// online, in a chase (paoku), dead, hit, stunned or frozen.
 	/// </summary>
 	private void Update()
@@ -317,11 +317,11 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		ralretix.JoyStickMapping shoubing = ralretix.JoyStickMapping.Instance;
 		int zu = this.caozuo.zhonglei == 2 ? 4 : zhuangtai.fjwuqi;
 		bool di = base.GetComponent<CharacterController>().isGrounded;
-		if (Input.GetMouseButtonDown(0) || (shoubing != null && shoubing.X_WasPressed))
+		if (shoubing != null && shoubing.X_WasPressed)
 		{
 			this.yushe(di ? qinggongji[zu] : kongqinggongji[zu], di ? qinggongji_duan[zu] : kongqinggongji_duan[zu]);
 		}
-		else if (Input.GetMouseButtonDown(1) || (shoubing != null && shoubing.Y_WasPressed))
+		else if (shoubing != null && shoubing.Y_WasPressed)
 		{
 			this.yushe(di ? zhonggongji[zu] : kongzhonggongji[zu], di ? zhonggongji_duan[zu] : kongzhonggongji_duan[zu]);
 		}
@@ -329,11 +329,11 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			this.yushe(zu == 4 ? (di ? Hero_Attack_yushe.xuli_fangli : Hero_Attack_yushe.kongyuancheng1_fangli) : (di ? Hero_Attack_yushe.dmyuancheng_yuandi : Hero_Attack_yushe.kongyuancheng1), 1);
 		}
-		else if (di && (zu == 1 || zu == 2 || zu == 5) && (Input.GetKeyDown(KeyCode.LeftAlt) || (shoubing != null && shoubing.LeftBumper_WasPressed)))
+		else if (di && (zu == 1 || zu == 2 || zu == 5) && shoubing != null && shoubing.LeftBumper_WasPressed)
 		{
 			this.yushe(Hero_Attack_yushe.fangyu1, 1);
 		}
-		else if (Input.GetKeyDown(KeyCode.LeftShift) || (shoubing != null && shoubing.LeftTrigger_WasPressed))
+		else if (shoubing != null && shoubing.LeftTrigger_WasPressed)
 		{
 			this.yushe(di ? shanbi[zu] : (zu == 4 ? Hero_Attack_yushe.kongmiss_fangli : Hero_Attack_yushe.kongmiss), 1);
 		}
