@@ -464,12 +464,12 @@ public class BGouCaozuo : MonoBehaviour
 					{
 						GetComponent<BGouAttack>().state = BGouAttack.Hero_Attack.attack1;
 					}
-					else if (pugong1num == 1)
+					else
 					{
 						GetComponent<BGouAttack>().state = BGouAttack.Hero_Attack.attack2;
 					}
 					pugong1num++;
-					if (pugong1num == 2)
+					if (pugong1num >= 2)
 					{
 						pugong1num = 0;
 						fycishu = 0f;
