@@ -14,7 +14,7 @@ public class BGou_lianwang : MonoBehaviour
 	{
 		if (base.gameObject.GetComponent<BGouAnimation>().state == BGouAnimation.Hero_State.hit)
 		{
-			this.hit_youhuatime += Time.deltaTime;
+			this.hit_youhuatime = Mathf.Max(this.hit_youhuatime, 0f) + Time.deltaTime;
 		}
 		else
 		{
