@@ -66,7 +66,7 @@ public partial class BTaldenixAnimation : MonoBehaviour
 			Transform[] T1=pifuobj.GetComponentsInChildren<Transform>();
 			for(int j=0; j<T1.Length;j++){
 				T1[j].gameObject.layer=g.layer;
-				if(T1[j].name=="Bip01"){
+				if(T1[j].name=="Bip01"&&g.GetComponent<Person_muou_xg>()){
 					T1[j].gameObject.AddComponent<Person_muou_xg>();
 					T1[j].gameObject.GetComponent<Person_muou_xg>().zhu=false;
 					T1[j].gameObject.GetComponent<Person_muou_xg>().jiagenjiedian=true;
