@@ -15,7 +15,7 @@ public class BTaldenix_lianwang : MonoBehaviour
 	{
 		if (base.gameObject.GetComponent<BTaldenixAnimation>().state == BTaldenixAnimation.Hero_State.hit)
 		{
-			this.hit_youhuatime += Time.deltaTime;
+			this.hit_youhuatime = Mathf.Max(this.hit_youhuatime, 0f) + Time.deltaTime;
 		}
 		else
 		{
