@@ -250,7 +250,7 @@ public partial class BianfuAnimation : MonoBehaviour
 		}
 		if (shishigaodu == 0)
 		{
-			shishigaodu = this.gameObject.transform.eulerAngles.y;
+			shishigaodu = this.gameObject.transform.position.y;
 		} if (zhuangtai.cjname == "_GameClient_Game")
 		{
 			shishigaodu = 153.8f;
