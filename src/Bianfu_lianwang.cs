@@ -11,7 +11,7 @@ public class Bianfu_lianwang : MonoBehaviour
 	{
 		if (base.gameObject.GetComponent<BianfuAnimation>().state == BianfuAnimation.Hero_State.hit)
 		{
-			this.hit_youhuatime += Time.deltaTime;
+			this.hit_youhuatime = Mathf.Max(this.hit_youhuatime, 0f) + Time.deltaTime;
 		}
 		else
 		{
