@@ -633,6 +633,21 @@ public class Bossguai : MonoBehaviour
 					this.boss2.GetComponent<BossCaozuo>().target = this.target;
 				}
 			}
+			else if (this.boss.GetComponent<SJAnimation>())
+			{
+				this.boss.GetComponent<SJAnimation>().target = this.target;
+				this.boss.GetComponent<SJCaozuo>().target = this.target;
+				if (this.boss1 != null)
+				{
+					this.boss1.GetComponent<SJAnimation>().target = this.target;
+					this.boss1.GetComponent<SJCaozuo>().target = this.target;
+				}
+				if (this.boss2 != null)
+				{
+					this.boss2.GetComponent<SJAnimation>().target = this.target;
+					this.boss2.GetComponent<SJCaozuo>().target = this.target;
+				}
+			}
 			else if (this.boss.GetComponent<ShujingAnimation>())
 			{
 				this.boss.GetComponent<ShujingAnimation>().target = this.target;
@@ -922,14 +937,14 @@ public class Bossguai : MonoBehaviour
 						num2 = Vector3.SqrMagnitude(this.houzi[i + 1].transform.position - this.target.position);
 					}
 					// Equal distances, or neither inside the limit, give null.
-					if (num < num2 && num < Bossguai.juli)
+					if (num < num2 && num < Bossguai.juli * Bossguai.juli)
 					{
 						this.min = this.houzi[i].transform;
 						GameObject gameObject = this.houzi[i + 1];
 						this.houzi[i + 1] = this.houzi[i];
 						this.houzi[i] = gameObject;
 					}
-					else if (num2 < num && num2 < Bossguai.juli)
+					else if (num2 < num && num2 < Bossguai.juli * Bossguai.juli)
 					{
 						this.min = this.houzi[i + 1].transform;
 					}
