@@ -344,9 +344,9 @@ public partial class Broken : MonoBehaviour {
                 }
                 else
                 {
-                    if ((bool)base.gameObject.GetComponent<Renderer>())
+                    if (baoxiang && (bool)base.gameObject.GetComponent<Renderer>())
                     {
-                        // A hit without a break flashes the object and spawns dust at the hit
+                        // A hit without a break flashes a chest and spawns dust at the hit
                         // height.
                         base.gameObject.GetComponent<Renderer>().material.color =
                             new Color(colorr * 2.2f, colorr * 2.2f, colorr * 2.2f, 1f);
