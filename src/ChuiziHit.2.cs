@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class ChuiziHit : MonoBehaviour
 {
+	private bool siwang_yichuli;
+
 	/// <summary>
 	/// One trigger handles hits from four heroes. Each hero has its own hit gate (tmpd for nan1,
 	/// tmpd2 for nan2, tmpd3 for nv1, tmpd4 for nv2, plus tmpd_nv2dingshen for the pinning arrow).
@@ -13,11 +15,15 @@ public partial class ChuiziHit : MonoBehaviour
 	/// </summary>
 	private void OnTriggerEnter(Collider other)
 	{
-		// A dead enemy ignores further hits; this also keeps the death block at the bottom from
-		// running twice.
+		// A dead enemy ignores further hits and goes straight to the death block at the bottom,
+		// which runs only once.
 		if (life <= 0f)
 		{
-			return;
+			if (siwang_yichuli)
+			{
+				return;
+			}
+			goto siwangjiance;
 		}
 		// Life above 9999 acts as an immune state: every hit is ignored, including gate clearing,
 		// combo counting and effects.
@@ -4545,8 +4551,10 @@ public partial class ChuiziHit : MonoBehaviour
 		// xuegongpd is set. Any branch that returned early (a block, or a reaction skipped for a
 		// running or attacking enemy) never gets here in this call, so death is then only noticed
 		// on a later hit.
+		siwangjiance:
 		if (life <= 0f && xuegongpd)
 		{
+			siwang_yichuli = true;
 			if (zhuangtai.red)
 			{
 				if (base.GetComponent<CharacterController>().isGrounded)
