@@ -95,7 +95,7 @@ public class DissolveAppear : MonoBehaviour {
 				appearFinish();
 		}
 
-		if (shine) {
+		if (shine && Time.time >= Glow_Delay) {
 			if (Time.time < Glow_Delay) {
 				return;
 			} else {
