@@ -24,8 +24,8 @@ public abstract class Equipment {
         // Calling it with skills null throws.
         equipNew.skills = skills.ConvertAll(c => c);
 
-        // This runs on the source object, not on equipNew.
-        InitListProperty();
+        // This runs on equipNew, not on the source object.
+        equipNew.InitListProperty();
 
         return equipNew;
     }
