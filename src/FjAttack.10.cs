@@ -20,18 +20,18 @@ public partial class FjAttack : MonoBehaviour
 
         // Movement below is scaled by this state's speed, so this line sets how far each step
         // carries. At speed 1, 0.68 * 0.88 gives about 0.6 before shijianzanting.
-        gameObject.GetComponent<Animation>()["xuligongji_01"].speed = 0.68f * zhuangtai.shijianzanting * 0.88f;
+        gameObject.GetComponent<Animation>()["qiang_xuligongji"].speed = 0.68f * zhuangtai.shijianzanting * 0.88f;
 
         //枪移动
         if (gameObject.GetComponent<Animation>()["qiang_xuligongji"].time > 0.1f && gameObject.GetComponent<Animation>()["qiang_xuligongji"].time < 0.9f)
         {
             // Example at 60 fps with this state's speed at 1: 0.0167 * 3 * 1.18 is about 0.059
             // units forward per frame. The later burst at 8 is about 0.16 per frame.
-            GetComponent<FjAnimation>().movez = Time.deltaTime * 3 * gameObject.GetComponent<Animation>()["xuligongji_01"].speed * 1.18f;
+            GetComponent<FjAnimation>().movez = Time.deltaTime * 3 * gameObject.GetComponent<Animation>()["qiang_xuligongji"].speed * 1.18f;
         }
         else if (gameObject.GetComponent<Animation>()["qiang_xuligongji"].time > 0.95f && gameObject.GetComponent<Animation>()["qiang_xuligongji"].time < 1.13f)
         {
-            GetComponent<FjAnimation>().movez = Time.deltaTime * 8f * gameObject.GetComponent<Animation>()["xuligongji_01"].speed * 1.18f;
+            GetComponent<FjAnimation>().movez = Time.deltaTime * 8f * gameObject.GetComponent<Animation>()["qiang_xuligongji"].speed * 1.18f;
         }
         else
         {
