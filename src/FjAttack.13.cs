@@ -105,11 +105,11 @@ public partial class FjAttack : MonoBehaviour
             if (this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].time > 0.15f &&
                 this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].time < 0.5f)
             {
-                this.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 0.3f * this.gameObject.GetComponent<FjAnimation>().bingdongtime*zhuangtai.shijianzanting;
+                this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].speed = 0.3f * this.gameObject.GetComponent<FjAnimation>().bingdongtime*zhuangtai.shijianzanting;
             }
             else
             {
-                this.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 0.7f * this.gameObject.GetComponent<FjAnimation>().bingdongtime*zhuangtai.shijianzanting;
+                this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].speed = 0.7f * this.gameObject.GetComponent<FjAnimation>().bingdongtime*zhuangtai.shijianzanting;
             }
         }
         else
@@ -117,11 +117,11 @@ public partial class FjAttack : MonoBehaviour
             if (this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].time > 0.15f &&
                 this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].time < 0.5f)
             {
-                this.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 0.3f * this.gameObject.GetComponent<FjAnimation>().bingdongtime * zhuangtai.shijianzanting*1.15f;
+                this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].speed = 0.3f * this.gameObject.GetComponent<FjAnimation>().bingdongtime * zhuangtai.shijianzanting*1.15f;
             }
             else
             {
-                this.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 0.7f * this.gameObject.GetComponent<FjAnimation>().bingdongtime * zhuangtai.shijianzanting * 1.15f;
+                this.gameObject.GetComponent<Animation>()["dajian_putonggongji1"].speed = 0.7f * this.gameObject.GetComponent<FjAnimation>().bingdongtime * zhuangtai.shijianzanting * 1.15f;
             }
         }
         // There are two forward pushes: a short one before 0.1 s and a longer, slower one from
@@ -221,8 +221,8 @@ public partial class FjAttack : MonoBehaviour
                 this.gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].time < 0.38f)
             {
                 this.gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed =
-                    Mathf.Lerp(this.gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed, 0.618f,
-                        Time.deltaTime * 10) * zhuangtai.shijianzanting*1.15f;
+                    Mathf.Lerp(this.gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed, 0.618f * zhuangtai.shijianzanting * 1.15f,
+                        Time.deltaTime * 10);
             }
             else
             {
@@ -317,8 +317,8 @@ public partial class FjAttack : MonoBehaviour
                 this.gameObject.GetComponent<Animation>()["dajian_zhongduangongji1"].time < 0.55f)
             {
                 this.gameObject.GetComponent<Animation>()["dajian_zhongduangongji1"].speed =
-                    Mathf.Lerp(this.gameObject.GetComponent<Animation>()["dajian_zhongduangongji1"].speed, 0.518f,
-                        Time.deltaTime * 10) * zhuangtai.shijianzanting*1.15f;
+                    Mathf.Lerp(this.gameObject.GetComponent<Animation>()["dajian_zhongduangongji1"].speed, 0.518f * zhuangtai.shijianzanting * 1.15f,
+                        Time.deltaTime * 10);
             }
             else
             {

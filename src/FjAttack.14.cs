@@ -125,7 +125,7 @@ public partial class FjAttack : MonoBehaviour
         {
             if (gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].time > 0.15f && gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].time < 0.38f)//当动画完播放时间超过多少
             {
-                gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed = Mathf.Lerp(gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed, 0.118f, Time.deltaTime * 10) * zhuangtai.shijianzanting * 1.05f;
+                gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed = Mathf.Lerp(gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed, 0.118f * zhuangtai.shijianzanting * 1.05f, Time.deltaTime * 10);
             }
             else
             {
