@@ -305,9 +305,9 @@ public partial class FjAttack : MonoBehaviour
 
 
 		if (GetComponent<Animation> () ["shuangchi_kongzhonggongji2"].time > 0 && GetComponent<Animation> () ["shuangchi_kongzhonggongji2"].time < 0.15f) {
-			GetComponent<PersonAnimation_nan1> ().movez = Time.deltaTime * 2.2f * GetComponent<Animation> () ["shuangchi_kongzhonggongji2"].speed;
+			GetComponent<FjAnimation> ().movez = Time.deltaTime * 2.2f * GetComponent<Animation> () ["shuangchi_kongzhonggongji2"].speed;
 		} else {
-			GetComponent<PersonAnimation_nan1> ().movez = 0;
+			GetComponent<FjAnimation> ().movez = 0;
 		}
 
 
