@@ -335,8 +335,8 @@ public class FjCaozuo : MonoBehaviour
         }
 
         // The P key forces the zhouyin_yunshi attack with its clip jumped to 0.58 seconds. This
-        // runs in every build, whatever the current state.
-        if (Input.GetKey(KeyCode.P))
+        // runs only in the editor and development builds, whatever the current state.
+        if (Debug.isDebugBuild && Input.GetKey(KeyCode.P))
         {
             GetComponent<FjAnimation>().state = FjAnimation.Hero_State.attack;
             GetComponent<FjAttack>().state = FjAttack.Hero_Attack.zhouyin_yunshi;

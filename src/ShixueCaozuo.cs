@@ -156,7 +156,7 @@ public class ShixueCaozuo : MonoBehaviour {
 		}
 
 
-	if(Input.GetKey(KeyCode.P)){
+	if(Debug.isDebugBuild && Input.GetKey(KeyCode.P)){
 	GetComponent<ShixueAnimation>().state= ShixueAnimation.Hero_State.attack;
 	GetComponent<ShixueAttack>().state= ShixueAttack.Hero_Attack.attack6;
 	}
