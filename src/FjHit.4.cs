@@ -24,8 +24,7 @@ public partial class FjHit : MonoBehaviour
         state = Hero_Hit.hit3;
         if (GetComponent<FjAnimation>().target.gameObject.name == ("xiaohuaiqing_ai"))
         {
-            // Cleared back to 0 at the end of this method, so this assignment only holds until
-            // then.
+            // Kept to the end of this method; the reset to 0 below skips this target.
             dazhongtime = -1;
         }
 
@@ -87,9 +86,12 @@ public partial class FjHit : MonoBehaviour
 
         }
 
-        // Always runs after the checks above, so it overrides the -1 set for "xiaohuaiqing_ai"
-        // earlier in this method.
-        dazhongtime = 0f;
+        // Runs after the checks above and is skipped for "xiaohuaiqing_ai", so the -1 set
+        // earlier in this method holds.
+        if (GetComponent<FjAnimation>().target.gameObject.name != ("xiaohuaiqing_ai"))
+        {
+            dazhongtime = 0f;
+        }
         //变量同步
         if (GetComponent<Fj_lianwang>() && ralretix.NetMgr.isNetGame)
         {
