@@ -1147,7 +1147,7 @@ public class FjCaozuo : MonoBehaviour
                                         GetComponent<FjAttack>().missfx = "you";
                                     }
                                     pugong2num++;
-                                    if (pugong2num == 2)
+                                    if (pugong2num >= 2)
                                     {
                                         pugong2num = 0;
                                     }

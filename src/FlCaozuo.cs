@@ -636,7 +636,7 @@ public class FlCaozuo : MonoBehaviour
                         this.gameObject.GetComponent<FlAttack>().state = FlAttack.Hero_Attack.duoshan_zuo;
                     }
                     pugong2num += 1;
-                    if (pugong2num == 2)
+                    if (pugong2num >= 2)
                     {
                         pugong2num = 0;
                     }
@@ -655,7 +655,7 @@ public class FlCaozuo : MonoBehaviour
                         this.gameObject.GetComponent<FlAttack>().state = FlAttack.Hero_Attack.duoshan_zuo;
                     }
                     pugong2num += 1;
-                    if (pugong2num == 2)
+                    if (pugong2num >= 2)
                     {
                         pugong2num = 0;
                     }
