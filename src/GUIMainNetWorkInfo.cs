@@ -60,9 +60,15 @@ public class GUIMainNetWorkInfo : MonoBehaviour {
             isNetWorkLose = true;
         }
         // 丢失信号或ping完成
+        else if (isNetWorkLose && ping == null)
+        {
+            // The next ping is already scheduled.
+            isNetWorkLose = false;
+        }
         else if (isNetWorkLose || ping != null && ping.isDone)
         {
             isNetWorkLose = false;
+            waitTime = 0;
             sb.Remove(0, sb.Length);
             // 发ping得到的是io延时，2次ping得到的是来回延时*2，所以在3倍
             sb.Append(ping.time * 3);
