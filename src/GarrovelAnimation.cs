@@ -93,7 +93,7 @@ public partial class GarrovelAnimation : MonoBehaviour
 
 				// The Bip01 bone gets its own Person_muou_xg, not zhu but jiagenjiedian, with the
 				// same person and oldname.
-				if (pifugj[i].name == "Bip01")
+				if (pifugj[i].name == "Bip01" && xgj.GetComponent<Person_muou_xg>())
 				{
 					pifugj[i].gameObject.AddComponent<Person_muou_xg>();
 					pifugj[i].gameObject.GetComponent<Person_muou_xg>().zhu = false;
