@@ -660,7 +660,7 @@ public class GarrovelCaozuo : MonoBehaviour {
                                 gameObject.GetComponent<GarrovelAttack>().state = GarrovelAttack.Hero_Attack.attack3;
                             }
                             pugong1num++;
-                            if (pugong1num == 2)
+                            if (pugong1num >= 2)
                             {
                                 pugong1num = 0;
                             }
