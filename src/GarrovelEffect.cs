@@ -140,7 +140,7 @@ public class GarrovelEffect : MonoBehaviour
                 // These are the attacks whose cases drive the overlays for type 1. Any other
                 // attack state resets them here, so a value left over from a previous attack does
                 // not stay visible.
-                if (gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.attack4 && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.xuligongji && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.none && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.attack3)
+                if (gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.attack4 && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.xuligongji && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.none && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.attack3 && gameObject.GetComponent<GarrovelAttack>().state != GarrovelAttack.Hero_Attack.attack1)
                 {
                     pofangcaizhi1.SetActive(false);
                     pofangcaizhi2.SetActive(false);
