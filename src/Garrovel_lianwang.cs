@@ -14,6 +14,10 @@ public class Garrovel_lianwang : MonoBehaviour {
 	void Update () {
 		if (gameObject.GetComponent<GarrovelAnimation>().state == GarrovelAnimation.Hero_State.hit)
         {
+            if (hit_youhuatime < 0)
+            {
+                hit_youhuatime = 0;
+            }
             hit_youhuatime += Time.deltaTime;
         }
         else
