@@ -263,9 +263,9 @@ public partial class GouHit : MonoBehaviour {
 					}else{
 						// This is the respawning-dog reward path. It pays out at most once per
 						// life, because siwangnum1_zhulin is set here and cleared only on respawn.
-						// It reads wupin's guai component without a null check on wupin, even
-						// though the drop call inside does check.
-						if(this.wupin.GetComponent<guai>().target && this.wupin.GetComponent<guai>().target.name=="fj" 
+						// It reads wupin's guai component only when wupin is assigned, and the
+						// drop call inside checks it as well.
+						if(this.wupin && this.wupin.GetComponent<guai>().target && this.wupin.GetComponent<guai>().target.name=="fj" 
 							&& gameObject.GetComponent<GouCaozuo>().target && gameObject.GetComponent<GouCaozuo>().target.GetComponent<PersonAnimation_nan1>()
 							&& gameObject.GetComponent<GouCaozuo>().target.GetComponent<PersonAnimation_nan1>().enabled
 							&&!siwangnum1_zhulin){//c次数
