@@ -14,7 +14,7 @@ public class Fj_lianwang : MonoBehaviour {
 	void Update () {
         if (gameObject.GetComponent<FjAnimation>().state == FjAnimation.Hero_State.hit)
         {
-            hit_youhuatime += Time.deltaTime;
+            hit_youhuatime = Mathf.Max(hit_youhuatime, 0f) + Time.deltaTime;
         }
         else
         {

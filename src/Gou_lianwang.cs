@@ -14,7 +14,7 @@ public class Gou_lianwang : MonoBehaviour {
 	void Update () {
 		if (gameObject.GetComponent<GouAnimation>().state == GouAnimation.Hero_State.hit)
         {
-            hit_youhuatime += Time.deltaTime;
+            hit_youhuatime = Mathf.Max(hit_youhuatime, 0f) + Time.deltaTime;
         }
         else
         {

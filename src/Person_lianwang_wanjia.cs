@@ -147,7 +147,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
         // hit_youhuatime is the timer RefreshState reads. It grows by frame time while the hit
         // state lasts and snaps back to -1 as soon as any other state is seen.
         if (gameObject.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.hit) {
-            hit_youhuatime += Time.deltaTime;
+            hit_youhuatime = Mathf.Max(hit_youhuatime, 0f) + Time.deltaTime;
         } else {
             hit_youhuatime = -1;
         }
@@ -755,9 +755,8 @@ public class Person_lianwang_wanjia : MonoBehaviour {
         // The gate has two parts. It passes on hit_youhuatime alone when that value is below 0 or
         // above 0.588. It also passes for any of the listed attack moves, or for an under-attacked
         // state with hit2 or hit3. && binds tighter than ||, so each state/attack pair is tested
-        // as a unit. hit_youhuatime is -1 outside a hit and counts up from -1 during one. For
-        // example, 0.5 s into a hit it reads -0.5, which still passes. Other states are refused
-        // only from 1.0 s to 1.588 s into the hit.
+        // as a unit. hit_youhuatime is -1 outside a hit and counts up from 0 during one, so other
+        // states are refused for the first 0.588 s of the hit.
         if (hit_youhuatime < 0 || hit_youhuatime > 0.588f || (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.dma1 ||
           (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.dma2 ||
           (ralretix.ActState)values.state == ralretix.ActState.ACT_ATTACK && (PersonAttack_nan1.Hero_Attack)values.attack == PersonAttack_nan1.Hero_Attack.attack1 ||
