@@ -175,6 +175,7 @@ public class Goumuisc : MonoBehaviour
             {
                 if (!gameObject.GetComponent<AudioSource>().isPlaying)
                 {
+                    gameObject.GetComponent<AudioSource>().clip = goudaiji;
                     gameObject.GetComponent<AudioSource>().Play();
                     gameObject.GetComponent<AudioSource>().loop = true;
                     gameObject.GetComponent<AudioSource>().pitch = 1.15f;
