@@ -151,7 +151,7 @@ public class HouziCaozuo : MonoBehaviour
 
         // These states drive movement through animation, so the NavMeshAgent is disabled to keep
         // it from fighting them.
-        if (gameObject.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.die || gameObject.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.runhou
+        if ((gameObject.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.die && !xunlu) || gameObject.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.runhou
         || gameObject.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.attack || gameObject.GetComponent<HouziAnimation>().state == HouziAnimation.Hero_State.hit)
         {
             if (gameObject.GetComponent<NavMeshAgent>())
@@ -288,8 +288,8 @@ public class HouziCaozuo : MonoBehaviour
                 GetComponent<NavMeshAgent>().SetDestination(target.transform.position);
                 GetComponent<NavMeshAgent>().speed = 8;
                 // In pathfinding mode the state is set to die, so that HouziAnimation's own
-                // animation does not override the walk clip played here. Line 148 still disables
-                // the agent every frame in the die state, and this branch re-enables it.
+                // animation does not override the walk clip played here. In pathfinding mode the
+                // die state does not disable the agent, so its path and velocity carry over.
                 gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.die;
                 gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
                 gameObject.GetComponent<Animation>()["zouqian"].speed = 2;
