@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 using UnityEngine.UI;
@@ -69,7 +70,7 @@ public class Armor : Equipment {
                 level = 1,
                 id = int.Parse(resultId),
                 title = resultTitle,
-                defense = float.Parse(resultDefense),
+                defense = float.Parse(resultDefense, CultureInfo.InvariantCulture),
                 description = resultDescription
             };
             // Must follow the field setup so the stored value is the parsed defense.
@@ -96,7 +97,7 @@ public class Armor : Equipment {
         foreach (XmlElement xmlLv in listLvUp1XML)
         {
             string defenseS = xmlLv.GetAttribute("defense");
-            List<float> tempListAttributes = new List<float> { float.Parse(defenseS) };
+            List<float> tempListAttributes = new List<float> { float.Parse(defenseS, CultureInfo.InvariantCulture) };
             List<KeyValuePair<int, int>> listNeeds = new List<KeyValuePair<int, int>>();
 
             XmlNodeList listItemXml = xmlLv.GetElementsByTagName("item");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 
@@ -40,7 +41,7 @@ public class Item
             foreach (XmlElement xmlLvInfo in listlvInfo)
             {
                 string property = xmlLvInfo.GetAttribute("title");
-                float price = float.Parse(xmlLvInfo.GetAttribute("value"));
+                float price = float.Parse(xmlLvInfo.GetAttribute("value"), CultureInfo.InvariantCulture);
                 tempListProperties.Add(new KeyValuePair<string, float>(property, price));
             }
             item.listSellInfo = tempListProperties;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 using UnityEngine.UI;
@@ -86,9 +87,9 @@ public class Weapon : Equipment {
                 id = int.Parse(resultId),
                 title = resultTitle,
                 level = 1,
-                attackDamage = float.Parse(resultAttackDamage),
-                criticalDamage = float.Parse(resultCriticalDamage),
-                criticalRating = float.Parse(resultCriticalRating) * 0.01f,
+                attackDamage = float.Parse(resultAttackDamage, CultureInfo.InvariantCulture),
+                criticalDamage = float.Parse(resultCriticalDamage, CultureInfo.InvariantCulture),
+                criticalRating = float.Parse(resultCriticalRating, CultureInfo.InvariantCulture) * 0.01f,
                 description = resultDescription
             };
             // Must run after the stats are set, since it copies their current values.
@@ -139,7 +140,7 @@ public class Weapon : Equipment {
             string criticalRatingS = xmlLv.GetAttribute("criticalRating");
             criticalRatingS = criticalRatingS.Replace("%", string.Empty);
             // Same percent handling as the base stats: "5%" gives 0.05.
-            List<float> tempListAttributes = new List<float>{ float.Parse(attackDamageS), float.Parse(criticalDamageS), float.Parse(criticalRatingS) * 0.01f };
+            List<float> tempListAttributes = new List<float>{ float.Parse(attackDamageS, CultureInfo.InvariantCulture), float.Parse(criticalDamageS, CultureInfo.InvariantCulture), float.Parse(criticalRatingS, CultureInfo.InvariantCulture) * 0.01f };
             List<KeyValuePair<int, int>> listNeeds = new List<KeyValuePair<int, int>>();
 
             XmlNodeList listItemXml = xmlLv.GetElementsByTagName("item");
