@@ -18,6 +18,10 @@ public class JsgongAttack : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        if (gameObject.GetComponent<JsgongAnimation>().state != JsgongAnimation.Hero_State.attack)
+        {
+            wuqi.GetComponent<BoxCollider>().enabled = false;
+        }
         if (gameObject.GetComponent<JsgongAnimation>().state == JsgongAnimation.Hero_State.hit)
         {
             return;
