@@ -89,6 +89,9 @@ public class MhxhqAttack : MonoBehaviour
             hongwu.GetComponent<ParticleSystem>().Stop();
             gongji1texiao.SetActive(false);
             gongji2texiao.SetActive(false);
+            suishiwuqi.GetComponent<BoxCollider>().enabled = false;
+            zhuarenfeng.SetActive(false);
+            zhuarentarget.SetActive(false);
 
         }
         else if (gameObject.GetComponent<MhxhqAnimation>().state != MhxhqAnimation.Hero_State.attack)
@@ -102,6 +105,9 @@ public class MhxhqAttack : MonoBehaviour
             hongwu.GetComponent<ParticleSystem>().Stop();
             gongji1texiao.SetActive(false);
             gongji2texiao.SetActive(false);
+            suishiwuqi.GetComponent<BoxCollider>().enabled = false;
+            zhuarenfeng.SetActive(false);
+            zhuarentarget.SetActive(false);
         }
         // Only houkongfan may keep the body hidden during an attack, so every other move forces
         // the renderers back on. qiankongfan also hides the body, but this loop re-enables it on
