@@ -57,7 +57,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
                 gameObject.GetComponent<Animation>().CrossFade("Maleyr_Appear_02", 0.2f);
                 this.GetComponent<CharacterController>().enabled = true;
             }
-            else if (chushengnum == 0)
+            else if (chushengtime > 1 && chushengnum == 0)
             {
                 gameObject.GetComponent<Animation>().CrossFade("putongdaiji", 0.2f);
                 chushengnum = 1;
