@@ -134,12 +134,12 @@ public class NanyurenCaozuo : MonoBehaviour
 					target.GetComponent<PersonAnimation_nan2>().target_guai = gameObject.transform;
 				}
 			if (target.name == "qy")
-				if (target.GetComponent<caozuo_nan2>().target_idletime > 2)
+				if (target.GetComponent<caozuo_nan2>() != null && target.GetComponent<caozuo_nan2>().target_idletime > 2)
 				{
 					target.GetComponent<PersonAnimation_nan2>().target_guai = gameObject.transform;
 				}
 			if (target.name == "welnetro")
-				if (target.GetComponent<caozuo_nan2>().target_idletime > 2)
+				if (target.GetComponent<caozuo_nan2>() != null && target.GetComponent<caozuo_nan2>().target_idletime > 2)
 				{
 					target.GetComponent<PersonAnimation_nan2>().target_guai = gameObject.transform;
 				}
