@@ -2757,8 +2757,8 @@ public class NanyurenHit : MonoBehaviour {
                 z = 3.5f;
 
                 
-                    if (nan1.GetComponent<Animation>()["dimianqishou1_2"].time > 1.4f
-                    && nan1.GetComponent<Animation>()["dimianqishou1_2"].time < 1.6f)
+                    if (nan2.GetComponent<Animation>()["dimianqishou1_2"].time > 1.4f
+                    && nan2.GetComponent<Animation>()["dimianqishou1_2"].time < 1.6f)
                     {
                         z = 5.5f;
                         dajitexiao(xueji1, 86, 135, 55, 1.5f);

@@ -2314,8 +2314,7 @@ public class ShitouHit : MonoBehaviour {
                         dajitexiao(xueji2, 0, 85, 0, 1.5f);
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.8f, 6);
-					// Reads nan1's clip time even though this branch handles a nan2 hit.
-					if (nan1.gameObject.GetComponent<Animation>()["dimianhuali2"].time > 1.65f)
+					if (nan2.gameObject.GetComponent<Animation>()["dimianhuali2"].time > 1.65f)
 					{
 						Time.timeScale = 0.5f;
 					}
