@@ -132,6 +132,7 @@ public class NiaorenCaozuo : MonoBehaviour
             {
                 gameObject.GetComponent<NiaorenAnimation>().state = NiaorenAnimation.Hero_State.attack;
                 gameObject.GetComponent<NiaorenAttack>().state = NiaorenAttack.Hero_Attack.attack2;
+                gameObject.GetComponent<Animation>()["gongji02"].time = 0;
             }
             return;
         }
@@ -342,6 +343,7 @@ public class NiaorenCaozuo : MonoBehaviour
                 // The clips are rewound so the hit-window checks in NiaorenEffect start from the
                 // beginning of the attack.
                 gameObject.GetComponent<Animation>()["gongji01"].time = 0;
+                gameObject.GetComponent<Animation>()["gongji02"].time = 0;
                 gameObject.GetComponent<Animation>()["gongji03"].time = 0;
                 attack1time = 0;
 
