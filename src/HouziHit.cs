@@ -2614,8 +2614,7 @@ public class HouziHit : MonoBehaviour
                         Time.timeScale = 0.5f;
                     }
                     wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-                    // These branches add 10 life rather than remove it.
-                    life += 10;
+                    life -= 10;
                 }
             }
             else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmhuali1)
@@ -2655,7 +2654,7 @@ public class HouziHit : MonoBehaviour
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject, .5f, 1f);
                     wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-                    life += 10;
+                    life -= 10;
                 }
             }
             else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)

@@ -2415,9 +2415,7 @@ public partial class JsHit : MonoBehaviour
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
                     this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();
-                    // Under player control this slide heals the enemy 10 after the hit, which
-                    // partly cancels the base damage.
-                    life += 10f;
+                    life -= 10f;
                 }
                 // The radius is shrunk at the end of the branch, after the reaction.
                 base.GetComponent<CharacterController>().radius = 0.00011f;
@@ -2467,7 +2465,7 @@ public partial class JsHit : MonoBehaviour
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 0.5f, 1f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
                     this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();
-                    life += 10f;
+                    life -= 10f;
                 }
             }
             else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)

@@ -2363,8 +2363,7 @@ public partial class JsgongHit : MonoBehaviour
 						Time.timeScale = 0.5f;
 					}
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f,"huali_nan2");
-					// Adding 10 offsets part of the weapon damage for this move.
-					life += 10;
+					life -= 10;
 				}
 				
 			}
@@ -2404,7 +2403,7 @@ public partial class JsgongHit : MonoBehaviour
 					}
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject,0.5f,1);
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f,"putonggongjibianzhao_nan2");
-					life += 10;
+					life -= 10;
 				}
 				
 			}

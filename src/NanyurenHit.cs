@@ -2702,7 +2702,7 @@ public class NanyurenHit : MonoBehaviour {
                     }
                     
                     wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-                    life += 10f;
+                    life -= 10f;
                 }//只给男2加连击
                 GetComponent<CharacterController>().radius = 0.00011f;
             }
@@ -2747,7 +2747,7 @@ public class NanyurenHit : MonoBehaviour {
 
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject, 0.5f, 1);
                     wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-                    life += 10f;
+                    life -= 10f;
 
                 }//只给男2加连击
             }

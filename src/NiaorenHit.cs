@@ -2101,8 +2101,7 @@ public class NiaorenHit : MonoBehaviour
 						Time.timeScale = 0.5f;
 					}
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-					// These branches add to life instead of subtracting.
-					this.life += 10f;
+					this.life -= 10f;
 				}
 				// The radius is shrunk after the reaction and is not restored here.
 				base.GetComponent<CharacterController>().radius = 0.00011f;
@@ -2144,7 +2143,7 @@ public class NiaorenHit : MonoBehaviour
 					}
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 0.5f, 1f);
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-					this.life += 10f;
+					this.life -= 10f;
 				}
 			}
 			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)

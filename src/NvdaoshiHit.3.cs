@@ -1918,7 +1918,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 							Time.timeScale = 0.5f;
 						}
 						this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-						this.life += 10f;
+						this.life -= 10f;
 					}
 					// The radius is shrunk on every contact of this move, including blocked ones
 					// only if they reach here. The guard case returns before this line.
@@ -1980,7 +1980,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 						}
 						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 0.5f, 1f);
 						this.wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-						this.life += 10f;
+						this.life -= 10f;
 					}
 				}
 				else if ((this.nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2))

@@ -2383,8 +2383,7 @@ public class NvyurenHit : MonoBehaviour {
         Time.timeScale=0.5f;
        }
        wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f,"huali_nan2");
-       // Net life change for this contact when caozuo_nan2 is enabled is +10.
-       life+=10;
+       life-=10;
       }
       GetComponent<CharacterController>().radius=0.00011f;
     }
@@ -2424,7 +2423,7 @@ public class NvyurenHit : MonoBehaviour {
        }
        Camera.main.GetComponent<CameraShake>().Shake(gameObject,0.5f,1);
        wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f,"putonggongjibianzhao_nan2");
-       life+=10;
+       life-=10;
       }
     }
     else if(nan2.GetComponent<PersonAttack_nan2>().state==PersonAttack_nan2.Hero_Attack.qishou1_2)

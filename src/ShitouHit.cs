@@ -2319,8 +2319,7 @@ public class ShitouHit : MonoBehaviour {
 						Time.timeScale = 0.5f;
 					}
                     wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-                    // These two branches add life instead of removing it.
-                    life += 10;
+                    life -= 10;
 
                 }
                 GetComponent<CharacterController>().radius = 0.00011f;
@@ -2359,7 +2358,7 @@ public class ShitouHit : MonoBehaviour {
                     }
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject, .5f, 1);
                     wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-                    life += 10;
+                    life -= 10;
                 }
             }
 			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)

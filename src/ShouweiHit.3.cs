@@ -1633,7 +1633,7 @@ public partial class ShouweiHit : MonoBehaviour
 						if(nan2.gameObject.GetComponent<Animation>()["dimianhuali2"].time>1.65f)
 						{Time.timeScale=0.5f;}
 						wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f,"huali_nan2");
-						life +=10;
+						life -=10;
 					}
 					GetComponent<CharacterController>().radius=0.00011f;
 				}
@@ -1676,7 +1676,7 @@ public partial class ShouweiHit : MonoBehaviour
 						}
 						Camera.main.GetComponent<CameraShake>().Shake (gameObject, 0.5f, 1);
 						wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f,"putonggongjibianzhao_nan2");
-						life +=10;
+						life -=10;
 					}
 				}
 				else if(nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)

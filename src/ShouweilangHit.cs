@@ -1889,7 +1889,7 @@ public class ShouweilangHit : MonoBehaviour {
 						Time.timeScale = 0.5f;
 					}
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2"); 
-					life += 10;
+					life -= 10;
 				}
 				// Set after the reaction choice, so the tiny radius applies from this contact on
 				// regardless of the branch taken.
@@ -1919,7 +1919,7 @@ public class ShouweilangHit : MonoBehaviour {
 					}                
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject, 0.5f, 1);
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-					life += 10;
+					life -= 10;
 				}
 			}else if(nan2.GetComponent<PersonAttack_nan2>().state==PersonAttack_nan2.Hero_Attack.qishou1_2){  
 				y = 0;

@@ -2394,7 +2394,7 @@ public class YsHit : MonoBehaviour {
                             Time.timeScale = 0.5f;
                         }
                         wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "huali_nan2");
-                        life += 10;
+                        life -= 10;
                     }
                 }
                 GetComponent<CharacterController>().radius = 0.00011f;
@@ -2446,7 +2446,7 @@ public class YsHit : MonoBehaviour {
                         }
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 0.5f, 1);
                         wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
-                        life += 10;
+                        life -= 10;
                     }
                 }
             }
