@@ -67,7 +67,7 @@ public class NvyaoEffect : MonoBehaviour
 		huoyan5colorold = huoyan5.GetComponent<ParticleSystem>().startColor;
 		// The overlay mesh starts hidden. It is shown only by SetActive in the attack3, attack4 or
 		// baozou branches.
-		pofangcaizhi1.GetComponent<SkinnedMeshRenderer>().enabled = false;
+		pofangcaizhi1.SetActive(false);
 	}
 
 	private void Update()
