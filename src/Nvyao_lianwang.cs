@@ -13,7 +13,7 @@ public class Nvyao_lianwang : MonoBehaviour {
 
 	void Update () {
 		if(this.gameObject.GetComponent<NvyaoAnimation>().state == NvyaoAnimation.Hero_State.hit){
-			hit_youhuatime += Time.deltaTime;
+			hit_youhuatime = Mathf.Max(hit_youhuatime, 0f) + Time.deltaTime;
 		}else{
 			hit_youhuatime = -1;
 		}
