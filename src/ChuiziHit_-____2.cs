@@ -329,7 +329,8 @@ public partial class ChuiziHit : MonoBehaviour
                         {
                             life -= 25f;
                         }
-                        // life can drop below zero here. Update treats any life <= 0 as dead, so
+                        // life can drop below zero here. Update (or, with xuegongpd, the death
+                        // block of OnTriggerEnter, called below) treats any life <= 0 as dead, so
                         // overshoot is harmless.
                         life -= zhuangtai.gongjiadd_nv2 * 0.5f;
                         if (zhuangtai.buff_gongjitime_nv2 > 0 || zhuangtai.buff_wuditime_nv2 > 0)
@@ -346,6 +347,7 @@ public partial class ChuiziHit : MonoBehaviour
                         dajitexiao(xueji2, 178, 135, 55, 2.5f);
 		                Camera.main.GetComponent<CameraShake>().Shake (this.gameObject, 2, 6);
 		                wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");
+                        if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                     }
                     else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                     {
@@ -417,6 +419,7 @@ public partial class ChuiziHit : MonoBehaviour
                         dajitexiao(xueji2, 178, 135, 55, 2.5f);
 		                Camera.main.GetComponent<CameraShake>().Shake (this.gameObject, 1.5f, 6);
                         wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2");
+                        if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                     }
                     else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                     {

@@ -306,6 +306,7 @@ public partial class FenggongziHit : MonoBehaviour
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 6f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "xiapi_nv2");
+                    if (FenggongziHit.life <= 0f) { this.OnTriggerEnter(base.GetComponent<CharacterController>()); }
                 }
                 else if (this.nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                 {
@@ -377,6 +378,7 @@ public partial class FenggongziHit : MonoBehaviour
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 6f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "shangtiao_nv2");
+                    if (FenggongziHit.life <= 0f) { this.OnTriggerEnter(base.GetComponent<CharacterController>()); }
                 }
                 else if (this.nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                 {

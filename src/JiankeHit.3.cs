@@ -10,8 +10,8 @@ public partial class JiankeHit : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider other){
 // A dead enemy ignores every further contact, so no damage, combo, rage or score is added after
-// death.
-if(life <= 0f){
+// death. Its own collider, passed by the nv2 grab in FixedUpdate, still reaches the death check.
+if(life <= 0f && other != GetComponent<CharacterController>()){
 return;
 }
 // This is the nan1 melee weapon. Everything inside is gated on tmpd, so only the first contact of

@@ -283,6 +283,7 @@ public partial class JiankeHit : MonoBehaviour
 								dajitexiao(xueji1,86,135,55,2.5f);dajitexiao(xueji2,178,135,55,2.5f);
 								Camera.main.GetComponent<CameraShake>().Shake(gameObject,2.0f,6);
 								wupin.GetComponent<lianjicc>().addpingjia_nv2(2.0f,"xiapi_nv2");
+								if(life<=0){OnTriggerEnter(GetComponent<CharacterController>());}
 							}
 						}
 						else if(nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time>0.8f)
@@ -346,6 +347,7 @@ public partial class JiankeHit : MonoBehaviour
 								dajitexiao(xueji1,86,135,55,2.5f);dajitexiao(xueji2,178,135,55,2.5f);
 								Camera.main.GetComponent<CameraShake>().Shake(gameObject,1.5f,6);
 								wupin.GetComponent<lianjicc>().addpingjia_nv2(2.0f,"shangtiao_nv2");
+								if(life<=0){OnTriggerEnter(GetComponent<CharacterController>());}
 							}
 						}
 						else if(nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time>0.4f)

@@ -358,6 +358,7 @@ public partial class JsHit : MonoBehaviour
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 0.2f * 10f, 0.6f * 10);
                     wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");
+                    if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                 {
@@ -441,6 +442,7 @@ public partial class JsHit : MonoBehaviour
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 0.15f * 10f, 0.6f * 10);
                     wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2");
+                    if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                 {

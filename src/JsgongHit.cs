@@ -344,6 +344,7 @@ public partial class JsgongHit : MonoBehaviour
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2, 6);
                         // Credits the heroine's rating with 2 points, tagged by move name.
                         wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");
+                        if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                     }//飞空
 
                     else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
@@ -423,6 +424,7 @@ public partial class JsgongHit : MonoBehaviour
                         dajitexiao(xueji2, 178, 135, 55, 2.5f);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6);
                         wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2");
+                        if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                     }//飞空
 
                     else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)

@@ -424,6 +424,7 @@ public class MhxhqHit : MonoBehaviour
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 6f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "xiapi_nv2");
+                    if (MhxhqHit.life <= 0f) { this.OnTriggerEnter(base.GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                 {
@@ -498,6 +499,7 @@ public class MhxhqHit : MonoBehaviour
                     this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 6f);
                     this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "shangtiao_nv2");
+                    if (MhxhqHit.life <= 0f) { this.OnTriggerEnter(base.GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                 {

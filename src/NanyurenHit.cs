@@ -395,6 +395,7 @@ public class NanyurenHit : MonoBehaviour {
                         dajitexiao(xueji2, 178, 135, 55, 2.5f);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2f, 6);
                         wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");
+                        if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                     }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
@@ -479,6 +480,7 @@ public class NanyurenHit : MonoBehaviour {
                         dajitexiao(xueji2, 178, 135, 55, 2.5f);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6);
                         wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2");
+                        if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                     }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)

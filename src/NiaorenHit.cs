@@ -243,6 +243,7 @@ public class NiaorenHit : MonoBehaviour
 						this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
 						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 6f);
 						this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "xiapi_nv2");
+						if (this.life <= 0f) { this.OnTriggerEnter(base.GetComponent<CharacterController>()); }
 						return;
 					}
 				}
@@ -324,6 +325,7 @@ public class NiaorenHit : MonoBehaviour
 						this.dajitexiao(this.xueji2, 178f, 135f, 55f, 2.5f);
 						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 6f);
 						this.wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "shangtiao_nv2");
+						if (this.life <= 0f) { this.OnTriggerEnter(base.GetComponent<CharacterController>()); }
 						return;
 					}
 				}

@@ -342,6 +342,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 					dajitexiao(xueji2, 178f, 135f, 55f, 2.5f);
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2f, 6f);
 					wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "xiapi_nv2");
+					if (life <= 0f) { OnTriggerEnter(GetComponent<CharacterController>()); }
 				}
 				else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
 				{
@@ -416,6 +417,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 					dajitexiao(xueji2, 178f, 135f, 55f, 2.5f);
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6f);
 					wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "shangtiao_nv2");
+					if (life <= 0f) { OnTriggerEnter(GetComponent<CharacterController>()); }
 				}
 				else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
 				{

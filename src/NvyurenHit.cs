@@ -279,6 +279,8 @@ public class NvyurenHit : MonoBehaviour {
       dajitexiao(xueji2,178,90+45,55,2.5f);
       Camera.main.GetComponent<CameraShake>().Shake(gameObject,2,6);
       wupin.GetComponent<lianjicc>().addpingjia_nv2(2,"xiapi_nv2");
+      // Runs the death block at the end of OnTriggerEnter; the own collider matches no hit name.
+      if(life<=0){OnTriggerEnter(GetComponent<CharacterController>());}
      }
      else if(nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time>0.8f)
      {
@@ -347,6 +349,7 @@ public class NvyurenHit : MonoBehaviour {
       dajitexiao(xueji2,178,90+45,55,2.5f);
       Camera.main.GetComponent<CameraShake>().Shake(gameObject,1.5f,6);
       wupin.GetComponent<lianjicc>().addpingjia_nv2(2,"shangtiao_nv2");
+      if(life<=0){OnTriggerEnter(GetComponent<CharacterController>());}
      }
      else if(nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time>0.4f)
      {

@@ -309,6 +309,7 @@ public partial class ShouweiHit : MonoBehaviour
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 2f, 6f);
                     wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");
+                    if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                 {
@@ -386,6 +387,7 @@ public partial class ShouweiHit : MonoBehaviour
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 1.5f, 6f);
                     wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2");
+                    if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                 {

@@ -279,6 +279,7 @@ public class ShouweilangHit : MonoBehaviour {
 					dajitexiao(xueji2, 178, 135, 55, 2.5f); 
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2, 6); 
 					wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");           
+					if(life<=0){OnTriggerEnter(GetComponent<CharacterController>());}
 				}else if(nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time>0.8f && chufa){  
 					chufa = false;
 				}  
@@ -334,6 +335,7 @@ public class ShouweilangHit : MonoBehaviour {
 					dajitexiao(xueji2, 178, 135, 55, 2.5f); 
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6); 
 					wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2"); 
+					if(life<=0){OnTriggerEnter(GetComponent<CharacterController>());}
 				}else if(nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time>0.4f && chufa){
 					chufa = false;
 				}

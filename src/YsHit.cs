@@ -310,6 +310,7 @@ public class YsHit : MonoBehaviour {
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2f, 6f);
                     wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "xiapi_nv2");
+                    if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                 {
@@ -373,6 +374,7 @@ public class YsHit : MonoBehaviour {
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject,1.5f, 6f);
                     wupin.GetComponent<lianjicc>().addpingjia_nv2(2f, "shangtiao_nv2");
+                    if (life <= 0) { OnTriggerEnter(GetComponent<CharacterController>()); }
                 }
                 else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                 {
