@@ -41,6 +41,7 @@ public partial class Obj_shake1 : MonoBehaviour {
 			
 			if(num1==0){
 				num1=1;
+				transform.localEulerAngles = oldrot;
 			}
 			num = 0;
 		}
