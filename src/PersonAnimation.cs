@@ -629,9 +629,9 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            // Transforming moveDirection also rotates its y value, which jump1 and gravity depend
-            // on.
-            moveDirection = transform.TransformDirection(moveDirection);
+            // Only the horizontal part is transformed, so the y value that jump1 and gravity
+            // depend on is kept.
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation = qingxieshenti(rotation, v3_target);
             rotation.eulerAngles = rotation.eulerAngles - new Vector3(-10, 45, 0);
@@ -641,7 +641,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation = qingxieshenti(rotation, v3_target);
             rotation.eulerAngles = rotation.eulerAngles + new Vector3(10, 45, 0);
@@ -650,7 +650,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation = qingxieshenti(rotation, v3_target);
             rotation.eulerAngles = rotation.eulerAngles - new Vector3(-10, 135, 0);
@@ -659,7 +659,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation = qingxieshenti(rotation, v3_target);
             rotation.eulerAngles = rotation.eulerAngles + new Vector3(10, 135, 0);
@@ -668,7 +668,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation = qingxieshenti(rotation, v3_target);
             rotation.eulerAngles = rotation.eulerAngles - new Vector3(-10, 0, 0);
@@ -677,7 +677,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation = qingxieshenti(rotation, v3_target);
             rotation.eulerAngles = rotation.eulerAngles - new Vector3(-10, 180, 0);
@@ -686,7 +686,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             // Unlike the other keys, A and D here do not apply the mouse lean from qingxieshenti.
             rotation.eulerAngles = rotation.eulerAngles - new Vector3(-10, 90, 0);
@@ -695,7 +695,7 @@ public class PersonAnimation : MonoBehaviour {
         {
             moveDirection.z = jumpSpeed * Time.deltaTime * 1.2f * num;
             moveDirection.x = jumpSpeed * Time.deltaTime * 0.01f * num;
-            moveDirection = transform.TransformDirection(moveDirection);
+            moveDirection = Vector3.Scale(transform.TransformDirection(new Vector3(moveDirection.x, 0, moveDirection.z)), new Vector3(1, 0, 1)) + new Vector3(0, moveDirection.y, 0);
             rotation = Quaternion.LookRotation(transform.position - v3_target);
             rotation.eulerAngles = rotation.eulerAngles + new Vector3(10, 90, 0);
         }
