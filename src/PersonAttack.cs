@@ -148,7 +148,7 @@ public class PersonAttack:MonoBehaviour {
 						GetComponent<Animation>()["putonggongji_3"].time=0.5f;
 					}
 					state=Hero_Attack.attack3;
-				}else if(state!=Hero_Attack.attack2){
+				}else if(state!=Hero_Attack.attack2&&state!=Hero_Attack.attack3&&state!=Hero_Attack.attack4&&state!=Hero_Attack.attack5){
 					GetComponent<Animation>()["putonggongji_1"].time=0.25f;
 					state=Hero_Attack.attack1;}
 			}else if(Input.GetMouseButtonDown(1)){
@@ -1555,8 +1555,10 @@ public class PersonAttack:MonoBehaviour {
 		if(GetComponent<Animation>()["kongzhonghuali_1"].time>1.8f){attackLockjn=false;}
 		// Touching ground ends it immediately and goes to the landing state.
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(
 		GetComponent<Animation>()["kongzhonghuali_1"].time>0.2f
@@ -1654,8 +1656,10 @@ public class PersonAttack:MonoBehaviour {
 		if(GetComponent<Animation>()["kongzhonghuali_2"].time>0.8f)
 		{attackLockjn=false;}
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhonghuali_2"].time>0.45f
 		&&GetComponent<Animation>()["kongzhonghuali_2"].time<0.7f){
@@ -1708,8 +1712,10 @@ public class PersonAttack:MonoBehaviour {
 		if(GetComponent<Animation>()["kongzhonghualijineng_2"].time>1.2f){attackLock=false;}
 		if(GetComponent<Animation>()["kongzhonghualijineng_2"].time>1f){attackLockjn=false;}
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhonghualijineng_2"].time>0.4f
 		&&GetComponent<Animation>()["kongzhonghualijineng_2"].time<1.45f
@@ -1807,6 +1813,7 @@ public class PersonAttack:MonoBehaviour {
 		wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhongqishou_1"].time>0.1f
 		&&GetComponent<Animation>()["kongzhongqishou_1"].time<0.2f){
@@ -1875,8 +1882,10 @@ public class PersonAttack:MonoBehaviour {
 		if(GetComponent<Animation>()["kongzhongshangtiao"].time>0.8f){attackLock=false;}
 		if(GetComponent<Animation>()["kongzhongshangtiao"].time>0.6f){attackLockjn=false;}
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhongshangtiao"].time>0.36f
 		&&GetComponent<Animation>()["kongzhongshangtiao"].time<0.65f){
@@ -2027,8 +2036,10 @@ private void kongyuancheng1(){//空中远程
 		if(GetComponent<Animation>()["kongzhongputonggongji_1"].time>0.7f){attackLock=false;}
 		if(GetComponent<Animation>()["kongzhongputonggongji_1"].time>0.5f){attackLockjn=false;}
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhongputonggongji_1"].time>0.35f
 		&&GetComponent<Animation>()["kongzhongputonggongji_1"].time<0.6f){
@@ -2068,8 +2079,10 @@ private void kongyuancheng1(){//空中远程
 		if(GetComponent<Animation>()["kongzhongputonggongji_2"].time>0.6f){attackLock=false;}
 		if(GetComponent<Animation>()["kongzhongputonggongji_2"].time>0.4f){attackLockjn=false;}
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhongputonggongji_2"].time>0.15f
 		&&GetComponent<Animation>()["kongzhongputonggongji_2"].time<0.4f){
@@ -2122,8 +2135,10 @@ private void kongyuancheng1(){//空中远程
 		if(GetComponent<Animation>()["kongzhongputonggongji_3"].time>0.8f){attackLock=false;}
 		if(GetComponent<Animation>()["kongzhongputonggongji_3"].time>0.6f){attackLockjn=false;}
 		if(GetComponent<CharacterController>().isGrounded){
+			wuqi.GetComponent<BoxCollider>().enabled=false;
 			state=Hero_Attack.attack0;
 			GetComponent<PersonAnimation>().state=PersonAnimation.Hero_State.jumpluodi;
+			return;
 		}
 		if(GetComponent<Animation>()["kongzhongputonggongji_3"].time>0.3f
 		&&GetComponent<Animation>()["kongzhongputonggongji_3"].time<0.55f){
