@@ -785,7 +785,7 @@ public class PersonAttack_hundun: MonoBehaviour
 			hundunlight.GetComponent<Light>().intensity = Mathf.Lerp(hundunlight.GetComponent<Light>().intensity, 0, Time.deltaTime * 8.6f);
 			if (meshtouming < 0.05f)
 			{
-				hundun.SetActive(false);
+				hundun.SetActive(state != Hero_Attack.attack0);
 			}
 		}
 	}
