@@ -288,14 +288,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		// 如果玩家在地面时,面前有怪物 , 会触发仲杰技能
 		if (base.gameObject.GetComponent<Animation>()["feibiao_dimian"].time > base.gameObject.GetComponent<Animation>()["feibiao_dimian"].length - 0.2f - fps.ccyanchi && base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai != null && Vector3.SqrMagnitude(base.gameObject.transform.position - base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) < 289f)
 		{
-			if (PersonAttack_nv2.dazhong)
+			if (PersonAttack_nan1.dazhong)
 			{
 				base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
 				this.state = PersonAttack_nan1.Hero_Attack.zhongjie1;
 				// The follow-up clip is started 0.2 s in, and the shared flag is consumed so the
 				// follow-up triggers only once.
 				base.gameObject.GetComponent<Animation>()["zhongjieji_KongZhong_1"].time = 0.2f;
-				PersonAttack_nv2.dazhong = false;
+				PersonAttack_nan1.dazhong = false;
 			}
 		}
 		// Thrown-weapon stages never use the melee box. They show the sheathed or back-mounted

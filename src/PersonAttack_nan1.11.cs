@@ -42,15 +42,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
             if (base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai != null)
             {
                 // The squared distance is compared with 17 * 17 = 289, which tests a 17-unit range
-                // without a square root. It reads and clears the dazhong flag on PersonAttack_nv2,
-                // not this class's own flag.
-                if (Vector3.SqrMagnitude(base.gameObject.transform.position - base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) < 17f * 17f && PersonAttack_nv2.dazhong)
+                // without a square root.
+                if (Vector3.SqrMagnitude(base.gameObject.transform.position - base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) < 17f * 17f && PersonAttack_nan1.dazhong)
                 {
                     base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
                     this.state = PersonAttack_nan1.Hero_Attack.zhongjie1;
                     // The follow-up clip is started 0.2 s in, which skips its opening.
                     base.gameObject.GetComponent<Animation>()["zhongjieji_KongZhong_1"].time = 0.2f;
-                    PersonAttack_nv2.dazhong = false;
+                    PersonAttack_nan1.dazhong = false;
                 }
                 else
                 {

@@ -403,14 +403,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
             {
                 if (Vector3.SqrMagnitude(this.gameObject.transform.position - this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) < 17f * 17f)
                 {
-                    if (PersonAttack_nv2.dazhong == true)
+                    if (PersonAttack_nan1.dazhong == true)
                     {
                         this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
                         state = PersonAttack_nan1.Hero_Attack.zhongjie1_fangli;
                         // The finisher clip is started 0.1 s in, and dazhong is cleared, so one
                         // dazhong chains once.
                         this.gameObject.GetComponent<Animation>()["shunyi_gj"].time = 0.1f;
-                        PersonAttack_nv2.dazhong = false;
+                        PersonAttack_nan1.dazhong = false;
                     }
                 }
             }
@@ -563,12 +563,12 @@ public partial class PersonAttack_nan1 : MonoBehaviour
                 // A squared distance under 289 means the target is within 17 units.
                 if (Vector3.SqrMagnitude(this.gameObject.transform.position - this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) < 17f * 17f)
                 {
-                    if (PersonAttack_nv2.dazhong == true)
+                    if (PersonAttack_nan1.dazhong == true)
                     {
                         this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
                         state = PersonAttack_nan1.Hero_Attack.zhongjie1_fangli;
                         this.gameObject.GetComponent<Animation>()["shunyi_gj"].time = 0.1f;
-                        PersonAttack_nv2.dazhong = false;
+                        PersonAttack_nan1.dazhong = false;
                     }
                     else
                     {
