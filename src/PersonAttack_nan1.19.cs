@@ -182,7 +182,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         this.attackLock = true;
         this.attackLockjn = true;
         base.gameObject.GetComponent<Animation>().CrossFade("dajian_xuligongji2", 0.2f);
-        base.gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed = 1f * zhuangtai.shijianzanting_shadan;
+        base.gameObject.GetComponent<Animation>()["dajian_xuligongji2"].speed = 1f * zhuangtai.shijianzanting_shadan;
         if (base.gameObject.GetComponent<Animation>()["dajian_xuligongji2"].time < 0.55f)
         {
             // lookat runs only before 0.55 s, so facing locks before the 0.8–1 s hit.
