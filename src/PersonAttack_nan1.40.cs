@@ -566,10 +566,6 @@ public partial class PersonAttack_nan1 : MonoBehaviour {
                 }
                 
             }
-            // Runs after every input branch, so zhuan is called at least once per frame in this
-            // mode, whatever the input.
-            GetComponent<PersonAnimation_nan1>().zhuan();
-
             if (gameObject.GetComponent<PersonAnimation_nan1>().target_guai)
             {
                 // The forward vectors differing by more than 120 degrees means the hero and the
