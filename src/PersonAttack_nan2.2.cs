@@ -483,7 +483,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
                             }
                         }
                     }
-                    else if (Input.GetKeyDown(KeyCode.R) || Input.GetKey(KeyCode.JoystickButton8) && Input.GetKey(KeyCode.JoystickButton9) && state != Hero_Attack.dazhao1_1 && state != Hero_Attack.dazhao1_2 && state != Hero_Attack.dazhao1_3)
+                    else if ((Input.GetKeyDown(KeyCode.R) || Input.GetKey(KeyCode.JoystickButton8) && Input.GetKey(KeyCode.JoystickButton9)) && state != Hero_Attack.dazhao1_1 && state != Hero_Attack.dazhao1_2 && state != Hero_Attack.dazhao1_3)
                     {
                         // 10 rage or less shows the warning. Above 10 the skill's first stage
                         // starts.
