@@ -486,24 +486,24 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		// Faces the target on every frame, so this attack tracks throughout.
 		lookat();
 		huanyuanjiaodu();
-		GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
+		GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
 		if (gameObject.GetComponent<Animation>()["putonggongji_4"].time > 0.1f && gameObject.GetComponent<Animation>()["putonggongji_4"].time < 0.2f)
 		{
 			// A small backward step before the forward lunge.
-			GetComponent<PersonAnimation>().movez = -Time.deltaTime * 1.2f;
+			GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 1.2f;
 		}
 		else if (gameObject.GetComponent<Animation>()["putonggongji_4"].time > 1.2f && gameObject.GetComponent<Animation>()["putonggongji_4"].time < 1.4f)
 		{
-			GetComponent<PersonAnimation>().movez = Time.deltaTime * 7.2f * 1.2f;
+			GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 7.2f * 1.2f;
 		}
 		else
 		{
-			GetComponent<PersonAnimation>().movez = 0f;
+			GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		if (gameObject.GetComponent<Animation>()["putonggongji_4"].time > gameObject.GetComponent<Animation>()["putonggongji_4"].length - 0.4f - fps.ccyanchi)
 		{
 			state = Hero_Attack.attack0;
-			gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.idle;
+			gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
 		}
 		if (gameObject.GetComponent<Animation>()["putonggongji_4"].time > 1.8f)
 		{

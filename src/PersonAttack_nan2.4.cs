@@ -162,9 +162,8 @@ public partial class PersonAttack_nan2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Dodge taken right after a ground attack. It drives PersonAnimation, not PersonAnimation_nan2
-    /// as the other dodges do, and its locks release on fixed clip times (0.8s, 0.6s) rather than
-    /// relative to the clip length.
+    /// Dodge taken right after a ground attack. Its locks release on fixed clip times (0.8s, 0.6s)
+    /// rather than relative to the clip length.
     /// </summary>
     private void daodimiss()//在地面攻击结束之后立马进行地面闪避
     {
@@ -177,26 +176,26 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 
         if (GetComponent<Animation>()["daodiduoshan"].time < 0.3f)
         {
-            GetComponent<PersonAnimation>().zhuan();
+            GetComponent<PersonAnimation_nan2>().zhuan();
             // Resets the turn timer so the turn is not delayed while re-aiming.
             zhuantimepd = 0;
         }
         huanyuanjiaodu();
 
-        GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
+        GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         if (GetComponent<Animation>()["daodiduoshan"].time > 0.1f && GetComponent<Animation>()["daodiduoshan"].time < 0.9f)
         {
-            GetComponent<PersonAnimation>().movez = Time.deltaTime * 8f * 1.2f;
+            GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 8f * 1.2f;
         }
         else
         {
-            GetComponent<PersonAnimation>().movez = 0;
+            GetComponent<PersonAnimation_nan2>().movez = 0;
         }
 
         if (GetComponent<Animation>()["daodiduoshan"].time > GetComponent<Animation>()["daodiduoshan"].length - 0.2f - fps.ccyanchi)
         {
             state = Hero_Attack.attack0;
-            GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.idle;
+            GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
         }
         if (GetComponent<Animation>()["daodiduoshan"].time > 0.8f)
         {
@@ -226,12 +225,12 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         {
 
             // Small backward step with a slight downward push between 0.3s and 0.85s.
-            GetComponent<PersonAnimation>().movez = -Time.deltaTime * 2f;
-            GetComponent<PersonAnimation>().movey = -Time.deltaTime * 1f;
+            GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 2f;
+            GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 1f;
         }
         else
         {
-            GetComponent<PersonAnimation>().movez = 0;
+            GetComponent<PersonAnimation_nan2>().movez = 0;
         }
 
 
@@ -239,7 +238,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         {
             //直接结束
             state = Hero_Attack.attack0;
-            GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.idle;
+            GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
 
         }
         if (GetComponent<Animation>()["dimianshangtiao_1"].time > 0.9f)
@@ -256,7 +255,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         if (GetComponent<Animation>()["dimianshangtiao_1"].time > 0.4f && !GetComponent<CharacterController>().isGrounded)
         {
             state = Hero_Attack.attack0;
-            GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+            GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
         }
 
         // Hitbox is live only from 0.38s to 0.65s. Against a boss it is shrunk to a thin 3 x 0.1 x
@@ -631,24 +630,24 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // mid-swing.
         if (GetComponent<Animation>()["dimianqishou1_1"].time < 1)
         {
-            GetComponent<PersonAnimation>().zhuan();
+            GetComponent<PersonAnimation_nan2>().zhuan();
         }
 
         huanyuanjiaodu();
 
-        GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
+        GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         if (GetComponent<Animation>()["dimianqishou1_1"].time > 0.1f)
         {
-            GetComponent<PersonAnimation>().movez = Time.deltaTime * 4f;
+            GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 4f;
         }
         else
         {
-            GetComponent<PersonAnimation>().movez = 0;
+            GetComponent<PersonAnimation_nan2>().movez = 0;
         }
         if (GetComponent<Animation>()["dimianqishou1_1"].time > GetComponent<Animation>()["dimianqishou1_1"].length - 0.1f - fps.ccyanchi)
         {
-            GetComponent<PersonAnimation>().movez = 0;
-            GetComponent<PersonAnimation>().movey = 0;
+            GetComponent<PersonAnimation_nan2>().movez = 0;
+            GetComponent<PersonAnimation_nan2>().movey = 0;
             //直接进入2号
             state = Hero_Attack.qishou1_2;
         }

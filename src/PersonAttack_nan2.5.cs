@@ -32,17 +32,17 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         {
             // movey and movez are per-frame amounts, scaled by Time.deltaTime, so the speed does
             // not depend on frame rate. At 60 fps, 60f * 0.0167 gives about 1 unit per frame.
-            base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
-            bool flag4 = Vector3.SqrMagnitude(base.gameObject.transform.position - base.GetComponent<PersonAnimation>().target.position) > 1f;
+            base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
+            bool flag4 = Vector3.SqrMagnitude(base.gameObject.transform.position - base.GetComponent<PersonAnimation_nan2>().target.position) > 1f;
             if (flag4)
             {
-                base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 60f;
+                base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 60f;
             }
         }
         else
         {
-            base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
-            base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 4f;
+            base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
+            base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 4f;
         }
         // Moving on needs both the clip near its end and more than 1 second of qishoupd. qishoupd
         // counts real frame time, so a clip played faster than 1.4 still waits for that second
@@ -51,8 +51,8 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         if (flag5)
         {
             this.qishoupd = 0f;
-            base.GetComponent<PersonAnimation>().movez = 0f;
-            base.GetComponent<PersonAnimation>().movey = 0f;
+            base.GetComponent<PersonAnimation_nan2>().movez = 0f;
+            base.GetComponent<PersonAnimation_nan2>().movey = 0f;
             this.wuqi.GetComponent<BoxCollider>().enabled = false;
             this.state = PersonAttack_nan2.Hero_Attack.qishou1_3;
         }
@@ -135,25 +135,25 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         base.gameObject.GetComponent<Animation>().Play("dimianqishou1_3");
         base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].speed = 1f;
         this.huanyuanjiaodu();
-        base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
+        base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         bool flag = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.2f;
         if (flag)
         {
-            base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 6f;
+            base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 6f;
         }
         else
         {
             bool flag2 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.2f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.4f;
             if (flag2)
             {
-                base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 4f;
+                base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 4f;
             }
             else
             {
                 bool flag3 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.4f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.6f;
                 if (flag3)
                 {
-                    base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 2f;
+                    base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 2f;
                 }
                 else
                 {
@@ -162,11 +162,11 @@ public partial class PersonAttack_nan2 : MonoBehaviour
                     bool flag4 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.8f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 1f;
                     if (flag4)
                     {
-                        base.GetComponent<PersonAnimation>().movez = -Time.deltaTime * 2f;
+                        base.GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 2f;
                     }
                     else
                     {
-                        base.GetComponent<PersonAnimation>().movez = 0f;
+                        base.GetComponent<PersonAnimation_nan2>().movez = 0f;
                     }
                 }
             }
@@ -177,7 +177,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         if (flag5)
         {
             this.state = PersonAttack_nan2.Hero_Attack.attack0;
-            base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.idle;
+            base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
         }
         bool flag6 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.3f;
         if (flag6)
@@ -564,8 +564,8 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // lianjidjs is set to 1 every frame of the pose.
         lianjicc.lianjidjs = 1f;
         this.huanyuanjiaodu();
-        base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5f;
-        base.GetComponent<PersonAnimation>().movez = 0f;
+        base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
+        base.GetComponent<PersonAnimation_nan2>().movez = 0f;
         bool flag = base.gameObject.GetComponent<Animation>()["dazhaopose"].time > base.gameObject.GetComponent<Animation>()["dazhaopose"].length - 0.1f - fps.ccyanchi;
         if (flag)
         {

@@ -161,21 +161,19 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 			lookat ();
 		}
 		huanyuanjiaodu ();
-		base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 5f;
+		base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 5f;
 		if (base.gameObject.GetComponent<Animation>() ["dimianyuancheng"].time > 0.1f && base.gameObject.GetComponent<Animation>() ["dimianyuancheng"].time < 0.6f) {
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 4f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 4f;
 		} else {
 			if (base.gameObject.GetComponent<Animation>() ["dimianyuancheng"].time >= 1.1f && base.gameObject.GetComponent<Animation>() ["dimianyuancheng"].time < 1.4f) {
-				base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 3f;
+				base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 3f;
 			} else {
-				base.GetComponent<PersonAnimation>().movez = 0f;
+				base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 			}
 		}
-		// This attack drives PersonAnimation rather than PersonAnimation_nan2, unlike its
-		// neighbours.
 		if (base.gameObject.GetComponent<Animation>() ["dimianyuancheng"].time > base.gameObject.GetComponent<Animation>() ["dimianyuancheng"].length - 0.1f - fps.ccyanchi) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.idle;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
 		}
 		// The normal-attack lock lifts at 1.4 and the skill lock at 1.0. Both happen before the
 		// end threshold, so later input can cut off the recovery.
@@ -244,20 +242,20 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		// The character rises and drifts forward during 0.2–0.7, then sinks slowly during 0.7–3.0.
 		// Outside both spans, movement is zeroed.
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time > 0.2f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time < 0.7f) {
-			base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 1f;
+			base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 1f;
 		} else {
 			if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time > 0.7f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time < 3f) {
-				base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 1f;
-				base.GetComponent<PersonAnimation>().movez = 0f;
+				base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 1f;
+				base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 			} else {
-				base.GetComponent<PersonAnimation>().movey = 0f;
-				base.GetComponent<PersonAnimation>().movez = 0f;
+				base.GetComponent<PersonAnimation_nan2>().movey = 0f;
+				base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 			}
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time > base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].length - 0.1f - fps.ccyanchi) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time > 2f) {
 			attackLock = false;
@@ -269,7 +267,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		// becomes jumpluodi instead of jumpdaiji.
 		if (base.GetComponent<CharacterController>().isGrounded) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time > 0.2f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_1"].time < 0.6f) {
 			wuqi.GetComponent<BoxCollider>().enabled = true;
@@ -335,38 +333,37 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		base.gameObject.GetComponent<Animation>().CrossFade ("kongzhonghuali_2", 0.2f);
 		base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].speed = 1.4f;
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < 0.3f) {
-			// Turning here uses PersonAnimation.zhuan for the first 0.3 clip-seconds instead of
-			// lookat.
-			base.GetComponent<PersonAnimation>().zhuan ();
+			// Turning here uses zhuan for the first 0.3 clip-seconds instead of lookat.
+			base.GetComponent<PersonAnimation_nan2>().zhuan ();
 		}
 		// The character backs off while rising (negative z) until 0.45.
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > 0f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < 0.2f) {
-			base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 3f;
-			base.GetComponent<PersonAnimation>().movez = - Time.deltaTime * 4f;
+			base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 3f;
+			base.GetComponent<PersonAnimation_nan2>().movez = - Time.deltaTime * 4f;
 		} else {
 			if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > 0.2f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < 0.35f) {
-				base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 5f;
-				base.GetComponent<PersonAnimation>().movez = - Time.deltaTime * 2f;
+				base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 5f;
+				base.GetComponent<PersonAnimation_nan2>().movez = - Time.deltaTime * 2f;
 			} else {
 				if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > 0.35f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < 0.45f) {
-					base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 8f;
-					base.GetComponent<PersonAnimation>().movez = - Time.deltaTime * 1f;
+					base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 8f;
+					base.GetComponent<PersonAnimation_nan2>().movez = - Time.deltaTime * 1f;
 				} else {
 					// It then dives steeply forward and down, at 20 per second on each axis,
 					// during 0.45–0.7. This matches the hit window below.
 					if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > 0.45f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < 0.7f) {
-						base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 20f;
-						base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 20f;
+						base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 20f;
+						base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 20f;
 					} else {
 						// After the dive it keeps falling at 12 per second until 0.1 s before the
 						// end threshold. This keeps the character airborne long enough for the
 						// grounded check to end the attack on landing.
 						if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].length - 0.1f - fps.ccyanchi - 0.1f) {
-							base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 12f;
-							base.GetComponent<PersonAnimation>().movez = 0f;
+							base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 12f;
+							base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 						} else {
-							base.GetComponent<PersonAnimation>().movey = 0f;
-							base.GetComponent<PersonAnimation>().movez = 0f;
+							base.GetComponent<PersonAnimation_nan2>().movey = 0f;
+							base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 						}
 					}
 				}
@@ -374,7 +371,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].length - 0.1f - fps.ccyanchi) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > 1f) {
 			attackLock = false;
@@ -385,7 +382,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		// Landing at any point ends the attack as jumpluodi, even mid-dive.
 		if (base.GetComponent<CharacterController>().isGrounded) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time > 0.45f && base.gameObject.GetComponent<Animation>() ["kongzhonghuali_2"].time < 0.7f) {
 			wuqi.GetComponent<BoxCollider>().enabled = true;
@@ -412,33 +409,33 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 			lookat ();
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time > 0.4f && base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time < 1.45f) {
-			base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 3f;
+			base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 3f;
 		} else {
 			if (base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time > 1.6f && base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time < 1.85f) {
-				base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 1f;
+				base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 1f;
 				// This is the dash segment, at 185 × 0.2 = 37 units per second forward during
 				// 1.6–1.85. That is far faster than the 2 and 1 per second of the segments that
 				// follow.
-				base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 185f * 0.2f;
+				base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 185f * 0.2f;
 			} else {
 				if (base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time > 1.85f && base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time < 2.05f) {
-					base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 10f * 0.2f;
-					base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 1f;
+					base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 10f * 0.2f;
+					base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 1f;
 				} else {
 					if (base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time > 2.05f && base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time < 2.35f) {
-						base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 5f * 0.2f;
-						base.GetComponent<PersonAnimation>().movey = - Time.deltaTime * 2f;
+						base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 5f * 0.2f;
+						base.GetComponent<PersonAnimation_nan2>().movey = - Time.deltaTime * 2f;
 					} else {
-						base.GetComponent<PersonAnimation>().movey = 0f;
-						base.GetComponent<PersonAnimation>().movez = 0f;
+						base.GetComponent<PersonAnimation_nan2>().movey = 0f;
+						base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 					}
 				}
 			}
 		}
 		if (base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].time > base.gameObject.GetComponent<Animation>() ["kongzhonghualijineng_2"].length - 0.1f - fps.ccyanchi) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		// Both locks lift during the first hit window (skills at 1.0, normal attacks at 1.2), so
 		// the dash can be cancelled before it starts.
@@ -450,7 +447,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		}
 		if (base.GetComponent<CharacterController>().isGrounded) {
 			state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 		// The second hit window starts at 1.65, slightly after the dash begins at 1.6, and closes
 		// with it at 1.85.

@@ -18,44 +18,44 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		// committed.
 		if (base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time < 0.3f)
 		{
-			base.GetComponent<PersonAnimation>().zhuan();
+			base.GetComponent<PersonAnimation_nan2>().zhuan();
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time > 0.4f && base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time < 1.45f)
 		{
 			// Per-call deltas are scaled by Time.deltaTime, so the arc covers the same distance at
 			// any frame rate. Here that is 2 units/s down and 3 units/s forward.
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 3f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 3f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time > 1.6f && base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time < 1.85f)
 		{
 			// The 25 * 0.2 factor gives 5 units/s forward. The short dash then decays to 2 units/s
 			// and 1 unit/s in the next two windows.
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 25f * 0.2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 25f * 0.2f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time > 1.85f && base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time < 2.05f)
 		{
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 10f * 0.2f;
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 1f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 10f * 0.2f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 1f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time > 2.05f && base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time < 2.4f)
 		{
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 5f * 0.2f;
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 5f * 0.2f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 2f;
 		}
 		else
 		{
 			// Outside every window, and in the small gaps between them, movement is zeroed. Stale
 			// deltas are never carried over.
-			base.GetComponent<PersonAnimation>().movey = 0f;
-			base.GetComponent<PersonAnimation>().movez = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movey = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		// The attack ends 0.1 s plus fps.ccyanchi before the clip's length, so the next state can
 		// blend in before the clip stops.
 		if (base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].time > base.gameObject.GetComponent<Animation>()["kongzhonghualijineng_3"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		// attackLockjn is released 0.2 s before attackLock, so the skill-cancel window opens
 		// earlier than the normal-attack window.
@@ -72,7 +72,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		if (base.GetComponent<CharacterController>().isGrounded)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 	}
 
@@ -94,26 +94,26 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		{
 			// The squared distance is compared with 1, so the lunge (30 units/s forward, 10
 			// units/s up) stops once the target is within 1 unit.
-			if (Vector3.SqrMagnitude(base.gameObject.transform.position - base.GetComponent<PersonAnimation>().target.position) > 1f)
+			if (Vector3.SqrMagnitude(base.gameObject.transform.position - base.GetComponent<PersonAnimation_nan2>().target.position) > 1f)
 			{
-				base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 30f;
-				base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 10f;
+				base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 30f;
+				base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 10f;
 			}
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhongqishou_1"].time > 0.2f && base.gameObject.GetComponent<Animation>()["kongzhongqishou_1"].time < 1.45f)
 		{
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 1f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 1f;
 		}
 		else
 		{
-			base.GetComponent<PersonAnimation>().movey = 0f;
-			base.GetComponent<PersonAnimation>().movez = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movey = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongqishou_1"].time > base.gameObject.GetComponent<Animation>()["kongzhongqishou_1"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongqishou_1"].time > 1.7f)
 		{
@@ -127,7 +127,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		{
 			this.wuqi.GetComponent<BoxCollider>().enabled = false;
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 		// The hit box is active only inside these windows: 0.1–0.2, 0.3–0.4, 0.6–0.7, 0.8–0.9 and
 		// 1.0–1.3. Each window is one hit, and disabling it between windows lets the next window
@@ -195,28 +195,28 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].speed = 1.4f;
 		if (base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time < 0.3f)
 		{
-			base.GetComponent<PersonAnimation>().zhuan();
+			base.GetComponent<PersonAnimation_nan2>().zhuan();
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time > 0.3f && base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time < 0.7f)
 		{
-			base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 8f;
-			base.GetComponent<PersonAnimation>().movez = Time.deltaTime * 4f;
+			base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 8f;
+			base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 4f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time > 0.7f && base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time < 3f)
 		{
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 4f;
-			base.GetComponent<PersonAnimation>().movez = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 4f;
+			base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		else
 		{
-			base.GetComponent<PersonAnimation>().movey = 0f;
-			base.GetComponent<PersonAnimation>().movez = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movey = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		// This clip ends 0.3 s before its length, not 0.1 s like the others.
 		if (base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time > base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].length - 0.3f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongshangtiao"].time > 0.8f)
 		{
@@ -229,7 +229,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		if (base.GetComponent<CharacterController>().isGrounded)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 		// The hit box is active only from 0.36 to 0.65 s. Outside that window it is disabled and
 		// reset to 2 × 0.5 × 0.5, the size the launcher uses outside a boss fight.
@@ -387,35 +387,35 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time < 0.6f)
 		{
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time > 0.6f && base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time < 0.8f)
 		{
-			base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 12f;
-			base.GetComponent<PersonAnimation>().movez = -Time.deltaTime * 16f;
+			base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 12f;
+			base.GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 16f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time > 0.8f && base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time < 0.9f)
 		{
-			base.GetComponent<PersonAnimation>().movey = Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = -Time.deltaTime * 10f;
+			base.GetComponent<PersonAnimation_nan2>().movey = Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 10f;
 		}
 		else if (base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time > 0.9f && base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time < 1f)
 		{
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 2f;
-			base.GetComponent<PersonAnimation>().movez = -Time.deltaTime * 5f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 2f;
+			base.GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 5f;
 		}
 		else
 		{
 			// Past 1 s the character keeps falling at 8 units/s. It does not hover, so landing can
 			// still end the attack.
-			base.GetComponent<PersonAnimation>().movey = -Time.deltaTime * 8f;
-			base.GetComponent<PersonAnimation>().movez = 0f;
+			base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 8f;
+			base.GetComponent<PersonAnimation_nan2>().movez = 0f;
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time > base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpdaiji;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpdaiji;
 		}
 		if (base.gameObject.GetComponent<Animation>()["kongzhongyuancheng_2"].time > 1.2f)
 		{
@@ -428,7 +428,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
 		if (base.GetComponent<CharacterController>().isGrounded)
 		{
 			this.state = PersonAttack_nan2.Hero_Attack.attack0;
-			base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.jumpluodi;
+			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.jumpluodi;
 		}
 	}
 
