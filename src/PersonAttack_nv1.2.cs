@@ -128,6 +128,8 @@ public partial class PersonAttack_nv1 : MonoBehaviour
                 // Between 0.60 and 1 it fills at 0.18 per second, with 0.25 more on the trigger,
                 // and drains rage at 0.3 per second. Once full it is clamped at 1 and drains rage
                 // at 0.5 per second for as long as the state holds.
+                if (Event.current.type == EventType.Repaint)
+                {
                 if (fashujindu_bing < 0.60f)
                 {
                     fashujindu_bing += Time.deltaTime * 0.18f;
@@ -155,6 +157,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
                     // full-charge values.
                     fashujindu_bing = 1;
                     zhuangtai.nuqi_nv1 -= Time.deltaTime * 0.5f;
+                }
                 }
 
                 // Above 0.95 the loop animation plays instead of the charge-up one. Frames advance
@@ -242,6 +245,8 @@ public partial class PersonAttack_nv1 : MonoBehaviour
                 state == Hero_Attack.huoxiyinchang2 ||
                 state == Hero_Attack.huoxiyinchang3)
             {
+                if (Event.current.type == EventType.Repaint)
+                {
                 if (fashujindu_huo < 0.60f)
                 {
                     fashujindu_huo += Time.deltaTime * 0.18f;
@@ -265,6 +270,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
                 {
                     fashujindu_huo = 1;
                     zhuangtai.nuqi_nv1 -= Time.deltaTime * 0.5f;
+                }
                 }
 
                 if (fashujindu_huo > 0.95f)
