@@ -232,8 +232,8 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             {
                 body[i].SetActive(false);
             }
-            // Both branches set the alpha of toushi to 0, so this material stays transparent
-            // however the dash ends.
+            // The dash sets the alpha of toushi to 0; the restore branch below sets it back to 1
+            // when the dash ends.
             toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g, toushi.GetComponent<Renderer>().material.color.b, 0f);
         }
         else
@@ -243,7 +243,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             {
                 body[i].SetActive(true);
             }
-            toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g, toushi.GetComponent<Renderer>().material.color.b, 0f);
+            toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g, toushi.GetComponent<Renderer>().material.color.b, 1f);
         }
 
 

@@ -405,7 +405,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
                 body[i].SetActive(true);
             }
 
-            toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g, toushi.GetComponent<Renderer>().material.color.b, 0);
+            toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g, toushi.GetComponent<Renderer>().material.color.b, 1);
 
             GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.idle;
         }

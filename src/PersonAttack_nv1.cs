@@ -323,7 +323,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
 
 
         // The body is hidden during miss and fangyu1. Once the state is neither of these, the
-        // parts are shown again, the toushi material alpha is set to 0 and the frozen body is
+        // parts are shown again, the toushi material alpha is set back to 1 and the frozen body is
         // turned off with its bingnum cleared. The frozen body is kept only in fangyu1.
         if (!body[0].activeSelf)
         {
@@ -336,7 +336,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
                 }
 
                 toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g,
-        toushi.GetComponent<Renderer>().material.color.b, 0);
+        toushi.GetComponent<Renderer>().material.color.b, 1);
 
                 bingdongbody.GetComponent<nv1bingdun>().bingnum = 0;
                 bingdongbody.SetActive(false);
