@@ -57,7 +57,10 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             this.state = Hero_Attack.attack0;
             base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.jumpdaiji;
         }
-        this.wuqi.GetComponent<BoxCollider>().enabled = true;
+        else
+        {
+            this.wuqi.GetComponent<BoxCollider>().enabled = true;
+        }
         if (base.gameObject.GetComponent<caozuo_nv1>().enabled)
         {
             if (PersonAttack_nv1.dazhong)
