@@ -161,10 +161,10 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         lianjicc.lianjidjs = 1;
 
         huanyuanjiaodu();
-        // This step and dazhao1_4/dazhao1_5 write movement to PersonAnimation, while the other
-        // steps write to PersonAnimation_nv1.
-        GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5;
-        GetComponent<PersonAnimation>().movez = 0;
+        // This step and dazhao1_4/dazhao1_5 write movement to PersonAnimation_nv1, like the other
+        // steps.
+        GetComponent<PersonAnimation_nv1>().movey = -Time.deltaTime * 5;
+        GetComponent<PersonAnimation_nv1>().movez = 0;
         if (gameObject.GetComponent<Animation>()["dazhaopose"].time > gameObject.GetComponent<Animation>()["dazhaopose"].length - 0.1f - fps.ccyanchi)
         {
             state = Hero_Attack.dazhao1_1;
@@ -370,25 +370,25 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             lookat();
         }
         huanyuanjiaodu();
-        GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5;
+        GetComponent<PersonAnimation_nv1>().movey = -Time.deltaTime * 5;
 
         if (gameObject.GetComponent<Animation>()["putonggongji5"].time > 0.1f && gameObject.GetComponent<Animation>()["putonggongji5"].time < 0.2f)
         {
-            GetComponent<PersonAnimation>().movez = -Time.deltaTime * 1.2f;
+            GetComponent<PersonAnimation_nv1>().movez = -Time.deltaTime * 1.2f;
         }
         else if (gameObject.GetComponent<Animation>()["putonggongji5"].time > 0.7f && gameObject.GetComponent<Animation>()["putonggongji5"].time < 0.95f)
         {
             // The forward burst is 36.2 × 1.2, about 43 units per second, and matches the hit
             // window below.
-            GetComponent<PersonAnimation>().movez = Time.deltaTime * 36.2f * 1.2f;
+            GetComponent<PersonAnimation_nv1>().movez = Time.deltaTime * 36.2f * 1.2f;
         }
         else if (gameObject.GetComponent<Animation>()["putonggongji5"].time > 1.85f && gameObject.GetComponent<Animation>()["putonggongji5"].time < 2.2f)
         {
-            GetComponent<PersonAnimation>().movez = Time.deltaTime * 2.2f * 1.2f;
+            GetComponent<PersonAnimation_nv1>().movez = Time.deltaTime * 2.2f * 1.2f;
         }
         else
         {
-            GetComponent<PersonAnimation>().movez = 0;
+            GetComponent<PersonAnimation_nv1>().movez = 0;
         }
         // The handover comes 1.4 s before the clip end plus fps.ccyanchi, so dimianyuancheng cuts
         // in over the tail of this clip.
@@ -434,25 +434,25 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             lookat();
         }
         huanyuanjiaodu();
-        GetComponent<PersonAnimation>().movey = -Time.deltaTime * 5;
+        GetComponent<PersonAnimation_nv1>().movey = -Time.deltaTime * 5;
 
         if (gameObject.GetComponent<Animation>()["dimianyuancheng"].time > 0.1f && gameObject.GetComponent<Animation>()["dimianyuancheng"].time < 0.6f)
         {
-            GetComponent<PersonAnimation>().movez = Time.deltaTime * 4;
+            GetComponent<PersonAnimation_nv1>().movez = Time.deltaTime * 4;
         }
         else if (gameObject.GetComponent<Animation>()["dimianyuancheng"].time >= 1.1f && gameObject.GetComponent<Animation>()["dimianyuancheng"].time < 1.4f)
         {
-            GetComponent<PersonAnimation>().movez = Time.deltaTime * 3;
+            GetComponent<PersonAnimation_nv1>().movez = Time.deltaTime * 3;
         }
         else
         {
-            GetComponent<PersonAnimation>().movez = 0;
+            GetComponent<PersonAnimation_nv1>().movez = 0;
         }
         if (gameObject.GetComponent<Animation>()["dimianyuancheng"].time > gameObject.GetComponent<Animation>()["dimianyuancheng"].length - 0.1f - fps.ccyanchi)
         {
             state = Hero_Attack.attack0;
-            // This hands back through PersonAnimation's idle state.
-            gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.idle;
+            // This hands back through PersonAnimation_nv1's idle state.
+            gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.idle;
         }
         if (gameObject.GetComponent<Animation>()["dimianyuancheng"].time > 1.4f)
         {
