@@ -408,6 +408,10 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             toushi.GetComponent<Renderer>().material.color = new Color(toushi.GetComponent<Renderer>().material.color.r, toushi.GetComponent<Renderer>().material.color.g, toushi.GetComponent<Renderer>().material.color.b, 1);
 
             GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.idle;
+            state = Hero_Attack.attack0;
+            attackLock = false;
+            attackLockjn = false;
+            return;
         }
 
 
@@ -420,9 +424,8 @@ public partial class PersonAttack_nv1 : MonoBehaviour
             attackLockjn = false;//技能锁定
         }
 
-        // This runs every frame, including after the restore block above, so in that same frame
-        // the ice body is shown again; the swap back depends on this method no longer being
-        // called.
+        // This runs every frame until the restore block above returns, keeping the ice body
+        // shown while guarding.
         for (int i = 0; i < body.Length; i++)
         {
             body[i].SetActive(false);
