@@ -8,6 +8,14 @@ public partial class PersonAttack_nv1 : MonoBehaviour
     //==========================================================================
     void Update()
     {
+        if (Input.GetMouseButtonDown(0) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.X_WasPressed : false))
+        {
+            attackPressedLatch = true;
+        }
+        if (Input.GetKeyDown(KeyCode.LeftShift) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.RightBumper_WasPressed : false))
+        {
+            dodgePressedLatch = true;
+        }
 
         //*************************************************************************攻击释放判定
         if (this.gameObject.GetComponent<caozuo_nv1>().enabled == true)       //批判定其是否可用。可用则允许攻击

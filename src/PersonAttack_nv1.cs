@@ -122,6 +122,9 @@ public partial class PersonAttack_nv1 : MonoBehaviour
     bool shoubing_zuo;
     bool shoubing_you;
 
+    bool attackPressedLatch;//攻击按下（帧输入）
+    bool dodgePressedLatch;//躲闪按下（帧输入）
+
 
  
     // Use this for initialization
@@ -238,6 +241,11 @@ public partial class PersonAttack_nv1 : MonoBehaviour
 
     void FixedUpdate()
     {
+        bool attackPressed = attackPressedLatch;
+        attackPressedLatch = false;
+        bool dodgePressed = dodgePressedLatch;
+        dodgePressedLatch = false;
+
         // A dodge press is counted only while the dodge clip is in its first 0.2 s, and duoshanpd
         // blocks any further count until LeftShift is released. Holding the key therefore adds one
         // to nummiss, not one per physics step.
@@ -566,7 +574,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         {
 
             #region 攻击输入
-            if (Input.GetMouseButtonDown(0) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.X_WasPressed : false))
+            if (attackPressed)
             {
                 if (GetComponent<CharacterController>().isGrounded)
                 {
@@ -886,7 +894,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
 
             // Dodge restarts the dodge clip at 0.15 s unless already dodging. It is blocked from
             // daodimiss, so a knocked-down dodge cannot be held.
-            if (Input.GetKeyDown(KeyCode.LeftShift) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.RightBumper_WasPressed : false))
+            if (dodgePressed)
             {
                 gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.attack; //动画的状态改为1
                 if (state != Hero_Attack.miss)
