@@ -172,6 +172,8 @@ public class PersonAttack_nv2 : MonoBehaviour
     public static float ddown = 0;
 
     bool duoshanpd = false;
+    bool gongjiDownLatch = false;
+    bool shanbiDownLatch = false;
 
     //slowtime
     public static bool dazhong = false;
@@ -372,6 +374,10 @@ public class PersonAttack_nv2 : MonoBehaviour
     /// </summary>
     void FixedUpdate()
     {
+        bool gongjiDown = gongjiDownLatch;
+        gongjiDownLatch = false;
+        bool shanbiDown = shanbiDownLatch;
+        shanbiDownLatch = false;
         // Counts presses made early in the dodge clip. Chaining dodges quickly raises nummiss.
         if (Input.GetKeyDown(KeyCode.LeftShift))
         {
@@ -719,7 +725,7 @@ public class PersonAttack_nv2 : MonoBehaviour
                     // Attack press. The modifiers are checked in order: during a charge, Q+E, E or
                     // the right trigger, Q or the left trigger on the ground, Q or the left
                     // trigger in the air, F. Otherwise it is a plain combo hit.
-                    if (Input.GetMouseButtonDown(0) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.X_WasPressed : false))
+                    if (gongjiDown)
                     {
                         mousedown = 1f;
                         if (gameObject.GetComponent<PersonAnimation_nv2>().state == PersonAnimation_nv2.Hero_State.chongfeng)
@@ -1033,7 +1039,7 @@ public class PersonAttack_nv2 : MonoBehaviour
                     {
                         // Dodge. If the dodge clip is near its end, it rewinds to 0.1 s, so
                         // repeated dodges restart instead of ending.
-                        if (Input.GetKeyDown(KeyCode.LeftShift) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.RightBumper_WasPressed : false))
+                        if (shanbiDown)
                         {
                             gameObject.GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.attack;
                             if (state != Hero_Attack.daodimiss)
@@ -1079,6 +1085,14 @@ public class PersonAttack_nv2 : MonoBehaviour
     /// </summary>
     void Update()
     {
+        if (Input.GetMouseButtonDown(0) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.X_WasPressed : false))
+        {
+            gongjiDownLatch = true;
+        }
+        if (Input.GetKeyDown(KeyCode.LeftShift) || (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.RightBumper_WasPressed : false))
+        {
+            shanbiDownLatch = true;
+        }
         if (GetComponent<caozuo_nv2>().enabled)
         {
             // While being hit, both buttons spend 20 rage on an escape and restore normal time.
@@ -1137,7 +1151,7 @@ public class PersonAttack_nv2 : MonoBehaviour
         {
             if (GetComponent<caozuo_nv2>().enabled)
             {
-                if (Input.GetKeyDown(KeyCode.R) || Input.GetKey(KeyCode.JoystickButton8) && Input.GetKey(KeyCode.JoystickButton9))
+                if (Input.GetKeyDown(KeyCode.R) || Input.GetKeyDown(KeyCode.JoystickButton8) && Input.GetKey(KeyCode.JoystickButton9) || Input.GetKey(KeyCode.JoystickButton8) && Input.GetKeyDown(KeyCode.JoystickButton9))
                 {
                     if (GetComponent<PersonAnimation_nv2>().buffspeed == 1f)
                     {
