@@ -593,7 +593,7 @@ public partial class PersonAttack_wanjia1 : MonoBehaviour
         this.attackLock = true;
         this.attackLockjn = true;
 		base.gameObject.GetComponent<Animation>().CrossFade("dajian_xuligongji2", 0.2f);
-        base.gameObject.GetComponent<Animation>()["dajian_zhonggongji2"].speed = 1f * zhuangtai.shijianzanting_shadan;
+        base.gameObject.GetComponent<Animation>()["dajian_xuligongji2"].speed = 1f * zhuangtai.shijianzanting_shadan;
 		if (base.gameObject.GetComponent<Animation>()["dajian_xuligongji2"].time > base.gameObject.GetComponent<Animation>()["dajian_xuligongji2"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_wanjia1.Hero_Attack.attack0;
