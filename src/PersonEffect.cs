@@ -228,10 +228,11 @@ public class PersonEffect : MonoBehaviour
 						&& GetComponent<Animation>()["putonggongji_5"].time < 0.9f && chufa == false)
 					{
 						chufa = true;
-						// This step only spawns no effect. It computes the rotation and applies
-						// the knockback, with a lift of 1.
+						// This step spawns the finisher effect and applies the knockback, with a
+						// lift of 1.
 						Vector3 a = putonggongjitarget.transform.rotation.eulerAngles;
 						cc.eulerAngles = a;
+						Instantiate(putonggongji5, putonggongjitarget.transform.position + new Vector3(0, 0, 0), cc);
 						BumpForce(6, 15, 1);
 					}
 					else if (GetComponent<Animation>()["putonggongji_5"].time > 0.9f)
