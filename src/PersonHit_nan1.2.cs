@@ -516,9 +516,9 @@ public partial class PersonHit_nan1 : MonoBehaviour
 					zhuangtai.zantingtime = 0f;
 					BleedBehavior.BloodAmount = 0f;
 					BleedBehavior.minBloodAmount = 0f;
-					// Life is already refilled at this point, so this condition is always true.
-					// The revive item is therefore consumed and shipin1 cleared in every scene.
-					if (!((zhuangtai.life_nan1 <= 0f && zhuangtai.cjname == "sence_zhandoutiaoshi_mod") || (zhuangtai.life_nan1 <= 0f && zhuangtai.cjname == "scene_practiseDefault")))
+					// The revive item is consumed and shipin1 cleared in every scene except the
+					// two practice scenes.
+					if (!(zhuangtai.cjname == "sence_zhandoutiaoshi_mod" || zhuangtai.cjname == "scene_practiseDefault"))
 					{
 						zhuangtai.shipin1 = 0;
 						ralretix.Equipment.RemoveEquipInBag(6000102);
