@@ -143,6 +143,14 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				&& !zhuangtai.biangou
 				&& !zhuangtai.biandagou) {
 				if ((ralretix.JoyStickMapping.Instance != null && ralretix.JoyStickMapping.Instance.LeftTrigger_IsPressed) && zhuangtai.life_nan1 > 0) {
+					if (zhuangtai.cjname == "_GameClient_Game_pk" && zhuangtai.nuqi_nan1 < 18) {
+						return;
+					}
+					if (zhuangtai.cjname == "_GameClient_Game_pk"
+						&& gameObject.GetComponent<PersonAttack_nan1>().state != PersonAttack_nan1.Hero_Attack.miss_fangli) {
+						zhuangtai.nuqi_nan1 -= 18;
+						waiguajiance.nuqipd = zhuangtai.nuqi_nan1;
+					}
 					state = Hero_Hit.hit0;
 					gameObject.GetComponent<PersonAnimation_nan1> ().state = PersonAnimation_nan1.Hero_State.attack;
 					if (gameObject.GetComponent<caozuo_nan1> ().zhonglei == 2)
