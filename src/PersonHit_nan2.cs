@@ -17,6 +17,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	private void FixedUpdate()
 	{
 		this.AttackUpdate();
+		this.qishenanjian = false;
 		if (this.tm > this.mintime)
 		{
 			this.tmpd = true;
@@ -33,6 +34,10 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
+		if (Input.GetKeyDown(KeyCode.LeftShift) || (JoyStickMapping.Instance != null && JoyStickMapping.Instance.RightBumper_WasPressed))
+		{
+			this.qishenanjian = true;
+		}
 		if (base.gameObject.GetComponent<caozuo_nan2>().enabled)
 		{
 			this.wuditime += Time.deltaTime;
@@ -421,7 +426,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
 			lianjicc.pingfen = 0f;
 			lianjicc.pingjiatime = 0f;
 		}
-		else if (base.GetComponent<caozuo_nan2>().enabled && ((Input.GetKeyDown(KeyCode.LeftShift) && zhuangtai.life_nan2 > 0f) || (JoyStickMapping.Instance != null && JoyStickMapping.Instance.RightBumper_WasPressed && zhuangtai.life_nan2 > 0f)))
+		else if (base.GetComponent<caozuo_nan2>().enabled && this.qishenanjian && zhuangtai.life_nan2 > 0f)
 		{
 			this.state = PersonHit_nan2.Hero_Hit.hit0;
 			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.attack;
@@ -645,6 +650,8 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	private float tm;
 
 	private bool tmpd;
+
+	private bool qishenanjian;//起身按键
 
 	public bool qianhoupd;
 

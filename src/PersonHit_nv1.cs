@@ -46,6 +46,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
     /// </summary>
     private float tm = 0;          //计算两次攻击时间
     private bool tmpd = false;     //判断两次攻击之间的时间是否已达到设定
+    bool qishenanjian;//起身按键
     public bool qianhoupd = false;  //判断是普通攻击的前后，用于释放特效
     private float luodilianzhao = 0.35f;
 
@@ -78,6 +79,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
     {   //技能和普通攻击影响位移
 
         AttackUpdate();
+        qishenanjian = false;
         if (tm > mintime)
         {
             tmpd = true;
@@ -139,6 +141,10 @@ public partial class PersonHit_nv1 : MonoBehaviour
 
     void Update()
     {   //无敌时间开始计算
+        if (Input.GetKeyDown(KeyCode.RightShift) || (JoyStickMapping.Instance != null && JoyStickMapping.Instance.RightBumper_WasPressed && zhuangtai.life_nv1 > 0))
+        {
+            qishenanjian = true;
+        }
         if (this.gameObject.GetComponent<caozuo_nv1>().enabled == true)
         {
             wuditime += Time.deltaTime;
@@ -403,7 +409,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
         GetComponent<PersonAnimation_nv1>().movez = 0;
         // Dodge cancel. Right Shift, or the right bumper while health is above 0, switches to the
         // miss attack. The shanxian clip is started 0.3s in so that the dodge comes out at once.
-        if (this.gameObject.GetComponent<caozuo_nv1>().enabled == true && (Input.GetKeyDown(KeyCode.RightShift) || ((JoyStickMapping.Instance != null && JoyStickMapping.Instance.RightBumper_WasPressed) && zhuangtai.life_nv1 > 0)))
+        if (this.gameObject.GetComponent<caozuo_nv1>().enabled == true && qishenanjian)
         {
             this.state = Hero_Hit.hit0;
             this.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.attack;
@@ -436,7 +442,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
         // at once.
         if (this.gameObject.GetComponent<Animation>()["shouzhongji"].time > 0.2f)
         {
-            if (this.GetComponent<caozuo_nv1>().enabled == true && (Input.GetKeyDown(KeyCode.RightShift) || ((JoyStickMapping.Instance != null && JoyStickMapping.Instance.RightBumper_WasPressed) && zhuangtai.life_nv1 > 0)))
+            if (this.GetComponent<caozuo_nv1>().enabled == true && qishenanjian)
             {
                 this.state = Hero_Hit.hit0;
                 this.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.attack;

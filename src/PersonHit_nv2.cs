@@ -18,6 +18,7 @@ public partial class PersonHit_nv2 : MonoBehaviour
     float mintime = 0.3f;
     float tm;
     bool tmpd;
+    bool qishenanjian;//起身按键
     /// <summary>
     /// 是否与敌人处于一个方位
     /// </summary>
@@ -50,6 +51,7 @@ public partial class PersonHit_nv2 : MonoBehaviour
         // Reactions run on the fixed step, so each movez and movey below is a per-step amount. For
         // example, 0.02 * 5 = 0.1 per step for movey = -Time.deltaTime * 5.
         AttackUpdate();
+        qishenanjian = false;
         // tm stops growing once it passes mintime (0.3 s), and tmpd stays true from then on. In
         // FixedUpdate, Time.deltaTime is the fixed step, so with the default 0.02 s this takes 16
         // steps.
@@ -65,6 +67,10 @@ public partial class PersonHit_nv2 : MonoBehaviour
 
     void Update()
     {
+        if (Input.GetKeyDown(KeyCode.LeftShift) || (ralretix.JoyStickMapping.Instance != null && ralretix.JoyStickMapping.Instance.RightBumper_WasPressed))
+        {
+            qishenanjian = true;
+        }
         if (gameObject.GetComponent<caozuo_nv2>().enabled)
         {
             // wuditime counts up only while she is player-controlled and drops to 0 the moment
@@ -417,11 +423,9 @@ public partial class PersonHit_nv2 : MonoBehaviour
 
         if (gameObject.GetComponent<caozuo_nv2>().enabled)
         {
-            // Because && binds tighter than ||, the life check applies to both the keyboard and
-            // the controller-bumper branch. The controller branch also requires the mapping
-            // instance to exist. A press starts the daodimiss recovery attack and skips the rest
-            // of the get-up.
-            if ((Input.GetKeyDown(KeyCode.LeftShift)&&zhuangtai.life_nv2>0)|| (ralretix.JoyStickMapping.Instance != null && ralretix.JoyStickMapping.Instance.RightBumper_WasPressed) && zhuangtai.life_nv2 > 0)
+            // A press of Shift or the controller bumper (latched in Update) while life is above 0
+            // starts the daodimiss recovery attack and skips the rest of the get-up.
+            if (qishenanjian && zhuangtai.life_nv2 > 0)
             {
                 state = Hero_Hit.hit0;
                 gameObject.GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.attack;
@@ -462,7 +466,7 @@ public partial class PersonHit_nv2 : MonoBehaviour
         {
             if (gameObject.GetComponent<caozuo_nv2>().enabled)
             {
-                if ((Input.GetKeyDown(KeyCode.LeftShift) && zhuangtai.life_nv2 > 0) || (ralretix.JoyStickMapping.Instance != null && ralretix.JoyStickMapping.Instance.RightBumper_WasPressed) && zhuangtai.life_nv2 > 0)
+                if (qishenanjian && zhuangtai.life_nv2 > 0)
                 {
                     state = Hero_Hit.hit0;
                     gameObject.GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.attack;
