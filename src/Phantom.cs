@@ -104,9 +104,9 @@ public class Phantom : MonoBehaviour {
 
 	void Update () {
 
-		// A slot still in its hold time returns from Update, which also pauses the fading of every
-		// later slot this frame.
-		if(A_working){
+		// A slot still in its hold time skips only its own fading this frame; later slots still
+		// fade.
+		if(A_working && Time.time >= A_keepTime){
 			if(Time.time < A_keepTime){
 				return;
 			}
@@ -123,7 +123,7 @@ public class Phantom : MonoBehaviour {
 			A_apply(A_magni);
 		}
 
-		if(B_working){
+		if(B_working && Time.time >= B_keepTime){
 			if(Time.time < B_keepTime){
 				return;
 			}
@@ -138,7 +138,7 @@ public class Phantom : MonoBehaviour {
 			B_apply(B_magni);
 		}
 
-		if(C_working){
+		if(C_working && Time.time >= C_keepTime){
 			if(Time.time < C_keepTime){
 				return;
 			}
@@ -153,7 +153,7 @@ public class Phantom : MonoBehaviour {
 			C_apply(C_magni);
 		}
 
-		if(D_working){
+		if(D_working && Time.time >= D_keepTime){
 			if(Time.time < D_keepTime){
 				return;
 			}
