@@ -526,7 +526,7 @@ public class QTE : MonoBehaviour {
                                 pingjiadaxiao = 3f;
                                 tu_timejian = 1f;
                             }
-							if(shujucc[1] != shuju3[1])
+							if(shuju3.Length < 2 || shujucc[1] != shuju3[1])
 							{
 								Time.timeScale = 1f;
 								anniuxianshipd = false;
@@ -543,7 +543,7 @@ public class QTE : MonoBehaviour {
                                 pingjiadaxiao = 3f;
                                 tu_timejian = 1f;
                             }
-							if(shujucc[1] != shuju3[1])
+							if(shuju3.Length < 2 || shujucc[1] != shuju3[1])
 							{
 								Time.timeScale = 1f;
 								anniuxianshipd = false;
@@ -551,7 +551,7 @@ public class QTE : MonoBehaviour {
                                 pingjiadaxiao = 3f;
                                 tu_timejian = 1f;
                             }
-							if(shujucc[2] != shuju3[2])
+							if(shuju3.Length < 3 || shujucc[2] != shuju3[2])
 							{
 								Time.timeScale = 1f;
 								anniuxianshipd = false;
@@ -660,6 +660,7 @@ public class QTE : MonoBehaviour {
 					// hands off to the restart block by setting shibai.
 					if(xiangji.GetComponent<Animation>()["shibai01"].time > (xiangji.GetComponent<Animation>()["shibai01"].length-0.2f-fps.ccyanchi)){
 						shibai01 = false;
+						xiangji.GetComponent<Animation>()["shibai01"].speed = 1f;
 						shibai = true;
 						Time.timeScale = 1f;
 						BleedBehavior.BloodAmount = 0f;
