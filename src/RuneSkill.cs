@@ -52,7 +52,7 @@ public class RuneSkill {
                 XmlNodeList listlvInfo = xmlRune.GetElementsByTagName("lvInfo");
                 foreach (XmlElement xmlLvInfo in listlvInfo) {
                     string property = xmlLvInfo.GetAttribute("description");
-                    float price = float.Parse(xmlLvInfo.GetAttribute("price"));
+                    float price = float.Parse(xmlLvInfo.GetAttribute("price"), System.Globalization.CultureInfo.InvariantCulture);
                     tempListProperties.Add(new KeyValuePair<string, float>(property, price));
                 }
                 tempSkill.listLevelInfo = tempListProperties;
