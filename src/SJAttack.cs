@@ -720,6 +720,7 @@ public class SJAttack : MonoBehaviour
             jiaxuexunhuan++;
             if(jiaxuexunhuan>5)
             {
+                jiaxuexunhuan = 0;
                 this.gameObject.GetComponent<SJAnimation>().state = SJAnimation.Hero_State.idle;
             }
             else
