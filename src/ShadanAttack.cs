@@ -600,16 +600,17 @@ public class ShadanAttack : MonoBehaviour
 			if (gameObject.GetComponent<ShadanHit>().life < 150f)
 			{
 				gameObject.GetComponent<Animation>()["xuligongji"].time = 0.7f;
+				gameObject.GetComponent<ShadanAnimation>().state = ShadanAnimation.Hero_State.idle;
 			}
 			else if (Random.Range(0, 10) >= 5)
 			{
 				state = Hero_Attack.attack4;
-				gameObject.GetComponent<Animation>()["gongji04"].time = 0.7f;
+				gameObject.GetComponent<Animation>()["attack04"].time = 0.7f;
 			}
 			else
 			{
 				state = Hero_Attack.attack3;
-				gameObject.GetComponent<Animation>()["gongji03"].time = 0.15f;
+				gameObject.GetComponent<Animation>()["attack03"].time = 0.15f;
 			}
 		}
 		// Two short contact windows, 0.25 to 0.4 and 0.5 to 0.65, use a small 2.5 x 1.5 x 2.5 box.
