@@ -242,14 +242,16 @@ public class ShadanEffect : MonoBehaviour
 			
 			} else {
 
-				// Attacks 7 and enter001 are not listed, so this block leaves their glow alone and
+				// Attacks 7 and enter001 are listed too, so this block leaves their glow alone and
 				// their own case below manages it.
 				if (this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack1
 				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack2
 				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack3
 				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack4
 				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack5
-				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack6) {
+				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack6
+				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.attack7
+				    && this.gameObject.GetComponent<ShadanAttack> ().state != ShadanAttack.Hero_Attack.enter001) {
 
 					pofangcaizhi1.SetActive (false);
 					pofangcaizhi1.GetComponent<Renderer> ().material.SetFloat ("_Alpha", 0f);
