@@ -16,7 +16,7 @@ public class Shadan_lianwang : MonoBehaviour
     private void Update()
     {
         if (this.gameObject.GetComponent<ShadanAnimation>().state == ShadanAnimation.Hero_State.hit)
-            this.hit_youhuatime += Time.deltaTime;
+            this.hit_youhuatime = Mathf.Max(this.hit_youhuatime, 0f) + Time.deltaTime;
         else
             this.hit_youhuatime = -1f;
     }
