@@ -244,9 +244,10 @@ public class ShaerdanAttack : MonoBehaviour
 		
 			gameObject.GetComponent<ShaerdanCaozuo> ().attack1time = 1f;
 			gameObject.GetComponent<ShaerdanAnimation> ().state = ShaerdanAnimation.Hero_State.idle;
+			return;
 		}
-		// Trails are re-enabled every step, including the step that disabled them at exit. They
-		// stay on until a later step turns them off.
+		// Trails are re-enabled every step until the exit step, which disables them and returns
+		// before reaching this point.
 		for (int a=0; a<zhijia_zuo.Length; a++) {
 			zhijia_zuo [a].GetComponent<TrailRenderer> ().enabled = true;
 		}
