@@ -542,8 +542,9 @@ public class ShaerdanHit : MonoBehaviour
         xuanyuntime += Time.deltaTime;
         if (xuanyuntime > 2)
         {
-            // Clears zhongjipd when the stun ends.
+            // Clears zhongjipd and the stun timer when the stun ends.
             zhongjipd = false;
+            xuanyuntime = 0;
             state = Hero_Hit.hit0;
             boss.GetComponent<ShaerdanAnimation>().state = ShaerdanAnimation.Hero_State.idle;
         }
