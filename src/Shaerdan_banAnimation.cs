@@ -92,6 +92,7 @@ public class Shaerdan_banAnimation : MonoBehaviour
         // Gravity is skipped while attacking or when hit.
         if (state != Hero_State.attack && state != Hero_State.hit)
         { moveDirection.y -= gravity * Time.deltaTime; }
+        controller.Move(moveDirection * Time.deltaTime);
     }
 
     private void Update()
