@@ -64,6 +64,9 @@ public class Shaerdan_touAttack : MonoBehaviour
                 case Hero_Attack.attack2_1:
                     attack2_1();
                     break;
+                case Hero_Attack.attack3:
+                    attack3();
+                    break;
                 case Hero_Attack.attack4:
                     attack4();
                     break;
