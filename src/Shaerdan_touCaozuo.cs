@@ -111,7 +111,7 @@ public class Shaerdan_touCaozuo : MonoBehaviour {
 			if(attacktime >  (cc+2))
 			{
 				// sj below 300 picks jiguang when life is above 450; otherwise sj below 700 picks
-				// attack1 when life is below 550. Between 450 and 550 both can fire, and with sj
+				// attack1 when life is below 550 and above 0. Between 450 and 550 both can fire, and with sj
 				// 700 or more nothing fires and the timer keeps running.
 				sj = Random.Range (0, 1000);
 				if (sj < 300) {
@@ -123,7 +123,7 @@ public class Shaerdan_touCaozuo : MonoBehaviour {
 					}
 				}
 				if (sj < 700) {
-					if (Shaerdan_touHit.life < 550) {
+					if (Shaerdan_touHit.life < 550 && Shaerdan_touHit.life > 0) {
 						GetComponent<Shaerdan_touAnimation> ().state = Shaerdan_touAnimation.Hero_State.attack;
 						GetComponent<Shaerdan_touAttack> ().state = Shaerdan_touAttack.Hero_Attack.attack1;
 						attacktime = 0;
@@ -134,8 +134,8 @@ public class Shaerdan_touCaozuo : MonoBehaviour {
 			
 
 		}
-		// Death is checked after attack selection, so a dead boss can still have its state set to
-		// attack in the same step.
+		// Death is checked after attack selection, which only picks an attack while life is
+		// above 0.
 		if (Shaerdan_touHit.life <= 0) {
 			GetComponent<HeadLookController> ().enabled = false;
 
