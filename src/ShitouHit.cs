@@ -341,6 +341,7 @@ public class ShitouHit : MonoBehaviour {
                     dajitexiao(xueji2, 178, 135, 55, 2.5f);
                     Camera.main.GetComponent<CameraShake>().Shake(gameObject,2, 6);
 					wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "xiapi_nv2");
+					siwangpanding();
 				}
                 else if (nv2.gameObject.GetComponent<Animation>()["kongzhongcaita"].time > 0.8f)
                 {
@@ -408,6 +409,7 @@ public class ShitouHit : MonoBehaviour {
 					dajitexiao(xueji2, 178, 135, 55, 2.5f);
 					Camera.main.GetComponent<CameraShake>().Shake(gameObject,1.5f, 6);
 					wupin.GetComponent<lianjicc>().addpingjia_nv2(2, "shangtiao_nv2");
+					siwangpanding();
 				}
                 else if (nv2.gameObject.GetComponent<Animation>()["dimianshangti"].time > 0.4f)
                 {
@@ -895,6 +897,8 @@ public class ShitouHit : MonoBehaviour {
         {
             return;
         }
+        try
+        {
 
 
         // Fall trigger volumes kill the enemy outright. Because there is no return, any weapon
@@ -4228,7 +4232,18 @@ public class ShitouHit : MonoBehaviour {
 
 
 
-        // Death sequence, checked after every contact, including blocked ones.
+        }
+        finally
+        {
+            // Death sequence, checked after every contact, including blocked ones.
+            siwangpanding();
+        }
+    }
+    /// <summary>
+    /// Runs the death sequence once life has reached zero.
+    /// </summary>
+    private void siwangpanding()
+    {
         if (life <= 0)
         {
             // Drops items at the enemy's position before it is moved away.
