@@ -1116,7 +1116,7 @@ public class ShixueAttack : MonoBehaviour
         }
         base.GetComponent<ShixueAnimation>().movey = -Time.deltaTime * 5f;
         base.GetComponent<ShixueAnimation>().movez = 0f;
-        // A dodge never ends on its own here. When zhonglei is 1 to 4, it hands over to a counter
+        // A dodge never ends on its own here. When zhonglei is 1 or 2, it hands over to a counter
         // move, started at the clip time set below, and any other value goes idle.
         if (base.gameObject.GetComponent<Animation>()["duoshan_zuo"].time > base.gameObject.GetComponent<Animation>()["duoshan_zuo"].length - 0.2f - fps.ccyanchi)
         {
@@ -1155,6 +1155,7 @@ public class ShixueAttack : MonoBehaviour
                 {
                     this.state = ShixueAttack.Hero_Attack.attack10;
                     base.gameObject.GetComponent<Animation>()["gongji10"].time = 1f;
+                    base.gameObject.GetComponent<ShixueAnimation>().state = ShixueAnimation.Hero_State.idle;
                 }
             }
             else if (base.gameObject.GetComponent<ShixueCaozuo>().zhonglei == 4)
@@ -1166,6 +1167,7 @@ public class ShixueAttack : MonoBehaviour
                 else
                 {
                     this.state = ShixueAttack.Hero_Attack.attack14;
+                    base.gameObject.GetComponent<ShixueAnimation>().state = ShixueAnimation.Hero_State.idle;
                 }
             }
             else
@@ -1219,6 +1221,7 @@ public class ShixueAttack : MonoBehaviour
                 {
                     this.state = ShixueAttack.Hero_Attack.attack9;
                     base.gameObject.GetComponent<Animation>()["gongji09"].time = 0.1f;
+                    base.gameObject.GetComponent<ShixueAnimation>().state = ShixueAnimation.Hero_State.idle;
                 }
             }
             else if (base.gameObject.GetComponent<ShixueCaozuo>().zhonglei == 3)
@@ -1230,6 +1233,7 @@ public class ShixueAttack : MonoBehaviour
                 else
                 {
                     this.state = ShixueAttack.Hero_Attack.attack11;
+                    base.gameObject.GetComponent<ShixueAnimation>().state = ShixueAnimation.Hero_State.idle;
                 }
             }
             else if (base.gameObject.GetComponent<ShixueCaozuo>().zhonglei == 4)
@@ -1241,6 +1245,7 @@ public class ShixueAttack : MonoBehaviour
                 else
                 {
                     this.state = ShixueAttack.Hero_Attack.attack16;
+                    base.gameObject.GetComponent<ShixueAnimation>().state = ShixueAnimation.Hero_State.idle;
                 }
             }
             else
