@@ -127,6 +127,7 @@ public class ShixueEffect : MonoBehaviour {
 			youshouhei.GetComponent <ParticleSystem> ().Stop ();
 
 			gongji4.SetActive (false);
+			baofa.SetActive (false);
 		} else if (this.gameObject.GetComponent <ShixueAttack> ().state != ShixueAttack.Hero_Attack.attack1 && 
 			this.gameObject.GetComponent <ShixueAttack> ().state != ShixueAttack.Hero_Attack.attack2 && 
 			this.gameObject.GetComponent <ShixueAttack> ().state != ShixueAttack.Hero_Attack.attack3 && 
@@ -139,6 +140,9 @@ public class ShixueEffect : MonoBehaviour {
 			// cape.
 			pofangcaizhi1.SetActive (false);
 			pofangcaizhi1.GetComponent <Renderer> ().material.SetFloat ("_Alpha", 0);
+		}
+		if (this.gameObject.GetComponent <ShixueAttack> ().state != ShixueAttack.Hero_Attack.baofa) {
+			baofa.SetActive (false);
 		}
 		} else if (this.gameObject.GetComponent <ShixueCaozuo> ().zhonglei == 06) {
 			//死亡
