@@ -509,7 +509,7 @@ public partial class ShixueHit : MonoBehaviour
 					}
 				}
 			}
-			else if (base.gameObject.GetComponent<ShixueCaozuo>().target.GetComponent<FjHit>())
+			else if (base.gameObject.GetComponent<ShixueCaozuo>().target && base.gameObject.GetComponent<ShixueCaozuo>().target.GetComponent<FjHit>())
 			{
 				if (I2.Loc.LocalizationManager.CurrentLanguageCode == "zh-CN")
 				{
