@@ -19,7 +19,7 @@ public class Shixue_lianwang : MonoBehaviour
     {
         // Counts seconds spent in the hit state. Any other state resets it to -1, which
         // RefreshState reads as "no hit timing" and lets syncs through.
-        if (gameObject.GetComponent<ShixueAnimation>().state == ShixueAnimation.Hero_State.hit) { hit_youhuatime = hit_youhuatime + Time.deltaTime; }
+        if (gameObject.GetComponent<ShixueAnimation>().state == ShixueAnimation.Hero_State.hit) { hit_youhuatime = Mathf.Max(hit_youhuatime, 0f) + Time.deltaTime; }
         else { hit_youhuatime = -1; }
 
         {
