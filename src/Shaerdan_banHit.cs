@@ -592,6 +592,7 @@ public class Shaerdan_banHit : MonoBehaviour
 		if (this.xuanyuntime > 2f)
 		{
 			this.zhongjipd = false;
+			this.xuanyuntime = 0f;
 			this.state = Shaerdan_banHit.Hero_Hit.hit0;
 			this.boss.GetComponent<Shaerdan_banAnimation>().state = Shaerdan_banAnimation.Hero_State.idle;
 		}

@@ -521,6 +521,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
         if (this.xuanyuntime > 2f)
         {
             this.zhongjipd = false;
+            this.xuanyuntime = 0f;
             this.state = Shaerdan_touHit.Hero_Hit.hit0;
             this.boss.GetComponent<Shaerdan_touAnimation>().state = Shaerdan_touAnimation.Hero_State.idle;
         }

@@ -520,6 +520,7 @@ public partial class ShujingHit : MonoBehaviour
 		{
 			// This clears zhongjipd only here. The flag is not read anywhere in this file.
 			zhongjipd = false;
+			xuanyuntime = 0f;
 			state = Hero_Hit.hit0;
 			shujing.state = ShujingAnimation.Hero_State.idle;
 		}
