@@ -92,7 +92,7 @@ public partial class ShixueAnimation : MonoBehaviour
                 // Every skin part takes the replaced model's layer so layer-based rendering and
                 // collision treat it the same.
                 componentsInChildren2[j].gameObject.layer = gameObject.layer;
-                if (componentsInChildren2[j].name == "Bip01")
+                if (componentsInChildren2[j].name == "Bip01" && gameObject.GetComponent<Person_muou_xg>())
                 {
                     componentsInChildren2[j].gameObject.AddComponent<Person_muou_xg>();
                     componentsInChildren2[j].gameObject.GetComponent<Person_muou_xg>().zhu = false;

@@ -85,7 +85,7 @@ public partial class TaldenixAnimation : MonoBehaviour{
               // Every node of the skin copy takes the hidden body's layer, so layer-based cameras
               // and collision treat the skin exactly as the original body.
               pifuobj3[i].gameObject.layer	= pifuobj2.layer;
-              if(pifuobj3[i].name == "Bip01"){
+              if(pifuobj3[i].name == "Bip01" && pifuobj2.GetComponent<Person_muou_xg>()){
                      pifuobj3[i].gameObject.AddComponent<Person_muou_xg>();
                      pifuobj3[i].gameObject.GetComponent<Person_muou_xg>().zhu = false;
                      pifuobj3[i].gameObject.GetComponent<Person_muou_xg>().jiagenjiedian = true;
