@@ -465,9 +465,8 @@ public partial class TaldenixHit : MonoBehaviour
                         gameObject.GetComponent<xunluo_zhulin>().xunluopd = true;
                         fuhuotinmecc = 0;
 
-                        // The respawn table has no difficulty 5 row. At that difficulty a
-                        // respawned enemy keeps whatever life it had, while lifemax is still
-                        // overwritten with that value.
+                        // The respawn table matches the starting life table in Start, so a
+                        // respawned enemy returns to its full starting life.
                         if (zhuangtai.hard == 1)
                         {
                             if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 1)
@@ -512,6 +511,29 @@ public partial class TaldenixHit : MonoBehaviour
                             else if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 5)
                             {
                                 life = 120;
+                            }
+                        }
+                        else if (zhuangtai.hard == 5)
+                        {
+                            if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 1)
+                            {
+                                life = 280;
+                            }
+                            else if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 2)
+                            {
+                                life = 225;
+                            }
+                            else if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 3)
+                            {
+                                life = 335;
+                            }
+                            else if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 4)
+                            {
+                                life = 412;
+                            }
+                            else if (gameObject.GetComponent<TaldenixCaozuo>().zhonglei == 5)
+                            {
+                                life = 132;
                             }
                         }
                         else if (zhuangtai.hard == 6)

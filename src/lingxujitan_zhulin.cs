@@ -333,8 +333,8 @@ public class lingxujitan_zhulin : MonoBehaviour
                 tufu.GetComponent<xunluo_zhulin_tufu>().enabled = true;
                 tufu.GetComponent<xunluo_zhulin_tufu>().xunluopd = true;
                 tufu.GetComponent<TufuHit>().fuhuotinmecc = 0f;
-                // Tufu life depends on difficulty. If hard is 5 or any other value not listed, the
-                // life keeps whatever it was before.
+                // Tufu life depends on difficulty, as in TufuHit's Start. Any other hard value
+                // keeps whatever life it had before.
                 if (zhuangtai.hard == 1)
                 {
                     tufu.GetComponent<TufuHit>().life = 1692;
@@ -342,6 +342,10 @@ public class lingxujitan_zhulin : MonoBehaviour
                 else if (zhuangtai.hard == 2 || zhuangtai.hard == 3 || zhuangtai.hard == 4)
                 {
                     tufu.GetComponent<TufuHit>().life = 1880;
+                }
+                else if (zhuangtai.hard == 5)
+                {
+                    tufu.GetComponent<TufuHit>().life = 2068;
                 }
                 else if (zhuangtai.hard == 6)
                 {
