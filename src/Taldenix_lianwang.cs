@@ -22,6 +22,10 @@ public class Taldenix_lianwang : MonoBehaviour
         if (gameObject.GetComponent<TaldenixAnimation>().state == TaldenixAnimation.Hero_State.hit)
         {
             // Counts time spent in hit. Any other state sets it to -1.
+            if (hit_youhuatime < 0f)
+            {
+                hit_youhuatime = 0f;
+            }
             hit_youhuatime += Time.deltaTime;
         }
         else
