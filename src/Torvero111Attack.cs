@@ -93,6 +93,8 @@ public class Torvero111Attack : MonoBehaviour
 				gongji2canying[i].GetComponent<TrailRenderer>().enabled = false;
 			}
 			wuqizhuaren.SetActive(false);
+			wuqi.GetComponent<BoxCollider>().enabled = false;
+			wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
 			return;
 		}
 		else if (GetComponent<Torvero111Animation>().state != Torvero111Animation.Hero_State.attack)
