@@ -90,7 +90,7 @@ public partial class TorveroAnimation : MonoBehaviour
 				for (int j = 0; j < componentsInChildren2.Length; j++)
 				{
 					componentsInChildren2[j].gameObject.layer = gameObject.layer;
-					if (componentsInChildren2[j].name == "Bip01")
+					if (componentsInChildren2[j].name == "Bip01" && gameObject.GetComponent<Person_muou_xg>())
 					{
 						componentsInChildren2[j].gameObject.AddComponent<Person_muou_xg>();
 						componentsInChildren2[j].gameObject.GetComponent<Person_muou_xg>().zhu = false;
