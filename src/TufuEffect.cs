@@ -77,14 +77,15 @@ public class TufuEffect:MonoBehaviour{
 			}
 			else{
 				// During an attack, each cleanup applies only when a different attack is active.
-				// This lets attack8 and attack7 keep their own effects running.
-				if (gameObject.GetComponent<TufuAttack>().state != TufuAttack.Hero_Attack.attack8) {
+				// This lets jiaohu and attack7 keep their own effects running.
+				if (gameObject.GetComponent<TufuAttack>().state != TufuAttack.Hero_Attack.jiaohu) {
 					penxue.SetActive (false);
 					penxue1.SetActive (false);
 				}
-				// Outside the defaultt attack state, the overlay is hidden here. The switch below
-				// may turn it back on in the same frame for the active attack.
-				if (gameObject.GetComponent<TufuAttack>().state != TufuAttack.Hero_Attack.defaultt) {
+				// The overlay is hidden here only in attack states the switch below does not
+				// drive; the attacks it drives fade it in themselves.
+				TufuAttack.Hero_Attack gj = gameObject.GetComponent<TufuAttack>().state;
+				if (gj != TufuAttack.Hero_Attack.attack1 && gj != TufuAttack.Hero_Attack.attack2 && gj != TufuAttack.Hero_Attack.attack3 && gj != TufuAttack.Hero_Attack.attack4 && gj != TufuAttack.Hero_Attack.attack5 && gj != TufuAttack.Hero_Attack.fangfan && gj != TufuAttack.Hero_Attack.attack7 && gj != TufuAttack.Hero_Attack.attack8 && gj != TufuAttack.Hero_Attack.jiaohu) {
 					pofangcaizhi1.SetActive (false);
 					pofangcaizhi1.GetComponent<Renderer> ().material.SetFloat ("_Alpha", 0f);
 				}
