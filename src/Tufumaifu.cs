@@ -116,10 +116,11 @@ public class Tufumaifu : MonoBehaviour {
 
 
                         // Unmutes the voice only in the 0.1 to 1 s window after triggering.
-                        // Nothing in the code shown ever calls Play.
+                        // Play is started here, in that window.
                         if (gameObject.GetComponent<AudioSource>().isPlaying == false && timecc > 0.1f && timecc < 1f)
                         {
                             gameObject.GetComponent<AudioSource>().volume=1;
+                            gameObject.GetComponent<AudioSource>().Play();
                         }
 
 
