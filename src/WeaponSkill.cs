@@ -35,7 +35,7 @@ public class WeaponSkill
                 WeaponSkill tempWeaponSkill = new WeaponSkill {
                     id = int.Parse(xmlSkill.GetAttribute("id")),
                     title = xmlSkill.GetAttribute("title"),
-                    price = float.Parse(xmlSkill.GetAttribute("price")),
+                    price = float.Parse(xmlSkill.GetAttribute("price"), System.Globalization.CultureInfo.InvariantCulture),
                     keys = xmlSkill.GetAttribute("keys"),
                     description = xmlSkill.GetAttribute("description")
                 };
