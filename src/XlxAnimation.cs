@@ -136,7 +136,7 @@ public partial class XlxAnimation : MonoBehaviour
 				// Every part of the skin takes the original model's layer, so it renders and
 				// collides the same way.
 				componentsInChildren2[j].gameObject.layer = meimei.layer;
-				if (componentsInChildren2[j].name == "Bip01")
+				if (componentsInChildren2[j].name == "Bip01" && (bool)meimei.GetComponent<Person_muou_xg>())
 				{
 					// The "Bip01" bone gets its own Person_muou_xg marked jiagenjiedian and not
 					// zhu. The skin root holds the zhu instance, and both copy person and oldname
