@@ -478,7 +478,7 @@ public partial class XlxHit : MonoBehaviour {
 			}
 				
 			//虚弱播放后，用于在作弊结束时关闭虚弱生成池和虚弱特效，或是虚弱时间结束
-			if(!zhuangtai.red){
+			if(!zhuangtai.red && tuxuecc!=null){
 				tuxuecc.SetActive(false);
 				tuxuecc.GetComponent<tuxue_powu>().dimiantexiao.GetComponent<ParticleEmitter>().emit=false;
 			}
