@@ -23,6 +23,10 @@ public class Xlx_lianwang : MonoBehaviour
         if (gameObject.GetComponent<XlxAnimation>().state == XlxAnimation.Hero_State.hit)
         {
             // Counts time spent in hit. Any other state sets it to -1, meaning "not in hit".
+            if (hit_youhuatime < 0f)
+            {
+                hit_youhuatime = 0f;
+            }
             hit_youhuatime += Time.deltaTime;
         }
         else
