@@ -685,7 +685,7 @@ public partial class XnAttack : MonoBehaviour
 			if (UnityEngine.Random.Range(0, 10) < 6)
 			{
 				state = Hero_Attack.attack2;
-				anim["gongji02_5"].time = 0.5f;
+				anim["gongji05"].time = 0.5f;
 			}
 			else
 			{
