@@ -388,8 +388,8 @@ public class XnEffect : MonoBehaviour
                     // 纠缠冰刃
                     if (this.gameObject.GetComponent<Animation>()["gongji01"].time < 5.5f)
 					{
-						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
-						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
 						pofangcaizhi_bing1.SetActive(true);
 						pofangcaizhi_bing2.SetActive(true);
 					}
@@ -451,8 +451,8 @@ public class XnEffect : MonoBehaviour
                     // 劈风斩月
                     if (this.gameObject.GetComponent<Animation>()["gongji02"].time < 5.5f)
 					{
-						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
-						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
 						pofangcaizhi_bing1.SetActive(true);
 						pofangcaizhi_bing2.SetActive(true);
 					}
@@ -532,8 +532,8 @@ public class XnEffect : MonoBehaviour
 					// 龙卷风袭刃
 					if (this.gameObject.GetComponent<Animation>()["gongji05"].time < 5.5f)
 					{
-						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
-						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
 						pofangcaizhi_bing1.SetActive(true);
 						pofangcaizhi_bing2.SetActive(true);
 					}
@@ -581,8 +581,8 @@ public class XnEffect : MonoBehaviour
                     // 冰盾
                     if (this.gameObject.GetComponent<Animation>()["gongji03"].time < 5.5f)
 					{
-						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
-						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
 						pofangcaizhi_bing1.SetActive(true);
 						pofangcaizhi_bing2.SetActive(true);
 					}
@@ -675,8 +675,8 @@ public class XnEffect : MonoBehaviour
                     // 冰雪天晶
                     if (this.gameObject.GetComponent<Animation>()["gongji04"].time < 5.5f)
 					{
-						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
-						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_huo2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing1.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing1.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
+						pofangcaizhi_bing2.GetComponent<Renderer>().material.SetFloat("_Alpha",Mathf.Lerp(pofangcaizhi_bing2.GetComponent<Renderer>().material.GetFloat("_Alpha"),0.2f,Time.deltaTime*3f));
 						pofangcaizhi_bing1.SetActive(true);
 						pofangcaizhi_bing2.SetActive(true);
 					}
