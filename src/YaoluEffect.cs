@@ -182,7 +182,7 @@ public class YaoluEffect : MonoBehaviour
                 redtishi.SetActive(false);
                 redtishi.GetComponent<Light>().intensity = 0;//如果不攻击
             }
-            else if (this.gameObject.GetComponent<YaoluAttack>().state != YaoluAttack.Hero_Attack.none)
+            else if (this.gameObject.GetComponent<YaoluAttack>().state != YaoluAttack.Hero_Attack.attack1)
             {
                 pofangcaizhi_red.SetActive(false);
                 pofangcaizhi_red.GetComponent<Renderer>().material.SetFloat("_Alpha", 0);
@@ -261,7 +261,7 @@ public class YaoluEffect : MonoBehaviour
                 greentishi.GetComponent<Light>().intensity = 0;//如果不攻击
 
             }
-            else if (this.gameObject.GetComponent<YaoluAttack>().state != YaoluAttack.Hero_Attack.none)
+            else if (this.gameObject.GetComponent<YaoluAttack>().state != YaoluAttack.Hero_Attack.attack1)
             {
                 pofangcaizhi_red.SetActive(false);
                 pofangcaizhi_red.GetComponent<Renderer>().material.SetFloat("_Alpha", 0);
