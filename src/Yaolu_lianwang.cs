@@ -13,6 +13,7 @@ public class Yaolu_lianwang : MonoBehaviour {
 	void Update () {
 		if(this.gameObject.GetComponent<YaoluAnimation>().state == YaoluAnimation.Hero_State.hit )
 		{
+			if(hit_youhuatime < 0) hit_youhuatime = 0;
 			hit_youhuatime += Time.deltaTime;
 		}
 		else 
