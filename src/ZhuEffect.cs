@@ -29,7 +29,7 @@ public class ZhuEffect : MonoBehaviour {
                         cc.eulerAngles = angle;//继承角度
                         Instantiate(zibao1, zibao1target.transform.position + new Vector3(0, 0, 0), cc);
                     }
-                    else if(gameObject.GetComponent<Animation>()["zibao"].time > 0.35f)
+                    else if(gameObject.GetComponent<Animation>()["zibao"].time > 0.35f && gameObject.GetComponent<Animation>()["zibao"].time < 3.25f)
                     {
                         chufa = false;
                     }
