@@ -203,61 +203,61 @@ public class ZhuHit : MonoBehaviour
         base.GetComponent<CharacterController>().height = 1E-05f;
         if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.2f)
         {
-            base.GetComponent<HouziAnimation>().zhuan();
+            base.GetComponent<ZhuAnimation>().zhuan();
         }
-        base.GetComponent<HouziAnimation>().movey = -Time.deltaTime * 5f;
+        base.GetComponent<ZhuAnimation>().movey = -Time.deltaTime * 5f;
         if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.05f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = Time.deltaTime * 18.5f * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = Time.deltaTime * 18.5f * this.y;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 1f;
         }
         else if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0.05f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.1f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = Time.deltaTime * 13.5f * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = Time.deltaTime * 13.5f * this.y;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 1f;
         }
         else if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0.1f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.15f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = Time.deltaTime * 10.5f * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = Time.deltaTime * 10.5f * this.y;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 0.9f;
         }
         else if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0.15f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.18f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = Time.deltaTime * 5.5f * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = Time.deltaTime * 5.5f * this.y;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 0.8f;
         }
         else if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0.18f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.22f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = Time.deltaTime * 2f * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = Time.deltaTime * 2f * this.y;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 0.7f;
         }
         else if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0.22f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.28f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = 0f;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = 0f;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 0.6f;
         }
         else if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > 0.28f && base.gameObject.GetComponent<Animation>()["beiji_tiao"].time < 0.35f)
         {
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
-            base.GetComponent<HouziAnimation>().movey = -Time.deltaTime * 1f * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * 1.5f * this.z;
+            base.GetComponent<ZhuAnimation>().movey = -Time.deltaTime * 1f * this.y;
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].speed = 0.5f;
         }
         else
         {
-            base.GetComponent<HouziAnimation>().movez = 0f;
-            base.GetComponent<HouziAnimation>().movey = 0f;
+            base.GetComponent<ZhuAnimation>().movez = 0f;
+            base.GetComponent<ZhuAnimation>().movey = 0f;
         }
         if (base.gameObject.GetComponent<Animation>()["beiji_tiao"].time > base.gameObject.GetComponent<Animation>()["beiji_tiao"].length - 0.1f - fps.ccyanchi)
         {
             this.state = ZhuHit.Hero_Hit.hit0;
             base.GetComponent<CharacterController>().height = 0.04f;
-            base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.jumpdaiji;
+            base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.idle;
         }
     }
     private void hit6()
@@ -266,22 +266,22 @@ public class ZhuHit : MonoBehaviour
         base.gameObject.GetComponent<Animation>()["beiji06"].speed = 1f;
         if (base.gameObject.GetComponent<Animation>()["beiji06"].time < 0.2f)
         {
-            base.GetComponent<HouziAnimation>().zhuan();
+            base.GetComponent<ZhuAnimation>().zhuan();
         }
         if (base.gameObject.GetComponent<Animation>()["beiji06"].time > 0f && base.gameObject.GetComponent<Animation>()["beiji06"].time < 0.1f)
         {
-            base.GetComponent<HouziAnimation>().movey = -Time.deltaTime * this.y;
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * this.z;
+            base.GetComponent<ZhuAnimation>().movey = -Time.deltaTime * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * this.z;
         }
         else
         {
-            base.GetComponent<HouziAnimation>().movey = 0f;
-            base.GetComponent<HouziAnimation>().movez = 0f;
+            base.GetComponent<ZhuAnimation>().movey = 0f;
+            base.GetComponent<ZhuAnimation>().movez = 0f;
         }
         if (base.gameObject.GetComponent<Animation>()["beiji06"].time > base.gameObject.GetComponent<Animation>()["beiji06"].length - 0.1f - fps.ccyanchi)
         {
             this.state = ZhuHit.Hero_Hit.hit0;
-            base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.jumpdaiji;
+            base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.idle;
         }
     }
     private void hit7()
@@ -290,22 +290,22 @@ public class ZhuHit : MonoBehaviour
         base.gameObject.GetComponent<Animation>()["beiji07"].speed = 1f;
         if (base.gameObject.GetComponent<Animation>()["beiji07"].time < 0.2f)
         {
-            base.GetComponent<HouziAnimation>().zhuan();
+            base.GetComponent<ZhuAnimation>().zhuan();
         }
         if (base.gameObject.GetComponent<Animation>()["beiji07"].time > 0f && base.gameObject.GetComponent<Animation>()["beiji07"].time < 0.1f)
         {
-            base.GetComponent<HouziAnimation>().movey = -Time.deltaTime * this.y;
-            base.GetComponent<HouziAnimation>().movez = -Time.deltaTime * this.z;
+            base.GetComponent<ZhuAnimation>().movey = -Time.deltaTime * this.y;
+            base.GetComponent<ZhuAnimation>().movez = -Time.deltaTime * this.z;
         }
         else
         {
-            base.GetComponent<HouziAnimation>().movey = 0f;
-            base.GetComponent<HouziAnimation>().movez = 0f;
+            base.GetComponent<ZhuAnimation>().movey = 0f;
+            base.GetComponent<ZhuAnimation>().movez = 0f;
         }
         if (base.gameObject.GetComponent<Animation>()["beiji07"].time > base.gameObject.GetComponent<Animation>()["beiji07"].length - 0.1f - fps.ccyanchi)
         {
             this.state = ZhuHit.Hero_Hit.hit0;
-            base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.jumpdaiji;
+            base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.idle;
         }
     }
     private void hitxiapi()
@@ -314,17 +314,17 @@ public class ZhuHit : MonoBehaviour
         base.gameObject.GetComponent<Animation>().CrossFade("beijidaiji", 0.2f);
         if (base.gameObject.GetComponent<Animation>()["beijidaiji"].time < 0.2f)
         {
-            base.GetComponent<HouziAnimation>().zhuan();
+            base.GetComponent<ZhuAnimation>().zhuan();
         }
         if (!base.GetComponent<CharacterController>().isGrounded)
         {
-            base.GetComponent<HouziAnimation>().movey = -Time.deltaTime * 58f;
+            base.GetComponent<ZhuAnimation>().movey = -Time.deltaTime * 58f;
             return;
         }
         this.y = 0.5f;
         this.z = 1f;
-        base.GetComponent<HouziAnimation>().movey = 0f;
-        base.GetComponent<HouziAnimation>().movez = 0f;
+        base.GetComponent<ZhuAnimation>().movey = 0f;
+        base.GetComponent<ZhuAnimation>().movez = 0f;
         Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 0.8f, 25f);
         this.dajitexiao(this.texiao2, 0f, 0f, -5f, 1.5f);
         this.dajitexiao(this.xueji1, 86f, 135f, 55f, 3.5f);
@@ -369,7 +369,7 @@ public class ZhuHit : MonoBehaviour
     }
     public void Houzihitfukong()
     {
-        base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.hit;
+        base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.hit;
         if (this.state == ZhuHit.Hero_Hit.hitfukong)
         {
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].time = 0f;
@@ -378,7 +378,7 @@ public class ZhuHit : MonoBehaviour
     }
     public void Houzihit6()
     {
-        base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.hit;
+        base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.hit;
         if (this.state == ZhuHit.Hero_Hit.hit6)
         {
             base.gameObject.GetComponent<Animation>()["beiji06"].time = 0f;
@@ -387,7 +387,7 @@ public class ZhuHit : MonoBehaviour
     }
     public void Houzihit7()
     {
-        base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.hit;
+        base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.hit;
         if (this.state == ZhuHit.Hero_Hit.hit7)
         {
             base.gameObject.GetComponent<Animation>()["beiji07"].time = 0f;
@@ -396,7 +396,7 @@ public class ZhuHit : MonoBehaviour
     }
     public void Houzihitxiapi()
     {
-        base.gameObject.GetComponent<HouziAnimation>().state = HouziAnimation.Hero_State.hit;
+        base.gameObject.GetComponent<ZhuAnimation>().state = ZhuAnimation.Hero_State.hit;
         if (this.state == ZhuHit.Hero_Hit.hitxiapi)
         {
             base.gameObject.GetComponent<Animation>()["beiji_tiao"].time = 0f;
