@@ -105,9 +105,9 @@ public partial class ZlxAnimation : MonoBehaviour
             {
                 bones[a].gameObject.layer = meimei.layer;
                 // The "Bip01" bone gets its own Person_muou_xg, marked as the skeleton root
-                // (jiagenjiedian) rather than the main one (zhu = false). It reads meimei's
-                // component without a null check.
-                if (bones[a].name == "Bip01")
+                // (jiagenjiedian) rather than the main one (zhu = false). As for the skin root,
+                // it is added only when meimei has that component.
+                if (bones[a].name == "Bip01" && meimei.GetComponent<Person_muou_xg>())
                 {
                     bones[a].gameObject.AddComponent<Person_muou_xg>();
                     bones[a].gameObject.GetComponent<Person_muou_xg>().zhu = false;
