@@ -13,6 +13,10 @@ public class Zlx_lianwang : MonoBehaviour {
 	void Update () {
 		if(this.gameObject.GetComponent<ZlxAnimation>().state == ZlxAnimation.Hero_State.hit )
 		{
+			if(hit_youhuatime < 0)
+			{
+				hit_youhuatime = 0;
+			}
 			hit_youhuatime += Time.deltaTime;
 		}
 		else 
