@@ -692,6 +692,11 @@ public class Zlxmuisc : MonoBehaviour {
 
 
 
+					tpmaa.GetComponent<AudioSource> ().Play ();
+					tpmaa.GetComponent<AudioSource> ().volume = zhuangtai.yinxiao * 1.80f;
+					tpmaa.GetComponent<yinxiaoover> ().ren = ren;
+					tpmaa.GetComponent<yinxiaoover> ().animationname = "gongji09";
+
 				} else if (ren.GetComponent<Animation> () ["gongji09"].time > 0.30f || ren.GetComponent<Animation> () ["gongji09"].time < 0.10f) {
 					chufa = false;
 				}
