@@ -200,7 +200,7 @@ public class anshiban : MonoBehaviour
         }
         if (!mudi)  //是否是目的物
         {
-            if (dizhuan.transform.position.z > z)
+            if (dizhuan.transform.position.x < z)
             {
                 return;
             }
