@@ -594,10 +594,10 @@ public class aviprochufa : MonoBehaviour
 		{
 		    if(Screen.width>=1888)//说明大 
             {
-              if(zhuangtai.shipingood)
+              if(zhuangtai.shipingood&&Application.loadedLevelName!="sence_finish3_1")
                 {
                     // Rebuilds from the scene path, not _filename, so the suffix is never appended
-                    // twice. Unlike Start, sence_finish3_1 may get the 1080 file here.
+                    // twice. As in Start, sence_finish3_1 keeps the 720 file.
                     avi.GetComponent<FullScreenMovie>()._filename=oldlujing.Substring(0,oldlujing.Length-4)+"_1080.wmv";
                 }
                 else
