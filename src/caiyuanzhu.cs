@@ -83,8 +83,9 @@ public class caiyuanzhu : MonoBehaviour
                     {
                         men.transform.localEulerAngles += new Vector3(0, -Time.deltaTime*10, 0);
                         // ren is set only in OnTriggerEnter. If a linked plate opens the door
-                        // before anyone stands on this one, ren is null and this line throws.
-                        ren.transform.localEulerAngles += new Vector3(0, -Time.deltaTime * 10, 0);
+                        // before anyone stands on this one, ren is null and only the door turns.
+                        if (ren != null)
+                            ren.transform.localEulerAngles += new Vector3(0, -Time.deltaTime * 10, 0);
                     }
                 }
                 else if (qiaopd)
