@@ -542,7 +542,7 @@ public class caozuo_nan1 : MonoBehaviour
 
                 // Once moving fast enough, the run state is held. The wall-bump timer also forces
                 // run about once every second, so a blocked hero does not fall back to idle.
-                if (base.GetComponent<CharacterController>().velocity.x >= 2.8f || (base.GetComponent<CharacterController>().velocity.x <= -2.8f && base.GetComponent<CharacterController>().velocity.z >= 2.8f) || base.GetComponent<CharacterController>().velocity.z <= -2.8f)
+                if (base.GetComponent<CharacterController>().velocity.x >= 2.8f || base.GetComponent<CharacterController>().velocity.x <= -2.8f || base.GetComponent<CharacterController>().velocity.z >= 2.8f || base.GetComponent<CharacterController>().velocity.z <= -2.8f)
                 {
                     if (base.gameObject.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.jumpluodi)
                     {

@@ -278,7 +278,7 @@ public class caozuo_nan2 : MonoBehaviour
                     }
 
                 }
-                if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f &&
+                if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f ||
                    GetComponent<CharacterController>().velocity.z >= 0.8f || GetComponent<CharacterController>().velocity.z <= -0.8f)
                 {
                     zhuangle = false;
@@ -320,7 +320,7 @@ public class caozuo_nan2 : MonoBehaviour
                     }
 
 
-                    if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f &&
+                    if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f ||
                        GetComponent<CharacterController>().velocity.z >= 2.8f || GetComponent<CharacterController>().velocity.z <= -2.8f)
                     {
                         zhuangle = false;
@@ -383,7 +383,7 @@ public class caozuo_nan2 : MonoBehaviour
 
                 }
 
-                if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f &&
+                if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f ||
                    GetComponent<CharacterController>().velocity.z >= 0.8f || GetComponent<CharacterController>().velocity.z <= -0.8f)
                 {
                     zhuangle = false;
@@ -420,7 +420,7 @@ public class caozuo_nan2 : MonoBehaviour
                     }
 
 
-                    if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f &&
+                    if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f ||
                        GetComponent<CharacterController>().velocity.z >= 2.8f || GetComponent<CharacterController>().velocity.z <= -2.8f)
                     {
                         zhuangle = false;
