@@ -162,7 +162,7 @@ public class caozuo_nv1 : MonoBehaviour
             {
                 this.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.run;
             }
-            if (this.GetComponent<CharacterController>().velocity.x >= 0.8f || (this.GetComponent<CharacterController>().velocity.x <= -0.8f && this.GetComponent<CharacterController>().velocity.z >= 0.8f) || this.GetComponent<CharacterController>().velocity.z <= -0.8f)
+            if (this.GetComponent<CharacterController>().velocity.x >= 0.8f || this.GetComponent<CharacterController>().velocity.x <= -0.8f || this.GetComponent<CharacterController>().velocity.z >= 0.8f || this.GetComponent<CharacterController>().velocity.z <= -0.8f)
             {
                 zhuangle = false;
             }
@@ -179,7 +179,7 @@ public class caozuo_nv1 : MonoBehaviour
             {
                 zhuangle = true;
             }
-            if (this.GetComponent<CharacterController>().velocity.x >= 2.8f || (this.GetComponent<CharacterController>().velocity.x <= -2.8f && this.GetComponent<CharacterController>().velocity.z >= 2.8f) || this.GetComponent<CharacterController>().velocity.z <= -2.8f)
+            if (this.GetComponent<CharacterController>().velocity.x >= 2.8f || this.GetComponent<CharacterController>().velocity.x <= -2.8f || this.GetComponent<CharacterController>().velocity.z >= 2.8f || this.GetComponent<CharacterController>().velocity.z <= -2.8f)
             {
                 zhuangle = false;
                 if (this.gameObject.GetComponent<PersonAnimation_nv1>().state == PersonAnimation_nv1.Hero_State.jumpluodi)
@@ -228,7 +228,7 @@ public class caozuo_nv1 : MonoBehaviour
             {
                 this.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.run;
             }
-            if (this.GetComponent<CharacterController>().velocity.x >= 0.8f || (this.GetComponent<CharacterController>().velocity.x <= -0.8f && this.GetComponent<CharacterController>().velocity.z >= 0.8f) || this.GetComponent<CharacterController>().velocity.z <= -0.8f)
+            if (this.GetComponent<CharacterController>().velocity.x >= 0.8f || this.GetComponent<CharacterController>().velocity.x <= -0.8f || this.GetComponent<CharacterController>().velocity.z >= 0.8f || this.GetComponent<CharacterController>().velocity.z <= -0.8f)
             {
                 zhuangle = false;
             }
@@ -242,7 +242,7 @@ public class caozuo_nv1 : MonoBehaviour
             {
                 zhuangle = true;
             }
-            if (this.GetComponent<CharacterController>().velocity.x >= 2.8f || (this.GetComponent<CharacterController>().velocity.x <= -2.8f && this.GetComponent<CharacterController>().velocity.z >= 2.8f) || this.GetComponent<CharacterController>().velocity.z <= -2.8f)
+            if (this.GetComponent<CharacterController>().velocity.x >= 2.8f || this.GetComponent<CharacterController>().velocity.x <= -2.8f || this.GetComponent<CharacterController>().velocity.z >= 2.8f || this.GetComponent<CharacterController>().velocity.z <= -2.8f)
             {
                 zhuangle = false;
                 if (this.gameObject.GetComponent<PersonAnimation_nv1>().state == PersonAnimation_nv1.Hero_State.jumpluodi)
