@@ -185,9 +185,9 @@ public class caozuo_nv2 : MonoBehaviour
             {
                 GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.run;
             }
-            // && binds tighter than ||, so this reads x >= 0.8, or (x <= -0.8 and z >= 0.8), or z
+            // This reads x >= 0.8, or x <= -0.8, or z >= 0.8, or z
             // <= -0.8.
-            if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f && GetComponent<CharacterController>().velocity.z >= 0.8f || GetComponent<CharacterController>().velocity.z <= -0.8f)
+            if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f || GetComponent<CharacterController>().velocity.z >= 0.8f || GetComponent<CharacterController>().velocity.z <= -0.8f)
             {
                 zhuangle = false;
             }
@@ -212,8 +212,8 @@ public class caozuo_nv2 : MonoBehaviour
                     zhuangle = true;
                 }
             }
-            // Same && over || grouping as above, but with the 2.8 threshold.
-            if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f && GetComponent<CharacterController>().velocity.z >= 2.8f || GetComponent<CharacterController>().velocity.z <= -2.8f)
+            // Same test as above, but with the 2.8 threshold.
+            if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f || GetComponent<CharacterController>().velocity.z >= 2.8f || GetComponent<CharacterController>().velocity.z <= -2.8f)
             {
                 zhuangle = false;
 
@@ -262,7 +262,7 @@ public class caozuo_nv2 : MonoBehaviour
             {
                 GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.run;
             }
-            if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f && GetComponent<CharacterController>().velocity.z >= 0.8f || GetComponent<CharacterController>().velocity.z <= -0.8f)
+            if (GetComponent<CharacterController>().velocity.x >= 0.8f || GetComponent<CharacterController>().velocity.x <= -0.8f || GetComponent<CharacterController>().velocity.z >= 0.8f || GetComponent<CharacterController>().velocity.z <= -0.8f)
             {
                 zhuangle = false;
             }
@@ -280,7 +280,7 @@ public class caozuo_nv2 : MonoBehaviour
                     zhuangle = true;
                 }
             }
-            if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f && GetComponent<CharacterController>().velocity.z >= 2.8f || GetComponent<CharacterController>().velocity.z <= -2.8f)
+            if (GetComponent<CharacterController>().velocity.x >= 2.8f || GetComponent<CharacterController>().velocity.x <= -2.8f || GetComponent<CharacterController>().velocity.z >= 2.8f || GetComponent<CharacterController>().velocity.z <= -2.8f)
             {
                 zhuangle = false;
 
