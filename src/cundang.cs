@@ -46,15 +46,15 @@ public class cundang : MonoBehaviour {
     /// </summary>
     void Start() {
 		//本地路径
-		localPath1 = "file://C:\\Users\\Administrator\\AppData\\LocalLow\\____________\\zhujue\\jietu1.png";
+		localPath1 = "file://" + Application.persistentDataPath + "/jietu1.png";
 		//异步调用
 		StartCoroutine(LoadImage());
 
-		localPath2 = "file://C:\\Users\\Administrator\\AppData\\LocalLow\\____________\\zhujue\\jietu2.png";
+		localPath2 = "file://" + Application.persistentDataPath + "/jietu2.png";
 		//异步调用
 		StartCoroutine(LoadImage2());
 
-		localPath3 = "file://C:\\Users\\Administrator\\AppData\\LocalLow\\____________\\zhujue\\jietu3.png";
+		localPath3 = "file://" + Application.persistentDataPath + "/jietu3.png";
 		//异步调用
 		StartCoroutine(LoadImage3());
 
