@@ -38,12 +38,20 @@ public class daoguang_nan2 : MonoBehaviour
 				{
 					dg (true);
 				}
+				else
+				{
+					dg (false);
+				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("putonggongji02"))
 			{
 				if(ren.GetComponent<Animation>()["putonggongji02"].time >0.6f&&ren.GetComponent<Animation>()["putonggongji02"].time<1.6f)
 				{
 					dg (true);
+				}
+				else
+				{
+					dg (false);
 				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("putonggongji03"))
@@ -52,12 +60,20 @@ public class daoguang_nan2 : MonoBehaviour
 				{
 					dg (true);
 				}
+				else
+				{
+					dg (false);
+				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("dimianhualijineng1"))
 			{
 				if(ren.GetComponent<Animation>()["dimianhualijineng1"].time >0.4f&&ren.GetComponent<Animation>()["dimianhualijineng1"].time<2.5f)
 				{
 					dg (true);
+				}
+				else
+				{
+					dg (false);
 				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("dimianhuali2"))
@@ -66,6 +82,10 @@ public class daoguang_nan2 : MonoBehaviour
 				{
 					dg (true);
 				}
+				else
+				{
+					dg (false);
+				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("dimianzhongji1-3"))
 			{
@@ -73,12 +93,20 @@ public class daoguang_nan2 : MonoBehaviour
 				{
 					dg (true);
 				}
+				else
+				{
+					dg (false);
+				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("dimianshangtiao"))
 			{
 				if(ren.GetComponent<Animation>()["dimianshangtiao"].time >0.9f&&ren.GetComponent<Animation>()["dimianshangtiao"].time<1.1f)
 				{
 					dg (true);
+				}
+				else
+				{
+					dg (false);
 				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("dazhao2")||ren.GetComponent<Animation>().IsPlaying("dazhao3"))
@@ -91,6 +119,10 @@ public class daoguang_nan2 : MonoBehaviour
 				{
 					dg (true);
 				}
+				else
+				{
+					dg (false);
+				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("kongzhongputong2"))
 			{
@@ -98,12 +130,20 @@ public class daoguang_nan2 : MonoBehaviour
 				{
 					dg (true);
 				}
+				else
+				{
+					dg (false);
+				}
 			}
 			else if (ren.GetComponent<Animation>().IsPlaying("kongputonggongji3"))
 			{
 				if(ren.GetComponent<Animation>()["kongputonggongji3"].time >0.1f&&ren.GetComponent<Animation>()["kongputonggongji3"].time<1.6f)
 				{
 					dg (true);
+				}
+				else
+				{
+					dg (false);
 				}
 			}
 
