@@ -24,14 +24,14 @@ public class dh_hunhe : MonoBehaviour {
             pd = 1;
         }
 
-        // Holding L plays the draw clip; otherwise the carry-idle clip is requeued every frame.
+        // Holding L plays the draw clip; otherwise the carry-idle clip is cross-faded in.
         if (Input.GetKey(KeyCode.L))
         {
-            gameObject.GetComponent<Animation>().CrossFadeQueued("dajian_shouzhao", 0.2f, QueueMode.PlayNow);
+            gameObject.GetComponent<Animation>().CrossFade("dajian_shouzhao", 0.2f);
         }
         else
         {
-            gameObject.GetComponent<Animation>().CrossFadeQueued("beiwuqi_daiji", 0.2f, QueueMode.PlayNow);
+            gameObject.GetComponent<Animation>().CrossFade("beiwuqi_daiji", 0.2f);
         }
     }
 }
