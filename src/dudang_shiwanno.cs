@@ -18,10 +18,10 @@ public class dudang_shiwanno : MonoBehaviour
     }
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.P))
+        if (Debug.isDebugBuild && Input.GetKeyDown(KeyCode.P))
         {
             print("-----****///");
-            // P deletes all saved PlayerPrefs data.
+            // In debug builds only, P deletes all saved PlayerPrefs data.
             PlayerPrefs.DeleteAll();
         }
         // With joystick or keyboard input the cursor is hidden and locked; with mouse input it is
