@@ -28,6 +28,9 @@ public class fengguisui : MonoBehaviour {
 			transform.rotation=Quaternion.Slerp(transform.rotation,rotation,UnityEngine.Time.deltaTime*5*rospeed);
 		}
 		//加速大招
+		if(dazhao){
+			rospeed += UnityEngine.Time.deltaTime;
+		}
 		if(dazhao && rospeed > 1.6f){
 			speed = 20;
 		}
