@@ -89,12 +89,13 @@ public class fuhuo_ui : MonoBehaviour
 		if ((this.nan1.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && this.nan1.GetComponent<Animation>()["siwang1"].time > 1.4f) || (this.nan1.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && this.nan1.GetComponent<Animation>()["siwang_quan"].time > 1.4f) || (this.nan1.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die1 && this.nan1.GetComponent<Animation>()["siwang2"].time > 1.4f) || (this.nan1.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.zhanbai2 && this.nan1.GetComponent<Animation>()["zhanbai_2"].time > 0.38f && !PersonHit_nan1.hfzhanbai) || this.siwangtime > 3f)
 		{
 			zhuangtai.ui = true;
-			this.heitime += Time.deltaTime;
+			float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
+			this.heitime += dt;
 			// The black layer waits 7.5 s, then gains 0.15 alpha per second; reaching 3.3 takes 22
 			// more seconds, about 29.5 s in all.
 			if (this.heitime > 7.5f)
 			{
-				this.heitouming += Time.deltaTime * 0.15f;
+				this.heitouming += dt * 0.15f;
 			}
 			GUI.color = new Color(1f, 1f, 1f, this.heitouming);
 			GUI.depth = -9999;
@@ -103,11 +104,11 @@ public class fuhuo_ui : MonoBehaviour
 			// black layer triggers the reload.
 			if (this.heitime > 3.8f && this.heitime < 21.5f)
 			{
-				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 1f, Time.deltaTime);
+				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 1f, dt);
 			}
 			else
 			{
-				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 0f, Time.deltaTime);
+				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 0f, dt);
 			}
 			GUI.color = new Color(1f, 1f, 1f, this.shenwangtouming);
 			if (Screen.width == 2560 && Screen.height == 1080)
