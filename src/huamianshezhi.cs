@@ -268,6 +268,7 @@ public class huamianshezhi : MonoBehaviour
                 yinyue = zhuangtai.yinyue * 10;
                 yinxiao = zhuangtai.yinxiao * 10;
                 wubool = zhuangtai.zimu;
+                shipingood = zhuangtai.shipingood;
                 liangdu = zhuangtai.liangdu;
                 // The advanced picture settings component on the same object is reset along with
                 // these values.
