@@ -33,12 +33,13 @@ public class huamianshezhi_shoujitexiao : MonoBehaviour {
             else{
                 if (zhuangtai.fjwuqi == 3)
                 {
-                    // The index is rolled twice, so the slot that was null-checked can differ from
-                    // the one activated; Range(0, 2) also assumes the array has at least two
+                    // The index is rolled once and used for both the check and the activation;
+                    // Range(0, 2) also assumes the array has at least two
                     // entries.
-                    if (blood_new[UnityEngine.Random.Range(0, 2)] != null)
+                    int xuhao3 = UnityEngine.Random.Range(0, 2);
+                    if (blood_new[xuhao3] != null)
                     {
-                        blood_new[UnityEngine.Random.Range(0, 2)].SetActive(true);
+                        blood_new[xuhao3].SetActive(true);
                     }
 
                 }
@@ -56,9 +57,10 @@ public class huamianshezhi_shoujitexiao : MonoBehaviour {
                             // fjwuqi is 0.
                             if (UnityEngine.Random.Range(0, 10) < 3)
                             {
-                                if (blood_new[UnityEngine.Random.Range(0, 2)] != null)
+                                int xuhao0 = UnityEngine.Random.Range(0, 2);
+                                if (blood_new[xuhao0] != null)
                                 {
-                                    blood_new[UnityEngine.Random.Range(0, 2)].SetActive(true);
+                                    blood_new[xuhao0].SetActive(true);
                                 }
                             }
                         }
@@ -66,10 +68,11 @@ public class huamianshezhi_shoujitexiao : MonoBehaviour {
                         {
 
                             // Other weapon types pick from the whole array; the index is again
-                            // rolled separately for the check and for the activation.
-                            if (blood_new[UnityEngine.Random.Range(0, blood_new.Length)] != null)
+                            // rolled once for both the check and the activation.
+                            int xuhao = UnityEngine.Random.Range(0, blood_new.Length);
+                            if (blood_new[xuhao] != null)
                             {
-                                blood_new[UnityEngine.Random.Range(0, blood_new.Length)].SetActive(true);
+                                blood_new[xuhao].SetActive(true);
                             }
 
                         }
