@@ -60,7 +60,12 @@ public partial class huoqiureng : MonoBehaviour
         // Pitch rises toward 90 degrees (straight down) and is clamped there; any other angle,
         // such as a wrap past 180, resets to level.
         if (gameObject.transform.eulerAngles.x < 90 && gameObject.transform.eulerAngles.x >= 0)
-            gameObject.transform.Rotate(new Vector3(Time.deltaTime * 18 * xiebian * 1.2f, 0, 0), Space.Self);
+        {
+            if (gameObject.transform.eulerAngles.x + Time.deltaTime * 18 * xiebian * 1.2f < 90)
+                gameObject.transform.Rotate(new Vector3(Time.deltaTime * 18 * xiebian * 1.2f, 0, 0), Space.Self);
+            else
+                gameObject.transform.eulerAngles = new Vector3(90, gameObject.transform.eulerAngles.y, 0);
+        }
         else if (gameObject.transform.eulerAngles.x >= 90 && gameObject.transform.eulerAngles.x < 180)
             gameObject.transform.eulerAngles = new Vector3(90, gameObject.transform.eulerAngles.y, 0);
         else
