@@ -171,6 +171,10 @@ public class jiguan_dizhuan1 : MonoBehaviour {
                     if (menchentu.GetComponent<ParticleSystem>().isPlaying)
                     {
                         menchentu.GetComponent<ParticleSystem>().Stop();
+                        if (this.shuaguai && this.shuaguai.name != "parent_cube" && !this.shuaguai.activeSelf)
+                        {
+                            this.shuaguai.SetActive(true);
+                        }
                     }
                 } 
             }
