@@ -114,6 +114,11 @@ public class jiguan_juqing_fangyuta : MonoBehaviour
         // reset here, so once any color has been summoned the altar stops running for good.
         if (shengchengred_cd == 5 || shengchengblue_cd == 5 || shengchenggreen_cd == 5)
         {
+            if (uipd == 1)
+            {
+                xuetiao_zhujue.jiaohuui = false;
+                uipd = 0;
+            }
             return;
         }
 
