@@ -109,8 +109,8 @@ public class jiguanjiechu : MonoBehaviour
         }
         else
         {
-            // Single-hero mode is solved by any one hero whose flag matches its wanted value.
-            if (nan1 == nan1pd || nan2 == nan2pd || nv1 == nv1pd || nv2 == nv2pd)
+            // Single-hero mode is solved by any one wanted hero that has arrived.
+            if ((nan1 && nan1pd) || (nan2 && nan2pd) || (nv1 && nv1pd) || (nv2 && nv2pd))
             {
                 maincc.gamenum = 1;
 
