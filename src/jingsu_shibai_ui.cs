@@ -30,14 +30,15 @@ public partial class jingsu_shibai_ui : MonoBehaviour
 	private void OnGUI()
 	{
 		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
 		if ((this.fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && this.fj.GetComponent<Animation>()["siwang1"].time > 1.4f) || (this.fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && this.fj.GetComponent<Animation>()["siwang_quan"].time > 1.4f) || (this.fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die1 && this.fj.GetComponent<Animation>()["siwang2"].time > 1.4f) || this.fj.transform.position.y < -500f)
 		{
-			this.fuhuotime += Time.deltaTime;
+			this.fuhuotime += dt;
 			if (this.fj.transform.position.y < -500f)
 			{
 				// Falling below -500 adds 5 times the usual rate, for 6x total, so a fall respawns
 				// in about 1 s instead of 5.8 s.
-				this.fuhuotime += Time.deltaTime * 5f;
+				this.fuhuotime += dt * 5f;
 			}
 			if (this.fuhuotime > 5.8f)
 			{
@@ -59,21 +60,21 @@ public partial class jingsu_shibai_ui : MonoBehaviour
 		{
 			jingsu_shibai_ui.jingsu_shibaipd = true;
 			zhuangtai.ui = true;
-			this.heitime += Time.deltaTime;
+			this.heitime += dt;
 			if (this.heitime > 7.5f)
 			{
-				this.heitouming += Time.deltaTime * 0.15f;
+				this.heitouming += dt * 0.15f;
 			}
 			GUI.color = new Color(1f, 1f, 1f, this.heitouming);
 			GUI.depth = -9999;
 			GUI.DrawTexture(new Rect(0f, 0f, 1920f * num, 1580f * num), this.hei);
 			if (this.heitime > 3.8f && this.heitime < 21.5f)
 			{
-				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 1f, Time.deltaTime);
+				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 1f, dt);
 			}
 			else
 			{
-				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 0f, Time.deltaTime);
+				this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 0f, dt);
 			}
 			GUI.color = new Color(1f, 1f, 1f, this.shenwangtouming);
 			GUI.DrawTexture(new Rect(0f, 0f, 1920f * num, 1080f * num), this.shenwang);

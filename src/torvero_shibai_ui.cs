@@ -24,30 +24,31 @@ public class torvero_shibai_ui : MonoBehaviour
 	private void OnGUI()
 	{
 		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
 		if (this.torvero.GetComponent<TorveroHit>().life <= 0f)
 		{
 			// The fade starts only after 5.8 s at zero life, so the death can play out first.
-			this.yadiannasiwangtime += Time.deltaTime;
+			this.yadiannasiwangtime += dt;
 			if (this.yadiannasiwangtime > 5.8f)
 			{
 				zhuangtai.ui = true;
 				// Pauses the game as well as setting the UI flag, unlike the other defeat screens.
 				zhuangtai.Zantingpd = true;
-				this.heitime += Time.deltaTime;
+				this.heitime += dt;
 				if (this.heitime > 7.5f)
 				{
-					this.heitouming += Time.deltaTime * 0.15f;
+					this.heitouming += dt * 0.15f;
 				}
 				GUI.color = new Color(1f, 1f, 1f, this.heitouming);
 				GUI.depth = -9999;
 				GUI.DrawTexture(new Rect(0f, 0f, 1920f * num, 1580f * num), this.hei);
 				if (this.heitime > 3.8f && this.heitime < 21.5f)
 				{
-					this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 1f, Time.deltaTime);
+					this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 1f, dt);
 				}
 				else
 				{
-					this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 0f, Time.deltaTime);
+					this.shenwangtouming = Mathf.Lerp(this.shenwangtouming, 0f, dt);
 				}
 				GUI.color = new Color(1f, 1f, 1f, this.shenwangtouming);
 				GUI.DrawTexture(new Rect(0f, 0f, 1920f * num, 1080f * num), this.shenwang);

@@ -55,6 +55,7 @@ public class yadianna_shibai_ui : MonoBehaviour
         // Scale factor from the 1920-wide design layout; at 3840 wide it is 2, so a 1920x1580 rect
         // becomes 3840x3160.
         float baoma = Screen.width * 1f / 1920 * 1f;
+        float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
         //失败--黑色画面
         if ((fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && fj.GetComponent<Animation>()["siwang1"].time > 1.4f) || //站着死亡
               (fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && fj.GetComponent<Animation>()["siwang_quan"].time > 1.4f) ||//圈内死亡
@@ -70,12 +71,12 @@ public class yadianna_shibai_ui : MonoBehaviour
                 // Also set by the goddess branch below; Update clears it just before leaving to
                 // the lobby.
                 zhuangtai.ui = true;
-                heitime += Time.deltaTime;
+                heitime += dt;
                 if (heitime > 7.5f)
                 {
                     // Starts at 7.5 s and climbs 0.15 per second, so full black is reached near
                     // 14.2 s and 3.3 near 29.5 s.
-                    heitouming += Time.deltaTime * 0.15f;
+                    heitouming += dt * 0.15f;
                 }
                 GUI.color = new Color(1, 1, 1, heitouming);
                 GUI.depth = -9999;
@@ -86,11 +87,11 @@ public class yadianna_shibai_ui : MonoBehaviour
                 // Lerp by deltaTime only approaches 1, it never lands on it.
                 if (heitime > 3.8f && heitime < 21.5f)
                 {
-                    shenwangtouming = Mathf.Lerp(shenwangtouming, 1f, Time.deltaTime);
+                    shenwangtouming = Mathf.Lerp(shenwangtouming, 1f, dt);
                 }
                 else
                 {
-                    shenwangtouming = Mathf.Lerp(shenwangtouming, 0f, Time.deltaTime);
+                    shenwangtouming = Mathf.Lerp(shenwangtouming, 0f, dt);
                 }
                 GUI.color = new Color(1, 1, 1, shenwangtouming);
                 GUI.DrawTexture(new Rect(0, 0, 1920 * baoma, 1080 * baoma), shenwang);
@@ -100,17 +101,17 @@ public class yadianna_shibai_ui : MonoBehaviour
         if (shouhuyadianna.life_yadianna <= 0)
         {
             // Keeps counting for as long as the goddess stays at zero life, and it is never reset.
-            yadiannasiwangtime += Time.deltaTime;
+            yadiannasiwangtime += dt;
             if (yadiannasiwangtime > 5.8f)//死亡动画需要这么长
             {
                 yadianna_shibaipd = true;//失败了
                 zhuangtai.ui = true;
                 // If both this and the player branch hold in one frame, heitime and heitouming
                 // advance twice as fast.
-                heitime += Time.deltaTime;
+                heitime += dt;
                 if (heitime > 7.5f)
                 {
-                    heitouming += Time.deltaTime * 0.15f;
+                    heitouming += dt * 0.15f;
                 }
                 GUI.color = new Color(1, 1, 1, heitouming);
                 GUI.depth = -9999;
@@ -118,11 +119,11 @@ public class yadianna_shibai_ui : MonoBehaviour
 
                 if (heitime > 3.8f && heitime < 21.5f)
                 {
-                    shenwangtouming = Mathf.Lerp(shenwangtouming, 1f, Time.deltaTime);
+                    shenwangtouming = Mathf.Lerp(shenwangtouming, 1f, dt);
                 }
                 else
                 {
-                    shenwangtouming = Mathf.Lerp(shenwangtouming, 0f, Time.deltaTime);
+                    shenwangtouming = Mathf.Lerp(shenwangtouming, 0f, dt);
                 }
                 GUI.color = new Color(1, 1, 1, shenwangtouming);
                 GUI.DrawTexture(new Rect(0, 0, 1920 * baoma, 1080 * baoma), shenwang);

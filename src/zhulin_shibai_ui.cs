@@ -46,18 +46,19 @@ public class zhulin_shibai_ui : MonoBehaviour
     void OnGUI()
     {
         float baoma = Screen.width * 1f / 1920 * 1f;
+        float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
         //竹林肉搏
         if ((fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && fj.GetComponent<Animation>()["siwang1"].time > 1.4f) || //站着死亡
               (fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && fj.GetComponent<Animation>()["siwang_quan"].time > 1.4f) ||//圈内死亡
               (fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die1 && fj.GetComponent<Animation>()["siwang2"].time > 1.4f) || fj.transform.position.y < -500)//倒地死亡
         {
-            // OnGUI can run several times per frame, so this timer may move faster than real time.
-            fuhuotime += Time.deltaTime;
+            // OnGUI can run several times per frame, so this timer counts only the repaint pass.
+            fuhuotime += dt;
             // Falling below y -500 counts as death, and the respawn timer runs 6 times as fast, so
             // 5.8 s of time comes after about 1 s.
             if (fj.transform.position.y < -500)
             {
-                fuhuotime += Time.deltaTime * 5;
+                fuhuotime += dt * 5;
             }
             if (fuhuotime > 5.8f)//死亡动画需要这么长
             {
