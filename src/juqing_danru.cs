@@ -120,6 +120,7 @@ public class juqing_danru : MonoBehaviour
 		if (alpha > 0)
 		{
 			danchupd = true;
+			danrupd = false;
 			alpha -= Time.deltaTime * danchuspeed;
 			GetComponent<UnityEngine.UI.Image>().color = new Color(GetComponent<UnityEngine.UI.Image>().color.r, GetComponent<UnityEngine.UI.Image>().color.g, GetComponent<UnityEngine.UI.Image>().color.b, alpha);
 		}
