@@ -72,7 +72,7 @@ public class juqing_duihua : MonoBehaviour
 		}
 		// The next and end hints appear only in button mode and only after juqingtime passes 1,
 		// the same threshold that gates the next-line press.
-		if (juqingtime > 1 && xiayiju_anniu)
+		if (kaiguan && juqingtime > 1 && xiayiju_anniu)
 		{
 			// Scale follows screen width against a 1920 base, e.g. 1280 wide gives 0.667.
 			// 2560x1080 and 3440x1440 are forced to 1 and 1.35 and get a further 300-unit shift to
@@ -312,6 +312,13 @@ public class juqing_duihua : MonoBehaviour
 							talkobj6.GetComponent<UnityEngine.UI.Text>().text = "";
 							//藏
 							kaiguan = false;
+							FmodHelp.Stop();
+							if (xuzhangpd)
+							{
+								zhuangtai.ui = false;
+								zhuangtai.duihuapd = false;
+								zhuangtai.yincangshubiao = false;
+							}
 						}
 					}
 				}
