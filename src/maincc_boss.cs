@@ -124,9 +124,8 @@ public class maincc_boss : MonoBehaviour
                     huannan1pd = false;
                     huanren_bool = false;
                 }
-                // huanrentime is one field shared by all four heroes. It is zeroed only when the
-                // 1.5 s timeout fires, so an earlier finish leaves the leftover time for the next
-                // switch.
+                // huanrentime is one field shared by all four heroes. It is zeroed when a switch
+                // starts and when the 1.5 s timeout fires.
                 huanrentime += Time.deltaTime;
                 // Safety limit: after 1.5 s of dashing the dash stops and the camera is forced
                 // onto the hero even if it is still out of range.
@@ -347,6 +346,7 @@ public class maincc_boss : MonoBehaviour
         // The dash flag is set even without a target. Update then finishes the switch on the next
         // frame and moves the camera.
         huannan1pd = true;
+        huanrentime = 0;
         if (nan1.GetComponent<PersonAnimation_nan1>().target_guai != null)
         {
             // The switched-in hero opens with a fixed attack state. The replaced hero gets the
@@ -440,6 +440,7 @@ public class maincc_boss : MonoBehaviour
             nan2.GetComponent<PersonAnimation_nan2>().target_guai = nv1.GetComponent<PersonAnimation_nv1>().target_guai;
         }
         huannan2pd = true;
+        huanrentime = 0;
         if (nan2.GetComponent<PersonAnimation_nan2>().target_guai != null)
         {
             nan2.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.attack;
@@ -535,6 +536,7 @@ public class maincc_boss : MonoBehaviour
             nv2.GetComponent<PersonAnimation_nv2>().target_guai = nv1.GetComponent<PersonAnimation_nv1>().target_guai;
         }
         huannv2pd = true;
+        huanrentime = 0;
         if (nv2.GetComponent<PersonAnimation_nv2>().target_guai != null)
         {
             nv2.GetComponent<PersonAnimation_nv2>().state = PersonAnimation_nv2.Hero_State.attack;
@@ -620,6 +622,7 @@ public class maincc_boss : MonoBehaviour
             nv1.GetComponent<PersonAnimation_nv1>().target_guai = nv2.GetComponent<PersonAnimation_nv2>().target_guai;
         }
         huannv1pd = true;
+        huanrentime = 0;
         if (nv1.GetComponent<PersonAnimation_nv1>().target_guai != null)
         {
             nv1.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.attack;
