@@ -12,6 +12,7 @@ public class miwuxiaoshi : MonoBehaviour {
     public float miwutimie = 10.0f;
     public GameObject boss;
     int numpd = 1;
+    bool yiqiehuan = false;
     public GameObject posa;
     public GameObject posb;
     public GameObject posc;
@@ -44,6 +45,10 @@ public class miwuxiaoshi : MonoBehaviour {
             if (starttime <18)
             {
                 // numpd picks the point in the order a, b, c, d, then back to a.
+                if (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.houkongfan)
+                {
+                    yiqiehuan = false;
+                }
                 if (numpd == 1)
                 {//凤
                     // Forcing houkongfan whenever the boss leaves the attack state keeps it in
@@ -58,8 +63,9 @@ public class miwuxiaoshi : MonoBehaviour {
                     {
                         // Once the boss moves on to attack1 through attack4, the next point is
                         // selected.
-                        if (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4)
+                        if (!yiqiehuan && (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4))
                         {
+                            yiqiehuan = true;
                             numpd = 2;
                         }
                     }
@@ -82,8 +88,9 @@ public class miwuxiaoshi : MonoBehaviour {
 
                     else
                     {
-                        if (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4)
+                        if (!yiqiehuan && (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4))
                         {
+                            yiqiehuan = true;
                             numpd = 3;
                         }
                     }
@@ -103,8 +110,9 @@ public class miwuxiaoshi : MonoBehaviour {
 
                     else
                     {
-                        if (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4)
+                        if (!yiqiehuan && (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4))
                         {
+                            yiqiehuan = true;
                             numpd = 4;
                         }
                     }
@@ -125,8 +133,9 @@ public class miwuxiaoshi : MonoBehaviour {
 
                     else
                     {
-                        if (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4)
+                        if (!yiqiehuan && (boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack1 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack2 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack3 || boss.GetComponent<FenggongziAttack>().state == FenggongziAttack.Hero_Attack.attack4))
                         {
+                            yiqiehuan = true;
                             numpd = 1;
                         }
                     }
@@ -166,6 +175,7 @@ public class miwuxiaoshi : MonoBehaviour {
                 // timer at zero.
                 starttime = 0;
                 numpd = 1;
+                yiqiehuan = false;
                 // The boss is left in its hit state with the yunxuan reaction when the mist ends.
                 boss.GetComponent<FenggongziAnimation>().state = FenggongziAnimation.Hero_State.hit;
                 boss.GetComponent<FenggongziHit>().state = FenggongziHit.Hero_Hit.yunxuan;
