@@ -13,6 +13,7 @@ public class mod_xiaoguai : MonoBehaviour
 	GameObject pifuobj;
 	SkinnedMeshRenderer [] delays1;
 	MeshRenderer [] delays2;
+	int slot = -1;
 
 	void Start () 
 	{
@@ -46,64 +47,78 @@ public class mod_xiaoguai : MonoBehaviour
 			if( this.gameObject.name == "xlx_new (mod)" ) //小灵虚换肤
 			{
 				pifu = zhuangtai.mod_xlx_pifu;
+				slot = 20;
 			}
 			else if( this.gameObject.name == "zlx_new (mod)" ) //高级灵虚换肤
 			{
 				pifu = zhuangtai.mod_zlx_pifu;
+				slot = 21;
 			}
 			else if( this.gameObject.name == "gaojilingxu (mod)" ) //顶级灵虚换肤
 			{
 				pifu = zhuangtai.mod_garrovel_pifu;
+				slot = 22;
 			}
 			
 			else if( this.gameObject.name == "dijimoyao_new (mod)" ) //小魔妖换肤
 			{
 				pifu = zhuangtai.mod_taldenix_pifu;
+				slot = 23;
 			}
 			else if( this.gameObject.name == "gaojimoyao_new (mod)" ) //高级魔妖换肤
 			{
 				pifu = zhuangtai.mod_bxmy_pifu;
+				slot = 24;
 			}
 			
 			else if( this.gameObject.name == "SiZuGuai_skin(mod)" ) //小狗换肤
 			{
 				pifu = zhuangtai.mod_xiaogou_pifu;
+				slot = 25;
 			}
 			else if( this.gameObject.name == "sizujingying(mod)" ) //大狗换肤
 			{
 				pifu = zhuangtai.mod_dagou_pifu;
+				slot = 26;
 			}
 			
 			else if( this.gameObject.name == "bianfu(mod)" ) //蝙蝠换肤
 			{
 				pifu = zhuangtai.mod_bianfu_pifu;
+				slot = 27;
 			}
 			
 			else if( this.gameObject.name == "NYL_skin(mod)" ) //女妖狼换肤
 			{
 				pifu = zhuangtai.mod_nvyao_pifu;
+				slot = 28;
 			}
 			//eui
 			else if( this.gameObject.name == "shixuekuangmo_new (mod)" ) //尸血矿魔换肤
 			{
 				pifu = zhuangtai.mod_shixue_pifu;
+				slot = 29;
 			}
 			else if( this.gameObject.name == "shaerdan(mod)" ) //沙尔丹换肤
 			{
 				pifu = zhuangtai.mod_shadan_pifu;
+				slot = 30;
 			}
 			else if( this.gameObject.name == "xiaohuaiqing_new (mod)" ) //小沽青换肤
 			{
 				pifu = zhuangtai.mod_torvero_pifu;
+				slot = 31;
 			}
 			//boss
 			else if( this.gameObject.name == "boss_huangfu(new) (mod)" ) //黄埔松
 			{
 				pifu = zhuangtai.mod_hf_pifu;
+				slot = 32;
 			}
 			else if( this.gameObject.name == "boss_fangli (mod)" ) //拎着下巴的
 			{
 				pifu = zhuangtai.mod_fl_pifu;
+				slot = 33;
 			}
 			
 			if( pifu )
@@ -174,6 +189,10 @@ public class mod_xiaoguai : MonoBehaviour
 		}
 		
 		if( !this.enabled )
+		{
+			return;
+		}
+		if( index != slot )
 		{
 			return;
 		}
