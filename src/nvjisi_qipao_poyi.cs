@@ -153,11 +153,11 @@ public class nvjisi_qipao_poyi : MonoBehaviour {
 			}
 			else if(shipin32_2 ==1)
 			{
-				qunzi.GetComponent<SkinnedMeshRenderer>().material = cloth_broke_bai;
+				qunzi.GetComponent<SkinnedMeshRenderer>().material = cloth_touming_bai;
 			}
 			else if(shipin32_3 ==1)
 			{
-				qunzi.GetComponent<SkinnedMeshRenderer>().material = cloth_broke_hei;
+				qunzi.GetComponent<SkinnedMeshRenderer>().material = cloth_touming_hei;
 			}
 			else if(shipin32_4 ==1)
 			{
