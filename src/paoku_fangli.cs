@@ -36,7 +36,7 @@ public class paoku_fangli : MonoBehaviour
         continue;
       }
 
-      if (Vector3.SqrMagnitude(base.gameObject.transform.position - this.targetpos[i].transform.position) < 4f)
+      if (i < this.targetpos.Length - 1 && Vector3.SqrMagnitude(base.gameObject.transform.position - this.targetpos[i].transform.position) < 4f)
       {
         this.num++;
         continue;
@@ -55,7 +55,7 @@ public class paoku_fangli : MonoBehaviour
       }
 
       // The last waypoint is the goal, so the runner idles there for good.
-      if (i == this.targetpos.Length - 1)
+      if (i == this.targetpos.Length - 1 && Vector3.SqrMagnitude(base.gameObject.transform.position - this.targetpos[i].transform.position) < 4f)
       {
         base.gameObject.GetComponent<NavMeshAgent>().enabled = false;
         base.gameObject.GetComponent<Animation>().CrossFade("daiji", 0.2f);

@@ -242,9 +242,9 @@ namespace Game.Tests
             Assert.True(runner.GetComponent<NavMeshAgent>().enabled && runner.transform.position.z > 10.5f, "she flees: " + runner.transform.position);
             Assert.True(RunUntil(() => zhuangtai.paoku == 0, 300), "the end trigger stops the chase: hero at " + fj.transform.position + "\n" + Errors);
             Input.SetKey(KeyCode.W, false);
-            // Past her next-to-last waypoint she stops for good.
+            // At her last waypoint, the goal, she stops for good.
             Assert.True(RunUntil(() => !runner.GetComponent<NavMeshAgent>().enabled, 600), "she stops: " + runner.transform.position);
-            Assert.InRange(runner.transform.position.z, 23f, 25.5f);
+            Assert.InRange(runner.transform.position.z, 58f, 60.5f);
             Assert.True(Errors == "", Errors);
         }
 
