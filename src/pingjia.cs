@@ -627,23 +627,35 @@ public class pingjia : MonoBehaviour {
         {
             if (zhuangtai.hard == 1)
             {
-                if (zhuangtai_guanqia.Progress_easy == 14)
+                if (zhuangtai_guanqia.Progress_easy == 15)
                 {
-                    zhuangtai_guanqia.Progress_easy = 15;
+                    zhuangtai_guanqia.Progress_easy = 16;
                 }
             }
             if (zhuangtai.hard == 2)
             {
-                if (zhuangtai_guanqia.Progress_normal == 14)
+                if (zhuangtai_guanqia.Progress_normal == 15)
                 {
-                    zhuangtai_guanqia.Progress_normal = 15;
+                    zhuangtai_guanqia.Progress_normal = 16;
+                }
+                if (zhuangtai_guanqia.Progress_easy == 15)
+                {
+                    zhuangtai_guanqia.Progress_easy = 16;
                 }
             }
             if (zhuangtai.hard == 3)
             {
-                if (zhuangtai_guanqia.Progress_hard == 14)
+                if (zhuangtai_guanqia.Progress_hard == 15)
                 {
-                    zhuangtai_guanqia.Progress_hard = 15;
+                    zhuangtai_guanqia.Progress_hard = 16;
+                }
+                if (zhuangtai_guanqia.Progress_normal == 15)
+                {
+                    zhuangtai_guanqia.Progress_normal = 16;
+                }
+                if (zhuangtai_guanqia.Progress_easy == 15)
+                {
+                    zhuangtai_guanqia.Progress_easy = 16;
                 }
             }
         }
