@@ -625,7 +625,10 @@ public partial class powu : MonoBehaviour
 				// and the far clip restored from farcam.
 				maincamera.transform.localPosition = new Vector3(0f, 0.06f, 0f);
 				maincamera.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-				maincamera.GetComponent<DepthOfField>().enabled = false;
+				if ((bool)maincamera.GetComponent<DepthOfField>())
+				{
+					maincamera.GetComponent<DepthOfField>().enabled = false;
+				}
 				maincamera.GetComponent<Camera>().farClipPlane = farcam;
 				fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
 				fj_caozuo.GetComponent<PersonAnimation_nan1>().jitingpd = 0f;
@@ -647,10 +650,10 @@ public partial class powu : MonoBehaviour
 				xlx2.GetComponent<Animation>()["beici_jian_new"].time = 0f;
 				xlx3.GetComponent<Animation>()["beici_jian_new"].time = 0f;
 				xlx4.GetComponent<Animation>()["beici_jian_new"].time = 0f;
-				zlx1.GetComponent<Animation>()["beici_jian"].time = 0f;
-				zlx2.GetComponent<Animation>()["beici_jian"].time = 0f;
-				zlx3.GetComponent<Animation>()["beici_jian"].time = 0f;
-				zlx4.GetComponent<Animation>()["beici_jian"].time = 0f;
+				zlx1.GetComponent<Animation>()["beici_jian_new"].time = 0f;
+				zlx2.GetComponent<Animation>()["beici_jian_new"].time = 0f;
+				zlx3.GetComponent<Animation>()["beici_jian_new"].time = 0f;
+				zlx4.GetComponent<Animation>()["beici_jian_new"].time = 0f;
 				// The angle advances 1, 2, 3 and back to 1, so the next scene uses a different
 				// camera unless a wall forces a choice.
 				if (xjdh_suiji < 3)
