@@ -514,8 +514,8 @@ public partial class powu_dajianbeici : MonoBehaviour
 		// The controllable hero is held idle on every frame of the cutscene, so input-driven
 		// animation cannot override it.
 		fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
-		// The wall check runs only once per activation. jiancepd is never cleared here, so later
-		// activations reuse the angle chosen the first time plus the rotation at the end.
+		// The wall check runs only once per activation. jiancepd is cleared at the cutscene end,
+		// so each later activation checks the walls again.
 		if (!jiancepd)
 		{
 			jiancepd = true;
@@ -627,7 +627,7 @@ public partial class powu_dajianbeici : MonoBehaviour
 			// off, and the far clip plane is restored from farcam.
 			maincamera.transform.localPosition = new Vector3(0f, 0.06f, 0f);
 			maincamera.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			maincamera.GetComponent<DepthOfField>().enabled = false;
+			if ((bool)maincamera.GetComponent<DepthOfField>()) maincamera.GetComponent<DepthOfField>().enabled = false;
 			maincamera.GetComponent<Camera>().farClipPlane = farcam;
 			// jitingpd is cleared as the hero is returned to run state.
 			fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
@@ -666,6 +666,7 @@ public partial class powu_dajianbeici : MonoBehaviour
 			}
 			// The QTE flag is cleared before this object disables itself, which ends the cutscene.
 			zhuangtai.QTEpd = false;
+			jiancepd = false;
 			base.gameObject.SetActive(value: false);
 		}
 		else

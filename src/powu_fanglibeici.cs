@@ -532,11 +532,13 @@ public partial class powu_fanglibeici : MonoBehaviour {
 		// and ccyanchi 0.2 it ends once time passes 4.7. Because the time is halved after 1.8 s,
 		// that stretch lasts twice as long in real time.
 		if (fj.GetComponent<Animation> () ["zhongjie_beihou"].time > fj.GetComponent<Animation> () ["zhongjie_beihou"].length - 0.1f - fps.ccyanchi) {
-			// Puts the main camera back at its fixed local pose, turns off depth of field and
-			// restores the far clip plane saved in farcam.
+			// Puts the main camera back at its fixed local pose, turns off depth of field when
+			// present and restores the far clip plane saved in farcam.
 			maincamera.transform.localPosition = new Vector3 (0.13f, 0.06f, 0);
 			maincamera.transform.localEulerAngles = new Vector3 (0, 0, 0);
-			maincamera.GetComponent<DepthOfField> ().enabled = false;
+			if (maincamera.GetComponent<DepthOfField> ()) {
+				maincamera.GetComponent<DepthOfField> ().enabled = false;
+			}
 			maincamera.GetComponent<Camera> ().farClipPlane = farcam;
 
 			// Returns control to the player. It is set to run with jitingpd cleared and moved back

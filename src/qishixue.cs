@@ -77,9 +77,10 @@ public partial class qishixue : MonoBehaviour
 
             maincamera.transform.localPosition = new Vector3(0, 0.06f, 0);
             maincamera.transform.localEulerAngles = new Vector3(0, 0, 0);
-            // GetComponent is used here without the existence check the other branch has, so the
-            // main camera must carry DepthOfField.
-            maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            if (maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+            {
+                maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            }
 
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
 

@@ -74,7 +74,10 @@ public partial class xiashixue : MonoBehaviour
         {
             maincamera.transform.localPosition = new Vector3(0, 0.06f, 0);
             maincamera.transform.localEulerAngles = new Vector3(0, 0, 0);
-            maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            if (maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+            {
+                maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            }
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
 
 
