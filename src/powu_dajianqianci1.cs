@@ -768,7 +768,10 @@ public partial class powu_dajianqianci1 : MonoBehaviour
                 // shot-playing branch makes each frame.
                 maincamera.transform.localPosition = new Vector3(0, 0.06f, 0);
                 maincamera.transform.localEulerAngles = new Vector3(0, 0, 0);
-                maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+                if (maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+                {
+                    maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+                }
                 maincamera.GetComponent<Camera>().farClipPlane = farcam;
                 fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
                 fj_caozuo.GetComponent<PersonAnimation_nan1>().jitingpd = 0f;
