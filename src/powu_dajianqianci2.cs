@@ -636,9 +636,10 @@ public partial class powu_dajianqianci2 : MonoBehaviour
             // run ends, since nothing in this class assigns it.
             maincamera.transform.localPosition = new Vector3(0f, 0.06f, 0f);
             maincamera.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            // Unlike the playing branch, this line does not test whether the component exists. A
-            // main camera without DepthOfField throws here and skips the rest of the restore.
-            maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            // Like the playing branch, this line tests whether the component exists before
+            // turning depth of field off.
+            if (maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+                maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
 
             fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
