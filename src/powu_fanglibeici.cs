@@ -419,9 +419,8 @@ public partial class powu_fanglibeici : MonoBehaviour {
 		// does not take over.
 		fj_caozuo.GetComponent<PersonAnimation_nan1> ().state = PersonAnimation_nan1.Hero_State.idle;
 
-		// jiancepd is set here and never cleared, so both wall checks run only on the first
-		// cutscene this component plays. Later runs keep whatever camera choice the cycle at the
-		// end leaves.
+		// jiancepd is set here and cleared when the scene ends, so both wall checks run once at
+		// the start of every cutscene this component plays, adjusting the angle the cycle left.
 		if (!jiancepd) {
 			jiancepd = true;
 
@@ -579,6 +578,7 @@ public partial class powu_fanglibeici : MonoBehaviour {
 			// Clears the global QTE flag before this object switches itself off, so the rest of
 			// the game knows the sequence has ended.
 			zhuangtai.QTEpd = false;
+			jiancepd = false;
 			gameObject.SetActive (false);
 		} else {
 

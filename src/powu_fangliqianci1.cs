@@ -42,8 +42,8 @@ public partial class powu_fangliqianci1 : MonoBehaviour
 	private GameObject pifuxmyobj3;
 	private GameObject pifuxmyobj4;
 	/// <summary>
-	/// Set on the first frame of the move and never cleared in this class, so the wall check runs
-	/// only once for the component's lifetime.
+	/// Set on the first frame of the move and cleared at its end, so the wall check runs once per
+	/// play.
 	/// </summary>
 	private bool jiancepd;
 
@@ -672,6 +672,7 @@ public partial class powu_fangliqianci1 : MonoBehaviour
 			// Clearing QTEpd and deactivating here is the only exit from the move. Each frame
 			// until then runs the else branch below.
 			zhuangtai.QTEpd = false;
+			jiancepd = false;
 			base.gameObject.SetActive(value: false);
 		}
 		else

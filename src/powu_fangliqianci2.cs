@@ -472,8 +472,7 @@ public partial class powu_fangliqianci2 : MonoBehaviour
             return;
         }
         // The wall check runs once per activation, on the first frame after the skins already
-        // exist. jiancepd is never cleared in this code, so the angle is corrected only the first
-        // time.
+        // exist. jiancepd is cleared at the end of the move, so every run corrects the angle.
         if (!jiancepd)
         {
             jiancepd = true;
@@ -632,8 +631,8 @@ public partial class powu_fangliqianci2 : MonoBehaviour
             zlx2.GetComponent<Animation>()["qian2"].time = 0f;
             zlx3.GetComponent<Animation>()["qian2"].time = 0f;
             zlx4.GetComponent<Animation>()["qian2"].time = 0f;
-            // The angle steps through 1, 2, 3, 1 between runs. The wall check can override it only
-            // on the first run.
+            // The angle steps through 1, 2, 3, 1 between runs. The wall check can override it at
+            // the start of each run.
             if (xjdh_suiji < 3)
             {
                 xjdh_suiji = xjdh_suiji + 1;
@@ -645,6 +644,7 @@ public partial class powu_fangliqianci2 : MonoBehaviour
             // QTEpd is cleared before the object disables itself, so other code can tell the move
             // has finished.
             zhuangtai.QTEpd = false;
+            jiancepd = false;
             this.gameObject.SetActive(false);
         }
         else

@@ -40,8 +40,8 @@ public partial class powu_qiangbeici: MonoBehaviour
     private GameObject pifuxmyobj3;//喜锰逸皮肤预设体obj
     private GameObject pifuxmyobj4;//喜锰逸皮肤预设体obj
     /// <summary>
-    /// Set once and never cleared in this file, so the wall check runs on the first played
-    /// cut-scene only; later runs keep whatever angle the cycle at the end gives.
+    /// Set once per cut-scene and cleared at its end, so the wall check runs at the start of
+    /// every played cut-scene, adjusting the angle the cycle at the end gives.
     /// </summary>
     private bool jiancepd;//检测位置后面和前面是否是墙壁
     //检测位置
@@ -652,6 +652,7 @@ public partial class powu_qiangbeici: MonoBehaviour
             // Clears the QTE flag before this object is switched off, so other code can see the
             // scene has ended.
             zhuangtai.QTEpd = false;
+            jiancepd = false;
             this.gameObject.SetActive(false);
         }
         else

@@ -485,9 +485,8 @@ public partial class powu_qiangqianci1 : MonoBehaviour
         // cutscene.
         fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 
-        // jiancepd is never cleared in this class, so the two wall probes run only once for the
-        // lifetime of this component. Later plays reuse whatever camera mode the cycle at the end
-        // has reached.
+        // jiancepd is cleared at the end of each play, so the two wall probes run once at the
+        // start of every play, adjusting the camera mode the cycle at the end has reached.
         if (!jiancepd)
         {
             jiancepd = true;
@@ -683,6 +682,7 @@ public partial class powu_qiangqianci1 : MonoBehaviour
 
             // Clearing QTEpd and disabling this object together end the quick-time state.
             zhuangtai.QTEpd = false;
+            jiancepd = false;
 
             gameObject.SetActive(false);
 

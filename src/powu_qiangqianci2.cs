@@ -60,8 +60,8 @@ public partial class powu_qiangqianci2 : MonoBehaviour
     /// </summary>
     private int xjdh_suiji = 1;
     /// <summary>
-    /// Set true on the first cutscene frame and never cleared in this class, so the wall raycasts
-    /// run only once per component instance, not once per play.
+    /// Set true on the first cutscene frame and cleared at its end, so the wall raycasts run
+    /// once per play.
     /// </summary>
     private bool jiancepd;
 
@@ -777,6 +777,7 @@ public partial class powu_qiangqianci2 : MonoBehaviour
 
             // Clears the global QTE flag before this object deactivates itself.
             zhuangtai.QTEpd=false;
+            jiancepd=false;
             gameObject.SetActive(false);
 
         }
