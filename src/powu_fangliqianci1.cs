@@ -631,11 +631,14 @@ public partial class powu_fangliqianci1 : MonoBehaviour
 		// earlier.
 		if (fj.GetComponent<Animation>()["zhongjie_qian1"].time > fj.GetComponent<Animation>()["zhongjie_qian1"].length - 0.1f - fps.ccyanchi)
 		{
-			// Puts the main camera back at its fixed local offset, turns off depth of field and
-			// restores the far clip plane saved in farcam.
+			// Puts the main camera back at its fixed local offset, turns off depth of field when
+			// present and restores the far clip plane saved in farcam.
 			maincamera.transform.localPosition = new Vector3(0.13f, 0.06f, 0f);
 			maincamera.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+			if ((bool)maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+			{
+				maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+			}
 			maincamera.GetComponent<Camera>().farClipPlane = farcam;
 			fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
 			fj_caozuo.GetComponent<PersonAnimation_nan1>().jitingpd = 0f;
