@@ -604,7 +604,10 @@ public partial class powu_fangliqianci2 : MonoBehaviour
             // value.
             maincamera.transform.localPosition = new Vector3(0.13f, 0.06f, 0f);
             maincamera.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            if (maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+            {
+                maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            }
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().jitingpd = 0;
