@@ -648,11 +648,14 @@ public partial class powu_jianqianci : MonoBehaviour
         if (fj.GetComponent<Animation>()["qianci_new"].time > fj.GetComponent<Animation>()["qianci_new"].length - 0.6f - fps.ccyanchi)
         {
             // The main camera goes back to a fixed local pose, its depth of field is turned off,
-            // and its far clip plane is restored from farcam. This branch calls DepthOfField
-            // without checking that it exists, while the other branch does check.
+            // and its far clip plane is restored from farcam. Like the other branch, this branch
+            // checks that DepthOfField exists before using it.
             maincamera.transform.localPosition = new Vector3(0f, 0.06f, 0f);
             maincamera.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            maincamera.GetComponent<DepthOfField>().enabled = false;
+            if ((bool)maincamera.GetComponent<DepthOfField>())
+            {
+                maincamera.GetComponent<DepthOfField>().enabled = false;
+            }
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().jitingpd = 0f;
