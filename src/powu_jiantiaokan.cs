@@ -643,7 +643,9 @@ public partial class powu_jiantiaokan : MonoBehaviour {
 			maincamera.transform.localPosition = new Vector3 (0f,0.06f,0f);
 			maincamera.transform.localEulerAngles = new Vector3(0f,0f,0f);
 
-			maincamera.GetComponent<DepthOfField>().enabled = false; //关闭
+			if (maincamera.GetComponent<DepthOfField> ()) {
+				maincamera.GetComponent<DepthOfField>().enabled = false; //关闭
+			}
 			maincamera.GetComponent<Camera> ().farClipPlane = farcam;
 		
 			// The player is set back to running with jitingpd cleared and moved back to its saved
