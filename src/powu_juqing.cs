@@ -228,8 +228,9 @@ public partial class powu_juqing : MonoBehaviour {
 
         }
         // This runs every frame while the component is active, forcing idle after the branches
-        // above. On the final frame it also overwrites the run state set just above.
-        fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
+        // above. On the final frame the object is already deactivated, so the run state is kept.
+        if (gameObject.activeSelf)
+            fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 
     }
 }
