@@ -613,7 +613,10 @@ public partial class powu_qiangbeici: MonoBehaviour
             maincamera.transform.localEulerAngles = new Vector3(0, 0, 0);
             // Depth of field is switched off and the far clip plane is restored from farcam,
             // undoing what the else branch changed.
-            maincamera.GetComponent<DepthOfField>().enabled = false;
+            if (maincamera.GetComponent<DepthOfField>())
+            {
+                maincamera.GetComponent<DepthOfField>().enabled = false;
+            }
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().jitingpd = 0;
