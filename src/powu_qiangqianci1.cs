@@ -636,7 +636,10 @@ public partial class powu_qiangqianci1 : MonoBehaviour
             // depth of field off and restores the clip distance saved in farcam.
             maincamera.transform.localPosition = new Vector3(0f, 0.06f, 0);
             maincamera.transform.localEulerAngles = new Vector3(0f, 0, 0f);
-            maincamera.GetComponent<DepthOfField>().enabled = false;
+            if (maincamera.GetComponent<DepthOfField>())
+            {
+                maincamera.GetComponent<DepthOfField>().enabled = false;
+            }
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
             // Hands control back by switching to run and zeroing jitingpd.
             fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
