@@ -733,7 +733,10 @@ public partial class powu_qiangqianci2 : MonoBehaviour
             maincamera.transform.localPosition = new Vector3(0, 0.06f, 0);
             maincamera.transform.localEulerAngles = new Vector3(0, 0, 0);
 
-            maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            if (maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>())
+            {
+                maincamera.GetComponent<UnityStandardAssets.ImageEffects.DepthOfField>().enabled = false;
+            }
             // Restores the far clip plane from farcam, which must be set in the inspector.
             maincamera.GetComponent<Camera>().farClipPlane = farcam;
             fj_caozuo.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.run;
