@@ -144,10 +144,10 @@ namespace ralretix
             {
                 return;
             }
-            print("=====================OnNetworkDestroy:" + go_other.name);
-            network_forMirovio.OnOtherQuit(go_other);
+            print("=====================OnNetworkDestroy:" + (go_other != null ? go_other.name : "null"));
             if(go_other)
             {
+                network_forMirovio.OnOtherQuit(go_other);
                 go_other.SetActive(false);
             }
             NetMgr.Instance.dataForSyncPlayer.CallCmd_RequestPlayers();
