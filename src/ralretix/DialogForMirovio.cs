@@ -81,7 +81,7 @@ namespace ralretix
                 {
                     TextAsset txt = (obj as GameObject).GetComponent<DialogContainer>().xml;
                     // The getter builds the clip map on first access.
-                    dicIdAudio = (obj as GameObject).GetComponent<DialogContainer>().DicIdAudio;
+                    dicIdAudio = txt != null ? (obj as GameObject).GetComponent<DialogContainer>().DicIdAudio : null;
                     if (txt != null && dicIdAudio != null)
                     {
                         dicDialog_mod = ReadXML(new StringBuilder(txt.text));   //对话文本
