@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Xml;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ralretix
 {
@@ -105,16 +106,16 @@ namespace ralretix
 				{
 					string temp = lvItem.GetAttribute ("skillNum");
 					if(temp != null && temp != string.Empty){
-						skillNum = float.Parse(temp);
+						skillNum = float.Parse(temp, CultureInfo.InvariantCulture);
 						// Scales the skill number up to five digits. For example "305" becomes
 						// 30500.
 						skillNum *= Mathf.Pow(10, 5 - temp.Length );
 					}
 				}
 				List<float> propertysLvUp = new List<float> ();
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defence")));
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defenceCritical")));
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalRating")));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defence"), CultureInfo.InvariantCulture));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defenceCritical"), CultureInfo.InvariantCulture));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalRating"), CultureInfo.InvariantCulture));
 				propertysLvUp.Add(skillNum);
 				
 				List<KeyValuePair<int, int>> needItems = new List<KeyValuePair<int, int>> ();

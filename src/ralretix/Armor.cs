@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Xml;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 namespace ralretix
 {
 	/// <summary>
@@ -117,9 +118,9 @@ namespace ralretix
 				Armor armor = new Armor () {
 					level = 1, id = int.Parse(id), title = title,
 					description = description, detail = detail,
-					defence = float.Parse(defenceV),
-					defenceCritical = float.Parse(defenceCriticalV),
-					criticalRating = float.Parse(criticalRatingV),
+					defence = float.Parse(defenceV, CultureInfo.InvariantCulture),
+					defenceCritical = float.Parse(defenceCriticalV, CultureInfo.InvariantCulture),
+					criticalRating = float.Parse(criticalRatingV, CultureInfo.InvariantCulture),
 					buyPrice = int.Parse(buyPrice),
 					progressMin = int.Parse(node.GetAttribute("progressMin")),
 					progressMax = int.Parse(node.GetAttribute("progressMax")),
@@ -143,15 +144,15 @@ namespace ralretix
 				{
 					string temp = lvItem.GetAttribute ("skillNum");
 					if(temp != null && temp != string.Empty){
-						skillNum = float.Parse(temp);
+						skillNum = float.Parse(temp, CultureInfo.InvariantCulture);
 						// Scales the skill number to five digits. For example "7" becomes 70000.
 						skillNum *= Mathf.Pow(10, 5 - temp.Length );
 					}
 				}
 				List<float> propertysLvUp = new List<float> ();
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defence")));
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defenceCritical")));
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalRating")));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defence"), CultureInfo.InvariantCulture));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("defenceCritical"), CultureInfo.InvariantCulture));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalRating"), CultureInfo.InvariantCulture));
 				propertysLvUp.Add(skillNum);
 				
 				List<KeyValuePair<int, int>> needItems = new List<KeyValuePair<int, int>> ();

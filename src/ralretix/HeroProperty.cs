@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Text;
+using System.Globalization;
 
 namespace ralretix {
 	/// <summary>
@@ -158,25 +159,25 @@ namespace ralretix {
 			// Each child of the exp element gives the experience needed for one level, in order.
 			// Index level - 1 is the amount needed to leave that level.
 			foreach (XmlElement node_ in exp) {
-				listExp.Add(float.Parse(node_.GetAttribute("need")));
+				listExp.Add(float.Parse(node_.GetAttribute("need"), CultureInfo.InvariantCulture));
 			}
 			
 			//玩家基本属性
 			XmlElement baseP = rootNode.GetElementsByTagName("baseProperty")[0] as XmlElement;
-			hp.lifeMax = float.Parse(baseP.GetElementsByTagName("lifeMax")[0].InnerText);
-			hp.angryMax = float.Parse(baseP.GetElementsByTagName("angryMax")[0].InnerText);
+			hp.lifeMax = float.Parse(baseP.GetElementsByTagName("lifeMax")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.angryMax = float.Parse(baseP.GetElementsByTagName("angryMax")[0].InnerText, CultureInfo.InvariantCulture);
 			
-			hp.attackDamage1 = float.Parse(baseP.GetElementsByTagName("attackDamage1")[0].InnerText);
-			hp.criticalDamage1 = float.Parse(baseP.GetElementsByTagName("criticalDamage1")[0].InnerText);
-			hp.criticalRating1 = float.Parse(baseP.GetElementsByTagName("criticalRating1")[0].InnerText);
+			hp.attackDamage1 = float.Parse(baseP.GetElementsByTagName("attackDamage1")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.criticalDamage1 = float.Parse(baseP.GetElementsByTagName("criticalDamage1")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.criticalRating1 = float.Parse(baseP.GetElementsByTagName("criticalRating1")[0].InnerText, CultureInfo.InvariantCulture);
 			
-			hp.attackDamage2 = float.Parse(baseP.GetElementsByTagName("attackDamage2")[0].InnerText);
-			hp.criticalDamage2 = float.Parse(baseP.GetElementsByTagName("criticalDamage2")[0].InnerText);
-			hp.criticalRating2 = float.Parse(baseP.GetElementsByTagName("criticalRating2")[0].InnerText);
+			hp.attackDamage2 = float.Parse(baseP.GetElementsByTagName("attackDamage2")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.criticalDamage2 = float.Parse(baseP.GetElementsByTagName("criticalDamage2")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.criticalRating2 = float.Parse(baseP.GetElementsByTagName("criticalRating2")[0].InnerText, CultureInfo.InvariantCulture);
 			
-			hp.defence = float.Parse(baseP.GetElementsByTagName("defence")[0].InnerText);
-			hp.defenceCritical = float.Parse(baseP.GetElementsByTagName("defenceCritical")[0].InnerText);
-			hp.defenceCriticalRating = float.Parse(baseP.GetElementsByTagName("defenceCriticalRating")[0].InnerText);
+			hp.defence = float.Parse(baseP.GetElementsByTagName("defence")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.defenceCritical = float.Parse(baseP.GetElementsByTagName("defenceCritical")[0].InnerText, CultureInfo.InvariantCulture);
+			hp.defenceCriticalRating = float.Parse(baseP.GetElementsByTagName("defenceCriticalRating")[0].InnerText, CultureInfo.InvariantCulture);
 			
 			return hp;
 		}

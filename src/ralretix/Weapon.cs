@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Xml;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ralretix
 {
@@ -128,9 +129,9 @@ namespace ralretix
 				string msg = string.Format("id:{0} name:{1} attackDamage:{2} criticalDamage:{3} criticalRating{4}",id, title, attackDamageV, criticalDamageV, criticalRatingV);
 				Weapon weapon = new Weapon () {
 					id = int.Parse(id), title = title, level = 1,
-					attackDamage = float.Parse(attackDamageV),
-					criticalDamage = float.Parse(criticalDamageV),
-					criticalRating = float.Parse(criticalRatingV),
+					attackDamage = float.Parse(attackDamageV, CultureInfo.InvariantCulture),
+					criticalDamage = float.Parse(criticalDamageV, CultureInfo.InvariantCulture),
+					criticalRating = float.Parse(criticalRatingV, CultureInfo.InvariantCulture),
 					description = description, detail = detail, buyPrice = int.Parse(buyPrice),
 					progressMin = int.Parse(node.GetAttribute("progressMin")),
 					progressMax = int.Parse(node.GetAttribute("progressMax")),
@@ -180,7 +181,7 @@ namespace ralretix
 					string temp = lvItem.GetAttribute ("skillNum");
 					// A missing skillNum attribute leaves the value at 0.
 					if(temp != null && temp != string.Empty){
-						skillNum = float.Parse(temp);
+						skillNum = float.Parse(temp, CultureInfo.InvariantCulture);
 						// Pads the value to five digits by scaling with 10^(5 - length). For
 						// example "12" becomes 12000 and "12345" stays 12345. A leading zero or a
 						// decimal point also counts toward the length.
@@ -189,9 +190,9 @@ namespace ralretix
 				}
 							
 				List<float> propertysLvUp = new List<float> ();
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("attackDamage")));
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalDamage")));
-				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalRating")));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("attackDamage"), CultureInfo.InvariantCulture));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalDamage"), CultureInfo.InvariantCulture));
+				propertysLvUp.Add(float.Parse(lvItem.GetAttribute ("criticalRating"), CultureInfo.InvariantCulture));
 				propertysLvUp.Add(skillNum);
 							
 				List<KeyValuePair<int, int>> needItems = new List<KeyValuePair<int, int>> ();
