@@ -71,11 +71,13 @@ namespace ralretix {
         private Coroutine showMsg;
 
         /// <summary>
-        /// Dropping the queue makes the running loop idle; the next notice creates a new queue and
-        /// a second loop.
+        /// Dropping the queue stops the running loop; the next notice creates a new queue and
+        /// a new loop.
         /// </summary>
         public void OnSceneJump() {
             queue = null;
+            if (showMsg != null) { MsgBoxMgr.Instance.StopCoroutine(showMsg); }
+            if (cMsg != null) { MsgBoxMgr.Instance.StopCoroutine(cMsg); }
         }
 
         protected override void Action_Button1() {
@@ -230,11 +232,13 @@ namespace ralretix {
         /// </summary>
         private void Close(int OK_Cancel = 2) {
             if (notActiveBtn) { return; }
-            if (OnClosed != null) { OnClosed(OK_Cancel); }
-            if (OnClosedTrade != null) { OnClosedTrade(OK_Cancel, (int)sliderNum.value); }
+            var onClosed = OnClosed;
+            var onClosedTrade = OnClosedTrade;
             OnClosed = null;
             OnClosedTrade = null;
             NavigateBack();
+            if (onClosed != null) { onClosed(OK_Cancel); }
+            if (onClosedTrade != null) { onClosedTrade(OK_Cancel, (int)sliderNum.value); }
         }
 
         public void ActiveBtn(bool active) {
