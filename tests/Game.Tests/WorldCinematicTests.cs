@@ -284,6 +284,53 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BackStabExecutionEndsAndHandsTheHeroBackOnAPlainMainCamera()
+        {
+            // The level's main camera has no DepthOfField; the zlx models play beici_jian_new.
+            GameObject root = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(Vector3.zero);
+                root = new GameObject("QTE_beici");
+                var play = root.AddComponent<powu>();
+                play.fj = Model("fj_qte", root.transform, "beici_new", 2f);
+                play.taldenix1 = Model("taldenix1", root.transform, "beici_jian", 2f);
+                play.taldenix2 = Model("taldenix2", root.transform, "beici_jian", 2f);
+                play.taldenix3 = Model("taldenix3", root.transform, "beici_jian", 2f);
+                play.taldenix4 = Model("taldenix4", root.transform, "beici_jian", 2f);
+                play.xlx1 = Model("xlx1", root.transform, "beici_jian_new", 2f);
+                play.xlx2 = Model("xlx2", root.transform, "beici_jian_new", 2f);
+                play.xlx3 = Model("xlx3", root.transform, "beici_jian_new", 2f);
+                play.xlx4 = Model("xlx4", root.transform, "beici_jian_new", 2f);
+                play.zlx1 = Model("zlx1", root.transform, "beici_jian_new", 2f);
+                play.zlx2 = Model("zlx2", root.transform, "beici_jian_new", 2f);
+                play.zlx3 = Model("zlx3", root.transform, "beici_jian_new", 2f);
+                play.zlx4 = Model("zlx4", root.transform, "beici_jian_new", 2f);
+                play.xj = Model("xiangji", root.transform, "xiangji01_new", 2f);
+                play.xj.GetComponent<Animation>().AddClip(new AnimationClip("xiangji02_new", 2f), "xiangji02_new");
+                play.xj.GetComponent<Animation>().AddClip(new AnimationClip("xiangji03_new", 2f), "xiangji03_new");
+                play.qtecamera = WorldScene.Child<UnityStandardAssets.ImageEffects.DepthOfField>(play.xj.transform, "qtecamera").gameObject;
+                play.farcam = 800f;
+                play.fj_caozuo = fj;
+            });
+            Assert.False(root.activeSelf);
+
+            fj.transform.position = new Vector3(1, 0, 2);
+            var play = root.GetComponent<powu>();
+            play.oldpos = fj.transform.position;
+            play.oldrot = fj.transform.eulerAngles;
+            zhuangtai.QTEpd = true;
+            root.SetActive(true);
+            PlayerLoop.Frames(30);
+            Assert.True(fj.transform.position.y < -50, "the hero is out of view");
+            Assert.True(RunUntil(() => !root.activeSelf, 240), "the execution ends\n" + Errors);
+            Assert.Equal(new Vector3(1, 0, 2), fj.transform.position);
+            Assert.False(zhuangtai.QTEpd);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
         public void DirectionalQteFailsOnAMissAndSucceedsOnTheRightKeys()
         {
             QTE qte = null;
