@@ -134,6 +134,19 @@ namespace Game.Tests
             Assert.True(Errors == "", Errors);
         }
 
+        /// <summary>A hit the sync shows on its networked copy (Gou_lianwang) is held: a sync 0.1 s later leaves it in hit.</summary>
+        [Fact]
+        public void ASyncedHitIsHeldAgainstTheNextSync()
+        {
+            Load("Gou");
+            var copy = enemy.AddComponent<Gou_lianwang>();
+            PlayerLoop.Frame();
+            copy.RefreshState(new ralretix.HeroState((int)GouAnimation.Hero_State.hit, 0, (int)GouHit.Hero_Hit.hit1));
+            PlayerLoop.Frames(6);
+            copy.RefreshState(new ralretix.HeroState((int)GouAnimation.Hero_State.idle, 0, 0));
+            Assert.Equal(GouAnimation.Hero_State.hit, enemy.GetComponent<GouAnimation>().state);
+        }
+
         /// <summary>
         /// Struck until it dies: at no life Fl plays its death and, 1.48 s into it, rolls its group's
         /// loot table and lets out its essence orbs at its target. The roll is 5%; the random
