@@ -64,8 +64,8 @@ namespace Game.Tests
 
         /// <summary>
         /// A player who leaves the room before the start tells the master, which lists the room with
-        /// one player fewer: it can be joined again. (No check for exceptions: the host's
-        /// DataForSync.OnNetworkDestroy reads the leaver's hero copy, which the room doesn't have.)
+        /// one player fewer: it can be joined again. The host's DataForSync.OnNetworkDestroy runs
+        /// without the leaver's hero copy, which the room doesn't have.
         /// </summary>
         [Fact]
         public void APlayerWhoLeavesTheRoomBeforeTheStart_FindsItOpenAgain()
@@ -79,6 +79,7 @@ namespace Game.Tests
             Assert.False(Shows("Other"));
             other.Type("click Btn_JoinRandomRoom");
             Assert.True(RunBoth(() => Shows("Other")), "the other player came back into the room\n" + Screen);
+            NoExceptions();
         }
 
         [Fact]
