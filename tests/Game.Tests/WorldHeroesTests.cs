@@ -469,6 +469,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Nv1ClickInAFrameWithoutAFixedStepAttacks()
+        {
+            var nv1 = Level(() => Welnetro(Vector3.zero), 5f);
+            var attack = nv1.GetComponent<PersonAttack_nv1>();
+            PlayerLoop.Frames(30);
+
+            // A click held for one frame that runs no fixed step still starts the combo.
+            while (Time.fixedTime + Time.fixedDeltaTime <= Time.time + PlayerLoop.frameStep * Time.timeScale + 1e-6f)
+                PlayerLoop.Frame();
+            Input.SetKey(KeyCode.Mouse0, true);
+            PlayerLoop.Frame();
+            Input.SetKey(KeyCode.Mouse0, false);
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nv1.Hero_Attack.attack1, 5), attack.state + "\n" + Errors);
+        }
+
+        [Fact]
         public void Nv2RopeCatchesJsAndPullsHerIn()
         {
             var qy = Level(() => Qy(Vector3.zero), 10f);
