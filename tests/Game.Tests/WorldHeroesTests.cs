@@ -532,6 +532,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LegacyHeroComboReachesItsThirdBlow()
+        {
+            GameObject ren = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                new GameObject("target").transform.position = new Vector3(0, 1, -6);
+                ren = LegacyHero(Vector3.zero);
+                CameraScripts();
+            });
+            var attack = ren.GetComponent<PersonAttack>();
+            var anim = ren.GetComponent<Animation>();
+            PlayerLoop.Frames(30);
+
+            // LMB inside each blow's follow-up window chains the next blow.
+            Press(KeyCode.Mouse0);
+            Assert.Equal(PersonAttack.Hero_Attack.attack1, attack.state);
+            Assert.True(RunUntil(() => anim["putonggongji_1"].time > 0.8f, 120), Errors);
+            Press(KeyCode.Mouse0);
+            Assert.Equal(PersonAttack.Hero_Attack.attack2, attack.state);
+            Assert.True(RunUntil(() => anim["putonggongji_2"].time > 0.7f, 120), Errors);
+            Press(KeyCode.Mouse0);
+            Assert.Equal(PersonAttack.Hero_Attack.attack3, attack.state);
+        }
+
+        [Fact]
         public void SwitchingDashesTheNewHeroAtTheEnemy()
         {
             BossFight();
