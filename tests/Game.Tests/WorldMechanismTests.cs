@@ -193,6 +193,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void OneHeroSwitchWaitsForItsHero()
+        {
+            jiguanjiechu sw = null;
+            GameObject blocker = null;
+            Level(Vector3.zero, () =>
+            {
+                sw = WorldScene.Trigger("jiguanjiechu", new Vector3(0, 1, 3), new Vector3(4, 2, 2)).AddComponent<jiguanjiechu>();
+                sw.danrenpd = true;
+                sw.nan1 = true;
+                blocker = Go("jiguanzudang", new Vector3(0, 0, 8));
+                sw.jiguanzudang = blocker;
+            });
+            maincc.gamenum = 2;
+            PlayerLoop.Frames(3);
+            Assert.True(blocker.activeSelf, "nobody is on the switch");
+            Assert.Equal(2, maincc.gamenum);
+
+            fj.transform.position = new Vector3(-1, 0, 3);
+            PlayerLoop.Frames(3);
+            Assert.False(blocker.activeSelf, "the way opens\n" + Errors);
+            Assert.Equal(1, maincc.gamenum);
+        }
+
+        [Fact]
         public void LiftCarriesTheHeroUp()
         {
             GameObject lift = null;
