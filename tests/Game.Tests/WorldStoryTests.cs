@@ -116,6 +116,20 @@ namespace Game.Tests
             Assert.False(zhuangtai.duihuapd);
         }
 
+        [Fact]
+        public void TimedDialogueGivesControlBackAtItsEnd()
+        {
+            var talk = Dialogue();
+            talk.xiayiju_anniu = false;
+            talk.tutime = new[] { 0.5f, 0.5f };
+            talk.talk = new[] { "first", "second" };
+            Assert.True(RunUntil(() => Line(talk) == "first", 60), "the first line shows\n" + Errors);
+            Assert.True(zhuangtai.duihuapd);
+            Assert.True(RunUntil(() => !talk.kaiguan, 120), "the dialogue ends\n" + Errors);
+            Assert.False(zhuangtai.duihuapd);
+            Assert.False(zhuangtai.ui);
+        }
+
         void AssertBackInControl()
         {
             Assert.True(cutscene == null, "the cutscene is gone");
