@@ -67,6 +67,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APressedPlateTurnsTheDoorOfItsIdleTwin()
+        {
+            GameObject door = null;
+            caiyuanzhu pressed = null;
+            Level(new Vector3(0, 0, -4), () =>
+            {
+                door = Go("men", new Vector3(0, 0, 5));
+                var plates = new GameObject[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    plates[i] = Go("caiyuanzhu" + i, new Vector3(4 + 3 * i, 0, 0));
+                    var c = plates[i].AddComponent<caiyuanzhu>();
+                    c.dizhuan = Go("dizhuan", new Vector3(4 + 3 * i, 0.1f, 0), plates[i].transform);
+                    c.men = door;
+                    if (i == 1) pressed = c;
+                }
+                door.AddComponent<mencc>().dizhuan = plates;
+            });
+            pressed.cai = true;
+            Assert.True(RunUntil(() => door.transform.localEulerAngles.y > 1f, 300), "the door turns\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
         public void PushingTheWallPlateWithXRaisesTheDoor()
         {
             anshiban plate = null;
