@@ -558,6 +558,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BoarGetsUpAfterAKnockBack()
+        {
+            GameObject zhu = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                new GameObject("target").transform.position = new Vector3(0, 1, -6);
+                zhu = Zhu(new Vector3(0, 0, 1.5f), LegacyHero(Vector3.zero));
+                CameraScripts();
+            });
+            zhu.GetComponent<ZhuCaozuo>().enabled = false;
+            PlayerLoop.Frames(10);
+
+            // A heavy blow (beiji06) knocks it back; once the clip is over it stands again.
+            zhu.GetComponent<ZhuHit>().Houzihit6();
+            Assert.True(RunUntil(() => zhu.GetComponent<ZhuAnimation>().state == ZhuAnimation.Hero_State.idle, 120), "got up\n" + Errors);
+        }
+
+        [Fact]
         public void SwitchingDashesTheNewHeroAtTheEnemy()
         {
             BossFight();
