@@ -600,6 +600,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void SecondSwitchDashesAllTheWay()
+        {
+            BossFight();
+            js.GetComponent<JsCaozuo>().enabled = false;
+            PlayerLoop.Frames(10);
+            fj.GetComponent<PersonAnimation_nan1>().target_guai = js.transform;
+            // lh dashes in from 60 m; it ends near the enemy, before its 1.5 s are over.
+            lh.transform.position = js.transform.position + new Vector3(0, 0, -60);
+            main.gameObject.SendMessage("huannan2_attack");
+            main.gameObject.SendMessage("huannan2");
+            PlayerLoop.Frame();
+            Assert.True(RunUntil(() => !maincc_boss.huanren_bool, 120), "the first dash ended\n" + Errors);
+
+            // Back to fj, as far off: his dash gets its own 1.5 s, not what the first one left.
+            fj.transform.position = js.transform.position + new Vector3(0, 0, -60);
+            main.gameObject.SendMessage("huannan1_attack");
+            main.gameObject.SendMessage("huannan1");
+            PlayerLoop.Frame();
+            Assert.True(RunUntil(() => !maincc_boss.huanren_bool, 120), "the second dash ended\n" + Errors);
+            Assert.True(Vector3.Distance(fj.transform.position, js.transform.position) < 4f, "dashed in: " + fj.transform.position + "\n" + Errors);
+        }
+
+        [Fact]
         public void AllyFollowsThenFights()
         {
             BossFight();
