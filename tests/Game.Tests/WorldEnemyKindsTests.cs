@@ -176,6 +176,28 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// In the bamboo-forest arena (fuhuopd) a fallen Taldenix comes back after 15 s with the
+        /// full life it started with, at every difficulty (here 5).
+        /// </summary>
+        [Fact]
+        public void AFallenTaldenixComesBackWithFullLife()
+        {
+            zhuangtai.hard = 5;
+            Load("Taldenix");
+            float full = hit.life;
+            enemy.AddComponent<xunluo_zhulin>().enabled = false;
+            hit.fuhuopd = true;
+            zhulinroubo_luoji.daojishi_zhulin = 600;
+            hit.life = -3f;
+            // Parked where its death puts it, off the stand-ins' ground plane.
+            enemy.GetComponent<CharacterController>().enabled = false;
+            enemy.transform.position = new Vector3(10000f, -10000f, 100000f);
+            Assert.True(RunUntil(() => enemy.transform.position.y > -8888, 1000), "it came back\n" + Errors);
+            Assert.Equal(full, (float)hit.life);
+            Assert.Equal(full, (float)hit.lifemax);
+        }
+
+        /// <summary>
         /// The fighter Fj credits its death to the one whose blow landed last (die_target): killed by
         /// the player's hero, 1.8 s into its death it lets out its essence orbs at him.
         /// </summary>
