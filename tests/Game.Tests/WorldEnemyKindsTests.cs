@@ -118,6 +118,23 @@ namespace Game.Tests
 
         public static IEnumerable<object[]> KindNames => Kinds.Keys.Select(kind => new object[] { kind });
 
+        /// <summary>
+        /// A workshop skin for Taldenix (its model without the ragdoll link Person_muou_xg): the
+        /// skin takes the body's place, which is hidden.
+        /// </summary>
+        [Fact]
+        public void AWorkshopSkinReplacesTaldenixsBody()
+        {
+            var skin = new GameObject("skin");
+            WorldScene.Child<Transform>(skin.transform, "Bip01");
+            UnityEngine.Object.DontDestroyOnLoad(skin);
+            zhuangtai.mod_taldenix_pifu = skin;
+            Load("Taldenix");
+            var body = enemy.transform.Find("dijimoyao_new").gameObject;
+            Assert.False(body.activeSelf, Errors);
+            Assert.Equal(body.transform.parent, enemy.transform.Cast<Transform>().Single(t => t.name == "skin(Clone)").parent);
+        }
+
         /// <summary>nan1's swing enters the kind's collider: 18 off its life, the combo and a rage point.</summary>
         [Theory]
         [MemberData(nameof(KindNames))]
