@@ -165,6 +165,21 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The bat (Bianfu) with no hero to follow yet (no target, no height taken from one) hovers
+        /// at its own height, not at its heading's degrees (180).
+        /// </summary>
+        [Fact]
+        public void TheBatHoversAtItsOwnHeight()
+        {
+            Load("Bianfu");
+            enemy.GetComponent<BianfuCaozuo>().target = null;
+            enemy.GetComponent<BianfuAnimation>().shishigaodu = 0f;
+            PlayerLoop.Frames(300);
+            Assert.InRange(enemy.transform.position.y, -1f, 1f);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
         /// Struck until it dies: at no life Fl plays its death and, 1.48 s into it, rolls its group's
         /// loot table and lets out its essence orbs at its target. The roll is 5%; the random
         /// sequence is started just before it from a seed whose first five draws are all low.
