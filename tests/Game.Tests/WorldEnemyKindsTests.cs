@@ -245,6 +245,25 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// Fj in its rage (baohuopd) swinging the axe's second blow (fuzi_attack2): in its wind-up
+        /// (0.15 to 0.38 s) the clip slows, easing toward 0.618 x 1.15, not speeding up.
+        /// </summary>
+        [Fact]
+        public void TheRagingFighterSlowsInItsAxeWindUp()
+        {
+            Load("Fj");
+            var anim = enemy.GetComponent<Animation>();
+            anim.AddClip(new AnimationClip("dajian_zhonggongji2", 1.5f), "dajian_zhonggongji2");
+            enemy.GetComponent<FjCaozuo>().baohuopd = true;
+            enemy.GetComponent<FjAnimation>().state = FjAnimation.Hero_State.attack;
+            enemy.GetComponent<FjAttack>().state = FjAttack.Hero_Attack.fuzi_attack2;
+            var clip = anim["dajian_zhonggongji2"];
+            Assert.True(RunUntil(() => clip.time > 0.3f, 60), "winding up\n" + Errors);
+            Assert.InRange(clip.speed, 0.6f, 0.9f);
+            Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
         /// nan1's gate (tmpd): a sword wave (jianqi1) meeting the enemy right after the sword's blow
         /// finds it shut and does nothing; one coming after the sword's 0.2 s deals its 5.
         /// </summary>
