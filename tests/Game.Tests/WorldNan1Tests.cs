@@ -144,6 +144,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ThrowThatLandsChainsIntoTheFinisher()
+        {
+            Prologue();
+            FaceJs();
+            zhuangtai.fjwuqi = 1;
+            // Outside game mode 1 the hero keeps the enemy he aims at (target_guai).
+            maincc.gamenum = 2;
+            // R (B): the throw on the ground; once it has struck Js (whose hit sets dazhong), its
+            // end chains into the finisher.
+            Press(KeyCode.R);
+            Assert.True(RunUntil(() => Move == PersonAttack_nan1.Hero_Attack.dmyuancheng_yuandi, 30), "the throw: " + Move);
+            PersonAttack_nan1.dazhong = true;
+            Assert.True(RunUntil(() => Move != PersonAttack_nan1.Hero_Attack.dmyuancheng_yuandi, 300), "the throw ended");
+            Assert.Equal(PersonAttack_nan1.Hero_Attack.zhongjie1, Move);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
         public void OnlyThePlayersLiveHeroOfflineAndOutOfAChaseReadsPresses()
         {
             Prologue();
