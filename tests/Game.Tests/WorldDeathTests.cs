@@ -54,6 +54,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PracticeRevivesWithoutSpendingTheReviveCharm()
+        {
+            WorldScene.Load("scene_practiseDefault", Level);
+            zhuangtai.cjname = "scene_practiseDefault";
+            zhuangtai.fjwuqi = 1;
+            zhuangtai.shipin1 = 1;
+            zhuangtai.life_nan1 = 0f;
+            PlayerLoop.frameStep = 0.05f;
+            Assert.True(RunUntil(() => zhuangtai.life_nan1 > 0f, 100), "revived\n" + Errors);
+            Assert.Equal(1, zhuangtai.shipin1);
+        }
+
+        [Fact]
         public void DefeatElsewhereGoesBackToTheLastLoadedLevel()
         {
             int back = 0;
