@@ -362,6 +362,9 @@ namespace Game.Tests
             Assert.True(RunUntil(() => nan1.GetComponent<Animation>().IsPlaying("shibai01"), 400), "the first prompt is missed\n" + Errors);
             Assert.True(RunUntil(() => nan1.GetComponent<Animation>()["chenggong"].time < 0.1f, 300), "it starts over\n" + Errors);
             Assert.Equal(1f, Time.timeScale);
+            // The failure's slowed end (0.3) is not kept for the next failure.
+            Assert.True(RunUntil(() => !xiangji.GetComponent<Animation>().IsPlaying("shibai01"), 600), "the failure ends\n" + Errors);
+            Assert.Equal(1f, xiangji.GetComponent<Animation>()["shibai01"].speed);
 
             // W, A, S in their windows: the set plays to its end and the rating shows.
             PressAt(nan1, "chenggong", 1.5f, KeyCode.W);
