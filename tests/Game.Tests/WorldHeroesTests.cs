@@ -506,6 +506,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Nv2GroundLaunchKillsAWeakJs()
+        {
+            var qy = Level(() => Qy(Vector3.zero));
+            var hit = js.GetComponent<JsHit>();
+            PlayerLoop.Frames(30);
+            maincc.gamenum = 2;
+            qy.GetComponent<PersonAnimation_nv2>().target_guai = js.transform;
+            js.GetComponent<JsCaozuo>().target = qy.transform;
+            hit.nv2zhua_target = qy.transform;
+            hit.life = 5f;
+
+            // F held with LMB next to the enemy: the ground launch, whose lift (dealt on the
+            // enemy's fixed step, not by a trigger) takes its last life: it dies at once.
+            Input.SetKey(KeyCode.F, true);
+            Press(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => qy.GetComponent<PersonAttack_nv2>().state == PersonAttack_nv2.Hero_Attack.dmshangtiao2, 5), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
+            Input.SetKey(KeyCode.F, false);
+            Assert.True(RunUntil(() => hit.life <= 0f, 60), qy.GetComponent<PersonAttack_nv2>().state + "\n" + Errors);
+            PlayerLoop.Frame();
+            Assert.True(js == null, "the enemy died\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
         public void LegacyHeroComboHurtsTheBoar()
         {
             GameObject ren = null, zhu = null;
