@@ -48,11 +48,10 @@ namespace ralretix
                     }
                 }
             }
-            foreach (var ip in dicIpTime.Keys)
+            foreach (var ip in new List<string>(dicIpTime.Keys))
             {
-                // A timed-out address is queued for a new ping 0.1 s later; until Delay_SendPing
-                // runs again it stays past its deadline, so further coroutines can start each
-                // frame.
+                // A timed-out address is queued for a new ping 0.1 s later; its deadline is moved
+                // forward so no further coroutine starts before Delay_SendPing runs again.
                 if (dicIpTime.ContainsKey(ip))
                 {
                     if (Time.time > dicIpTime[ip])
@@ -63,6 +62,7 @@ namespace ralretix
                             listIp.Add(ip);
                         }
                         StartCoroutine(Delay_SendPing(ip, 0.1f));
+                        dicIpTime[ip] = Time.time + intervalMax;
                     }
                 }
             }
