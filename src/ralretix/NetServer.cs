@@ -176,7 +176,8 @@ namespace ralretix
             // show tips
             Text cloudSyncTips = UI_FirstScene.Instance.imgBgSync.transform.GetComponentInChildren<Text>();
 
-            if (CheckStamp_IfNeedSync(strStampCloud) == 1)
+            int checkResult = CheckStamp_IfNeedSync(strStampCloud);
+            if (checkResult == 1)
             {
                 cloudSyncTips.color = new Color(0.8f, 0.8f, 0.8f, 0);
                 string str = MsgTips.SpecialValueByKey(MsgTips.StrUsedBeforeXML.cloud_IfDownloadFromCloud);
@@ -200,7 +201,10 @@ namespace ralretix
             else
             {
                 isLoading = false;
-                isLaunchHasNoInternetOrInternetError = true;
+                if (checkResult == -1)
+                {
+                    isLaunchHasNoInternetOrInternetError = true;
+                }
             }
         }
 
