@@ -355,6 +355,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     // The speed is read from the clip found above, using its name as the key.
                     float speed = d.go_self.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
@@ -380,6 +384,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -393,6 +401,10 @@ namespace ralretix
                         {
                             animClipName = animState.name;
                         }
+                    }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
                     }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
@@ -408,6 +420,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -421,6 +437,10 @@ namespace ralretix
                         {
                             animClipName = animState.name;
                         }
+                    }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
                     }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
@@ -436,6 +456,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -449,6 +473,10 @@ namespace ralretix
                         {
                             animClipName = animState.name;
                         }
+                    }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
                     }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
@@ -464,6 +492,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -477,6 +509,10 @@ namespace ralretix
                         {
                             animClipName = animState.name;
                         }
+                    }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
                     }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
@@ -492,6 +528,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -505,6 +545,10 @@ namespace ralretix
                         {
                             animClipName = animState.name;
                         }
+                    }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
                     }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
@@ -520,6 +564,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -534,6 +582,10 @@ namespace ralretix
                             animClipName = animState.name;
                         }
                     }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
+                    }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
                 }
@@ -547,6 +599,10 @@ namespace ralretix
                         {
                             animClipName = animState.name;
                         }
+                    }
+                    if (animClipName == string.Empty)
+                    {
+                        return new AnimInfo();
                     }
                     float speed = host.GetComponent<Animation>()[animClipName].speed;
                     return new AnimInfo(animClipName, speed);
