@@ -194,7 +194,7 @@ namespace ralretix
             DataJson dataJson = JsonUtility.FromJson<DataJson>(dataText);
 
 
-            editor = Client.Instance.Workshop.CreateItem(WorkshopUploadAppId, Workshop.ItemType.Community);
+            editor = Client.Instance.Workshop.CreateItem(WorkshopUploadAppId != 0u ? WorkshopUploadAppId : Client.Instance.AppId, Workshop.ItemType.Community);
             editor.Title = json.title;
             editor.Description = json.description;
             // New items are uploaded as private.
