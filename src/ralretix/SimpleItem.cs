@@ -10,6 +10,7 @@ namespace ralretix
     {
         public GameObject prefabItemSimple;
         List<Item> dicItemCollected;
+        List<GameObject> createdRows = new List<GameObject>();
         void OnEnable()
         {
             // Only the first list of owned items is shown and searched.
@@ -23,11 +24,20 @@ namespace ralretix
 
         void CreateItems()
         {
+            foreach (GameObject row in this.createdRows)
+            {
+                if (row != null)
+                {
+                    UnityEngine.Object.Destroy(row);
+                }
+            }
+            this.createdRows.Clear();
             int i = 0;
             foreach (Item pair in this.dicItemCollected)
             {
                 i++;
                 GameObject go = UnityEngine.Object.Instantiate<GameObject>(prefabItemSimple, base.transform, false);
+                this.createdRows.Add(go);
 
                 RectTransform rt = go.transform.GetComponent<RectTransform>();
                 rt.transform.SetParent(this.transform);
