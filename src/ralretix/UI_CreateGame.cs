@@ -78,6 +78,8 @@ namespace ralretix
 		/// </summary>
 		void SetOptions()
 		{
+			int selected = dropdown.value;
+			string selectedIp = selected > 0 && selected - 1 < listIp.Count ? listIp[selected - 1] : null;
 			dropdown.ClearOptions();
 			var options = new List<string>();
 			listIp = new List<string>(MyPing.Instance.dicIpPing.Keys);
@@ -99,6 +101,7 @@ namespace ralretix
 			// Entry 0 is the "select server" prompt, so a real server starts at dropdown value 1.
 			options.Insert(0, strMutiLanguage);
 			dropdown.AddOptions(options);
+			dropdown.value = selectedIp != null ? listIp.IndexOf(selectedIp) + 1 : 0;
 		}
 
 		public static List<string> listIp = new List<string>();
