@@ -112,6 +112,11 @@ namespace ralretix
 			{
 				if (state == 1 || state == 2)
 				{
+					if (state == 1)
+					{
+						chanceTimes -= 1;
+						txtChanceTimes.text = chanceTimes + "";
+					}
 					if (chanceTimes <= 0)
 					{
 						state = 4;
@@ -239,6 +244,11 @@ namespace ralretix
 			{
 				if (trigger == triggerDead)
 				{
+					if (state == 1)
+					{
+						chanceTimes -= 1;
+						txtChanceTimes.text = chanceTimes + "";
+					}
 					if (chanceTimes <= 0)
 					{
 						state = 4;
@@ -268,6 +278,8 @@ namespace ralretix
 		private void OnGameResult()
 		{
 			pauseInput = true;
+			// A try can end while the player still pours; the pour stops with the game.
+			Water2D_Spawner.Stop();
 			triggerDead.gameObject.SetActive(false);
 			triggerWin.gameObject.SetActive(false);
 			StopAllCoroutines();
