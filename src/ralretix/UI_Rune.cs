@@ -667,13 +667,15 @@ namespace ralretix
                 CellIndex = CalcIndexBy(row, col);
             }
             else {
-                // Going down wraps to row 0. A row too short for this col also resets row to 0 and
-                // does not clamp col, so the walk restarts at the top.
+                // Going down wraps to row 0. A row too short for this col also resets row to 0, and
+                // col is clamped only when row 0 is short too, so the walk restarts at the top.
                 do {
                     if(++row >= listOffset.Count)
                         row = 0;
                     if(col >= listOffset[row][2])
                         row = 0;
+                    if(col >= listOffset[row][2])
+                        col = listOffset[row][2] - 1;
                 }
                 while(RuneSkill.ListAll[CalcIndexBy(row, col)].id == 0);
                 CellIndex = CalcIndexBy(row, col);
