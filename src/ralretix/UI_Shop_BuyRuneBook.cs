@@ -109,8 +109,8 @@ namespace ralretix
             var txtTitle = cellRoot.GetChild(0).GetComponent<Text>();
             txtTitle.text = obj.title;
             var pos = txtTitle.rectTransform.anchoredPosition;
-            // The cell is reused on every SetCell call, so this 30-unit shift to the left adds up
-            // each time the same cell is refreshed.
+            // SetCells makes each cell a fresh copy of the prefab, so the title moves 30 units left
+            // of the prefab's place once.
             pos.x = pos.x - 30f;
             txtTitle.rectTransform.anchoredPosition = pos;
             txtTitle.rectTransform.sizeDelta = new Vector2(420f, 100f);
