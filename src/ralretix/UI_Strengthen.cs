@@ -82,8 +82,8 @@ namespace ralretix
             if (indexScroll != this.indexScroll)
             {
                 equipScrolls[this.indexScroll].CellViewSelected(-1);
-                // Scroll 0 uses property layout 0, which is why each scroll maps to layout
-                // indexScroll + 1.
+                // ChangePropertyNames takes a slot (0-1 weapon, 2-5 armour), so the weapons'
+                // scroll 0 maps to slot 1 and the armours' scroll 1 to slot 2.
                 info.ChangePropertyNames(indexScroll + 1);
             }
             this.indexScroll = indexScroll;
