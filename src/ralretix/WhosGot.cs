@@ -270,9 +270,9 @@ namespace ralretix
             //sort listTf
             listTf.Sort((a, b) =>
             {
-                // The difference is cast to int, so cups less than one unit apart compare as equal
-                // and keep no defined order.
-                return (int)(a.localPosition.x - b.localPosition.x);
+                // Compares local x directly, so cups less than one unit apart still order left to
+                // right.
+                return a.localPosition.x.CompareTo(b.localPosition.x);
             });
 
             slot1MoveTo = -1;
