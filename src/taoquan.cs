@@ -71,10 +71,10 @@ public class taoquan : MonoBehaviour
     {
         if (num == 1)
         {
-            // A count above -1 passes, so zero items also passes this check.
-            if (Item.GetItemCount(10001) > -1)
+            // A count of at least 200 passes this check.
+            if (Item.GetItemCount(10001) >= 200)
             {
-                Item.ChangeItemCount(10001, 0, true);
+                Item.ChangeItemCount(10001, -200, true);
                 lightcj.GetComponent<Light>().enabled = false;
                 Physics.gravity = new Vector3(0, -29.81f, 0);
                 cameralcc.GetComponent<Camera>().farClipPlane = 58;
