@@ -15,8 +15,9 @@ public partial class tieqiu : MonoBehaviour
         if (controller.isGrounded)
         {
             // Forward motion is set only on the ground; in the air the last heading is kept and
-            // only gravity adds to it.
-            moveDirection = new Vector3(0, 0, Time.deltaTime * 10);
+            // only gravity adds to it. The step is taken per second (the step a frame of 1/60 s
+            // made), so the ball keeps its speed (speed / 6 a second) at any frame rate.
+            moveDirection = new Vector3(0, 0, 10f / 60f);
             moveDirection = transform.TransformDirection(moveDirection);
             moveDirection *= speed;
         }
