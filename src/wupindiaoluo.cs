@@ -1282,7 +1282,7 @@ public class wupindiaoluo : MonoBehaviour
         }
         else if (this.name == "shixue_zhuangbei")
         {
-            ralretix.Item.ChangeItemCount(90028, 1, true, false);
+            ralretix.Item.ChangeItemCount(90029, 1, true, false);
         }
         else if (this.name == "shixue_taiyangquan")
         {
