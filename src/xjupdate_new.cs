@@ -239,6 +239,7 @@ public class xjupdate_new : MonoBehaviour
                 {
                     // Reset before deactivation so the next activation starts a full hold.
                     timegaga = timegagaold;
+                    st = false;
                     gameObject.SetActive(false);//相机
                 }
                 if (tanchucaidan == true)
