@@ -28,7 +28,7 @@ public class xuegong : MonoBehaviour {
 	{
 		// num stands for the next round, so the prompt is hidden while round num-1 is still being
 		// fought.
-		if(num ==5)
+		if(num ==21)
 			return;
 		
 		if(num == 2 && xuegong_guai[0].activeSelf && !xuegong_guai[0].GetComponent<guai>().qingguaicc||
