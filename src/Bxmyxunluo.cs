@@ -445,7 +445,7 @@ public partial class BXmyxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num ++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {
@@ -470,7 +470,7 @@ public partial class BXmyxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {
@@ -494,7 +494,7 @@ public partial class BXmyxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {

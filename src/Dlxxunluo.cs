@@ -416,7 +416,7 @@ public partial class Dlxxunluo : MonoBehaviour
                                             }
                                             if (fx)
                                             {
-                                                num++;
+                                                num = Mathf.Min(num + 1, pos.Length - 1);
                                             }
                                             else
                                             {
@@ -441,7 +441,7 @@ public partial class Dlxxunluo : MonoBehaviour
                                             }
                                             if (fx)
                                             {
-                                                num++;
+                                                num = Mathf.Min(num + 1, pos.Length - 1);
                                             }
                                             else
                                             {
@@ -461,7 +461,7 @@ public partial class Dlxxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {

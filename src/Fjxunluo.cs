@@ -385,7 +385,7 @@ void Update ()
 												{
 													// The guard walks the waypoints back and forth. fx
 													// flips at either end, so the index never leaves
-													// 0..Length-1 when there are two or more waypoints.
+													// 0..Length-1.
 													if(num==pos.Length-1)
 													{
 														fx=false;
@@ -396,7 +396,7 @@ void Update ()
 													}
 													if(fx==true)
 													{
-														num=num+1;
+														num=Mathf.Min(num+1,pos.Length-1);
 													}else{
 														num=num-1;
 													}
@@ -420,7 +420,7 @@ void Update ()
 													}
 													if(fx==true)
 													{
-														num=num+1;
+														num=Mathf.Min(num+1,pos.Length-1);
 													}else{
 														num=num-1;
 													}
@@ -441,7 +441,7 @@ void Update ()
 													}
 													if(fx==true)
 													{
-														num=num+1;
+														num=Mathf.Min(num+1,pos.Length-1);
 													}else{
 														num=num-1;
 													}

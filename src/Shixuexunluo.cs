@@ -290,7 +290,7 @@ public partial class Shixuexunluo : MonoBehaviour
 										}
 										if (this.fx)
 										{
-											this.num++;
+											this.num = Mathf.Min(this.num + 1, this.pos.Length - 1);
 										}
 										else
 										{
@@ -315,7 +315,7 @@ public partial class Shixuexunluo : MonoBehaviour
 										}
 										if (this.fx)
 										{
-											this.num++;
+											this.num = Mathf.Min(this.num + 1, this.pos.Length - 1);
 										}
 										else
 										{
@@ -335,7 +335,7 @@ public partial class Shixuexunluo : MonoBehaviour
 									}
 									if (this.fx)
 									{
-										this.num++;
+										this.num = Mathf.Min(this.num + 1, this.pos.Length - 1);
 									}
 									else
 									{

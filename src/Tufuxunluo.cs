@@ -376,7 +376,7 @@ public partial class Tufuxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {
@@ -402,7 +402,7 @@ public partial class Tufuxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {
@@ -425,7 +425,7 @@ public partial class Tufuxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {

@@ -518,7 +518,7 @@ public partial class Xlxxunluo : MonoBehaviour {
                                             }
                                             if (fx)
                                             {
-                                                num++;
+                                                num = Mathf.Min(num + 1, pos.Length - 1);
                                             }
                                             else
                                             {
@@ -544,7 +544,7 @@ public partial class Xlxxunluo : MonoBehaviour {
                                             }
                                             if (fx)
                                             {
-                                                num++;
+                                                num = Mathf.Min(num + 1, pos.Length - 1);
                                             }
                                             else
                                             {
@@ -564,7 +564,7 @@ public partial class Xlxxunluo : MonoBehaviour {
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {

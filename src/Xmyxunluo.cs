@@ -299,7 +299,7 @@ public partial class Xmyxunluo : MonoBehaviour {
 												fx = true;
 											}
 											if (fx) {
-												num++;
+												num = Mathf.Min(num + 1, pos.Length - 1);
 											} else {
 												num--;
 											}
@@ -316,7 +316,7 @@ public partial class Xmyxunluo : MonoBehaviour {
 												fx = true;
 											}
 											if (fx) {
-												num++;
+												num = Mathf.Min(num + 1, pos.Length - 1);
 											} else {
 												num--;
 											}
@@ -329,7 +329,7 @@ public partial class Xmyxunluo : MonoBehaviour {
 											fx = true;
 										}
 										if (fx) {
-											num++;
+											num = Mathf.Min(num + 1, pos.Length - 1);
 										} else {
 											num--;
 										}

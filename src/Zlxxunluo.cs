@@ -403,7 +403,7 @@ public partial class Zlxxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {
@@ -428,7 +428,7 @@ public partial class Zlxxunluo : MonoBehaviour
                                         }
                                         if (fx)
                                         {
-                                            num++;
+                                            num = Mathf.Min(num + 1, pos.Length - 1);
                                         }
                                         else
                                         {
@@ -448,7 +448,7 @@ public partial class Zlxxunluo : MonoBehaviour
                                     }
                                     if (fx)
                                     {
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {

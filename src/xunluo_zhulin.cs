@@ -108,7 +108,7 @@ public partial class xunluo_zhulin : MonoBehaviour {
                                     }
                                     if (fx)
                                     {
-                                        num += 1;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {
@@ -132,7 +132,7 @@ public partial class xunluo_zhulin : MonoBehaviour {
                                     }
                                     if (fx)
                                     {
-                                        num += 1;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {
@@ -154,7 +154,7 @@ public partial class xunluo_zhulin : MonoBehaviour {
                                     }
                                     if (fx)
                                     {
-                                        num += 1;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {

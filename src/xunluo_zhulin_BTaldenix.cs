@@ -105,7 +105,7 @@ public partial class xunluo_zhulin_BTaldenix : MonoBehaviour {
                                     }
                                     if (fx)
                                     {
-                                        num += 1;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {
@@ -129,7 +129,7 @@ public partial class xunluo_zhulin_BTaldenix : MonoBehaviour {
                                     }
                                     if (fx)
                                     {
-                                        num += 1;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {
@@ -150,7 +150,7 @@ public partial class xunluo_zhulin_BTaldenix : MonoBehaviour {
                                     }
                                     if (fx)
                                     {
-                                        num += 1;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     }
                                     else
                                     {

@@ -95,7 +95,7 @@ public partial class xunluo_zhulin_Shixue : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
@@ -115,7 +115,7 @@ public partial class xunluo_zhulin_Shixue : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
@@ -129,7 +129,7 @@ public partial class xunluo_zhulin_Shixue : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }

@@ -96,7 +96,7 @@ public partial class xunluo_zhulin_tufu : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
@@ -116,7 +116,7 @@ public partial class xunluo_zhulin_tufu : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
@@ -130,7 +130,7 @@ public partial class xunluo_zhulin_tufu : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
