@@ -107,7 +107,7 @@ public partial class xunluo_zhulin_gou : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
@@ -126,7 +126,7 @@ public partial class xunluo_zhulin_gou : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
@@ -140,7 +140,7 @@ public partial class xunluo_zhulin_gou : MonoBehaviour
                                     if (i == 0)
                                         fx = true;
                                     if (fx)
-                                        num++;
+                                        num = Mathf.Min(num + 1, pos.Length - 1);
                                     else
                                         num--;
                                 }
