@@ -97,5 +97,18 @@ namespace Game.Tests
             Assert.Equal(1010102, Equipment.listDressed[0].id);
             Assert.Empty(Exceptions());
         }
+
+        /// <summary>Closing the screen and opening it again lists each owned item once.</summary>
+        [Fact]
+        public void Reopen_ListsEachOwnedItemOnce()
+        {
+            StartGame("sence_chengzhen1", () => screen = Start.Scenes.StrengthenScreen(null));
+            Item.ChangeItemCount(10002, 5, false);
+            Open();
+            screen.NavigateBack();
+            Open();
+            Assert.Equal(Item.listItemsOwned[0].Count, screen.simpleItem.transform.childCount);
+            Assert.Empty(Exceptions());
+        }
     }
 }
