@@ -102,6 +102,8 @@ namespace Game.Tests
                     rival.pos2 = rival.pos.ToArray();
                     rival.xunluopd = true;
                 }) },
+            // The mesh its hit flash colours.
+            { "Taldenix", ("", go => WorldScene.Child<SkinnedMeshRenderer>(WorldScene.Child<Transform>(go.transform, "dijimoyao_new"), "XiaoMoYao")) },
             // The prefabs of its spells: the blades know it through HouziQuantou, the pulling field through xishou.
             { "Fenggongzi", ("dimianqishou1_2 fangyu fangyushouji gongji03 gongji04 gongji05:5 kongzhongzhengtuo:2 yunxuan",
                 go =>
@@ -392,6 +394,34 @@ namespace Game.Tests
             Assert.True(RunUntil(() => at(guard.pos2), 600), "reached the second point: " + guard.transform.position + "\n" + Errors);
             Assert.True(RunUntil(() => Vector3.Distance(guard.transform.position, guard.pos2.transform.position) > 2f, 600), "turned back\n" + Errors);
             Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
+        /// A forest monster (xunluo_zhulin) guarding a single point: it walks there and stands; lured
+        /// off by the hero, who then runs far away, it gives up and walks back to its point.
+        /// </summary>
+        [Fact]
+        public void ForestMonsterWithOnePointReturnsToItAfterAChase()
+        {
+            xunluo_zhulin patrol = null;
+            Level(() =>
+            {
+                var monster = Kind("Taldenix", new Vector3(20, 0, 20));
+                patrol = monster.AddComponent<xunluo_zhulin>();
+                patrol.fj = new[] { fj };
+                patrol.pos = new[] { new GameObject("pos").transform };
+                patrol.pos[0].position = new Vector3(20, 0, 26);
+                patrol.xunluopd = true;
+            });
+            var post = patrol.pos[0].position;
+            Assert.True(RunUntil(() => Vector3.Distance(patrol.transform.position, post) < 2f, 600), "reached its point: " + patrol.transform.position + "\n" + Errors);
+            PlayerLoop.Frames(300);
+            fj.transform.position = patrol.transform.position + new Vector3(0, 0, -4);
+            Assert.True(RunUntil(() => !patrol.xunluopd, 30), "saw the hero\n" + Errors);
+            fj.transform.position = new Vector3(-40, 0, -40);
+            Assert.True(RunUntil(() => patrol.xunluopd, 300), "gave up\n" + Errors);
+            patrol.transform.position = post + new Vector3(0, 0, -8);
+            Assert.True(RunUntil(() => Vector3.Distance(patrol.transform.position, post) < 2f, 600), "walked back to its point: " + patrol.transform.position + "\n" + Errors);
         }
 
         /// <summary>
