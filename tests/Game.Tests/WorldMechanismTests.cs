@@ -406,6 +406,40 @@ namespace Game.Tests
             Assert.True(RunUntil(() => (fj.transform.position - boat.transform.position).sqrMagnitude < 4f, 300), "back on board\n" + Errors);
         }
 
+        /// <summary>
+        /// A reusable monster-entrance zone (notone): the hero walks in, is held while the camera
+        /// shows the monster, then goes free and the zone switches off. Switched on again with the
+        /// hero elsewhere, it holds no one until he walks in.
+        /// </summary>
+        [Fact]
+        public void AReusedEntranceZoneHoldsTheHeroOnlyWhenHeEnters()
+        {
+            GameObject zone = null;
+            Level(Vector3.zero, () =>
+            {
+                zone = WorldScene.Trigger("xjupdate_new", new Vector3(0, 1, 3), new Vector3(4, 2, 2));
+                var cam = zone.AddComponent<xjupdate_new>();
+                cam.guaiwuchuchang = true;
+                cam.guaiwutarget = Go("guai", new Vector3(0, 0, 10));
+                cam.timegaga = 4f;
+                cam.notone = true;
+                cam.activtrue = cam.activfalse = cam.destoryobj = new GameObject[0];
+            });
+            Input.SetKey(KeyCode.W, true);
+            Assert.True(RunUntil(() => zhuangtai.duihuapd, 60), "held at the entrance\n" + Errors);
+            Input.SetKey(KeyCode.W, false);
+            Assert.True(RunUntil(() => !zone.activeSelf, 240), "the zone switched off\n" + Errors);
+            Assert.False(zhuangtai.duihuapd);
+
+            var away = fj.transform.position = new Vector3(0, 0, -20);
+            PlayerLoop.Frames(10);
+            zone.SetActive(true);
+            Input.SetKey(KeyCode.W, true);
+            PlayerLoop.Frames(30);
+            Input.SetKey(KeyCode.W, false);
+            Assert.True(Vector3.Distance(away, fj.transform.position) > 2f, "the hero runs on: " + fj.transform.position + "\n" + Errors);
+        }
+
         /// <summary>Drops the standing hero from <paramref name="from"/>; the frames until he stands again.</summary>
         int Fall(Vector3 from)
         {
