@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using ralretix;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -310,15 +311,17 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The ring-toss stand asks for the fee and opens the menu of stage blocks; the first block
-        /// starts the game at stage 1. Each stage is won by ringing every prize (Enter throws when
-        /// the swinging ring is over one); the tenth stage is a prize stage: winning it gives a
-        /// piece of its prize equipment (50008, boots). Leaving gives the world back.
+        /// The ring-toss stand asks for the fee (200 blood spirit, item 10001), takes it and opens the
+        /// menu of stage blocks; the first block starts the game at stage 1. Each stage is won by
+        /// ringing every prize (Enter throws when the swinging ring is over one); the tenth stage is
+        /// a prize stage: winning it gives a piece of its prize equipment (50008, boots). Leaving
+        /// gives the world back.
         /// </summary>
         [Fact]
         public void RingToss_PrizeStageGivesItsPrize()
         {
             Level();
+            Item.ChangeItemCount(10001, 200, false);
             var light = SceneLight();
             var stand = Place<taoquan>("taoquan", new Vector3(0f, 0f, 1f));
             stand.lightcj = light;
@@ -327,6 +330,7 @@ namespace Game.Tests
             Assert.Equal("是否花费200血灵开始游戏？", msgBox.txtMsg.text);
             Answer(1);
             Assert.True(RunUntil(() => GameMgr.Instance.circleMenu.gameObject.activeSelf, 30), "the stage menu");
+            Assert.Equal(0, Item.GetItemCount(10001));
             Type("click Btn_CircleMenu_1");
             Assert.True(GameMgr.Instance.circleMenu.gameObject.activeSelf, "stages 11-20 are not open yet");
             Type("click Btn_CircleMenu_0", "wait 5");
@@ -353,6 +357,24 @@ namespace Game.Tests
             Assert.False(zhuangtai.ui);
             Assert.True(light.GetComponent<Light>().enabled);
             Assert.Empty(Exceptions());
+        }
+
+        /// <summary>Short of the 200 blood spirit, the stand says so and opens nothing.</summary>
+        [Fact]
+        public void RingToss_ShortOfTheFeeStaysShut()
+        {
+            Level();
+            Item.ChangeItemCount(10001, 199, false);
+            var stand = Place<taoquan>("taoquan", new Vector3(0f, 0f, 1f));
+            stand.lightcj = SceneLight();
+            stand.cameralcc = GameObject.Find("Main Camera");
+            PlayerLoop.Frame();
+            Answer(1);
+            Assert.True(RunUntil(() => msgBox.msgAutoHide.activeSelf, 30), "the shortage notice");
+            Assert.Equal("缺少血灵", msgBox.msgAutoHide.transform.GetChild(0).GetComponent<Text>().text);
+            Assert.False(GameMgr.Instance.circleMenu.gameObject.activeSelf);
+            Assert.Equal(199, Item.GetItemCount(10001));
+            Assert.False(zhuangtai.ui);
         }
 
         /// <summary>Waits until the swinging ring is over a prize still standing, throws, and waits out the throw.</summary>
@@ -439,6 +461,34 @@ namespace Game.Tests
             Answer(1);
             Assert.False(panel);
             Assert.Contains(Equipment.listInBag, e => e.id == 1010102);
+        }
+
+        /// <summary>
+        /// A try ends on a spill or a give-up while the mouse is still held: each costs it, the
+        /// last one loses the game and the pour stops.
+        /// </summary>
+        [Fact]
+        public void Pouring_TryEndedWhilePouringIsLost()
+        {
+            Level();
+            var panel = OpenPouring();
+            var cup = Cup(panel);
+            Assert.True(RunUntil(() => Mathf.Abs(cup.position.x - Spout(panel)) > 3f, 900), "the cup moves away");
+            Input.SetMouseButton(0, true);
+            Assert.True(RunUntil(() => panel.txtChanceTimes.text == "2", 200), "the spill costs the try");
+            Input.SetMouseButton(0, false);
+            PlayerLoop.Frames(120);
+            Input.SetMouseButton(0, true);
+            PlayerLoop.Frames(2);
+            Press(KeyCode.Backspace, 120);
+            Assert.Equal("1", panel.txtChanceTimes.text);
+            Input.SetMouseButton(0, false);
+            Assert.True(RunUntil(() => Mathf.Abs(cup.position.x - Spout(panel)) > 3f, 900), "the cup moves away");
+            Input.SetMouseButton(0, true);
+            Assert.True(RunUntil(() => msgBox.gameObject.activeSelf, 200), "the last spill ends the game");
+            Assert.Equal(MsgTips.Dic["fluid_fail"], msgBox.txtMsg.text);
+            Assert.False(Water2D.Water2D_Spawner.IsSpawning);
+            Input.SetMouseButton(0, false);
         }
 
         /// <summary>A pour while the cup is away; the spill ends the try well before the flow would settle (its drops are cleared).</summary>
