@@ -55,6 +55,42 @@ namespace Game.Tests
             Assert.False(groups[2].activeSelf);
         }
 
+        /// <summary>Each cleared round prompts for the next (round 5 too); after round 20 the prompt is gone.</summary>
+        [Fact]
+        public void BloodPalacePromptsForEachNextRound()
+        {
+            xuegong palace = null;
+            var groups = new GameObject[20];
+            WorldScene.Load("sence_xuegong1", () =>
+            {
+                WorldScene.Basics();
+                WorldScene.AttackMarker();
+                var go = new GameObject("xuegong");
+                go.AddComponent<maincc>();
+                palace = go.AddComponent<xuegong>();
+                palace.nan1 = WorldScene.Hero(Vector3.zero);
+                palace.nan2 = Ally<caozuo_nan2ai>("lh");
+                palace.nv1 = Ally<caozuo_nv1ai>("welnetro");
+                palace.nv2 = Ally<caozuo_nv2ai>("qy");
+                palace.pingjia = new GameObject("pingjia");
+                for (int i = 0; i < 20; i++)
+                {
+                    groups[i] = WorldScene.Js(new Vector3(0, 0, 8 + i)).transform.parent.gameObject;
+                    groups[i].SetActive(false);
+                }
+                palace.xuegong_guai = groups;
+            });
+            for (int i = 0; i < 20; i++)
+            {
+                Press(KeyCode.Return);
+                Object.Destroy(groups[i].GetComponentInChildren<JsAnimation>().gameObject);
+                Assert.True(RunUntil(() => !groups[i].activeSelf, 240), "round " + (i + 1) + " cleared\n" + Errors);
+                PlayerLoop.Frame();
+                if (i == 3) Assert.Contains("按回车键进入第5轮", GUI.DrawnTexts);
+            }
+            Assert.DoesNotContain(GUI.DrawnTexts, t => t.StartsWith("按回车键进入"));
+        }
+
         [Fact]
         public void EscapeRaceCountsDownThenTimesOut()
         {
