@@ -229,6 +229,24 @@ namespace Game.Tests
             Assert.True(RunUntil(() => ball.transform.position.x > 1f, 120), "rolled: " + ball.transform.position);
         }
 
+        /// <summary>At 30 frames a second the iron ball rolls as far as at 60: 0.5 a second, gaining 0.5 each second.</summary>
+        [Fact]
+        public void IronBallRollsAsFarAtAnyFrameRate()
+        {
+            GameObject ball = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                ball = new GameObject("tieqiu");
+                var cc = ball.AddComponent<CharacterController>();
+                cc.radius = 0.5f; cc.height = 1f; cc.center = new Vector3(0, 0.5f, 0);
+                ball.AddComponent<tieqiu>();
+            });
+            PlayerLoop.frameStep = 1f / 30f;
+            PlayerLoop.Frames(60);
+            Assert.InRange(ball.transform.position.z, 1.8f, 2.2f);
+        }
+
         [Fact]
         public void WhirlPullsTheHeroInFromItsRing()
         {
