@@ -133,6 +133,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AStartWithTheCloudUpToDateStillUploadsAtQuit()
+        {
+            Launch();
+            Assert.True(RunUntilNet(() => Started), "start-up\n" + Errors);
+            PlayAndQuit();
+            Relaunch();
+            Assert.True(RunUntilNet(() => Started), "same stamp: nothing asked\n" + Errors);
+            PlayAndQuit();
+            Assert.Equal(1, NetServer.uploadState);
+            string stamp; byte[] data;
+            Assert.True(CloudSave.CloudSaveServer.TryGet(ConstData.UserID.ToString(), out stamp, out data));
+            Assert.Equal(File.ReadAllText(ConstData.localStampFilePath), stamp);
+        }
+
+        [Fact]
         public void ServerDownAtStartUpMeansNoUploadThisRun()
         {
             CloudSave.CloudSaveServer.Stop();
