@@ -116,6 +116,18 @@ namespace Game.Tests
             NoExceptions();
         }
 
+        /// <summary>On landing no clip plays for a moment: the hero's sync (DataForSync) goes on without one.</summary>
+        [Fact]
+        public void W73_AJumpInOnlinePlay_LandsWithoutAnError()
+        {
+            PlayTogether();
+            var hero = NetMgr.Instance.goPlayer.GetComponent<PersonAnimation_nan1>();
+            Type("key Space down", "key Space up");
+            Assert.True(RunBoth(() => hero.state == PersonAnimation_nan1.Hero_State.jumpluodi), "the hero lands\n" + Screen);
+            Assert.True(RunBoth(() => hero.state == PersonAnimation_nan1.Hero_State.idle), "and stands\n" + Screen);
+            NoExceptions();
+        }
+
         [Fact]
         public void W73_AnInvaderJoinsTheGameInPlayAndAppears()
         {
