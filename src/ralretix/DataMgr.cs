@@ -1,543 +1,507 @@
+using System.IO;
+using System.Text;
+using System.Collections;
 using System.Collections.Generic;
+using System;
 using UnityEngine;
+using UnityEngine.SceneManagement;
+using InControl;
+using I2.Loc;
+
+using Facepunch.Steamworks;
 
 namespace ralretix
 {
-    /// <summary>
-    /// Save keys for Easy Save 2, plus save paths; each key gets the user id as a prefix once
-    /// SetUserId is called.
-    /// </summary>
-    public static class ConstData
+    public partial class DataMgr : MonoBehaviour
     {
-        public static string HeroProperty = "HeroProperty";
-        public static string WeaponSkill_BoughtInfo = "WeaponSkill_BoughtInfo";
-        public static string WeaponSkill_MasteryInfo = "WeaponSkill_MasteryInfo";
-        public static string Achievement_ReachedInfo = "Achievement_ReachedInfo";
-        public static string RuneSkill_LevelInfo = "RuneSkill_LevelInfo";
-        public static string RuneSkill_KeySetting = "RuneSkill_KeySetting";
-        public static string UnitIntro_UnlockInfo = "UnitIntro_UnlockInfo";
-        public static string Items_ItemsCount = "Items_ItemsCount";
-        public static string Equipment_InBag = "Equipment_InBag";
-        public static string Equipment_Dressed = "Equipment_Dressed";
-        public static string InputKey_Bindings_inControl = "InputKey_Bindings_inControl";
-
-        public static string localStampFilePath;
-        public static ulong UserID { get; private set; }
-
+        #region property
+        public HeroProperty HeroProperty { get; private set; }
+        public Canvas ui_loading;       //点击开始游戏后出现的loading界面
+        Vector3 lastMousePosition;
         /// <summary>
-        /// Paths are relative to the data folder, one level above it.
+        /// Called with true, this moves the loading canvas under this object so it persists with
+        /// it. It also tears down the first scene's UI root.
         /// </summary>
-        public static readonly string localPath = Application.dataPath + "/../SavesDir/";  
-        public static readonly string localPath_backup = Application.dataPath + "/../SavesDir_bak/";  
-
-        /// <summary>
-        /// This array is filled when the class is initialized, so it holds the keys without the
-        /// user id prefix.
-        /// </summary>
-        public static readonly string[] arrKeys = new string[] { HeroProperty, WeaponSkill_BoughtInfo, WeaponSkill_MasteryInfo,
-            Achievement_ReachedInfo, RuneSkill_LevelInfo, RuneSkill_KeySetting, UnitIntro_UnlockInfo, Items_ItemsCount,
-        Equipment_InBag,Equipment_Dressed
-        };
-
-        /// <summary>
-        /// Call only once: each call adds the id again to the front of every key, so a second call
-        /// with 42 turns "42HeroProperty" into "4242HeroProperty".
-        /// </summary>
-        public static void SetUserId(ulong userId)
+        public void OnLoading(bool loading)
         {
-            UserID = userId;
-            localStampFilePath = localPath + UserID + "stamp";
-            HeroProperty = userId + HeroProperty;
-            WeaponSkill_BoughtInfo = userId + WeaponSkill_BoughtInfo;
-            WeaponSkill_MasteryInfo = userId + WeaponSkill_MasteryInfo;
-            Achievement_ReachedInfo = userId + Achievement_ReachedInfo;
-            RuneSkill_LevelInfo = userId + RuneSkill_LevelInfo;
-            RuneSkill_KeySetting = userId + RuneSkill_KeySetting;
-            UnitIntro_UnlockInfo = userId + UnitIntro_UnlockInfo;
-            Items_ItemsCount = userId + Items_ItemsCount;
-            Equipment_InBag = userId + Equipment_InBag;
-            Equipment_Dressed = userId + Equipment_Dressed;
-        }
-
-    }
-
-	/// <summary>
-	/// Per-user save and load; every block stores the user id under "?tag=steamID", and a load
-	/// returns null when that id differs from the current one.
-	/// </summary>
-	public static class DataHandle
-	{
-        public static void SaveAll()
-        {
-            // 999 goes to the default case, so every hero field is saved.
-            Save_HeroProperty(DataMgr.Instance.HeroProperty,999);
-            Save_WeaponSkill(WeaponSkill.listLearnedId);
-            Save_EquipInBag(Equipment.listInBag.ConvertAll(obj => obj.id));
-            Equipment.DataHandle_SaveDressed();
-            RuneSkill.Save_RuneSkill();
-            UI_Rune_btnSetting.Save_RuneSkillKeySetting();
-            Achievement.Save_AchieveCurrentCount();
-            Item.Save();
-            Save_WeaponSkill_MasteryInfo(WeaponMastery.dicWeaponMastery);
-        }
-
-        //存档存档--特有的
-        public static void SaveAll_cundang()
-        {
-            Save_HeroProperty(DataMgr.Instance.HeroProperty, 999);
-                Save_WeaponSkill(WeaponSkill.listLearnedId);
-            Equipment.DataHandle_SaveDressed();
-            RuneSkill.Save_RuneSkill();//神性系统
-            Item.Save();//神性系统特有的
-            Save_WeaponSkill_MasteryInfo(WeaponMastery.dicWeaponMastery);
-        }
-        #region HeroProperty
-        /// <summary>
-        /// forSwitch 1 to 8 saves only one field; any other value, such as 999, saves them all. The
-        /// user id is always written first.
-        /// </summary>
-        public static void Save_HeroProperty(HeroProperty data,int forSwitch)
-        {
-            
-            ES2.Save(ConstData.UserID, ConstData.HeroProperty + "?tag=steamID");
-            switch (forSwitch)
+            ui_loading.gameObject.SetActive(loading);
+            ui_loading.transform.parent = transform;
+            if (UI_FirstScene.Instance && loading)     //如果场景中有UI_FirstScene实例，说明是从FirstScene第一个场景加载进来的，要删掉相机
             {
-                default:
-                    ES2.Save(data.level, ConstData.HeroProperty + "?tag=level");
-                    ES2.Save(data.life, ConstData.HeroProperty + "?tag=life");
-                    ES2.Save(data.angryBar, ConstData.HeroProperty + "?tag=angryBar");
-                    ES2.Save(data.experience, ConstData.HeroProperty + "?tag=experience");
-                    ES2.Save(data.skillPoint, ConstData.HeroProperty + "?tag=skillPoint");
-                    ES2.Save(data.Progress, ConstData.HeroProperty + "?tag=progress");
-                    ES2.Save(data.StageReached, ConstData.HeroProperty + "?tag=stageReached");
-                    ES2.Save(data.stage_SceneName, ConstData.HeroProperty + "?tag=sceneName");
-                    ES2.Save(data.GameProgress, ConstData.HeroProperty + "?tag=gameProgress");
-                    ES2.Save(data.BloodPalaceLevel, ConstData.HeroProperty + "?tag=bloodPalaceLevel");
-                    ES2.Save(data.GameCircle_Level, ConstData.HeroProperty + "?tag=GameCircle_Level");
-                    ES2.Save(data.dicModSelected, ConstData.HeroProperty + "?tag=dicModSelected");
-                    break;
-                case 1:
-                    ES2.Save(data.dicModSelected, ConstData.HeroProperty + "?tag=dicModSelected");
-                    break;
-                case 2:
-                    ES2.Save(data.GameCircle_Level, ConstData.HeroProperty + "?tag=GameCircle_Level");
-                    break;
-                case 3:
-                    ES2.Save(data.BloodPalaceLevel, ConstData.HeroProperty + "?tag=bloodPalaceLevel");
-                    break;
-                case 4:
-                    ES2.Save(data.GameProgress, ConstData.HeroProperty + "?tag=gameProgress");
-                    break;
-                case 5:
-                    ES2.Save(data.stage_SceneName, ConstData.HeroProperty + "?tag=sceneName");
-                    break;
-                case 6:
-                    ES2.Save(data.StageReached, ConstData.HeroProperty + "?tag=stageReached");
-                    break;
-                case 7:
-                    ES2.Save(data.Progress, ConstData.HeroProperty + "?tag=progress");
-                    break;
-                case 8:
-                    ES2.Save(data.skillPoint, ConstData.HeroProperty + "?tag=skillPoint");
-                    break;
+                // This runs only when showing the loading screen. Hiding it leaves the first
+                // scene's UI untouched.
+                Destroy(UI_FirstScene.Instance.transform.parent.parent.gameObject);
+            }
+        }
+        public void Test()
+        {
+            print("**********------------test");
+        }
+        #endregion
+
+        #region instance
+
+        /// <summary>
+        /// Singleton. When a scene reload creates a second DataMgr, it destroys itself, so the
+        /// first instance keeps its state across scenes.
+        /// </summary>
+        public static DataMgr Instance { get; private set; }
+        private void Awake()
+        {
+            if (Instance == null)
+            {
+                Instance = this;
+                DontDestroyOnLoad(gameObject);
+            }
+            else
+            {
+                Destroy(gameObject);
+                return;
+            }
+        }
+        #endregion
+
+        #region unity event
+        //触发非unity的任何初始化语句，确保在Awake和Onenable之后，Start和Update之前
+        public System.Action Act_AfterDataInit;     //当achievementDetail产生之后，需要触发
+
+        public MyTimer myTimer;
+
+        /// <summary>
+        /// The settings panels are initialised first because the resolution repair reads
+        /// UI_SettingDetail.myToggles[0].
+        /// </summary>
+        void Start()
+        {
+            myTimer = new MyTimer();
+
+            UI_SettingDetail.Init();
+            UI_SettingChat.Init();
+
+            if (Application.platform == RuntimePlatform.WindowsPlayer)
+            {
+                DealWithScreenResolutionError();
             }
         }
 
-        public static HeroProperty Load_HeroPorperty()
+        /// <summary>
+        /// Returns true only when ResolutionReset.txt exists and its second line starts with
+        /// "DisplayMovie_false". If there is no file, the result is false.
+        /// </summary>
+        public static bool DontDisplayMoviePlayByTxt()
         {
-            // Some tags are optional when loading, with fallbacks: dlc 0, scene name empty, game
-            // progress 0, palace level 0, circle level 1, empty mod map.
-            if (ES2.Exists(ConstData.HeroProperty))
+            string filePath = Application.streamingAssetsPath + "/ResolutionReset.txt";
+            if (File.Exists(filePath))
             {
-                ulong savedID = ES2.Load<ulong>(ConstData.HeroProperty + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                HeroProperty data = new HeroProperty();
-
-                data.dlc = ES2.Exists(ConstData.HeroProperty + "?tag=dlc") ? ES2.Load<int>(ConstData.HeroProperty + "?tag=dlc") : 0;
-
-                data.level = ES2.Load<int>(ConstData.HeroProperty + "?tag=level");
-                data.life = ES2.Load<float>(ConstData.HeroProperty + "?tag=life");
-                data.angryBar = ES2.Load<float>(ConstData.HeroProperty + "?tag=angryBar");
-                data.experience = ES2.Load<float>(ConstData.HeroProperty + "?tag=experience");
-                data.skillPoint = ES2.Load<int>(ConstData.HeroProperty + "?tag=skillPoint");
-                data.stage_SceneName = ES2.Exists(ConstData.HeroProperty + "?tag=sceneName") ? ES2.Load<string>(ConstData.HeroProperty + "?tag=sceneName") : string.Empty;
-                data.GameProgress = ES2.Exists(ConstData.HeroProperty + "?tag=gameProgress") ? ES2.Load<int>(ConstData.HeroProperty + "?tag=gameProgress") : 0;
-                data.BloodPalaceLevel = ES2.Exists(ConstData.HeroProperty + "?tag=bloodPalaceLevel") ? ES2.Load<int>(ConstData.HeroProperty + "?tag=bloodPalaceLevel") : 0;
-                data.GameCircle_Level = ES2.Exists(ConstData.HeroProperty + "?tag=GameCircle_Level") ? ES2.Load<int>(ConstData.HeroProperty + "?tag=GameCircle_Level") : 1;
-                data.dicModSelected = ES2.Exists(ConstData.HeroProperty + "?tag=dicModSelected") ? ES2.LoadDictionary<int,string>(ConstData.HeroProperty + "?tag=dicModSelected") : new Dictionary<int, string>();
-
-                int progress = ES2.Load<int>(ConstData.HeroProperty + "?tag=progress");
-                // Progress is loaded before the stage because it is used to derive stageReached
-                // when that tag is missing.
-                data.SetProgress(progress, true, false);
-                //file relative load
-                int stageReached = 0;
-                if (ES2.Exists(ConstData.HeroProperty + "?tag=stageReached"))
+                string[] content_arr = File.ReadAllLines(filePath);
+                string txt2 = content_arr[1];
+                if (txt2.StartsWith("DisplayMovie_false"))
                 {
-                    stageReached = ES2.Load<int>(ConstData.HeroProperty + "?tag=stageReached");
+                    return true;
                 }
-                else if (ES2.Exists(ConstData.HeroProperty + "?tag=sceneName"))
+            }
+            return false;
+        }
+
+        void DealWithScreenResolutionError()
+        {
+            print("Screen Resolution:" + Screen.width + "×" + Screen.height);
+
+            bool doneResolution = false;
+
+            string filePath = Application.streamingAssetsPath + "/ResolutionReset.txt";
+            if (File.Exists(filePath))
+            {
+                string[] content_arr = File.ReadAllLines(filePath);
+                string txt0 = content_arr[0];
+                if (txt0.StartsWith("Resolution"))
                 {
-                    // Saves with a scene name but no stage get a stage from progress: up to 10
-                    // gives 3, up to 20 gives 6, anything above gives 8. Saves with neither start
-                    // at stage 1.
-                    if (progress <= 10) stageReached = 3;
-                    else if (progress <= 20) stageReached = 6;
-                    else stageReached = 8;
+                    string[] arr = txt0.Split('_');
+                    int width, height;
+                    if (arr.Length == 3 && int.TryParse(arr[1], out width) && int.TryParse(arr[2], out height))
+                    {
+                        print("ResolutionReset.txt:" + width + "_" + height);
+                        if (width >= 800 && height >= 600)
+                        {
+                            // The fullscreen argument is the inverse of toggle 0, so an "on"
+                            // toggle means windowed.
+                            Screen.SetResolution(width, height, ! UI_SettingDetail.myToggles[0].IsOn);
+                            doneResolution = true;
+                        }
+                    }
+                }
+                string txt1 = content_arr[2];
+                if (txt1.StartsWith("Quality_low"))
+                {
+                    print("set Quality_low by txt");
+                    // Level 0 is the first entry in the quality list. Passing true applies
+                    // expensive changes immediately.
+                    QualitySettings.SetQualityLevel(0, true);
+                }
+            }
+
+            // Fallback: this applies only when the file set no valid size and the current screen
+            // is under 800x600. It then forces 1280x720.
+            if (! doneResolution)
+            {
+                if (Screen.width < 800 || Screen.height < 600)
+                {
+                    Screen.SetResolution(1280, 720, ! UI_SettingDetail.myToggles[0].IsOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Polls once per frame until the Steam client exists, then waits for the cloud load. Init
+        /// runs only after that wait ends.
+        /// </summary>
+        public IEnumerator InitData_ForSteam()
+        {
+            while(true)
+            {
+                yield return null;
+                if (Client.Instance != null)   
+                {
+                    NetServer.isLoading = true;
+                    UI_FirstScene.Instance.SetDataSync(true);
+                    NetServer.LoadFromCloud_IfNeed();
+                    float time0 = 0f;
+                    while (NetServer.isLoading)
+                    {
+                        yield return null;
+                        if (!NetServer.IsShowingMsgBox)
+                        {
+                            // The 10 s timeout counts only while no message box is shown, so a
+                            // prompt the player is reading does not cut the wait short.
+                            time0 += Time.deltaTime;
+                        }
+                        if (time0 > 10f)
+                            NetServer.isLoading = false;
+                    }
+                    UI_FirstScene.Instance.SetDataSync(false);
+                    yield return null;
+                    yield return null;
+
+                    DataMgr.Instance.Init();    //放在loading为false之后才initData
+                    break;
+                }
+            }
+        }
+
+        #region Leaderboard
+        /// <summary>
+        /// With onlyBetter true, Steam keeps the stored score unless the new one beats it. With
+        /// false, the score is overwritten.
+        /// </summary>
+        public void Leaderboard_AddScore(string name, int score, bool onlyBetter = true)
+        {
+            var board = Client.Instance.GetLeaderboard(name, Client.LeaderboardSortMethod.None, Client.LeaderboardDisplayType.None);
+            board.AddScore(onlyBetter, score, null, OnSucc, OnFailure);
+            print(board.Name + " leaderboard TotalEntries:" + board.TotalEntries);
+        }
+
+        void OnSucc(Leaderboard.AddScoreResult result)
+        {
+            print("OnSucc:" + result.Score + result.ScoreChanged + result.GlobalRankNew);
+        }
+
+        void OnFailure(Callbacks.Result result)
+        {
+            Debug.LogWarning(result.ToString());
+        }
+        #endregion
+
+        
+
+        /// <summary>
+        /// Read-modify-write. It fetches the user's current pk_score, and the success callback adds
+        /// deltaValue. The delta waits in a field until the fetch returns.
+        /// </summary>
+        public void Leaderboard_ChangePKScore(int deltaValue)
+        {
+            this.deltaValue = deltaValue;
+            var board = Client.Instance.GetLeaderboard("pk_score", Client.LeaderboardSortMethod.None, Client.LeaderboardDisplayType.None);
+            board.FetchUsersScores(Leaderboard.RequestType.GlobalAroundUser, new ulong[] { ConstData.UserID }, OnSucc_self, OnFailure_self);
+        }
+
+
+        int deltaValue;
+        void OnSucc_self(Leaderboard.Entry[] results)
+        {
+            print("FetchScores OnSucc_self");
+            // If no entry comes back, no score is written.
+            if (results.Length > 0)
+            {
+                Leaderboard.Entry result = results[0];
+                int currentScore = result.Score; 
+                int finalScore = currentScore + deltaValue;
+                // Clamps at zero. For example, a current score of 5 with a delta of -8 stores 0.
+                if (finalScore < 0)
+                    finalScore = 0;
+
+                // Passes false so that decreases are written too.
+                Leaderboard_AddScore("pk_score", finalScore, false);
+            }
+        }
+
+
+        void OnFailure_self(Callbacks.Result reason)
+        {
+            Debug.LogWarning("FetchScores OnFailure_self:" + reason.ToString());
+        }
+
+
+        void Update()
+        {
+            // The IME is disabled every frame except while the lobby or room UI exists.
+            if (UI_Lobby.Instance == null && UI_Room.Instance == null)
+            {
+                if (Application.platform == RuntimePlatform.WindowsEditor ||
+                    Application.platform == RuntimePlatform.WindowsPlayer)
+                {
+                    Win32Help.SetImeEnable(false);
+                }
+            }
+
+            InputDevice inputDevice = InputManager.ActiveDevice;
+
+            // Any InControl activity, including a stick held off-centre, switches to keyboard/pad
+            // mode. The cursor is hidden except in lobby or room.
+            if (inputDevice.AnyButtonWasPressed || 
+                inputDevice.Direction.WasPressed ||
+                inputDevice.RightStick.WasPressed ||
+                inputDevice.LeftStick.WasPressed ||
+                inputDevice.LeftTrigger.WasPressed ||
+                inputDevice.RightTrigger.WasPressed ||
+                inputDevice.LeftBumper.WasPressed ||
+                inputDevice.RightBumper.WasPressed ||
+                inputDevice.LeftStick.Vector != Vector2.zero ||
+                inputDevice.RightStick.Vector != Vector2.zero)
+            {
+                if (UI_Lobby.Instance != null || UI_Room.Instance != null)
+                {
+                    
                 }
                 else
                 {
-                    stageReached = 1;
+                    Cursor.visible = false;
                 }
-                data.SetStage(stageReached, false, false);
-                return data;
+                
+                LastInputIsJoystickOrKeyboard = true;
             }
-            return null;
+            else if ( Input.GetKeyDown(KeyCode.UpArrow) || 
+                 Input.GetKeyDown(KeyCode.DownArrow) ||
+                 Input.GetKeyDown(KeyCode.RightArrow) ||
+                 Input.GetKeyDown(KeyCode.LeftArrow) ||
+
+                Input.GetKeyDown(KeyCode.W) ||
+                Input.GetKeyDown(KeyCode.A) ||
+                Input.GetKeyDown(KeyCode.S) ||
+                Input.GetKeyDown(KeyCode.D) ||
+
+                Input.GetKeyDown(KeyCode.Space) ||
+                Input.GetKeyDown(KeyCode.Return) ||
+                Input.GetKeyDown(KeyCode.Escape) ||
+                
+                Input.GetKeyDown(KeyCode.LeftShift) ||
+                Input.GetKeyDown(KeyCode.RightShift) ||
+
+                Input.GetKeyDown(KeyCode.LeftControl) ||
+                Input.GetKeyDown(KeyCode.RightControl) ||
+
+                Input.GetMouseButtonDown(0) ||
+                Input.GetMouseButtonDown(1))      // 鼠标输入
+            {
+                lastMousePosition = Input.mousePosition;
+                LastInputIsJoystickOrKeyboard = false;
+            }
         }
         #endregion
 
-        #region WeaponSkill
-        public static void Save_WeaponSkill(List<int> list)
-        {
+        #region data
+            /// <summary>
+            /// Static so it can be read without the instance. It is false until the first
+            /// qualifying input.
+            /// </summary>
+            public static bool LastInputIsJoystickOrKeyboard;
 
-            ES2.Save(ConstData.UserID, ConstData.WeaponSkill_BoughtInfo + "?tag=steamID");
-            ES2.Save(list, ConstData.WeaponSkill_BoughtInfo);
+        /// <summary>
+        /// Order matters. RuneSkill and WeaponSkill load before Achievement, because achievements
+        /// with reachMax -1 take their maximum from those lists. Init_Special runs last because it
+        /// needs Achievement and Equipment.
+        /// </summary>
+        public void Init()
+        {
+            print("[DataMsg] Init");
+
+            // HeroProperty is null until Init creates it here.
+            HeroProperty = new HeroProperty();
+            //读取xml
+            print("==============Read xml from /Resources");
+            // SpecialReward goes through the string overload, so it has no language suffix.
+            ReadXML("SpecialReward", SpecialReward.Init);
+
+            ReadXML(XmlName.HeroProperty, HeroProperty.Init);
+            ReadXML(XmlName.weaponSkill, WeaponSkill.Init);
+            ReadXML(XmlName.runeSkill, RuneSkill.Init);
+            ReadXML(XmlName.UnitIntro, UnitIntro.Init);
+            ReadXML(XmlName.item, Item.Init);
+            ReadXML(XmlName.MsgTips, MsgTips.Init);
+            ReadXML(XmlName.equipment, Equipment.Init);
+            ReadXML(XmlName.achievement, Achievement.Init);
+            ReadXML(XmlName.Dialog, DialogForMirovio.Init);
+
+
+            WorkshopHelp.Query_ForAllData();
+            WorkshopHelp.FindLocal();
+            WeaponMastery.Init();
+            UI_Rune_btnSetting.InitData();
+
+            //------xml结束
+
+            if (Act_AfterDataInit != null)
+            {
+                // Called by method name, so renaming InvokeAfterDataInit breaks this call
+                // silently.
+                Invoke("InvokeAfterDataInit", 0.1f);        //解决achievementDetail为null
+            }
+
+            StartCoroutine(WorkshopHelp.InitLoadABs());
+
+
+            //只有联机的时候才主动发送数据到服务器
+            if (NetMgr.isNetGame || SceneManager.GetActiveScene().name == "sence_zhulindaroubo")     
+            {
+                NetMgr.DealWithEquipAndItem();
+            }
+
+            Init_Special();
         }
 
-        public static List<int> Load_WeaponSkill()
+        void InvokeAfterDataInit()
         {
+            if (Act_AfterDataInit != null)
+                Act_AfterDataInit();
+        }
 
-            if (ES2.Exists(ConstData.WeaponSkill_BoughtInfo))
+        #region Special
+        void Init_Special()
+        {
+            // HasEarned asks the platform helper, not local progress. Without a helper it returns
+            // false.
+            if (Achievement.HasEarned(10007) && Equipment.HasEquip(60012) == false)      //如果成就满足且没有装备可以通关获得装备
             {
-                ulong savedID = ES2.Load<ulong>(ConstData.WeaponSkill_BoughtInfo + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.LoadList<int>(ConstData.WeaponSkill_BoughtInfo);
+                Equipment.PickEquip(6001202, true);    
             }
-            return null;
         }
         #endregion
 
-        #region Equipment_InBag
-        public static void Save_EquipInBag(List<int> list)
-        {
-            // In networked play or this scene, ids below 6000000 come from the stored bag and ids
-            // above 6000000 from the current list. An id equal to 6000000 is dropped from both.
-            if ((NetMgr.isNetGame || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")) //xu eq也放进来保存吧
-            {
-                var old = Load_EquipInBag();
-                var saveList = old == null ? new List<int>() : old.FindAll(x => x < 6000000); //eq -- no
-                saveList.AddRange(list.FindAll(x => x > 6000000));//eq--yes
-                list = saveList;
-            }
-            ES2.Save(ConstData.UserID, ConstData.Equipment_InBag + "?tag=steamID");
-            ES2.Save(list, ConstData.Equipment_InBag);
-        }
-
-        //装备only
-        public static List<int> Load_EquipInBag()
-        {
-            if (ES2.Exists(ConstData.Equipment_InBag))
-            {
-                ulong savedID = ES2.Load<ulong>(ConstData.Equipment_InBag + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                var list = ES2.LoadList<int>(ConstData.Equipment_InBag);
-                return Equipment_SpecialHandle(list);
-            }
-            return null;
-        }
         #endregion
 
-        #region Equipment_Dressed
-        public static void Save_EquipDressed(List<int> list)
+        #region help function
+
+        /// <summary>
+        /// Path example: with language "en", XmlName.HeroProperty loads "xml/HeroProperty_en"; with
+        /// zh-CN it loads "xml/HeroProperty". Resources paths carry no extension.
+        /// </summary>
+        void ReadXML(XmlName xmlName, Action<StringBuilder> OnComplete)
         {
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_xu")//xu
-            {
-                // In this scene only slot 8 is taken from the new list; the rest come from disk,
-                // or are -1 when nothing is stored. The list must have at least 9 entries.
-                var eq = list[8];
-                list = Load_EquipDressed_realData();
-                if (list == null)
-                {
-                    list = new List<int>();
-                    list.Add(-1); list.Add(-1);
-                    list.Add(-1); list.Add(-1);
-                    list.Add(-1); list.Add(-1);
-                    list.Add(-1); list.Add(-1);
-                    list.Add(-1);
-                }
-                list[8] = eq;
-            }
-
-
-            if ((NetMgr.isNetGame || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo"))
-            {
-                // Slots 0 to 5 are kept from disk so changes made here are not saved; this only
-                // happens when a save already exists.
-                var old = Load_EquipDressed_realData();
-                if (old != null)//启动保障
-                {
-                    for (int i = 0; i < 6; i++)
-                    {
-                        list[i] = old[i];//没换衣服
-                    }
-                }
-            }
-            ES2.Save(ConstData.UserID, ConstData.Equipment_Dressed + "?tag=steamID");
-            // The id tag is written even when no list is saved.
-            if (list != null)
-                ES2.Save(list, ConstData.Equipment_Dressed);
+            string path = string.Format("xml/{0}{1}", xmlName, GetLang_Suffix());
+            string content = Resources.Load<TextAsset>(path).text;      //路径下文件的后缀名不能为xml
+            StringBuilder strB = new StringBuilder(content);
+            OnComplete(strB);
+        }
+        void ReadXML(string onlyName, Action<StringBuilder> OnComplete)
+        {
+            string path = string.Format("xml/{0}", onlyName);
+            string content = Resources.Load<TextAsset>(path).text;      //路径下文件的后缀名不能为xml
+            StringBuilder strB = new StringBuilder(content);
+            OnComplete(strB);
         }
 
-        public static List<int> Load_EquipDressed()
+        //参数没有后缀
+        public static string FileFullPath_StreamingAssets(string fileNameDefault)
         {
-            var sceneName = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
-            // In this scene every slot shows as empty (-1) except slot 8, which is taken from the
-            // real save; the stored data is left as it is.
-            if (sceneName == "sence_zhulindaroubo")
-            {
-                var list = Load_EquipDressed_realData();
-                if (list == null)
-                    return null;
-                var eq = list[8];
-                list = new List<int>();
-                list.Add(-1); list.Add(-1);
-                list.Add(-1); list.Add(-1);
-                list.Add(-1); list.Add(-1);
-                list.Add(-1); list.Add(-1);
-                list.Add(eq);
-                return list;
-            }
-            return Load_EquipDressed_realData();
-        }
-
-        //装备only
-        private static List<int> Load_EquipDressed_realData()
-        {
-            if (ES2.Exists(ConstData.Equipment_Dressed))
-            {
-                ulong savedID = ES2.Load<ulong>(ConstData.Equipment_Dressed + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                var list = ES2.LoadList<int>(ConstData.Equipment_Dressed);
-                return Equipment_SpecialHandle(list);
-            }
-            return null;
+            return Application.streamingAssetsPath + "/xml/" + fileNameDefault + GetLang_Suffix() + ".xml";
         }
 
         /// <summary>
-        /// Rewrites ids in place when loading. The first id starting with 10395 becomes 1039502 and
-        /// later ones are removed, and the same applies to 10106 and 1010602. Any other 6-digit id
-        /// is widened, for example 101036 becomes 1010306.
+        /// zh-CN uses the unsuffixed base files. Every other language appends "_" plus its code.
         /// </summary>
-        static List<int> Equipment_SpecialHandle(List<int> list)
+        public static string GetLang_Suffix()
         {
-            //兼容旧沈塔特殊+2  10395**
-            bool has0Old10 = false;
-            bool has1Old02 = false;
-
-            for (int i = 0; i < list.Count; i++)
+            if (I2.Loc.LocalizationManager.CurrentLanguageCode == "zh-CN")
             {
-                // Empty slots (-1 or 0) are skipped; Substring(0, 5) would throw on a positive id
-                // with fewer than five digits.
-                if (list[i] <= 0)
-                    continue;
-
-                var sixOrfive = list[i].ToString().Substring(0, 5);
-                if (sixOrfive == "10395")
-                {
-                    if (!has0Old10)
-                    {
-                        has0Old10 = true;
-                        list[i] = 1039502;
-                    }
-                    else
-                    {
-                        list.RemoveAt(i);
-                        // Steps back one so the next entry, which moved into index i, is not
-                        // skipped.
-                        i--;
-                    }
-                }
-                else if (sixOrfive == "10106")
-                {
-                    if (!has1Old02)
-                    {
-                        has1Old02 = true;
-                        list[i] = 1010602;
-                    }
-                    else
-                    {
-                        list.RemoveAt(i);
-                        i--;
-                    }
-                }
-                else        //兼容重铸   cut
-                {
-                    if (list[i] < 999999 && list[i] > 100000)
-                    {
-                        int head = list[i] / 10;//101036 --> 10103  I want: 1010306
-                        int tail = list[i] % 10;
-                        list[i] = head * 100 + tail;
-                    }
-                }
+                return string.Empty;
             }
-            return list;
-        }
-        #endregion Equipment_Dressed
-
-        #region UnitIntro_UnlockInfo
-        public static void Save_UnitInfo(List<int> list)
-        {
-
-            ES2.Save(ConstData.UserID, ConstData.UnitIntro_UnlockInfo + "?tag=steamID");
-            ES2.Save(list, ConstData.UnitIntro_UnlockInfo);
-        }
-
-        public static List<int> Load_UnitIntro()
-        {
-
-            if (ES2.Exists(ConstData.UnitIntro_UnlockInfo))
+            else
             {
-                ulong savedID = ES2.Load<ulong>(ConstData.UnitIntro_UnlockInfo + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.LoadList<int>(ConstData.UnitIntro_UnlockInfo);
+                return "_" + LocalizationManager.CurrentLanguageCode;
             }
-            return null;
         }
         #endregion
 
-        #region RuneSkill
-        public static void Save_RuneSkill(Dictionary<int, int> dic)
-        {
-            // In this scene rune levels are neither saved nor loaded, so what is on disk stays
-            // untouched.
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")
-                return;
-            ES2.Save(ConstData.UserID, ConstData.RuneSkill_LevelInfo + "?tag=steamID");
-            ES2.Save(dic, ConstData.RuneSkill_LevelInfo);
-        }
+        #region Delete SaveDir
 
-        public static Dictionary<int, int> Load_RuneSkill()
+        public static void DeleteSavesDirFolder()
         {
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")
-                return null;
-
-            if (ES2.Exists(ConstData.RuneSkill_LevelInfo))
+            // SavesDir sits beside the data folder. Its whole contents are deleted recursively.
+            string pathDir = Application.dataPath + "/../SavesDir";
+            print("delete:" + pathDir);
+            System.IO.DirectoryInfo folder = new System.IO.DirectoryInfo(pathDir);
+            if (folder.Exists)
             {
-                ulong savedID = ES2.Load<ulong>(ConstData.RuneSkill_LevelInfo + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.LoadDictionary<int, int>(ConstData.RuneSkill_LevelInfo);
+                folder.Delete(true);
             }
-            return null;
         }
         #endregion
 
-        #region AchieveReachedInfo
-        public static void Save_AchieveReachedInfo(Dictionary<int, int> dic)
+        #region Clear
+        public static void ClearAllGameData()
         {
-
-            ES2.Save(ConstData.UserID, ConstData.Achievement_ReachedInfo + "?tag=steamID");
-            ES2.Save(dic, ConstData.Achievement_ReachedInfo);
+            HeroProperty.ResetHeroProperty(false);
+            Item.ResetData(false);
+            Equipment.ResetData(false);
+            UI_Shop_BuyRuneBook.ClearData();
+            UI_Shop_BuyEquip.ClearData();
+            // Achievement.ResetData also deletes the saved progress key and reloads the XML while
+            // DataMgr exists.
+            Achievement.ResetData();
+            RuneSkill.ResetData();
+            UnitIntro.ResetData();
+            WeaponSkill.ResetData();
+            WeaponMastery.ResetData();
+            UI_Rune_btnSetting.ResetData();
+            Instance.Init();
         }
 
-        public static Dictionary<int, int> Load_AchieveReachedInfo()
+        public static void ClearItemAndEquip(bool remainAllEquipDressed = false)
         {
-
-            if (ES2.Exists(ConstData.Achievement_ReachedInfo))
-            {
-                ulong savedID = ES2.Load<ulong>(ConstData.Achievement_ReachedInfo + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.LoadDictionary<int, int>(ConstData.Achievement_ReachedInfo);
-            }
-            return null;
-        }
-        #endregion
-
-        #region ItemsCount
-        public static void Save_ItemsCount(int[,] arr)
-        {
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")
-                return;
-
-            // Item counts are also skipped in networked play; a load then returns null.
-            if (NetMgr.isNetGame)
-                return;
-
-            ES2.Save(ConstData.UserID, ConstData.Items_ItemsCount + "?tag=steamID");
-            ES2.Save2DArray(arr, ConstData.Items_ItemsCount);
+            print("--------ClearItemAndEquip");
+            HeroProperty.ResetHeroProperty(true);
+            Item.ResetData(true);
+            Equipment.ResetData(true, remainAllEquipDressed);
+            UI_Shop_BuyRuneBook.ClearData();
+            UI_Shop_BuyEquip.ClearData();
         }
 
-        public static int[,] Load_ItemCount()
+        public static void ClearItem()
         {
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")
-                return null;
+            HeroProperty.ResetHeroProperty(true);
+            Item.ResetData(true);
+            UI_Shop_BuyRuneBook.ClearData();
+            UI_Shop_BuyEquip.ClearData();
+        }
 
-            if (NetMgr.isNetGame)
-                return null;
 
-            if (ES2.Exists(ConstData.Items_ItemsCount))
-            {
-                ulong savedID = ES2.Load<ulong>(ConstData.Items_ItemsCount + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.Load2DArray<int>(ConstData.Items_ItemsCount);
-            }
-            return null;
+        /// <summary>
+        /// A stage change clears only the shop state.
+        /// </summary>
+        public static void OnStageChanged()
+        {
+            UI_Shop_BuyRuneBook.ClearData();
+            UI_Shop_BuyEquip.ClearData();
         }
         #endregion
-
-        #region RuneSkillKeySetting
-        public static void Save_RuneSkillKeySetting(int[,] arr)
-        {
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")
-                return;
-            ES2.Save(ConstData.UserID, ConstData.RuneSkill_KeySetting + "?tag=steamID");
-            ES2.Save2DArray(arr, ConstData.RuneSkill_KeySetting);
-        }
-
-        public static int[,] Load_RuneSkillKeySetting()
-        {
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "sence_zhulindaroubo")
-                return null;
-
-            if (ES2.Exists(ConstData.RuneSkill_KeySetting))
-            {
-                ulong savedID = ES2.Load<ulong>(ConstData.RuneSkill_KeySetting + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.Load2DArray<int>(ConstData.RuneSkill_KeySetting);
-            }
-            return null;
-        }
-        #endregion
-
-        #region WeaponSkill_MasteryInfo
-        public static void Save_WeaponSkill_MasteryInfo(Dictionary<int, int> dic)
-        {
-
-            ES2.Save(ConstData.UserID, ConstData.WeaponSkill_MasteryInfo + "?tag=steamID");
-            ES2.Save(dic, ConstData.WeaponSkill_MasteryInfo);
-        }
-
-        public static Dictionary<int, int> Load_WeaponSkill_MasteryInfo()
-        {
-
-            if (ES2.Exists(ConstData.WeaponSkill_MasteryInfo))
-            {
-                ulong savedID = ES2.Load<ulong>(ConstData.WeaponSkill_MasteryInfo + "?tag=steamID");
-                if (savedID != ConstData.UserID)//steamID is correct
-                    return null;
-                return ES2.LoadDictionary<int, int>(ConstData.WeaponSkill_MasteryInfo);
-            }
-            return null;
-        }
-        #endregion
-
-    }    
+    }
 }
