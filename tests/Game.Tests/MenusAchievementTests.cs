@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M11 achievements: progress, the reward claimed on the achievement screen, the Steam unlock.</summary>
+    /// <summary>Achievements: progress, the reward claimed on the achievement screen, the Steam unlock.</summary>
     public class MenusAchievementTests : MenusWorld
     {
         UI_Achievement screen;

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M12 the bestiary, the item list and the character sheet of the pause menu.</summary>
+    /// <summary>The bestiary, the item list and the character sheet of the pause menu.</summary>
     public class MenusBestiaryTests : MenusWorld
     {
         /// <summary>A newly met unit is marked new and counted until it is looked at.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M14 clear all game data (settings) and restore a back-up of the saves.</summary>
+    /// <summary>Clear all game data (settings) and restore a back-up of the saves.</summary>
     public class MenusClearDataTests : MenusWorld
     {
         /// <summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M21 dialogue text from the Dialog table, overridden line by line by a dressed dialogue mod (kind 90).</summary>
+    /// <summary>Dialogue text from the Dialog table, overridden line by line by a dressed dialogue mod (kind 90).</summary>
     public class MenusDialogTests : MenusWorld
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M7 equip, unequip and sort the bag on the equipment screen of the pause menu.</summary>
+    /// <summary>Equip, unequip and sort the bag on the equipment screen of the pause menu.</summary>
     public class MenusEquipTests : MenusWorld
     {
         UI_Equipment screen;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M15 Steam leaderboards: results posted by the modes, shown on the title's leaderboard screen.</summary>
+    /// <summary>Steam leaderboards: results posted by the modes, shown on the title's leaderboard screen.</summary>
     public class MenusLeaderboardTests : MenusWorld
     {
         UI_Leaderboards screen;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>§5 ownership and per-account rewards: DLC gear, SpecialReward by Steam id, the event file, the Steam achievement reward.</summary>
+    /// <summary>Ownership and per-account rewards: DLC gear, SpecialReward by Steam id, the event file, the Steam achievement reward.</summary>
     public class MenusLicenceTests : MenusWorld
     {
         /// <summary>The Mono DLC (app 1121970) gives the accessory 61201 (as 6120102) and the weapon 1010602.</summary>

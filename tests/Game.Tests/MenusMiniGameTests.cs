@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// M17 mini-games, each started by the world object a level places (in the start's level, with
+    /// Mini-games, each started by the world object a level places (in the start's level, with
     /// the in-game UI scene the start builds, whose GameMgr holds the games): the sliding-block
     /// puzzle of a locked chest, the shell game of a jar, rat shooting, ring toss, the pouring
     /// reroll.

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M3 new game, continue, stage and difficulty, and M4 other modes: the title's enter-game menu.</summary>
+    /// <summary>New game, continue, stage and difficulty, and other modes: the title's enter-game menu.</summary>
     public class MenusNewGameTests : MenusWorld
     {
         UI_EnterGameMenu enterGame;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M22 the title hero's outfit preview (leisiqun_zhujiemian): keys 1-7 choose what the title shows.</summary>
+    /// <summary>The title hero's outfit preview (leisiqun_zhujiemian): keys 1-7 choose what the title shows.</summary>
     public class MenusOutfitTests : MenusWorld
     {
         /// <summary>The title opens on the first outfit; a number key shows its outfit alone, 7 the background alone.</summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M9 rune skills: learn a level with rune books, bind a learned rune to a quick-use button.</summary>
+    /// <summary>Rune skills: learn a level with rune books, bind a learned rune to a quick-use button.</summary>
     public class MenusRuneTests : MenusWorld
     {
         UI_Rune screen;

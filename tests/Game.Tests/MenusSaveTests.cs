@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M2 save and load progress (Easy Save 2 through DataHandle), saves tied to the Steam id (§5).</summary>
+    /// <summary>Save and load progress (Easy Save 2 through DataHandle), saves tied to the Steam id.</summary>
     public class MenusSaveTests : MenusWorld
     {
         const string Story = "sence_xiaozhen";

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M13 settings: the options page (PlayerPrefs), key rebinding (Setting_Input) and voice chat.</summary>
+    /// <summary>Settings: the options page (PlayerPrefs), key rebinding (Setting_Input) and voice chat.</summary>
     public class MenusSettingsTests : MenusWorld
     {
         UI_Setting setting;

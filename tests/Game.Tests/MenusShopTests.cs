@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M6 the shop a save stone opens: buy equipment and rune books with money (item 10001), sell at 30 %.</summary>
+    /// <summary>The shop a save stone opens: buy equipment and rune books with money (item 10001), sell at 30 %.</summary>
     public class MenusShopTests : MenusWorld
     {
         UI_ShopMenu shop;

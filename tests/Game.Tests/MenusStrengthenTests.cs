@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M8 strengthen: the next level's stats against the current ones, the materials it takes, and the upgrade its confirm makes.</summary>
+    /// <summary>Strengthen: the next level's stats against the current ones, the materials it takes, and the upgrade its confirm makes.</summary>
     public class MenusStrengthenTests : MenusWorld
     {
         UI_Strengthen screen;

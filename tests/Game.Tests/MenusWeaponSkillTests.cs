@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M10 weapon skills: learned with the mastery points of their weapon kind.</summary>
+    /// <summary>Weapon skills: learned with the mastery points of their weapon kind.</summary>
     public class MenusWeaponSkillTests : MenusWorld
     {
         UI_WeaponSkill screen;

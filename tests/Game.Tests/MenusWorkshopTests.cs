@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>M16 workshop mods: a local mod dressed from the title's workshop menu, published through Steam, a scene mod played from other modes (M4).</summary>
+    /// <summary>Workshop mods: a local mod dressed from the title's workshop menu, published through Steam, a scene mod played from other modes.</summary>
     public class MenusWorkshopTests : MenusWorld
     {
         UI_WorkshopMenu menu;

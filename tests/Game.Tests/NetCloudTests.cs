@@ -9,7 +9,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// M1: the cloud save, on the program's title (start/Scenes.cs). Quitting from it uploads the
+    /// The cloud save, on the program's title (start/Scenes.cs). Quitting from it uploads the
     /// save files (UI_FirstScene.SaveBeforeQuit → NetServer.SaveCloud_IfNeed); at start-up, once a
     /// key skips the intro movie, the title checks the cloud (DataMgr.InitData_ForSteam), finds a
     /// newer save, asks, and on OK writes it back before the tables load. The server is the

@@ -15,10 +15,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Online play in the room and the game (W73, M20), two players on this machine: this test is
+    /// Online play in the room and the game, two players on this machine: this test is
     /// the host, whose program runs the master and zone servers and the room's game server; the
     /// other player is the program itself in a process of its own, typed at as a player would.
-    /// The brawl (W73), a level against computer fighters, is placed in a test world.
+    /// The brawl, a level against computer fighters, is placed in a test world.
     /// </summary>
     public class NetInGameTests : OnlineProgramTest
     {
@@ -95,7 +95,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void W73_TheOtherPlayersHeroCopy_RunsWhereAndAsThePlayerRuns()
+        public void TheOtherPlayersHeroCopy_RunsWhereAndAsThePlayerRuns()
         {
             PlayTogether();
             var copy = NetMgr.Instance.goOther0;
@@ -118,7 +118,7 @@ namespace Game.Tests
 
         /// <summary>On landing no clip plays for a moment: the hero's sync (DataForSync) goes on without one.</summary>
         [Fact]
-        public void W73_AJumpInOnlinePlay_LandsWithoutAnError()
+        public void AJumpInOnlinePlay_LandsWithoutAnError()
         {
             PlayTogether();
             var hero = NetMgr.Instance.goPlayer.GetComponent<PersonAnimation_nan1>();
@@ -129,7 +129,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void W73_AnInvaderJoinsTheGameInPlayAndAppears()
+        public void AnInvaderJoinsTheGameInPlayAndAppears()
         {
             BothToLobby();
             CreateRoom("click ToggleAllowInvade");
@@ -155,7 +155,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void M20_VoiceChatEntersItsRoomWithTheSettingsAndLeavesWhenTheGameEnds()
+        public void VoiceChatEntersItsRoomWithTheSettingsAndLeavesWhenTheGameEnds()
         {
             // The voice settings at the title: the next voice, the microphone off.
             PlayTogether("click Btn_Setting", "click Btn_Setting_2", "click Btn_VoiceNext", "click Toggle_Mic", "click Btn_ChatSave", "click Btn_Setting_5");
@@ -174,14 +174,14 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W73 the brawl (zhulinroubo_luoji, the bamboo-forest level sence_zhulindaroubo): the hero
+        /// The brawl (zhulinroubo_luoji, the bamboo-forest level sence_zhulindaroubo): the hero
         /// and two fighters (Fj_renji, their AI off: the brawl reads their kills and crowns), the
         /// crown over the hero, the round's chest, shop, monster groups and bosses, the altar, the
         /// tree at the end. The leader wears the crown; the round runs down its 1200 ticks of
         /// 0.58 s; then the fighters go and the hero's kills against the best give his rating.
         /// </summary>
         [Fact]
-        public void W73_TheBrawlCrownsTheLeaderAndRatesTheHeroWhenTheRoundEnds()
+        public void TheBrawlCrownsTheLeaderAndRatesTheHeroWhenTheRoundEnds()
         {
             zhulinroubo_luoji brawl = null;
             GameObject[] bots = null;

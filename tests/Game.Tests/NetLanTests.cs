@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// M19 LAN play from the program, two players on this machine: this test makes a LAN room
+    /// LAN play from the program, two players on this machine: this test makes a LAN room
     /// (the LAN panel's Create room: the master and zone servers, then the lobby's LAN branch
     /// makes the room, whose DiscoveryCtr broadcasts it); the other player's program finds it
     /// (Find room lists each sender once, named by its address), joins, and both play.
@@ -41,7 +41,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void M19_TheOtherFindsTheLanRoomByBroadcast_JoinsIt_AndBothPlay()
+        public void TheOtherFindsTheLanRoomByBroadcast_JoinsIt_AndBothPlay()
         {
             string from = LanRoomTheOtherHears();
             other.Type("click " + from);

@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// M18: online play through the game's client (MyClientApi, MyMatchBtn, NetMgr, DataForSync,
+    /// Online play through the game's client (MyClientApi, MyMatchBtn, NetMgr, DataForSync,
     /// Network_forMirovio) against the Master Server Kit stand-in on this machine: log in, create a
     /// room, enter its game server, and see a hero state and a door opening go to the server and
     /// come back through the sync lists and RPCs.

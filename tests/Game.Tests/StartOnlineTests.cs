@@ -147,7 +147,7 @@ namespace Game.Tests
     }
 
     /// <summary>
-    /// Online play from the program's start (M18): the master and zone servers it starts on this
+    /// Online play from the program's start: the master and zone servers it starts on this
     /// machine, the online scenes it builds, and the commands typed at it — from the title to a
     /// room's game, where the host's hero state and a door it opens go to the room's server and
     /// come back through the sync objects.

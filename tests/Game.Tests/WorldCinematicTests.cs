@@ -5,11 +5,11 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Story, QTE, finishers: W40 NPC talk (kandizi: E near an NPC starts its dialogue while its
-    /// camera zone holds the hero), W41 a timeline cutscene (juqing_chufanew1 → powu_juqing, Q
-    /// skips) and the ending movie (tuichuCG), W42 an execution cinematic (powu_jianqianci with
-    /// jianqianci_texiao, keyed to its hero model's clip), W43 the directional QTE (QTE), W44 a
-    /// boss QTE (QTE_shaerdan1), W45 the finisher (QTEzhongjie, P).
+    /// Story, QTE, finishers: NPC talk (kandizi: E near an NPC starts its dialogue while its
+    /// camera zone holds the hero), a timeline cutscene (juqing_chufanew1 → powu_juqing, Q
+    /// skips) and the ending movie (tuichuCG), an execution cinematic (powu_jianqianci with
+    /// jianqianci_texiao, keyed to its hero model's clip), the directional QTE (QTE), a
+    /// boss QTE (QTE_shaerdan1), the finisher (QTEzhongjie, P).
     /// </summary>
     public class WorldCinematicTests : WorldTest
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// W50: at no life the hero dies (PersonHit_nan1.die), the defeat overlay (fuhuo_ui) fades to
+    /// At no life the hero dies (PersonHit_nan1.die), the defeat overlay (fuhuo_ui) fades to
     /// black and loads the level again with life and rage full: the saved stage in the prologue
     /// and roguelike levels, the level of the last load (dudang_cc.cjname) elsewhere.
     /// </summary>

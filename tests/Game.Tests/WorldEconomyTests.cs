@@ -7,11 +7,11 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Economy, settings, tutorial, pop-ups and gear in the world: W53 picking up a life or rage
-    /// drop (wupindiaoluo), W56 buying a trap (jiguan_fangzhi_bushoujia) or a furnace
-    /// (jiguan_fangzhi_fangyuta), W57 the altar trade (lingxujitan_zhulin), W69 the in-level
-    /// settings (huamianshezhi, huamianshezhi_gaoji, xiangjishezhi, bjyinyueshezhi), W70 a tutorial
-    /// prompt (xinshoujiaoxue), W71 a pop-up (tanchukuang_mimifangqi), W72 the worn outfit on the
+    /// Economy, settings, tutorial, pop-ups and gear in the world: picking up a life or rage
+    /// drop (wupindiaoluo), buying a trap (jiguan_fangzhi_bushoujia) or a furnace
+    /// (jiguan_fangzhi_fangyuta), the altar trade (lingxujitan_zhulin), the in-level
+    /// settings (huamianshezhi, huamianshezhi_gaoji, xiangjishezhi, bjyinyueshezhi), a tutorial
+    /// prompt (xinshoujiaoxue), a pop-up (tanchukuang_mimifangqi), the worn outfit on the
     /// hero (zhuangtai_zhuangbei).
     /// </summary>
     public class WorldEconomyTests : WorldTest

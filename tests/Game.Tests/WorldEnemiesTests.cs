@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The enemies' jobs in a level (jobs.md W12, W14–W19), through the game's scripts placed as a
+    /// The enemies' jobs in a level, through the game's scripts placed as a
     /// scene places them.
     /// </summary>
     public class WorldEnemiesTests : WorldTest
@@ -274,7 +274,7 @@ namespace Game.Tests
 
 
         /// <summary>
-        /// W12: the boss Xuanni and the kind Ys come at the hero and swing at him; then, standing
+        /// The boss Xuanni and the kind Ys come at the hero and swing at him; then, standing
         /// before him, struck by nan1's sword until their life is gone, they die: the group's loot
         /// table is rolled at them, their essence orbs come out and they are gone.
         /// </summary>
@@ -320,7 +320,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W14: three Js stand round the hero. The one straight ahead of the camera is the hero's
+        /// Three Js stand round the hero. The one straight ahead of the camera is the hero's
         /// target (guai.Update → PersonAnimation_nan1.target_guai), and turning the camera to
         /// another hands the lock to it. On the easiest level one attacker holds the token
         /// (guai.guaiattack): the quickest one swings again and again while the other two,
@@ -358,7 +358,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W15: a guard (xunluo) with his two vision cones (shiye, each with its sight line) walks
+        /// A guard (xunluo) with his two vision cones (shiye, each with its sight line) walks
         /// to his first point, stands there through his gongji01 clip, walks to the second and
         /// turns back, while the hero is far away.
         /// </summary>
@@ -425,7 +425,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W16: an assassin (Xlx) waits in ambush, idle with its AI off (cikemaifu); as the hero
+        /// An assassin (Xlx) waits in ambush, idle with its AI off (cikemaifu); as the hero
         /// steps into the ambush's trigger it springs at him with its lunge (attack7, gongji07),
         /// turned to him, and a second later the ambush is over and the assassin fights on its own.
         /// </summary>
@@ -458,7 +458,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W17: the rival fighter (Fj with Fj_renji) walks its patrol, out of the fight, while the
+        /// The rival fighter (Fj with Fj_renji) walks its patrol, out of the fight, while the
         /// hero is far; when the hero comes near it takes him on (its AI, FjCaozuo, on and aimed at
         /// him) and swings at him.
         /// </summary>
@@ -485,7 +485,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W18: the boss Fenggongzi, brought under 200 life, calls its mist (attack5 → miwu with
+        /// The boss Fenggongzi, brought under 200 life, calls its mist (attack5 → miwu with
         /// miwuxiaoshi): the mist thickens, the boss leaps from one of its four points to another
         /// in it, and when the mist has cleared again the boss is left stunned for the hero.
         /// </summary>
@@ -529,7 +529,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// W19: the health bar of a Ys (xuetiao_ys) is drawn while the hero's target is that Ys:
+        /// The health bar of a Ys (xuetiao_ys) is drawn while the hero's target is that Ys:
         /// its frame, and over it the life left, as long as the frame when whole (the easiest
         /// level's 400); a sword hit shortens it by the life it took.
         /// </summary>

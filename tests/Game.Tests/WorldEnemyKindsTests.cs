@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// W13: the nineteen enemy kinds that had no damage intake take the heroes' weapons
+    /// The nineteen enemy kinds that had no damage intake take the heroes' weapons
     /// (XxxHit.OnTriggerEnter, guaishouji): each, placed in an enemy group as a level places it,
     /// loses life to nan1's sword; one struck until its life is gone dies and drops its loot; a
     /// hero's gate lets in one blow a mintime; Xn on guard takes the blow on its wings.

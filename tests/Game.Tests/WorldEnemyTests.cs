@@ -5,9 +5,9 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// W12: an enemy (Js) takes the hero's weapon hits (JsHit.OnTriggerEnter on "wuqi_nan1"): life
+    /// An enemy (Js) takes the hero's weapon hits (JsHit.OnTriggerEnter on "wuqi_nan1"): life
     /// drops, the combo counter rises, and at no life it dies, letting out its essence orbs; the
-    /// enemy AI (JsCaozuo) comes at the hero and swings. W15 a guard's vision cone (shiye with its
+    /// enemy AI (JsCaozuo) comes at the hero and swings. A guard's vision cone (shiye with its
     /// sight line shouweilook): alertness builds while the hero stands in view and the guard
     /// notices him; a wall in the sight line or stepping out resets it.
     /// </summary>

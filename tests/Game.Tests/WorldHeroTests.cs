@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>W1: the nan1 hero "fj" moves with WASD and jumps with Space (caozuo_nan1 → PersonAnimation_nan1 → CharacterController).</summary>
+    /// <summary>The nan1 hero "fj" moves with WASD and jumps with Space (caozuo_nan1 → PersonAnimation_nan1 → CharacterController).</summary>
     public class WorldHeroTests : WorldTest
     {
         static GameObject LoadHero()

@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// W4–W11: the other heroes (nan2 "lh", nv1 "welnetro", nv2 "qy" against Js; the legacy
+    /// The other heroes (nan2 "lh", nv1 "welnetro", nv2 "qy" against Js; the legacy
     /// generic hero against the boar Zhu), switching heroes with the dash, an AI ally, the dog form
     /// and the ultimate cut-in, each from its key to its result.
     /// </summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>World interaction: W31 push doors (tuimen, E = RT near the door, a key door spends a key), W33 teleporter (jiguan_chuansong).</summary>
+    /// <summary>World interaction: push doors (tuimen, E = RT near the door, a key door spends a key), teleporter (jiguan_chuansong).</summary>
     public class WorldInteractTests : WorldTest
     {
         GameObject fj;

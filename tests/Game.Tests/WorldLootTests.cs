@@ -6,9 +6,9 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Loot: W53 picking up a drop (wupindiaoluo: E near a glowing drop, the hero stoops, the item
-    /// is counted), W54 essence orbs flying to the hero (money), W52 the loot roll (wupin.open),
-    /// W55 chests (kaibaoxiang: E in front of a chest, the hero opens it, out come its orbs and
+    /// Loot: picking up a drop (wupindiaoluo: E near a glowing drop, the hero stoops, the item
+    /// is counted), essence orbs flying to the hero (money), the loot roll (wupin.open),
+    /// chests (kaibaoxiang: E in front of a chest, the hero opens it, out come its orbs and
     /// its ambush).
     /// </summary>
     public class WorldLootTests : WorldTest

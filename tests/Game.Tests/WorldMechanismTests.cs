@@ -5,10 +5,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// World mechanisms: W29 pressure plate (caishiban), W30 gem statue (jiguan_baoshi → baoshikaimen),
-    /// W31 lever (tuijiguan), W32 multi-hero switch (jiguanjiechu), W33 lift (jiguan_dizhuan1 → jiguan_dianti),
-    /// W34 ladder (tizi), W35 grapple point (guagoujihuo, guagoujiance), W36 boat escort (chuan_move,
-    /// feixingdaoju_daqiang), W37 zones (xjupdate_new, zhongli_chufa, jiansu_chufa, zoulu_chufa).
+    /// World mechanisms: pressure plate (caishiban), gem statue (jiguan_baoshi → baoshikaimen),
+    /// lever (tuijiguan), multi-hero switch (jiguanjiechu), lift (jiguan_dizhuan1 → jiguan_dianti),
+    /// ladder (tizi), grapple point (guagoujihuo, guagoujiance), boat escort (chuan_move,
+    /// feixingdaoju_daqiang), zones (xjupdate_new, zhongli_chufa, jiansu_chufa, zoulu_chufa).
     /// </summary>
     public class WorldMechanismTests : WorldTest
     {

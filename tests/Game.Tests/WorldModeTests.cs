@@ -4,8 +4,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Modes: W58 blood-palace rounds (xuegong: Enter sends in the next enemy group, only once the
-    /// group before is cleared); W60 the escape race (jingsu_guanqia: when the air wall drops, a
+    /// Modes: blood-palace rounds (xuegong: Enter sends in the next enemy group, only once the
+    /// group before is cleared); the escape race (jingsu_guanqia: when the air wall drops, a
     /// 20 s countdown, then the enemies and the race clock; jingsu_shibai_ui: time up is defeat).
     /// </summary>
     public class WorldModeTests : WorldTest

@@ -9,13 +9,13 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Modes: W59 the leitai arena (leitai_huixue refills the hero; jishiqi_leitai times the run
-    /// and posts it to the Steam board), W61 hell floors (diyu_nandu), W62 the roguelike layout
-    /// (roguelikesuiji: chest, enemies, traps, starting weapon), W63 the secret realm (jinrumimi,
-    /// shuaguai's rating, mimiguanqia_over / _shibai, mimitanchukuang), W64 the chase run
-    /// (paoku_chufa, paoku_fangli), W65 goddess defence (yadianna_guanqia, shouhuyadianna,
-    /// yadianna_shibai_ui), W66 the duel (PK_guanqia best of five; the trial dilaojingsu) and its
-    /// anti-cheat notice (waiguajiance), W68 the results screen (pingjia).
+    /// Modes: the leitai arena (leitai_huixue refills the hero; jishiqi_leitai times the run
+    /// and posts it to the Steam board), hell floors (diyu_nandu), the roguelike layout
+    /// (roguelikesuiji: chest, enemies, traps, starting weapon), the secret realm (jinrumimi,
+    /// shuaguai's rating, mimiguanqia_over / _shibai, mimitanchukuang), the chase run
+    /// (paoku_chufa, paoku_fangli), goddess defence (yadianna_guanqia, shouhuyadianna,
+    /// yadianna_shibai_ui), the duel (PK_guanqia best of five; the trial dilaojingsu) and its
+    /// anti-cheat notice (waiguajiance), the results screen (pingjia).
     /// </summary>
     public class WorldModesTests : WorldTest
     {

@@ -5,8 +5,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Saving in the world: W46 the save lamp (cundang_deng: E near it, the hero prays, life and
-    /// rage refill, the stage and progress go to the save), W47 the checkpoint (cundangchufa →
+    /// Saving in the world: the save lamp (cundang_deng: E near it, the hero prays, life and
+    /// rage refill, the stage and progress go to the save), the checkpoint (cundangchufa →
     /// cundang2_1: positions and cleared story triggers to PlayerPrefs, restored when the level
     /// loads again).
     /// </summary>

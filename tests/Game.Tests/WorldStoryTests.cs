@@ -4,10 +4,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// W38 cutscene trigger (juqing_chufanew): walking in fades to black, freezes the hero and
+    /// Cutscene trigger (juqing_chufanew): walking in fades to black, freezes the hero and
     /// starts the picture cutscene (juqing_main: Enter skips a picture); when the last picture is
-    /// gone, or on Esc, control comes back and what the scene spawns after it appears. W39
-    /// dialogue (juqing_duihua): the lines of a Dialog table entry (DialogForMirovio), E for the
+    /// gone, or on Esc, control comes back and what the scene spawns after it appears.
+    /// Dialogue (juqing_duihua): the lines of a Dialog table entry (DialogForMirovio), E for the
     /// next line, Q to skip; a prologue dialogue holds the hero meanwhile.
     /// </summary>
     public class WorldStoryTests : WorldTest

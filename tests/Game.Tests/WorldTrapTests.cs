@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Traps the hero walks into: W27 fall-out zone (diaoluo_hei), W24 bear trap (jiguan_bushoujia).</summary>
+    /// <summary>Traps the hero walks into: fall-out zone (diaoluo_hei), bear trap (jiguan_bushoujia).</summary>
     public class WorldTrapTests : WorldTest
     {
         GameObject fj;

@@ -4,8 +4,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Traps of the levels, from their trigger or clock to what they do: W20 spikes, W21 flame vent,
-    /// W22 blades, W23 arrows, W25 meteor and iron ball, W26 pull, W28 dropping slab and glass.
+    /// Traps of the levels, from their trigger or clock to what they do: spikes, flame vent,
+    /// blades, arrows, meteor and iron ball, pull, dropping slab and glass.
     /// </summary>
     public class WorldTrapsTests : WorldTest
     {
