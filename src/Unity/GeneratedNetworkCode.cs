@@ -113,9 +113,9 @@ namespace Unity {
         {
             if (value != null)
             {
-                writer.Write((ushort) ((int) value.Length));
+                writer.Write((ushort) value.Length);
                 int num1 = 0;
-                while (num1 < ((int) value.Length))
+                while (num1 < value.Length)
                 {
                     _WriteProperty_None(writer, value[num1]);
                     num1++;
@@ -171,8 +171,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -191,8 +191,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -211,8 +211,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -253,9 +253,9 @@ namespace Unity {
         {
             if (value != null)
             {
-                writer.Write((ushort) ((int) value.Length));
+                writer.Write((ushort) value.Length);
                 int num1 = 0;
-                while (num1 < ((int) value.Length))
+                while (num1 < value.Length)
                 {
                     _WriteSpawnedGameNetwork_None(writer, value[num1]);
                     num1++;
@@ -326,8 +326,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -346,8 +346,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -366,8 +366,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -386,8 +386,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     _WriteProperty_None(writer, value[num1]);
                 }
@@ -447,9 +447,9 @@ namespace Unity {
         {
             if (value != null)
             {
-                writer.Write((ushort) ((int) value.Length));
+                writer.Write((ushort) value.Length);
                 int num1 = 0;
-                while (num1 < ((int) value.Length))
+                while (num1 < value.Length)
                 {
                     writer.Write(value[num1]);
                     num1++;
@@ -531,8 +531,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     writer.Write(value[num1]);
                 }
@@ -551,8 +551,8 @@ namespace Unity {
             }
             else
             {
-                writer.Write((ushort) ((int) value.Length));
-                for (ushort num1 = 0; num1 < ((int) value.Length); num1 = (ushort) (num1 + 1))
+                writer.Write((ushort) value.Length);
+                for (ushort num1 = 0; num1 < value.Length; num1 = (ushort) (num1 + 1))
                 {
                     writer.Write(value[num1]);
                 }

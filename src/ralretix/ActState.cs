@@ -6,8 +6,8 @@ namespace ralretix
     /// </summary>
     public enum ActState
     {
-        ACT_ATTACK = (int)PersonAnimation_nan1.Hero_State.attack,
-        ACT_UNDERATTACKED = (int)PersonAnimation_nan1.Hero_State.hit
+        ACT_ATTACK = PersonAnimation_nan1.Hero_State.attack,
+        ACT_UNDERATTACKED = PersonAnimation_nan1.Hero_State.hit
     }
 
     /// <summary>
@@ -16,7 +16,7 @@ namespace ralretix
     /// </summary>
     public enum HitState
     {
-        hit2 = (int)PersonHit_nan1.Hero_Hit.hit2,
-        hit3 = (int)PersonHit_nan1.Hero_Hit.hit3
+        hit2 = PersonHit_nan1.Hero_Hit.hit2,
+        hit3 = PersonHit_nan1.Hero_Hit.hit3
     }
 }

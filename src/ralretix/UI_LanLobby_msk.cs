@@ -191,7 +191,7 @@ namespace ralretix
                 if (matchesToRemove.Find(obj => obj.name == item.Key))
                     continue;
                 // 添加新房间
-                var matchObject = Instantiate(matchButtonPrefab) as GameObject;
+                var matchObject = Instantiate(matchButtonPrefab);
                 matchObject.name = item.Key;
                 MyMatchBtn curBtn = matchObject.GetComponent<MyMatchBtn>();
                 SetBtnData(curBtn, item.Key, item.Value);
