@@ -55,7 +55,7 @@ public partial class BGouAnimation : MonoBehaviour
                 s[ss].gameObject.SetActive(false);
             }
 
-            pifuobj = (GameObject)Instantiate(pifu);
+            pifuobj = Instantiate(pifu);
 
             pifuobj.SetActive(true);
             pifuobj.AddComponent<Person_muou_xg>();

@@ -143,7 +143,7 @@ public class BGouCaozuo : MonoBehaviour
 				}
 				// The entrance delay is 0 to 0.6 seconds in 0.1 steps, because Range(0, 7)
 				// excludes 7. This keeps a group from appearing in the same frame.
-				chuchangtimesuiji = (float)UnityEngine.Random.Range(0, 7) * 0.1f;
+				chuchangtimesuiji = UnityEngine.Random.Range(0, 7) * 0.1f;
 			}
 			else
 			{
@@ -163,22 +163,22 @@ public class BGouCaozuo : MonoBehaviour
 		// other difficulty value leaves cc as set.
 		if (zhuangtai.hard == 1 || zhuangtai.hard == 2)
 		{
-			cc = cc + 0.25f + (float)UnityEngine.Random.Range(-20, 20) * 0.01f;
+			cc = cc + 0.25f + UnityEngine.Random.Range(-20, 20) * 0.01f;
 		}
 		else if (zhuangtai.hard == 3 || zhuangtai.hard == 4)
 		{
-			cc = cc + 0.15f + (float)UnityEngine.Random.Range(-20, 20) * 0.01f;
+			cc = cc + 0.15f + UnityEngine.Random.Range(-20, 20) * 0.01f;
 		}
 		else if (zhuangtai.hard == 5)
 		{
-			cc = cc + 0.05f + (float)UnityEngine.Random.Range(-20, 20) * 0.01f;
+			cc = cc + 0.05f + UnityEngine.Random.Range(-20, 20) * 0.01f;
 		}
 		else if (zhuangtai.hard == 6)
 		{
-			cc = cc - 0.1f + (float)UnityEngine.Random.Range(-20, 20) * 0.01f;
+			cc = cc - 0.1f + UnityEngine.Random.Range(-20, 20) * 0.01f;
 		}
 		// The jump-in delay is 0 to 0.99 seconds.
-		tiaoyuetimesuiji = (float)UnityEngine.Random.Range(0, 100) * 0.01f;
+		tiaoyuetimesuiji = UnityEngine.Random.Range(0, 100) * 0.01f;
 		trancc = GetComponentsInChildren<Transform>();
 		Transform[] array2 = trancc;
 		foreach (Transform transform2 in array2)
@@ -614,7 +614,7 @@ public class BGouCaozuo : MonoBehaviour
 						// a longer window makes a grab more likely. The static toujipd limits this
 						// to one grabbing hound across all instances until some hound is hit or
 						// dodges.
-						if ((float)UnityEngine.Random.Range(0, 1000) > num && !toujipd)
+						if (UnityEngine.Random.Range(0, 1000) > num && !toujipd)
 						{
 							GetComponent<BGouAnimation>().state = BGouAnimation.Hero_State.attack;
 							GetComponent<BGouAttack>().state = BGouAttack.Hero_Attack.touji;
@@ -636,12 +636,12 @@ public class BGouCaozuo : MonoBehaviour
 							paihuaitime += Time.deltaTime;
 							// A new limit from 2.5 to 3.4 seconds is drawn every frame, so the
 							// circling pose changes at an uneven interval.
-							if (paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f)
+							if (paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f)
 							{
 								paihuaitime = 0f;
 								// paihuaizitai falls between 1.6 and 2.9 and picks the circling
 								// direction below.
-								paihuaizitai = (float)UnityEngine.Random.Range(16, 30) * 0.1f;
+								paihuaizitai = UnityEngine.Random.Range(16, 30) * 0.1f;
 							}
 							if (paihuaizitai < 1.9f)
 							{
@@ -792,10 +792,10 @@ public class BGouCaozuo : MonoBehaviour
 						else
 						{
 							paihuaitime += Time.deltaTime;
-							if (paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f)
+							if (paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f)
 							{
 								paihuaitime = 0f;
-								paihuaizitai = (float)UnityEngine.Random.Range(16, 30) * 0.1f;
+								paihuaizitai = UnityEngine.Random.Range(16, 30) * 0.1f;
 							}
 							if (paihuaizitai < 2.3f)
 							{

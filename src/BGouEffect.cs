@@ -298,7 +298,7 @@ public class BGouEffect : MonoBehaviour
                             // Random.Range with int arguments excludes the upper bound, so each
                             // offset is -2, -1, 0 or 1 and never +2. The spread is lopsided toward
                             // negative x and z.
-                            GameObject c = (GameObject)Instantiate(zhaoxiaogou, transform.position
+                            GameObject c = Instantiate(zhaoxiaogou, transform.position
                                 + new Vector3(Random.Range(-2, 2), 0.2f, Random.Range(-2, 2)), cc);
 
 
@@ -318,7 +318,7 @@ public class BGouEffect : MonoBehaviour
                             zhuangtai.houzi_all.Add(c);
 
 
-                            GameObject d = (GameObject)Instantiate(zhaoxiaogou, transform.position
+                            GameObject d = Instantiate(zhaoxiaogou, transform.position
                                 + new Vector3(Random.Range(-2, 2), 0.2f, Random.Range(-2, 2)), cc);
 
                             d.GetComponent<GouHit>().wupin = gameObject.GetComponent<BGouHit>().wupin;
@@ -365,7 +365,7 @@ public class BGouEffect : MonoBehaviour
 
                             cc.eulerAngles = jjj1;
 
-                            GameObject c = (GameObject)Instantiate(zhaoxiaogou, transform.position
+                            GameObject c = Instantiate(zhaoxiaogou, transform.position
                                 + new Vector3(Random.Range(-2, 2), 0.2f, Random.Range(-2, 2)), cc);
 
 
@@ -373,7 +373,7 @@ public class BGouEffect : MonoBehaviour
                             c.GetComponent<GouHit>().xueji3 = gameObject.GetComponent<BGouHit>().xueji3;
 
 
-                            GameObject d = (GameObject)Instantiate(zhaoxiaogou, transform.position
+                            GameObject d = Instantiate(zhaoxiaogou, transform.position
                             + new Vector3(Random.Range(-2, 2), 0.2f, Random.Range(-2, 2)), cc);
 
                             d.GetComponent<GouHit>().wupin = gameObject.GetComponent<BGouHit>().wupin;

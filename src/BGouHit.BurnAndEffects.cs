@@ -137,7 +137,7 @@ public partial class BGouHit : MonoBehaviour {
                         // 1..6.
                         int ol = UnityEngine.Random.Range(1, 7);
                         // X is fixed at 90 and the Y angle is random for every splat.
-                        v = new Vector3(90f, (float)UnityEngine.Random.Range(0, 360), 0f);
+                        v = new Vector3(90f, UnityEngine.Random.Range(0, 360), 0f);
                         cc.eulerAngles = v;
                         if (ol == 1)
                         {
@@ -176,19 +176,19 @@ public partial class BGouHit : MonoBehaviour {
                         int o_ = UnityEngine.Random.Range(1, 5);
                         if (o_ == 1)
                         {
-                            v = new Vector3(180f, 0f, (float)UnityEngine.Random.Range(0, 360));
+                            v = new Vector3(180f, 0f, UnityEngine.Random.Range(0, 360));
                         }
                         else if (o_ == 2)
                         {
-                            v = new Vector3(180f, 90f, (float)UnityEngine.Random.Range(0, 360));
+                            v = new Vector3(180f, 90f, UnityEngine.Random.Range(0, 360));
                         }
                         else if (o_ == 3)
                         {
-                            v = new Vector3(180f, 180f, (float)UnityEngine.Random.Range(0, 360));
+                            v = new Vector3(180f, 180f, UnityEngine.Random.Range(0, 360));
                         }
                         else if (o_ == 4)
                         {
-                            v = new Vector3(180f, 270f, (float)UnityEngine.Random.Range(0, 360));
+                            v = new Vector3(180f, 270f, UnityEngine.Random.Range(0, 360));
                         }
                         cc.eulerAngles = v;
                         // The int maximum is exclusive, so this picks 1..3. Each prefab has its

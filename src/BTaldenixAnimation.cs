@@ -45,7 +45,7 @@ public partial class BTaldenixAnimation : MonoBehaviour
 		}
 		// pifuobj must still be null, so the skin is created at most once.
 		if(pifu&&pifuobj==null){
-			pifuobj=(GameObject)GameObject.Instantiate(pifu);
+			pifuobj=GameObject.Instantiate(pifu);
 			pifuobj.SetActive(true);
 			GameObject g=null;
 			//查找当前的控制器

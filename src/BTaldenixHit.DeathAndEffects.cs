@@ -136,8 +136,8 @@ public partial class BTaldenixHit : MonoBehaviour
 							num2++;
 							// Random.Range with ints excludes the upper bound, so the offset runs
 							// from -1.0 to 0.8 on x and z and from 0.4 to 1.2 up.
-							GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(zhuangtai.suijijinengshu[i], base.gameObject.transform.position + new Vector3((float)UnityEngine.Random.Range(-5, 5) * 0.2f, (float)UnityEngine.Random.Range(2, 7) * 0.2f, (float)UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-							gameObject3.transform.eulerAngles = new Vector3((float)UnityEngine.Random.Range(0, 350), (float)UnityEngine.Random.Range(0, 350), (float)UnityEngine.Random.Range(0, 350));
+							GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(zhuangtai.suijijinengshu[i], base.gameObject.transform.position + new Vector3(UnityEngine.Random.Range(-5, 5) * 0.2f, UnityEngine.Random.Range(2, 7) * 0.2f, UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+							gameObject3.transform.eulerAngles = new Vector3(UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350));
 							if (gameObject3.GetComponent<jinghua_move>())
 							{
 								gameObject3.GetComponent<jinghua_move>().target = base.gameObject.GetComponent<BTaldenixCaozuo>().target;
@@ -148,8 +148,8 @@ public partial class BTaldenixHit : MonoBehaviour
 				// About a 20% chance of an extra fuhuofu drop.
 				if (UnityEngine.Random.Range(0, 10) < 2)
 				{
-					GameObject gameObject4 = UnityEngine.Object.Instantiate<GameObject>(this.fuhuofu, base.gameObject.transform.position + new Vector3((float)UnityEngine.Random.Range(-5, 5) * 0.2f, (float)UnityEngine.Random.Range(2, 7) * 0.2f, (float)UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-					gameObject4.transform.eulerAngles = new Vector3((float)UnityEngine.Random.Range(0, 350), (float)UnityEngine.Random.Range(0, 350), (float)UnityEngine.Random.Range(0, 350));
+					GameObject gameObject4 = UnityEngine.Object.Instantiate<GameObject>(this.fuhuofu, base.gameObject.transform.position + new Vector3(UnityEngine.Random.Range(-5, 5) * 0.2f, UnityEngine.Random.Range(2, 7) * 0.2f, UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+					gameObject4.transform.eulerAngles = new Vector3(UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350));
 				}
 			}
 			base.gameObject.GetComponent<xunluo_zhulin_BTaldenix>().enabled = false;
@@ -294,33 +294,33 @@ public partial class BTaldenixHit : MonoBehaviour
 				// Range(1, 6) returns 1 to 5, so only five of the six decal prefabs can be picked
 				// here.
 				int num2 = UnityEngine.Random.Range(1, 6);
-				vector = new Vector3(90f, (float)UnityEngine.Random.Range(0, 360), 0f);
+				vector = new Vector3(90f, UnityEngine.Random.Range(0, 360), 0f);
 				this.cc.eulerAngles = vector;
 				if (num2 == 1)
 				{
 					// Each decal is offset by the difference of two random values from 0 to 1.7,
 					// spreading it from -1.7 to 1.7 on x and z.
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 				}
 				else if (num2 == 2)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 				}
 				else if (num2 == 3)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 				}
 				else if (num2 == 4)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 				}
 				else if (num2 == 5)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 				}
 				else if (num2 == 6)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 				}
 			}
 			// Range(0, 1) is always 0, so this holds whenever xueji_xueliang is above 0 at quality
@@ -332,35 +332,35 @@ public partial class BTaldenixHit : MonoBehaviour
 				int num3 = UnityEngine.Random.Range(1, 4);
 				if (num3 == 1)
 				{
-					vector = new Vector3(180f, 0f, (float)UnityEngine.Random.Range(0, 360));
+					vector = new Vector3(180f, 0f, UnityEngine.Random.Range(0, 360));
 				}
 				else if (num3 == 2)
 				{
-					vector = new Vector3(180f, 90f, (float)UnityEngine.Random.Range(0, 360));
+					vector = new Vector3(180f, 90f, UnityEngine.Random.Range(0, 360));
 				}
 				else if (num3 == 3)
 				{
-					vector = new Vector3(180f, 180f, (float)UnityEngine.Random.Range(0, 360));
+					vector = new Vector3(180f, 180f, UnityEngine.Random.Range(0, 360));
 				}
 				else if (num3 == 4)
 				{
-					vector = new Vector3(180f, 270f, (float)UnityEngine.Random.Range(0, 360));
+					vector = new Vector3(180f, 270f, UnityEngine.Random.Range(0, 360));
 				}
 				this.cc.eulerAngles = vector;
 				int num4 = UnityEngine.Random.Range(1, 3);
 				if (num4 == 1)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
 					return;
 				}
 				if (num4 == 2)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
 					return;
 				}
 				if (num4 == 3)
 				{
-					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
+					UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
 				}
 			}
 		}

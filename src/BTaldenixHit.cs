@@ -266,7 +266,7 @@ public partial class BTaldenixHit : MonoBehaviour {
                 GameObject yuanshi_yanshizhadan = Resources.Load("texiao/yanshizhadan") as GameObject;
                 Vector3 rotEular = transform.rotation.eulerAngles;
                 cc.eulerAngles = rotEular;
-                GameObject texiaos = GameObject.Instantiate<GameObject>(yuanshi_yanshizhadan, transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                GameObject texiaos = GameObject.Instantiate<GameObject>(yuanshi_yanshizhadan, transform.position + new Vector3(0, 0, 0), cc);
                 texiaos.transform.parent = this.gameObject.GetComponent<BTaldenixCaozuo>().Bip01_Spine1.parent;
                 texiaos.transform.localPosition = new Vector3(-0.08000560f, 0.3180f, 0.08100705f);
                 texiaos.transform.localEulerAngles = new Vector3(0, 0, 0);

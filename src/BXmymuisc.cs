@@ -119,7 +119,7 @@ public class BXmymuisc : MonoBehaviour
                     {
                         // Each sound gets its own instance of the yinxiao prefab, so overlapping
                         // sounds never cut each other off.
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         // The int overload excludes the upper bound, so with three clips any of
                         // index 0, 1 or 2 can be chosen.
                         yinxiaoslot.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
@@ -154,7 +154,7 @@ public class BXmymuisc : MonoBehaviour
                     chufa = true;
                     if (Random.Range(0, 10) < 2)
                     {
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -181,7 +181,7 @@ public class BXmymuisc : MonoBehaviour
                     // Heavier hits use under 3 of 0 to 9, a 30% chance instead of 20%.
                     if (Random.Range(0, 10) < 3)
                     {
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -207,7 +207,7 @@ public class BXmymuisc : MonoBehaviour
                     chufa = true;
                     if (Random.Range(0, 10) < 3)
                     {
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -242,7 +242,7 @@ public class BXmymuisc : MonoBehaviour
                 {
                     chufa_pengzhuang = true;
 
-                    GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                     // The int Range upper bound is exclusive, so the index runs from 0 to Length -
                     // 2 and the last clip in the array is never chosen.
                     yinxiaoslot.GetComponent<AudioSource>().clip = zhonglei1wuqi[Random.Range(0, zhonglei1wuqi.Length - 1)];
@@ -291,7 +291,7 @@ public class BXmymuisc : MonoBehaviour
                 if (ren.GetComponent<BTaldenixAttack>().wuqi.GetComponent<BoxCollider>().enabled && chufa_pengzhuang == false)
                 {
                     chufa_pengzhuang = true;
-                    GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                     // As above, index 0 to Length - 2 is drawn.
                     yinxiaoslot.GetComponent<AudioSource>().clip = zhonglei2wuqi[Random.Range(0, zhonglei2wuqi.Length - 1)];
                     if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
@@ -330,7 +330,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji02"].time > 0.1f && ren.GetComponent<Animation>()["gongji02"].time < 0.3f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         // Built-in voice is the default and is replaced below only when mod voices
                         // are loaded.
                         yinxiaoslot.GetComponent<AudioSource>().clip = jiao3;
@@ -356,7 +356,7 @@ public class BXmymuisc : MonoBehaviour
                     else if (ren.GetComponent<Animation>()["gongji02"].time > 0.95f && ren.GetComponent<Animation>()["gongji02"].time < 1.1f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = zadi;
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -377,7 +377,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["chongfeng"].time > 1.1f && ren.GetComponent<Animation>()["chongfeng"].time < 1.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = chongfeng;
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -391,7 +391,7 @@ public class BXmymuisc : MonoBehaviour
                         yinxiaoslot.GetComponent<yinxiaoover>().animationname = "chongfeng";
                         // The second instance carries the charge voice, with the same mod override
                         // rule as the other voice lines.
-                        GameObject yinxiaoslot3 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot3 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot3.GetComponent<AudioSource>().clip = jiao1;
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                         {
@@ -415,7 +415,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji07"].time > 0.07f && ren.GetComponent<Animation>()["gongji07"].time < 0.25f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = jiao2;
 
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
@@ -440,7 +440,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji08"].time > 0.07f && ren.GetComponent<Animation>()["gongji08"].time < 0.25f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = jiao4;
 
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
@@ -467,7 +467,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji09"].time > 0.1f && ren.GetComponent<Animation>()["gongji09"].time < 0.25f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = jiao1;
 
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
@@ -486,7 +486,7 @@ public class BXmymuisc : MonoBehaviour
                     else if (ren.GetComponent<Animation>()["gongji09"].time > 1.35f && ren.GetComponent<Animation>()["gongji09"].time < 1.5f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = zadi;
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -505,7 +505,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji10"].time > 0.1f && ren.GetComponent<Animation>()["gongji10"].time < 0.25f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = jiao5;
 
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
@@ -524,7 +524,7 @@ public class BXmymuisc : MonoBehaviour
                     else if ((ren.GetComponent<Animation>()["gongji10"].time > 0.85f && ren.GetComponent<Animation>()["gongji10"].time < 1.1f && chufa == false) || (ren.GetComponent<Animation>()["gongji10"].time > 1.3f && ren.GetComponent<Animation>()["gongji10"].time < 1.45f && chufa == false))
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = yinbo;
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot.GetComponent<AudioSource>().Play();
@@ -535,7 +535,7 @@ public class BXmymuisc : MonoBehaviour
                         yinxiaoslot.GetComponent<AudioSource>().minDistance = 11f;
                         yinxiaoslot.GetComponent<yinxiaoover>().ren = this.ren;
                         yinxiaoslot.GetComponent<yinxiaoover>().animationname = "gongji10";
-                        GameObject yinxiaoslot2 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot2 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot2.GetComponent<AudioSource>().clip = chuizibang;
                         if (yinxiaoslot2.GetComponent<AudioSource>().isPlaying) { yinxiaoslot2.GetComponent<AudioSource>().Stop(); }
                         yinxiaoslot2.GetComponent<AudioSource>().Play();
@@ -556,7 +556,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji11"].time > 0.65f && ren.GetComponent<Animation>()["gongji11"].time < 0.8f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = chuizizhuan;
 
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
@@ -577,7 +577,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji06"].time > 0.85f && ren.GetComponent<Animation>()["gongji06"].time < 1.1f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = chuizibang;
 
                         if (yinxiaoslot.GetComponent<AudioSource>().isPlaying) { yinxiaoslot.GetComponent<AudioSource>().Stop(); }
@@ -600,7 +600,7 @@ public class BXmymuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["enter001"].time > 0.5f && ren.GetComponent<Animation>()["enter001"].time < 0.7f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiaoslot = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoslot.GetComponent<AudioSource>().clip = enter001;
 
 

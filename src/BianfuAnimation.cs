@@ -73,7 +73,7 @@ public partial class BianfuAnimation : MonoBehaviour
 			SkinnedMeshRenderer[] v1 = this.gameObject.GetComponentsInChildren<SkinnedMeshRenderer>();
 			for (int i = 0; i < v1.Length; ++i)
 				v1[i].gameObject.SetActive(false);
-			pifuobj = GameObject.Instantiate(pifu) as GameObject;
+			pifuobj = GameObject.Instantiate(pifu);
 			pifuobj.SetActive(true);
 			pifuobj.AddComponent<Person_muou_xg>();
 			pifuobj.GetComponent<Person_muou_xg>().zhu = true;

@@ -215,7 +215,7 @@ public partial class BianfuHit : MonoBehaviour{
 			GameObject yanshizhadan=Resources.Load("texiao/yanshizhadan") as GameObject;
 			Vector3 chaoxiang=transform.rotation.eulerAngles;
 			cc.eulerAngles=chaoxiang;
-			GameObject go=Instantiate(yanshizhadan,transform.position+new Vector3(0,0,0), cc)as GameObject;
+			GameObject go=Instantiate(yanshizhadan,transform.position+new Vector3(0,0,0), cc);
 			// The effect is parented to the spine's parent and then reset to local space. It stays
 			// 0.01 up from that parent with no rotation, and follows the body.
 			go.transform.parent=gameObject.GetComponent<BianfuCaozuo>().Bip01_Spine1.parent;

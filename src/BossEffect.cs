@@ -172,7 +172,7 @@ public class BossEffect : MonoBehaviour {
                         // 92.
                         e += new Vector3(0, 2, 0);
                         cc.eulerAngles = e;
-                        GameObject wx = Instantiate(huoqiuwuxian, huoqiutarget.transform.position, cc) as GameObject;
+                        GameObject wx = Instantiate(huoqiuwuxian, huoqiutarget.transform.position, cc);
                         // BossCaozuo.target must be set here, because its gameObject is read for
                         // the spawned fireball.
                         wx.GetComponent<huoqiureng>().target = gameObject.GetComponent<BossCaozuo>().target.gameObject;
@@ -199,7 +199,7 @@ public class BossEffect : MonoBehaviour {
                         Vector3 e = huoqiutarget.transform.rotation.eulerAngles;
                         e += new Vector3(0, 2, 0);
                         cc.eulerAngles = e;
-                        GameObject wx = Instantiate(huoqiuwuxian, huoqiutarget.transform.position, cc) as GameObject;
+                        GameObject wx = Instantiate(huoqiuwuxian, huoqiutarget.transform.position, cc);
                         wx.GetComponent<huoqiureng>().target = gameObject.GetComponent<BossCaozuo>().target.gameObject;
                         wx.GetComponent<huoqiureng>().boss = gameObject;
                     }

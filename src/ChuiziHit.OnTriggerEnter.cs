@@ -36,7 +36,7 @@ public partial class ChuiziHit : MonoBehaviour
 		// The per-attack base damage further down is gated the same way.
 		if (other.gameObject.name == "wuqi_nan1" && tmpd)
 		{
-			if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+			if (nan1.GetComponent<caozuo_nan1>().enabled)
 			{
 				if (BleedBehavior.BloodAmount < 0.2f && Random.Range(0, 10) > 5)
 				{
@@ -92,7 +92,7 @@ public partial class ChuiziHit : MonoBehaviour
 			// Rage is gained on every nan1 weapon contact, even when the hit is blocked or nan1 is
 			// AI-driven.
 			zhuangtai.nuqi_nan1++;
-			if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack1)
+			if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack1)
 			{
 				mintime = 0.3f;
 				z = 1.5f;
@@ -112,9 +112,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -144,7 +144,7 @@ public partial class ChuiziHit : MonoBehaviour
 				// Combo count, the combo timer reset (lianjidjs = 1) and the move's base damage
 				// happen only for a player-controlled hero. AI heroes stagger the enemy but never
 				// build the player's combo.
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -161,7 +161,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack2)
 			{
 				mintime = 0.3f;
 				z = 2.5f;
@@ -175,9 +175,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -198,7 +198,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -10f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -211,7 +211,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack3)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack3)
 			{
 				mintime = 0.3f;
 				// z is raised to 10 for the attack3 reaction when the target is airborne or just
@@ -227,9 +227,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -251,7 +251,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, 55f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -265,18 +265,18 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
 					wupin.GetComponent<lianjicc>().addpingjia_nan1(1f, "putonggongji1_nan1");
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack4)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack4)
 			{
 				mintime = 0.2f;
 				// The attack4 combo has several separate hit windows in its animation: 0.2–0.4 s,
 				// 0.5–0.7 s, 0.8–1.0 s and 1.6–1.9 s. A contact outside them still closes the gate
 				// above but deals no move damage and plays no reaction.
-				if (((Component)nan1).GetComponent<Animation>()["putonggongji4"].time > 0.2f && ((Component)nan1).GetComponent<Animation>()["putonggongji4"].time < 0.4f)
+				if (nan1.GetComponent<Animation>()["putonggongji4"].time > 0.2f && nan1.GetComponent<Animation>()["putonggongji4"].time < 0.4f)
 				{
 					// z of 0.01 keeps the early attack4 hits almost in place so the later hits
 					// still connect.
@@ -291,9 +291,9 @@ public partial class ChuiziHit : MonoBehaviour
 						{
 							Houzifangyu();
 							dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-							if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+							if (nan1.GetComponent<caozuo_nan1>().enabled)
 							{
-								((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+								Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 							}
 							return;
 						}
@@ -313,7 +313,7 @@ public partial class ChuiziHit : MonoBehaviour
 							Houzihit7();
 						}
 					}
-					if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
@@ -321,7 +321,7 @@ public partial class ChuiziHit : MonoBehaviour
 						// The camera pull is the negative of the target's own putonggongji4 clip
 						// time, so it grows as the combo advances. Example: a clip time of 0.3
 						// gives -0.3; the later windows double it (1.7 → -3.4).
-						MouseLookcc.layuanfx = 0f - ((Component)base.gameObject.GetComponent<ChuiziAnimation>().target).GetComponent<Animation>()["putonggongji4"].time;
+						MouseLookcc.layuanfx = 0f - gameObject.GetComponent<ChuiziAnimation>().target.GetComponent<Animation>()["putonggongji4"].time;
 						dajitexiao(texiao1, 0f, 0f, 25f, 1.5f);
 						dajitexiao(xueji1, 0f, 195f, -5f, 1.5f);
 						dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
@@ -329,7 +329,7 @@ public partial class ChuiziHit : MonoBehaviour
 						life -= 15f;
 					}
 				}
-				else if (((Component)nan1).GetComponent<Animation>()["putonggongji4"].time > 0.5f && ((Component)nan1).GetComponent<Animation>()["putonggongji4"].time < 0.7f)
+				else if (nan1.GetComponent<Animation>()["putonggongji4"].time > 0.5f && nan1.GetComponent<Animation>()["putonggongji4"].time < 0.7f)
 				{
 					z = 0.01f;
 					if ((base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.attack && base.gameObject.GetComponent<ChuiziAttack>().state != ChuiziAttack.Hero_Attack.fangyu) || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.idle || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runqian || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runhou || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runzuo || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runyou)
@@ -342,9 +342,9 @@ public partial class ChuiziHit : MonoBehaviour
 						{
 							Houzifangyu();
 							dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-							if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+							if (nan1.GetComponent<caozuo_nan1>().enabled)
 							{
-								((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+								Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 							}
 							return;
 						}
@@ -364,12 +364,12 @@ public partial class ChuiziHit : MonoBehaviour
 							Houzihit6();
 						}
 					}
-					if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
 						MouseLookcc.layuan = true;
-						MouseLookcc.layuanfx = 0f - ((Component)base.gameObject.GetComponent<ChuiziAnimation>().target).GetComponent<Animation>()["putonggongji4"].time;
+						MouseLookcc.layuanfx = 0f - gameObject.GetComponent<ChuiziAnimation>().target.GetComponent<Animation>()["putonggongji4"].time;
 						dajitexiao(texiao1, 0f, 0f, -15f, 1.5f);
 						if (Random.Range(0, 10) < 5)
 						{
@@ -381,7 +381,7 @@ public partial class ChuiziHit : MonoBehaviour
 						life -= 15f;
 					}
 				}
-				else if (((Component)nan1).GetComponent<Animation>()["putonggongji4"].time > 0.8f && ((Component)nan1).GetComponent<Animation>()["putonggongji4"].time < 1f)
+				else if (nan1.GetComponent<Animation>()["putonggongji4"].time > 0.8f && nan1.GetComponent<Animation>()["putonggongji4"].time < 1f)
 				{
 					z = 0.01f;
 					if ((base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.attack && base.gameObject.GetComponent<ChuiziAttack>().state != ChuiziAttack.Hero_Attack.fangyu) || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.idle || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runqian || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runhou || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runzuo || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runyou)
@@ -394,9 +394,9 @@ public partial class ChuiziHit : MonoBehaviour
 						{
 							Houzifangyu();
 							dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-							if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+							if (nan1.GetComponent<caozuo_nan1>().enabled)
 							{
-								((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+								Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 							}
 							return;
 						}
@@ -416,12 +416,12 @@ public partial class ChuiziHit : MonoBehaviour
 							Houzihit7();
 						}
 					}
-					if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
 						MouseLookcc.layuan = true;
-						MouseLookcc.layuanfx = 0f - ((Component)base.gameObject.GetComponent<ChuiziAnimation>().target).GetComponent<Animation>()["putonggongji4"].time * 2f;
+						MouseLookcc.layuanfx = 0f - gameObject.GetComponent<ChuiziAnimation>().target.GetComponent<Animation>()["putonggongji4"].time * 2f;
 						dajitexiao(texiao1, 0f, 0f, 25f, 1.5f);
 						dajitexiao(xueji1, 0f, 195f, -5f, 1.5f);
 						dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
@@ -429,7 +429,7 @@ public partial class ChuiziHit : MonoBehaviour
 						life -= 15f;
 					}
 				}
-				else if (((Component)nan1).GetComponent<Animation>()["putonggongji4"].time > 1.6f && ((Component)nan1).GetComponent<Animation>()["putonggongji4"].time < 1.9f)
+				else if (nan1.GetComponent<Animation>()["putonggongji4"].time > 1.6f && nan1.GetComponent<Animation>()["putonggongji4"].time < 1.9f)
 				{
 					// The final attack4 hit uses a longer re-arm delay and a large knockback (z =
 					// 18) as the combo finisher.
@@ -445,9 +445,9 @@ public partial class ChuiziHit : MonoBehaviour
 						{
 							Houzifangyu();
 							dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-							if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+							if (nan1.GetComponent<caozuo_nan1>().enabled)
 							{
-								((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+								Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 							}
 							return;
 						}
@@ -467,13 +467,13 @@ public partial class ChuiziHit : MonoBehaviour
 							Houzihit6();
 						}
 					}
-					if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
 						MouseLookcc.layuan = true;
-						MouseLookcc.layuanfx = 0f - ((Component)base.gameObject.GetComponent<ChuiziAnimation>().target).GetComponent<Animation>()["putonggongji4"].time * 2f;
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 6f);
+						MouseLookcc.layuanfx = 0f - gameObject.GetComponent<ChuiziAnimation>().target.GetComponent<Animation>()["putonggongji4"].time * 2f;
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 6f);
 						dajitexiao(texiao1, 0f, 0f, -35f, 1.5f);
 						if (Random.Range(0, 10) < 5)
 						{
@@ -489,7 +489,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack5)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.attack5)
 			{
 				mintime = 0.3f;
 				z = 6f;
@@ -504,7 +504,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihit10();
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -516,7 +516,7 @@ public partial class ChuiziHit : MonoBehaviour
 					// Time.timeScale changes are global and are not restored here; something
 					// outside this handler has to bring time back to normal.
 					Time.timeScale = 0.4f;
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 7f);
 					// attack5 and the heavy moves feed extra rage (8 here) on top of the
 					// per-contact +1 above.
 					zhuangtai.nuqi_nan1 += 8f;
@@ -524,7 +524,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmhuali2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmhuali2)
 			{
 				z = 3.5f;
 				y = 0.5f;
@@ -536,7 +536,7 @@ public partial class ChuiziHit : MonoBehaviour
 				// In dimianhuali2, only the 1.55–1.8 s window launches the enemy (Houzihitfukong).
 				// Other contacts are ordinary staggers. The branch-wide z/y defaults above are
 				// replaced inside this window.
-				if (((Component)nan1).GetComponent<Animation>()["dimianhuali2"].time > 1.55f && ((Component)nan1).GetComponent<Animation>()["dimianhuali2"].time < 1.8f)
+				if (nan1.GetComponent<Animation>()["dimianhuali2"].time > 1.55f && nan1.GetComponent<Animation>()["dimianhuali2"].time < 1.8f)
 				{
 					z = 0f;
 					y = 0.2f;
@@ -552,9 +552,9 @@ public partial class ChuiziHit : MonoBehaviour
 						{
 							Houzifangyu();
 							dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-							if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+							if (nan1.GetComponent<caozuo_nan1>().enabled)
 							{
-								((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+								Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 							}
 							return;
 						}
@@ -562,9 +562,9 @@ public partial class ChuiziHit : MonoBehaviour
 						// launched body pass through other characters while airborne. The radius
 						// is not restored in this handler.
 						base.GetComponent<CharacterController>().radius = 0.00011f;
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 							// The slow-motion for the launch is tied to player control, so AI
 							// combos never change global time here.
 							Time.timeScale = 0.3f;
@@ -582,9 +582,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -640,11 +640,11 @@ public partial class ChuiziHit : MonoBehaviour
 						}
 					}
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					MouseLookcc.layuan = true;
 					// The camera pull follows the hero's clip time, doubled. Example: 1.6 s → 3.2.
-					MouseLookcc.layuanfx = ((Component)nan1).GetComponent<Animation>()["dimianhuali2"].time * 2f;
+					MouseLookcc.layuanfx = nan1.GetComponent<Animation>()["dimianhuali2"].time * 2f;
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					dajitexiao(texiao1, 0f, 0f, 5f, 1.5f);
@@ -658,7 +658,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.zhongjie1)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.zhongjie1)
 			{
 				z = 3.5f;
 				y = 0.5f;
@@ -667,16 +667,16 @@ public partial class ChuiziHit : MonoBehaviour
 				// The aerial finisher only launches during 0.25–0.5 s of its clip. Outside that
 				// window z and y keep the 3.5/0.5 defaults but no reaction is called, while damage
 				// and combo still apply for a player.
-				if (((Component)nan1).GetComponent<Animation>()["zhongjieji_KongZhong_1"].time > 0.25f && ((Component)nan1).GetComponent<Animation>()["zhongjieji_KongZhong_1"].time < 0.5f)
+				if (nan1.GetComponent<Animation>()["zhongjieji_KongZhong_1"].time > 0.25f && nan1.GetComponent<Animation>()["zhongjieji_KongZhong_1"].time < 0.5f)
 				{
 					z = 0f;
 					y = 0.01f;
 					// The radius is shrunk before the attacking check, so even a resisting enemy
 					// loses collision width in this window.
 					base.GetComponent<CharacterController>().radius = 0.00011f;
-					if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 					}
 					if (base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.attack)
 					{
@@ -687,10 +687,10 @@ public partial class ChuiziHit : MonoBehaviour
 						Houzihitfukong();
 					}
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					MouseLookcc.layuan = true;
-					MouseLookcc.layuanfx = ((Component)nan1).GetComponent<Animation>()["zhongjieji_KongZhong_1"].time * 2f;
+					MouseLookcc.layuanfx = nan1.GetComponent<Animation>()["zhongjieji_KongZhong_1"].time * 2f;
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					dajitexiao(texiao3, 0f, 0f, 5f, 1.5f);
@@ -704,7 +704,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 10f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmhuali1)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmhuali1)
 			{
 				// A slightly negative z pulls the target a little toward the hero instead of
 				// pushing it away.
@@ -720,9 +720,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -747,13 +747,13 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -55f, 2.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					MouseLookcc.layuan = true;
 					// The hero's dimianhualijineng1 clip time, negated, sets the camera pull.
-					MouseLookcc.layuanfx = 0f - ((Component)nan1).gameObject.GetComponent<Animation>()["dimianhualijineng1"].time;
+					MouseLookcc.layuanfx = 0f - nan1.gameObject.GetComponent<Animation>()["dimianhualijineng1"].time;
 					if (Random.Range(0, 10) < 5)
 					{
 						dajitexiao(xueji1, 86f, 135f, 55f, 2.5f);
@@ -763,7 +763,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.qishou1_2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.qishou1_2)
 			{
 				y = 0f;
 				z = 3.5f;
@@ -778,9 +778,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -805,7 +805,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -815,11 +815,11 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmzhongji)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmzhongji)
 			{
 				// The ground heavy attack always launches the enemy, with no super-armour or block
 				// check at all.
@@ -828,7 +828,7 @@ public partial class ChuiziHit : MonoBehaviour
 				z = 0.5f;
 				Houzihitfukong();
 				dajitexiao(texiao1, 0f, 0f, -95f, 1.5f);
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					MouseLookcc.layuan = true;
 					MouseLookcc.layuanfx = 2f;
@@ -837,11 +837,11 @@ public partial class ChuiziHit : MonoBehaviour
 					dajitexiao(xueji1, 0f, 195f, -5f, 1.5f);
 					dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
 					xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmzhongji3)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dmzhongji3)
 			{
 				// mintime 0.6 keeps the gate closed long enough that one heavy slam cannot count
 				// twice.
@@ -856,7 +856,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihit10();
 					dajitexiao(texiao1, 0f, 0f, 5f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -868,13 +868,13 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
 					zhuangtai.nuqi_nan1 += 9f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan1(3f, "zhongji_nan1");
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongshangtiao)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongshangtiao)
 			{
 				y = 1.5f;
 				z = 0.2f;
@@ -888,13 +888,13 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, 88f, 5.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					dajitexiao(xueji1, 86f, 135f, 55f, 5.5f);
 					dajitexiao(xueji2, 178f, 135f, 55f, 5.5f);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 5f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 5f);
 					MouseLookcc.layuan = true;
 					MouseLookcc.layuanfx = 2f;
 					Time.timeScale = 0.8f;
@@ -903,7 +903,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 22f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack1)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack1)
 			{
 				mintime = 0.3f;
 				z = 1f;
@@ -918,16 +918,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit6();
 					dajitexiao(texiao1, 0f, 0f, -25f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -940,7 +940,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack2)
 			{
 				mintime = 0.3f;
 				z = 1f;
@@ -955,16 +955,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit7();
 					dajitexiao(texiao1, 0f, 0f, -20f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -977,7 +977,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack3)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongattack3)
 			{
 				mintime = 0.3f;
 				z = 0.5f;
@@ -992,16 +992,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit6();
 					dajitexiao(texiao1, 0f, 0f, 15f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1014,7 +1014,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 25f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali2)
 			{
 				z = 3f;
 				y = 0.5f;
@@ -1030,20 +1030,20 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
-					if (((Component)nan1).GetComponent<Animation>()["kongzhonghuali2"].time > 1.65f && ((Component)nan1).GetComponent<Animation>()["kongzhonghuali2"].time < 1.85f)
+					if (nan1.GetComponent<Animation>()["kongzhonghuali2"].time > 1.65f && nan1.GetComponent<Animation>()["kongzhonghuali2"].time < 1.85f)
 					{
 						y = 0.4f;
 						z = 0f;
 						base.GetComponent<CharacterController>().radius = 0.00011f;
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 							Time.timeScale = 0.3f;
 						}
 						Houzihitfukong();
@@ -1096,12 +1096,12 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, 5f, 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					MouseLookcc.layuan = true;
-					MouseLookcc.layuanfx = ((Component)nan1).GetComponent<Animation>()["kongzhonghuali2"].time * 2f;
+					MouseLookcc.layuanfx = nan1.GetComponent<Animation>()["kongzhonghuali2"].time * 2f;
 					if (Random.Range(0, 10) < 5)
 					{
 						dajitexiao(xueji1, 0f, 75f, -5f, 1.5f);
@@ -1111,7 +1111,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali1)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali1)
 			{
 				// konghuali1 clears z and y first. Each timing window then sets its own values, so
 				// nothing carries over from the previous hit.
@@ -1125,7 +1125,7 @@ public partial class ChuiziHit : MonoBehaviour
 				base.GetComponent<CharacterController>().radius = 1E-05f;
 				// The 0.2–0.6 s window is a downward strike (y = -8). The enemy resists it only
 				// while in the runjian or attack3 attack state.
-				if (((Component)nan1).GetComponent<Animation>()["kongzhonghuali_1"].time > 0.2f && ((Component)nan1).GetComponent<Animation>()["kongzhonghuali_1"].time < 0.6f)
+				if (nan1.GetComponent<Animation>()["kongzhonghuali_1"].time > 0.2f && nan1.GetComponent<Animation>()["kongzhonghuali_1"].time < 0.6f)
 				{
 					mintime = 0.3f;
 					y = -8f;
@@ -1136,7 +1136,7 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						dajitexiao(texiao1, 0f, 0f, -5f, 1.5f);
 					}
-					else if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					else if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
@@ -1202,25 +1202,25 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzihit7();
 					}
-					if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+					if (nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
 						MouseLookcc.layuan = true;
-						MouseLookcc.layuanfx = 0f - ((Component)nan1).GetComponent<Animation>()["kongzhonghuali_1"].time;
+						MouseLookcc.layuanfx = 0f - nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
 						dajitexiao(texiao1, 0f, 0f, num5, 1.5f);
 						if (Random.Range(0, 10) < 5)
 						{
 							dajitexiao(xueji1, 0f, num5, -5f, 1.5f);
 							dajitexiao(xueji2, 0f, num5, 0f, 1.5f);
 						}
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
 						wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
 						life -= 15f;
 					}
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali1_2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.konghuali1_2)
 			{
 				y = 0.3f;
 				z = 0f;
@@ -1237,7 +1237,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihitfukong();
 				}
 				base.GetComponent<CharacterController>().radius = 1E-05f;
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1247,7 +1247,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 15f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2)
 			{
 				tmpd = false;
 				tm = 0f;
@@ -1260,11 +1260,11 @@ public partial class ChuiziHit : MonoBehaviour
 					// already guarantees.
 					dajitexiao(texiao2, 0f, 0f, -5f, 1.5f);
 				}
-				else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2 || ((Component)nan1).GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
+				else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2 || nan1.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
 				{
 					Houzihitxiapi();
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1277,7 +1277,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
+			else if (nan1.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
 			{
 				tmpd = false;
 				tm = 0f;
@@ -1287,11 +1287,11 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					dajitexiao(texiao2, 0f, 0f, -5f, 1.5f);
 				}
-				else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2 || ((Component)nan1).GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
+				else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.kongxiapi_2 || nan1.GetComponent<PersonAnimation_nan1>().state == PersonAnimation_nan1.Hero_State.xiapiluodi)
 				{
 					Houzihitxiapi();
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1301,7 +1301,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan1).GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dazhao1_1)
+			else if (nan1.GetComponent<PersonAttack_nan1>().state == PersonAttack_nan1.Hero_Attack.dazhao1_1)
 			{
 				// Any contact during the nan1 ultimate empties nan1's rage, even when the hit is
 				// resisted.
@@ -1317,12 +1317,12 @@ public partial class ChuiziHit : MonoBehaviour
 					// The ultimate's reaction depends on dazhao3 clip time. Before 1 s it is a
 					// stagger, 1.25–1.5 s a launch, 1.6–6 s repeated air hits, and 6.5–6.7 s the
 					// slam. Contacts in the gaps between these windows play only the spark.
-					if (((Component)nan1).GetComponent<Animation>()["dazhao3"].time < 1f)
+					if (nan1.GetComponent<Animation>()["dazhao3"].time < 1f)
 					{
 						z = 0.7f;
 						Houzihit1();
 					}
-					else if (((Component)nan1).GetComponent<Animation>()["dazhao3"].time > 1.25f && ((Component)nan1).GetComponent<Animation>()["dazhao3"].time < 1.5f)
+					else if (nan1.GetComponent<Animation>()["dazhao3"].time > 1.25f && nan1.GetComponent<Animation>()["dazhao3"].time < 1.5f)
 					{
 						z = 1f;
 						y = 1.3f;
@@ -1330,32 +1330,32 @@ public partial class ChuiziHit : MonoBehaviour
 						Time.timeScale = 0.4f;
 						MouseLookcc.layuan = true;
 						MouseLookcc.layuanfx = 2f;
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
 					}
-					else if (((Component)nan1).GetComponent<Animation>()["dazhao3"].time > 1.6f && ((Component)nan1).GetComponent<Animation>()["dazhao3"].time < 6f)
+					else if (nan1.GetComponent<Animation>()["dazhao3"].time > 1.6f && nan1.GetComponent<Animation>()["dazhao3"].time < 6f)
 					{
 						z = 0.8f;
 						y = -0.2f;
 						Houzihit6();
 						MouseLookcc.layuan = true;
-						MouseLookcc.layuanfx = 0f - ((Component)nan1).GetComponent<Animation>()["dazhao3"].time * 0.1f;
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 5f);
+						MouseLookcc.layuanfx = 0f - nan1.GetComponent<Animation>()["dazhao3"].time * 0.1f;
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 5f);
 						// Extra slow-motion only during 3.3–3.8 s and 4.9–5.2 s of the ultimate's
 						// air sequence.
-						if ((((Component)nan1).GetComponent<Animation>()["dazhao3"].time > 3.3f && ((Component)nan1).GetComponent<Animation>()["dazhao3"].time < 3.8f) || (((Component)nan1).GetComponent<Animation>()["dazhao3"].time > 4.9f && ((Component)nan1).GetComponent<Animation>()["dazhao3"].time < 5.2f))
+						if ((nan1.GetComponent<Animation>()["dazhao3"].time > 3.3f && nan1.GetComponent<Animation>()["dazhao3"].time < 3.8f) || (nan1.GetComponent<Animation>()["dazhao3"].time > 4.9f && nan1.GetComponent<Animation>()["dazhao3"].time < 5.2f))
 						{
 							Time.timeScale = 0.3f;
 						}
 					}
-					else if (((Component)nan1).GetComponent<Animation>()["dazhao3"].time > 6.5f && ((Component)nan1).GetComponent<Animation>()["dazhao3"].time < 6.7f)
+					else if (nan1.GetComponent<Animation>()["dazhao3"].time > 6.5f && nan1.GetComponent<Animation>()["dazhao3"].time < 6.7f)
 					{
 						Houzihitxiapi();
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
 						Time.timeScale = 0.3f;
 					}
 					dajitexiao(texiao1, 0f, 0f, Random.Range(0, 180), 1.5f);
 				}
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1380,7 +1380,7 @@ public partial class ChuiziHit : MonoBehaviour
 			mintime = 0.3f;
 			y = 0.5f;
 			z = 1f;
-			if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+			if (nan1.GetComponent<caozuo_nan1>().enabled)
 			{
 				MouseLookcc.layuan = true;
 				MouseLookcc.layuanfx = 1.5f;
@@ -1430,14 +1430,14 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+						if (nan1.GetComponent<caozuo_nan1>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihitfukong();
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 8f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 8f);
 					dajitexiao(texiao1, 0f, 0f, -55f, 3.5f);
 					if (Random.Range(0, 10) > 4)
 					{
@@ -1460,7 +1460,7 @@ public partial class ChuiziHit : MonoBehaviour
 		// and nan2 hits do not block each other.
 		if (other.gameObject.name == "wuqi_nan2" && tmpd2)
 		{
-			if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+			if (nan2.GetComponent<caozuo_nan2>().enabled)
 			{
 				if (BleedBehavior.BloodAmount < 0.2f && Random.Range(0, 10) > 5)
 				{
@@ -1502,7 +1502,7 @@ public partial class ChuiziHit : MonoBehaviour
 			mintime2 = 0.2f;
 			// nan2 gains 1.5 rage per contact where nan1 gains 1.
 			zhuangtai.nuqi_nan2 += 1.5f;
-			if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack1)
+			if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack1)
 			{
 				mintime2 = 0.3f;
 				z = 5.5f;
@@ -1516,9 +1516,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -1540,7 +1540,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, 40f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1554,7 +1554,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack2)
 			{
 				mintime2 = 0.3f;
 				z = 5.5f;
@@ -1568,9 +1568,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, 15f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -1591,7 +1591,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, 15f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1600,12 +1600,12 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji1, 0f, 85f, -5f, 1.5f);
 						dajitexiao(xueji2, 0f, 95f, 0f, 1.5f);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "putonggongji2_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack3)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack3)
 			{
 				mintime2 = 0.3f;
 				z = 6f;
@@ -1620,7 +1620,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihit10();
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1632,14 +1632,14 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
 					Time.timeScale = 0.7f;
 					zhuangtai.nuqi_nan2 += 6.5f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji3_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.zhongjie)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.zhongjie)
 			{
 				mintime2 = 0.3f;
 				z = 6f;
@@ -1655,7 +1655,7 @@ public partial class ChuiziHit : MonoBehaviour
 				// A second spark at a random angle from 0 to 349 plays on every zhongjie contact,
 				// whether or not the enemy resisted.
 				dajitexiao(texiao1, 0f, 0f, Random.Range(0, 350), 1.5f);
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1667,14 +1667,14 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 8f);
 					Time.timeScale = 0.7f;
 					zhuangtai.nuqi_nan2 += 2.5f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji3_nan2");
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack5)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.attack5)
 			{
 				mintime2 = 0.3f;
 				z = 2f;
@@ -1688,16 +1688,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit3();
 					dajitexiao(texiao2, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1710,13 +1710,13 @@ public partial class ChuiziHit : MonoBehaviour
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
 					Time.timeScale = 0.4f;
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 8f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 8f);
 					zhuangtai.nuqi_nan2 += 8.5f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji5_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4 && ((Component)nan2).GetComponent<Animation>()["dazhao2new"].time > 3f)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4 && nan2.GetComponent<Animation>()["dazhao2new"].time > 3f)
 			{
 				mintime2 = 0.3f;
 				z = 2f;
@@ -1730,15 +1730,15 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					// Past 4 s of dazhao2new the hit becomes the big knockback with slow-motion;
 					// earlier hits are light air reactions.
-					if (((Component)nan2).GetComponent<Animation>()["dazhao2new"].time > 4f)
+					if (nan2.GetComponent<Animation>()["dazhao2new"].time > 4f)
 					{
 						z = 8f;
 						Houzihit10();
@@ -1754,19 +1754,19 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao2, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					dajitexiao(xueji1, 86f, 135f, 55f, 1.5f);
 					dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.3f, 5f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.3f, 5f);
 					zhuangtai.nuqi_nan2 += 8.5f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(3f, "putonggongji5_nan2");
 					life -= 35f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmshangtiao1)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmshangtiao1)
 			{
 				mintime2 = 0.3f;
 				y = 1f;
@@ -1781,27 +1781,27 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, 88f, 2.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					dajitexiao(xueji1, 86f, 135f, 55f, 2.5f);
 					dajitexiao(xueji2, 178f, 135f, 55f, 2.5f);
 					xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmshangtiao2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmshangtiao2)
 			{
 				mintime2 = 0.1f;
 				// A very small lift (y = 0.008) makes this follow-up launch barely raise the
@@ -1818,16 +1818,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, 55f, 6f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1837,12 +1837,12 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 7f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "shangtiaozhuijia_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmhuali2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmhuali2)
 			{
 				// dmhuali2 for nan2 deals no base damage; it only staggers or launches and adds
 				// rating.
@@ -1859,15 +1859,15 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					// Before 1.65 s of dimianhuali2 the hit is a juggle; from then on it is the
 					// launch, with the matching slow-motion further down.
-					if (((Component)nan2).gameObject.GetComponent<Animation>()["dimianhuali2"].time < 1.65f)
+					if (nan2.gameObject.GetComponent<Animation>()["dimianhuali2"].time < 1.65f)
 					{
 						y = 1f;
 						if (num6 == 0)
@@ -1890,7 +1890,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, Random.Range(0, 350), 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1900,8 +1900,8 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 0f, 85f, 0f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.8f, 6f);
-					if (((Component)nan2).gameObject.GetComponent<Animation>()["dimianhuali2"].time > 1.65f)
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.8f, 6f);
+					if (nan2.gameObject.GetComponent<Animation>()["dimianhuali2"].time > 1.65f)
 					{
 						Time.timeScale = 0.5f;
 					}
@@ -1912,7 +1912,7 @@ public partial class ChuiziHit : MonoBehaviour
 				// shrink it.
 				base.GetComponent<CharacterController>().radius = 0.00011f;
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmhuali1)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmhuali1)
 			{
 				z = -0.1f;
 				mintime2 = 0.1f;
@@ -1926,9 +1926,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
 						}
 						return;
 					}
@@ -1953,7 +1953,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, Random.Range(0, 350), 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -1963,11 +1963,11 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 0.5f, 1f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 0.5f, 1f);
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(0.5f, "putonggongjibianzhao_nan2");
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou1_2)
 			{
 				y = 0f;
 				z = 3.5f;
@@ -1982,9 +1982,9 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -55f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
@@ -2009,7 +2009,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2019,11 +2019,11 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.qishou2)
 			{
 				y = 0.5f;
 				z = 1f;
@@ -2038,7 +2038,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2048,12 +2048,12 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 4f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 4f);
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "qishou_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmzhongji)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmzhongji)
 			{
 				mintime2 = 0.3f;
 				y = 1f;
@@ -2067,7 +2067,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, -95f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					if (base.gameObject.GetComponent<ChuiziAttack>().state == ChuiziAttack.Hero_Attack.runjian || base.gameObject.GetComponent<ChuiziAttack>().state == ChuiziAttack.Hero_Attack.attack3)
 					{
@@ -2082,14 +2082,14 @@ public partial class ChuiziHit : MonoBehaviour
 					dajitexiao(xueji1, 0f, 195f, -5f, 1.5f);
 					dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
 					xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
 					Time.timeScale = 0.8f;
 					zhuangtai.nuqi_nan2 += 1.5f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(2f, "shangtiao_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4 && ((Component)nan2).GetComponent<Animation>()["dazhao2new"].time < 2f)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4 && nan2.GetComponent<Animation>()["dazhao2new"].time < 2f)
 			{
 				mintime2 = 0.3f;
 				y = 1f;
@@ -2103,7 +2103,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, -95f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					MouseLookcc.layuan = true;
 					MouseLookcc.layuanfx = 2f;
@@ -2112,14 +2112,14 @@ public partial class ChuiziHit : MonoBehaviour
 					dajitexiao(xueji1, 0f, 195f, -5f, 1.5f);
 					dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
 					xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 6f);
 					Time.timeScale = 0.8f;
 					zhuangtai.nuqi_nan2 += 1.5f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(2f, "shangtiao_nan2");
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmzhongji3)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmzhongji3)
 			{
 				mintime2 = 0.6f;
 				z = 8f;
@@ -2132,7 +2132,7 @@ public partial class ChuiziHit : MonoBehaviour
 					Houzihit10();
 					dajitexiao(texiao1, 0f, 0f, 5f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2144,7 +2144,7 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
 					Time.timeScale = 0.8f;
 					// Damage for this heavy slam depends on the rumo state: above 0.1 it takes 40,
 					// otherwise 70. The extra 20 below is added either way, for 60 or 90 in total
@@ -2162,7 +2162,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongshangtiao)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongshangtiao)
 			{
 				y = 1.5f;
 				z = 3.5f;
@@ -2171,16 +2171,16 @@ public partial class ChuiziHit : MonoBehaviour
 				// base damage.
 				Houzihitfukong();
 				dajitexiao(texiao1, 0f, 0f, 88f, 5.5f);
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					dajitexiao(xueji1, 86f, 135f, 55f, 5.5f);
 					dajitexiao(xueji2, 178f, 135f, 55f, 5.5f);
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack1)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack1)
 			{
 				mintime2 = 0.3f;
 				z = 1f;
@@ -2195,16 +2195,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit6();
 					dajitexiao(texiao1, 0f, 0f, -5f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2217,7 +2217,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack2)
 			{
 				mintime2 = 0.3f;
 				z = 0.5f;
@@ -2232,16 +2232,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit7();
 					dajitexiao(texiao1, 0f, 0f, -20f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2254,7 +2254,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack3)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongattack3)
 			{
 				mintime2 = 0.3f;
 				z = 0.5f;
@@ -2269,16 +2269,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihitfukong();
 					dajitexiao(texiao1, 0f, 0f, -20f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2291,17 +2291,17 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali2)
 			{
 				z = 3f;
 				y = 0.5f;
 				int num7 = Random.Range(0, 3);
 				mintime2 = 0.1f;
-				if (((Component)nan2).GetComponent<Animation>()["kongzhonghualijineng_2"].time > 1.65f && ((Component)nan2).GetComponent<Animation>()["kongzhonghualijineng_2"].time < 1.85f)
+				if (nan2.GetComponent<Animation>()["kongzhonghualijineng_2"].time > 1.65f && nan2.GetComponent<Animation>()["kongzhonghualijineng_2"].time < 1.85f)
 				{
 					y = 0.8f;
 					z = 0f;
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 5f);
 					Time.timeScale = 0.3f;
 					Houzihitfukong();
 				}
@@ -2351,7 +2351,7 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzihit7();
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2363,18 +2363,18 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali1)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali1)
 			{
 				z = 0f;
 				y = 0f;
 				int num8 = Random.Range(0, 3);
 				int num9 = Random.Range(0, 350);
-				if (((Component)nan2).GetComponent<Animation>()["kongzhonghuali_1"].time > 0.2f && ((Component)nan2).GetComponent<Animation>()["kongzhonghuali_1"].time < 0.6f)
+				if (nan2.GetComponent<Animation>()["kongzhonghuali_1"].time > 0.2f && nan2.GetComponent<Animation>()["kongzhonghuali_1"].time < 0.6f)
 				{
 					mintime2 = 0.3f;
 					y = -8f;
 					z = 3f;
-					if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+					if (nan2.GetComponent<caozuo_nan2>().enabled)
 					{
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
@@ -2389,7 +2389,7 @@ public partial class ChuiziHit : MonoBehaviour
 					mintime2 = 0.1f;
 					y = 2f;
 					z = 0f;
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
 					if (base.GetComponent<CharacterController>().isGrounded)
 					{
 						if (base.GetComponent<Animation>()["beijiluodi"].time < luodilianzhao && base.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.jumpluodi)
@@ -2448,7 +2448,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali1_2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.konghuali1_2)
 			{
 				y = 0.3f;
 				z = 0f;
@@ -2463,12 +2463,12 @@ public partial class ChuiziHit : MonoBehaviour
 				dajitexiao(xueji1, 0f, 195f, -5f, 1.5f);
 				dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongqishou_1)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongqishou_1)
 			{
 				y = 2f;
 				z = 3.5f;
 				mintime2 = 0.1f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 4f);
 				if (base.GetComponent<CharacterController>().isGrounded)
 				{
 					if (base.GetComponent<Animation>()["beijiluodi"].time < luodilianzhao && base.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.jumpluodi)
@@ -2502,7 +2502,7 @@ public partial class ChuiziHit : MonoBehaviour
 					xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongxiapi_2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongxiapi_2)
 			{
 				tmpd2 = false;
 				tm2 = 0f;
@@ -2511,7 +2511,7 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					dajitexiao(texiao2, 0f, 0f, 88f, 1.5f);
 				}
-				else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongxiapi_2 || ((Component)nan2).GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
+				else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongxiapi_2 || nan2.GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
 				{
 					Houzihitxiapi();
 				}
@@ -2522,7 +2522,7 @@ public partial class ChuiziHit : MonoBehaviour
 				wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "xiapi_nan2");
 				life -= 20f;
 			}
-			else if (((Component)nan2).GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
+			else if (nan2.GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
 			{
 				tmpd2 = false;
 				tm2 = 0f;
@@ -2534,7 +2534,7 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					dajitexiao(texiao2, 0f, 0f, 88f, 1.5f);
 				}
-				else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongxiapi_2 || ((Component)nan2).GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
+				else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.kongxiapi_2 || nan2.GetComponent<PersonAnimation_nan2>().state == PersonAnimation_nan2.Hero_State.xiapiluodi)
 				{
 					Houzihitxiapi();
 				}
@@ -2545,7 +2545,7 @@ public partial class ChuiziHit : MonoBehaviour
 				wupin.GetComponent<lianjicc>().addpingjia_nan2(4f, "xiapi_nan2");
 				life -= 20f;
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_1)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_1)
 			{
 				// Each hit of the nan2 ultimate stages drains 1.5 rage, so a long ultimate uses
 				// rage up hit by hit.
@@ -2576,7 +2576,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -5f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2590,7 +2590,7 @@ public partial class ChuiziHit : MonoBehaviour
 					life -= 20f;
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_2)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_2)
 			{
 				zhuangtai.nuqi_nan2 -= 1.5f;
 				mintime2 = 0.2f;
@@ -2619,7 +2619,7 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
@@ -2629,13 +2629,13 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 0f, 185f, 0f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 7f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2.5f, 7f);
 					life -= 15f;
 					life -= 20f;
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(0.4f, "dazhao_nan2");
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_3)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_3)
 			{
 				zhuangtai.nuqi_nan2 -= 1.5f;
 				mintime2 = 0.4f;
@@ -2648,7 +2648,7 @@ public partial class ChuiziHit : MonoBehaviour
 					// For dazhao1_3, contacts after 0.4 s of dazhao3 are the knockback finisher
 					// with camera pull, strong shake and slow-motion; earlier contacts are air
 					// hits.
-					if (((Component)nan2).GetComponent<Animation>()["dazhao3"].time > 0.4f)
+					if (nan2.GetComponent<Animation>()["dazhao3"].time > 0.4f)
 					{
 						z = 6f;
 						Houzihit10();
@@ -2660,15 +2660,15 @@ public partial class ChuiziHit : MonoBehaviour
 					}
 					dajitexiao(texiao1, 0f, 0f, -55f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
-					if (((Component)nan2).GetComponent<Animation>()["dazhao3"].time > 0.4f)
+					if (nan2.GetComponent<Animation>()["dazhao3"].time > 0.4f)
 					{
 						MouseLookcc.layuan = true;
 						MouseLookcc.layuanfx = -2f;
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 9f);
 					}
 					if (Random.Range(0, 10) < 5)
 					{
@@ -2676,7 +2676,7 @@ public partial class ChuiziHit : MonoBehaviour
 						dajitexiao(xueji2, 178f, 135f, 55f, 1.5f);
 						xueji3.GetComponent<xueji1>().chuxue(base.gameObject);
 					}
-					if (((Component)nan2).GetComponent<Animation>()["dazhao3"].time > 0.4f)
+					if (nan2.GetComponent<Animation>()["dazhao3"].time > 0.4f)
 					{
 						Time.timeScale = 0.3f;
 					}
@@ -2685,12 +2685,12 @@ public partial class ChuiziHit : MonoBehaviour
 					wupin.GetComponent<lianjicc>().addpingjia_nan2(1f, "dazhao_nan2");
 				}
 			}
-			else if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4)
+			else if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dazhao1_4)
 			{
 				mintime2 = 0.1f;
 				z = 0f;
 				y = -3f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
 				Houzihit7();
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -2706,12 +2706,12 @@ public partial class ChuiziHit : MonoBehaviour
 			// This is a separate if, not part of the chain above, so it runs after any matched
 			// nan2 branch. Because the attack state can only be one value, in practice only one of
 			// them applies.
-			if (((Component)nan2).GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmyuancheng_yuandi)
+			if (nan2.GetComponent<PersonAttack_nan2>().state == PersonAttack_nan2.Hero_Attack.dmyuancheng_yuandi)
 			{
 				mintime2 = 0.1f;
 				// The knockback is the negative hero-to-enemy distance, so the hook pulls the
 				// enemy back toward nan2 by that amount. Example: 6 units apart → z = -6.
-				z = 0f - Vector3.Distance(((Component)nan2).transform.position, base.gameObject.transform.position) * 1f;
+				z = 0f - Vector3.Distance(nan2.transform.position, base.gameObject.transform.position) * 1f;
 				if ((base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.attack && base.gameObject.GetComponent<ChuiziAttack>().state != ChuiziAttack.Hero_Attack.fangyu) || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.idle || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runqian || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runhou || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runzuo || base.gameObject.GetComponent<ChuiziAnimation>().state == ChuiziAnimation.Hero_State.runyou)
 				{
 					dajitexiao(texiao1, 0f, 0f, -5f, 1.5f);
@@ -2722,16 +2722,16 @@ public partial class ChuiziHit : MonoBehaviour
 					{
 						Houzifangyu();
 						dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-						if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+						if (nan2.GetComponent<caozuo_nan2>().enabled)
 						{
-							((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 						}
 						return;
 					}
 					Houzihit1();
 					dajitexiao(texiao1, 0f, 0f, -5f, 1.5f);
 				}
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					MouseLookcc.layuan = true;
 					MouseLookcc.layuanfx = -1.5f;
@@ -2761,11 +2761,11 @@ public partial class ChuiziHit : MonoBehaviour
 				// AI-driven.
 				Object.Destroy(other.gameObject);
 			}
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1f, 2.5f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 2.5f);
 				dajitexiao(texiao2, 0f, 0f, -55f, 1f);
 				if (Random.Range(0, 10) > 6)
 				{
@@ -2825,9 +2825,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+					if (nv1.GetComponent<caozuo_nv1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1f, 2.5f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 2.5f);
 					}
 					return;
 				}
@@ -2872,7 +2872,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "qishou1(Clone)" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -2939,9 +2939,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+					if (nv1.GetComponent<caozuo_nv1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 					return;
 				}
@@ -2978,7 +2978,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "qishou2" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3015,7 +3015,7 @@ public partial class ChuiziHit : MonoBehaviour
 				MouseLookcc.layuan = true;
 				// The camera pull scales with nv1's bingwu clip time times 10. Example: 0.25 s →
 				// 2.5.
-				MouseLookcc.layuanfx = ((Component)nv1).GetComponent<Animation>()["bingwu"].time * 10f;
+				MouseLookcc.layuanfx = nv1.GetComponent<Animation>()["bingwu"].time * 10f;
 				zhuangtai.nuqi_nv1++;
 				wupin.GetComponent<lianjicc>().addpingjia_nv1(1f, "qishou2_nv1");
 			}
@@ -3029,7 +3029,7 @@ public partial class ChuiziHit : MonoBehaviour
 			PersonAttack_nv1.dazhong = true;
 			// While bingwu is still playing the gate stays shut for 0.5 s, so that one spell hits
 			// once. Otherwise a short 0.15 s delay allows quick repeats.
-			if (((Component)nv1).GetComponent<Animation>().IsPlaying("bingwu"))
+			if (nv1.GetComponent<Animation>().IsPlaying("bingwu"))
 			{
 				mintime3 = 0.5f;
 			}
@@ -3049,9 +3049,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+					if (nv1.GetComponent<caozuo_nv1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 					return;
 				}
@@ -3088,7 +3088,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "bing1(Clone)" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3167,7 +3167,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "bing2(Clone)" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3226,9 +3226,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+					if (nv1.GetComponent<caozuo_nv1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 					return;
 				}
@@ -3281,7 +3281,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "bing3(Clone)" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3317,7 +3317,7 @@ public partial class ChuiziHit : MonoBehaviour
 				base.gameObject.GetComponent<ChuiziAnimation>().bingdongtime = 0.4f;
 				base.gameObject.GetComponent<ChuiziAnimation>().huoshaotime = 1f;
 				base.gameObject.GetComponent<ChuiziAnimation>().huoshaopd = 0f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3.5f, 8f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3.5f, 8f);
 				zhuangtai.nuqi_nv1 += 5f;
 				wupin.GetComponent<lianjicc>().addpingjia_nv1(4f, "bing3_nv1");
 			}
@@ -3352,7 +3352,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "huo1(Clone)" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3423,7 +3423,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "huo2(Clone)" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3481,9 +3481,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+					if (nv1.GetComponent<caozuo_nv1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 					return;
 				}
@@ -3519,7 +3519,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "huo3" && tmpd3)
 		{
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3553,7 +3553,7 @@ public partial class ChuiziHit : MonoBehaviour
 				base.gameObject.GetComponent<ChuiziAnimation>().huoshaotime = 0.1f;
 				base.gameObject.GetComponent<ChuiziAnimation>().bingdongtime = 1f;
 				base.gameObject.GetComponent<ChuiziAnimation>().bingdongpd = 0f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
 				MouseLookcc.layuan = true;
 				MouseLookcc.layuanfx = 2f;
 				Time.timeScale = 0.7f;
@@ -3581,9 +3581,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+					if (nv1.GetComponent<caozuo_nv1>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 					return;
 				}
@@ -3621,7 +3621,7 @@ public partial class ChuiziHit : MonoBehaviour
 		{
 			// Any contact from nv1's ultimate empties nv1's rage, even for AI control.
 			zhuangtai.nuqi_nv1 = 0f;
-			if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			if (nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -3656,9 +3656,9 @@ public partial class ChuiziHit : MonoBehaviour
 				base.gameObject.GetComponent<ChuiziAnimation>().bingdongtime = 0.9f;
 				base.gameObject.GetComponent<ChuiziAnimation>().huoshaotime = 1f;
 				base.gameObject.GetComponent<ChuiziAnimation>().huoshaopd = 0f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 2f, ((Component)nv1).GetComponent<Animation>()["binghuodazhao"].time + 1f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, nv1.GetComponent<Animation>()["binghuodazhao"].time + 1f);
 				MouseLookcc.layuan = true;
-				MouseLookcc.layuanfx = ((Component)nv1).GetComponent<Animation>()["binghuodazhao"].time - 1.5f;
+				MouseLookcc.layuanfx = nv1.GetComponent<Animation>()["binghuodazhao"].time - 1.5f;
 				wupin.GetComponent<lianjicc>().addpingjia_nv1(0.5f, "dazhao_nv1");
 			}
 			else
@@ -3707,7 +3707,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		// The rope hook counts only when this enemy is nv2's current target and within 22 units of
 		// her. Other enemies it passes through are ignored.
-		if ((other.gameObject.name == "jian(Clone)" && tmpd4) || (other.gameObject.name == "shengsuocc" && tmpd4 && base.gameObject.transform == ((Component)nv2).GetComponent<PersonAnimation_nv2>().target_guai && Vector3.Distance(((Component)nv2).transform.position, base.gameObject.transform.position) < 22f))
+		if ((other.gameObject.name == "jian(Clone)" && tmpd4) || (other.gameObject.name == "shengsuocc" && tmpd4 && base.gameObject.transform == nv2.GetComponent<PersonAnimation_nv2>().target_guai && Vector3.Distance(nv2.transform.position, base.gameObject.transform.position) < 22f))
 		{
 			if (other.gameObject.name == "shengsuocc")
 			{
@@ -3721,11 +3721,11 @@ public partial class ChuiziHit : MonoBehaviour
 				zhuangtai.nuqi_nv2++;
 				Object.Destroy(other.gameObject);
 			}
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 2f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 2f);
 				dajitexiao(gongtexiao, 0f, 0f, -55f, 1f);
 				if (Random.Range(0, 10) > 6)
 				{
@@ -3794,9 +3794,9 @@ public partial class ChuiziHit : MonoBehaviour
 			{
 				Houzifangyu();
 				dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-				if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+				if (nv2.GetComponent<caozuo_nv2>().enabled)
 				{
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 				}
 			}
 			else
@@ -3839,11 +3839,11 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "jian_huali1(Clone)" && tmpd4 || other.gameObject.name == "jian_konghuali1(Clone)" && tmpd4)
 		{
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1f, 2f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 2f);
 				dajitexiao(gongtexiao, 0f, 0f, -55f, 1f);
 				if (Random.Range(0, 10) > 6)
 				{
@@ -3911,9 +3911,9 @@ public partial class ChuiziHit : MonoBehaviour
 			{
 				Houzifangyu();
 				dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-				if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+				if (nv2.GetComponent<caozuo_nv2>().enabled)
 				{
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 				}
 			}
 			else if (Random.Range(0, 10) >= 0)
@@ -3950,7 +3950,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "jian_zhongji(Clone)" && tmpd4 || other.gameObject.name == "jian_zhongji1(Clone)" && tmpd4)
 		{
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -4021,9 +4021,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+					if (nv2.GetComponent<caozuo_nv2>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 				}
 				else if (Random.Range(0, 10) >= 0)
@@ -4070,9 +4070,9 @@ public partial class ChuiziHit : MonoBehaviour
 				{
 					Houzifangyu();
 					dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-					if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+					if (nv2.GetComponent<caozuo_nv2>().enabled)
 					{
-						((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 					}
 				}
 				else if (Random.Range(0, 10) < 0)
@@ -4099,11 +4099,11 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "jian_dingshen" && tmpd_nv2dingshen && life > 0f)
 		{
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
 				dajitexiao(gongtexiao, 0f, 0f, Random.Range(0, 360), 1f);
 				if (Random.Range(0, 10) > 6)
 				{
@@ -4133,9 +4133,9 @@ public partial class ChuiziHit : MonoBehaviour
 			{
 				Houzifangyu();
 				dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-				if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+				if (nv2.GetComponent<caozuo_nv2>().enabled)
 				{
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 				}
 			}
 			else if (base.GetComponent<CharacterController>().isGrounded)
@@ -4164,11 +4164,11 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "dazhao1_qy(Clone)" && tmpd4)
 		{
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 1.6f, 5f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.6f, 5f);
 				dajitexiao(gongtexiao, 0f, 0f, -55f, 1f);
 				if (Random.Range(0, 10) > 6)
 				{
@@ -4235,9 +4235,9 @@ public partial class ChuiziHit : MonoBehaviour
 			{
 				Houzifangyu();
 				dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-				if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+				if (nv2.GetComponent<caozuo_nv2>().enabled)
 				{
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 				}
 			}
 			else if (Random.Range(0, 10) >= 0)
@@ -4274,13 +4274,13 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if (other.gameObject.name == "dazhao2(Clone)" && tmpd4)
 		{
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
 				MouseLookcc.layuan = true;
 				MouseLookcc.layuanfx = 2f;
-				((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 7f);
+				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 7f);
 				dajitexiao(gongtexiao, 0f, 0f, -55f, 1f);
 				if (Random.Range(0, 10) > 3)
 				{
@@ -4347,9 +4347,9 @@ public partial class ChuiziHit : MonoBehaviour
 			{
 				Houzifangyu();
 				dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-				if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+				if (nv2.GetComponent<caozuo_nv2>().enabled)
 				{
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 				}
 			}
 			else if (Random.Range(0, 10) >= 0)
@@ -4409,9 +4409,9 @@ public partial class ChuiziHit : MonoBehaviour
 			{
 				Houzifangyu();
 				dajitexiao(fangyu, 0f, 0f, -5f, 2f);
-				if (((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+				if (nv1.GetComponent<caozuo_nv1>().enabled)
 				{
-					((Component)Camera.main).GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
+					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 3f, 6f);
 				}
 			}
 			else if (Random.Range(0, 10) >= 0)
@@ -4446,7 +4446,7 @@ public partial class ChuiziHit : MonoBehaviour
 		}
 		else if ((other.gameObject.name == "Bip01 L Toe0Nub" && tmpd4) || (other.gameObject.name == "Bip01 R Toe0Nub" && tmpd4))
 		{
-			if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+			if (nv2.GetComponent<caozuo_nv2>().enabled)
 			{
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
@@ -4505,7 +4505,7 @@ public partial class ChuiziHit : MonoBehaviour
 			// During the first 2.2 s of kongzhong_zhongjieji, kicks do a light launch with 10
 			// extra damage. Later kicks launch harder with 20. Resisting enemies return before
 			// that extra damage.
-			if (((Component)nv2).GetComponent<Animation>()["kongzhong_zhongjieji"].time < 2.2f)
+			if (nv2.GetComponent<Animation>()["kongzhong_zhongjieji"].time < 2.2f)
 			{
 				mintime4 = 0.25f;
 				z = 0.2f;
@@ -4590,26 +4590,26 @@ public partial class ChuiziHit : MonoBehaviour
 			// killing an enemy that was targeting an AI-driven hero gives no slow-motion.
 			if (base.gameObject.GetComponent<ChuiziCaozuo>().target == nv2)
 			{
-				if (((Component)nv2).GetComponent<caozuo_nv2>().enabled)
+				if (nv2.GetComponent<caozuo_nv2>().enabled)
 				{
 					Time.timeScale = 0.3f;
 				}
 			}
 			else if (base.gameObject.GetComponent<ChuiziCaozuo>().target == nan1)
 			{
-				if (((Component)nan1).GetComponent<caozuo_nan1>().enabled)
+				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					Time.timeScale = 0.3f;
 				}
 			}
 			else if (base.gameObject.GetComponent<ChuiziCaozuo>().target == nan2)
 			{
-				if (((Component)nan2).GetComponent<caozuo_nan2>().enabled)
+				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					Time.timeScale = 0.3f;
 				}
 			}
-			else if (base.gameObject.GetComponent<ChuiziCaozuo>().target == nv1 && ((Component)nv1).GetComponent<caozuo_nv1>().enabled)
+			else if (base.gameObject.GetComponent<ChuiziCaozuo>().target == nv1 && nv1.GetComponent<caozuo_nv1>().enabled)
 			{
 				Time.timeScale = 0.3f;
 			}

@@ -37,7 +37,7 @@ public class CreateIt : MonoBehaviour {
 			if(destroy){
 				Destroy(temp);
 			}
-			temp = GameObject.Instantiate(createA,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+			temp = GameObject.Instantiate(createA,Pos[curPos].position,Pos[curPos].rotation);
 			curPos += 1;
 			if(curPos >=3){
 				curPos = 0;
@@ -47,7 +47,7 @@ public class CreateIt : MonoBehaviour {
 			if(destroy){
 				Destroy(temp);
 			}
-			temp = GameObject.Instantiate(createS,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+			temp = GameObject.Instantiate(createS,Pos[curPos].position,Pos[curPos].rotation);
 			curPos += 1;
 			if(curPos >=3){
 				curPos = 0;
@@ -57,7 +57,7 @@ public class CreateIt : MonoBehaviour {
 			if(destroy){
 				Destroy(temp);
 			}
-			temp = GameObject.Instantiate(createD,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+			temp = GameObject.Instantiate(createD,Pos[curPos].position,Pos[curPos].rotation);
 			curPos += 1;
 			if(curPos >=3){
 				curPos = 0;
@@ -67,7 +67,7 @@ public class CreateIt : MonoBehaviour {
 			if(destroy){
 				Destroy(temp);
 			}
-			temp = GameObject.Instantiate(createW,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+			temp = GameObject.Instantiate(createW,Pos[curPos].position,Pos[curPos].rotation);
 			curPos += 1;
 			if(curPos >=3){
 				curPos = 0;
@@ -77,7 +77,7 @@ public class CreateIt : MonoBehaviour {
 			if(destroy){
 				Destroy(temp);
 			}
-			temp = GameObject.Instantiate(createX,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+			temp = GameObject.Instantiate(createX,Pos[curPos].position,Pos[curPos].rotation);
 			curPos += 1;
 			if(curPos >=3){
 				curPos = 0;
@@ -90,7 +90,7 @@ public class CreateIt : MonoBehaviour {
 			// Q and E may be left unassigned; the position still advances even when nothing is
 			// spawned.
 			if(createQ){
-				temp = GameObject.Instantiate(createQ,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+				temp = GameObject.Instantiate(createQ,Pos[curPos].position,Pos[curPos].rotation);
 			}
 			curPos += 1;
 			if(curPos >=3){
@@ -102,7 +102,7 @@ public class CreateIt : MonoBehaviour {
 				Destroy(temp);
 			}
 			if(createE){
-				temp = GameObject.Instantiate(createE,Pos[curPos].position,Pos[curPos].rotation) as GameObject;
+				temp = GameObject.Instantiate(createE,Pos[curPos].position,Pos[curPos].rotation);
 			}
 			curPos += 1;
 			if(curPos >=3){

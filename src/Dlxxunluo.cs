@@ -91,7 +91,7 @@ public partial class Dlxxunluo : MonoBehaviour
         }
         // Each guard starts its walk cycle at a random offset of 0 to 0.9 seconds, so guards
         // spawned together do not step in lockstep.
-        base.gameObject.GetComponent<Animation>()["zouqian_slow"].time = (float)UnityEngine.Random.Range(0, 10) * 0.1f;
+        base.gameObject.GetComponent<Animation>()["zouqian_slow"].time = UnityEngine.Random.Range(0, 10) * 0.1f;
     }
 
     /// <summary>

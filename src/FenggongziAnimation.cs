@@ -77,12 +77,12 @@ public partial class FenggongziAnimation : MonoBehaviour
             {
                 if (controller.isGrounded)
                 {
-                    if (((FenggongziCaozuo)gameObject.GetComponent<FenggongziCaozuo>()).target.GetComponent<CharacterController>().isGrounded)
+                    if (gameObject.GetComponent<FenggongziCaozuo>().target.GetComponent<CharacterController>().isGrounded)
                     {
                         GetComponent<CharacterController>().radius = (0.3f);
                         GetComponent<CharacterController>().center = new Vector3(0, 1.05f, 0);
                     }
-                    if (!((FenggongziCaozuo)gameObject.GetComponent<FenggongziCaozuo>()).target.GetComponent<CharacterController>().isGrounded)
+                    if (!gameObject.GetComponent<FenggongziCaozuo>().target.GetComponent<CharacterController>().isGrounded)
                     {
                         GetComponent<CharacterController>().radius = (0.3f);
                         GetComponent<CharacterController>().center = new Vector3(0, 1.05f, 0);

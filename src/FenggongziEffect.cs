@@ -41,14 +41,14 @@ public class FenggongziEffect : MonoBehaviour {
 					// overwritten each time.
 					Vector3 aa = transform.rotation.eulerAngles;
 					cc.eulerAngles = aa; 
-					GameObject b = GameObject.Instantiate (gongji2_1, gongji2target.transform.position, cc) as GameObject;
+					GameObject b = GameObject.Instantiate (gongji2_1, gongji2target.transform.position, cc);
 					Camera.main.GetComponent<CameraShake> ().Shake (gameObject, 2, 5);
 				
 				} else if (gameObject.GetComponent<Animation> () ["gongji02"].time > 1.7f && gameObject.GetComponent<Animation> () ["gongji02"].time < 1.9f && !chufa) {
 					chufa = true;
 					Vector3 aa = transform.rotation.eulerAngles;
 					cc.eulerAngles = aa; 
-					GameObject b = GameObject.Instantiate (gongji2_1, gongji2target.transform.position, cc) as GameObject;
+					GameObject b = GameObject.Instantiate (gongji2_1, gongji2target.transform.position, cc);
 					Camera.main.GetComponent<CameraShake> ().Shake (gameObject, 2, 5);
 				} else if (gameObject.GetComponent<Animation> () ["gongji02"].time < 1.1f || (gameObject.GetComponent<Animation> () ["gongji02"].time > 1.3f && gameObject.GetComponent<Animation> () ["gongji02"].time < 1.7f) || gameObject.GetComponent<Animation> () ["gongji02"].time > 1.9f) {
 					chufa = false;
@@ -60,7 +60,7 @@ public class FenggongziEffect : MonoBehaviour {
 					chufa = true;
 					Vector3 aa = transform.rotation.eulerAngles;
 					cc.eulerAngles = aa;
-					GameObject b = GameObject.Instantiate (gongji1, gongji1target.transform.position + new Vector3 (0, 0, 0), cc) as GameObject;
+					GameObject b = GameObject.Instantiate (gongji1, gongji1target.transform.position + new Vector3 (0, 0, 0), cc);
 					// Projectiles aim 1 unit above the target's origin and get the boss reference
 					// through HouziQuantou.guai.
 					b.transform.LookAt (gameObject.GetComponent<FenggongziAnimation>().target.position +new Vector3(0,1,0));
@@ -70,7 +70,7 @@ public class FenggongziEffect : MonoBehaviour {
 					chufa = true;
 					Vector3 aa = transform.rotation.eulerAngles;
 					cc.eulerAngles = aa;
-					GameObject b = GameObject.Instantiate (gongji1, gongji1_1target.transform.position + new Vector3 (0, 0, 0), cc) as GameObject;
+					GameObject b = GameObject.Instantiate (gongji1, gongji1_1target.transform.position + new Vector3 (0, 0, 0), cc);
 					b.transform.LookAt (gameObject.GetComponent<FenggongziAnimation>().target.position +new Vector3(0,1,0));
 					b.GetComponent<HouziQuantou> ().guai = gameObject;
 					Camera.main.GetComponent<CameraShake> ().Shake (gameObject, 2, 6);
@@ -85,7 +85,7 @@ public class FenggongziEffect : MonoBehaviour {
 					cc.eulerAngles = aa;
 					// xishou spawns above the target's current x and z, at 3.5 above the captured
 					// starting height rather than the target's current height.
-					GameObject b = GameObject.Instantiate (xishou, new Vector3(gameObject.GetComponent<FenggongziAnimation>().target.position.x,starty+3.5f,gameObject.GetComponent<FenggongziAnimation>().target.position.z), cc) as GameObject;
+					GameObject b = GameObject.Instantiate (xishou, new Vector3(gameObject.GetComponent<FenggongziAnimation>().target.position.x,starty+3.5f,gameObject.GetComponent<FenggongziAnimation>().target.position.z), cc);
 					Camera.main.GetComponent<CameraShake> ().Shake (gameObject, 2, 6);
 					b.GetComponent<xishou> ().boss = gameObject;
 				} else if (gameObject.GetComponent<Animation> () ["gongji04"].time > 5.4f|| gameObject.GetComponent<Animation> () ["gongji04"].time < 5.2f ) {

@@ -48,7 +48,7 @@ public partial class FjAttack : MonoBehaviour {
         if (GetComponent<Animation>()["shuangchi_zuhe1_2"].time > GetComponent<Animation>()["shuangchi_zuhe1_2"].length - 1.66f - fps.ccyanchi)
         {
             //武器碰撞
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // The hand-off fires fps.ccyanchi seconds earlier than the fixed 1.66 s margin, so a
             // larger ccyanchi makes the combo chain sooner. For example, a 2.5 s clip with a
             // ccyanchi of 0.1 hands off at 0.74 s of clip time. The hit-box block at the end of
@@ -89,14 +89,14 @@ public partial class FjAttack : MonoBehaviour {
         //一段攻击碰撞范围
         if (GetComponent<Animation>()["shuangchi_zuhe1_2"].time > 0.1f && GetComponent<Animation>()["shuangchi_zuhe1_2"].time < 0.25f)
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             // The box is sized only while the hit window is open, from 0.1 s to 0.25 s. This
             // window overlaps the fast lunge, so hits land during the dash.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1.8f,2.8f,5.8f);
         }
         else
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // Outside the window the collider is disabled and shrunk to a unit cube, so the next
             // window always starts from a known size.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
@@ -144,7 +144,7 @@ public partial class FjAttack : MonoBehaviour {
         if (GetComponent<Animation>()["shuangchi_zuhe1_3"].time > GetComponent<Animation>()["shuangchi_zuhe1_3"].length - 0.918f - fps.ccyanchi)
         {
             //武器碰撞
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // This is the last step of the first chain. It hands control back to FjAnimation's
             // idle state instead of moving to another attack step.
             GetComponent<FjAnimation>().state = FjAnimation.Hero_State.idle;
@@ -178,14 +178,14 @@ public partial class FjAttack : MonoBehaviour {
         //二段攻击碰撞范围
         if (GetComponent<Animation>()["shuangchi_zuhe1_3"].time > 0.35f && GetComponent<Animation>()["shuangchi_zuhe1_3"].time < 0.5f)
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             // This step uses the largest box, 3.8 by 3.8 by 6.8, and it is active only between
             // 0.35 s and 0.5 s of clip time.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(3.8f, 3.8f, 6.8f);
         }
         else
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // The box is reset to a unit cube whenever the hit window is closed.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
         }
@@ -232,7 +232,7 @@ public partial class FjAttack : MonoBehaviour {
         if (GetComponent<Animation>()["shuangchi_zuhe2_1"].time > GetComponent<Animation>()["shuangchi_zuhe2_1"].length - 1.38f - fps.ccyanchi)
         {
             //武器碰撞
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // The end test is based on the clip length, so changing the clip length moves the
             // hand-off to step four.
             state = Hero_Attack.shuangchi_zuhe2_2;
@@ -267,14 +267,14 @@ public partial class FjAttack : MonoBehaviour {
         //三段攻击碰撞范围
         if (GetComponent<Animation>()["shuangchi_zuhe2_1"].time > 0.22f && GetComponent<Animation>()["shuangchi_zuhe2_1"].time < 0.38f)
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             // Steps three and four, and the air step, share this box size. The windows differ,
             // though: here it is 0.22 s to 0.38 s.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(2.8f, 3.58f, 7.8f);
         }
         else
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
         }
     }
@@ -310,7 +310,7 @@ public partial class FjAttack : MonoBehaviour {
         if (GetComponent<Animation>()["shuangchi_zuhe2_2"].time > GetComponent<Animation>()["shuangchi_zuhe2_2"].length - 1.518f - fps.ccyanchi)
         {
             //武器碰撞
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // This ends the second chain by moving into the heavy attack state.
             state = Hero_Attack.shuangchi_attackzhong1;
             // The next clip's time is preset to 0.1 s, so the heavy attack begins 0.1 s into its
@@ -345,12 +345,12 @@ public partial class FjAttack : MonoBehaviour {
         //攻击碰撞范围
         if (GetComponent<Animation>()["shuangchi_zuhe2_2"].time > 0.25f && GetComponent<Animation>()["shuangchi_zuhe2_2"].time < 0.4f)
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(2.8f, 3.58f, 7.8f);
         }
         else
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
         }
     }
@@ -409,7 +409,7 @@ public partial class FjAttack : MonoBehaviour {
         if (GetComponent<Animation>()["shuangchi_zuhe3"].time > GetComponent<Animation>()["shuangchi_zuhe3"].length - 0.58f - fps.ccyanchi)
         {
             //武器碰撞
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // The step chains into the air heavy attack, kongattackzhong2, instead of returning to
             // idle.
             state = Hero_Attack.shuangchi_kongattackzhong2;
@@ -444,12 +444,12 @@ public partial class FjAttack : MonoBehaviour {
         //攻击碰撞范围
         if (GetComponent<Animation>()["shuangchi_zuhe3"].time > 0.3f && GetComponent<Animation>()["shuangchi_zuhe3"].time < 0.45f)
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(2.8f, 3.58f, 7.8f);
         }
         else
         {
-            ((Collider)wuqi.GetComponent<BoxCollider>()).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
         }
     }

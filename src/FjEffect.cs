@@ -50,7 +50,7 @@ public class FjEffect : MonoBehaviour
 		                                                    }
 			// One ghost instance is created per character at its position and rotation. dazhao1_2
 			// reuses it on every cast instead of spawning a new one.
-			this.GetComponent<PersonEffect_nan1>().ghostcc_dazhao	=(GameObject)Instantiate(this.GetComponent<PersonEffect_nan1>().Ghost_dazhao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+			this.GetComponent<PersonEffect_nan1>().ghostcc_dazhao	=Instantiate(this.GetComponent<PersonEffect_nan1>().Ghost_dazhao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 			// Parenting keeps the ghost following the character, so Ghost_DZ plays at the
 			// character's current position.
 			this.GetComponent<PersonEffect_nan1>().ghostcc_dazhao.transform.parent=this.gameObject.transform;
@@ -448,7 +448,7 @@ public class FjEffect : MonoBehaviour
 				{
 					chufa = true;
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,0,90);
-					GameObject feibiao1 = (GameObject)Instantiate(this.GetComponent<PersonEffect_nan1>().jianqi_feibiao, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.2f, 0), cc);
+					GameObject feibiao1 = Instantiate(this.GetComponent<PersonEffect_nan1>().jianqi_feibiao, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.2f, 0), cc);
 					// Each projectile is aimed at FjAnimation.target, then tilted 172 degrees
 					// about its own X axis to match the prefab's forward axis.
 					feibiao1.transform.LookAt(this.gameObject.GetComponent<FjAnimation>().target);
@@ -461,8 +461,8 @@ public class FjEffect : MonoBehaviour
 					// side of the aim line, for a spread of three.
 					if (this.gameObject.GetComponent<Animation>()["dmyuancheng_feibiao"].time > 0.7f)
 					{
-						GameObject feibiao2 = (GameObject)Instantiate(this.GetComponent<PersonEffect_nan1>().jianqi_feibiao, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.2f, 0), cc);
-						GameObject feibiao3 = (GameObject)Instantiate(this.GetComponent<PersonEffect_nan1>().jianqi_feibiao, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.2f, 0), cc);
+						GameObject feibiao2 = Instantiate(this.GetComponent<PersonEffect_nan1>().jianqi_feibiao, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.2f, 0), cc);
+						GameObject feibiao3 = Instantiate(this.GetComponent<PersonEffect_nan1>().jianqi_feibiao, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.2f, 0), cc);
 						feibiao2.transform.LookAt(this.gameObject.GetComponent<FjAnimation>().target);
 						feibiao2.transform.localEulerAngles += new Vector3(172, 10, 0);
 						feibiao3.transform.LookAt(this.gameObject.GetComponent<FjAnimation>().target);
@@ -546,7 +546,7 @@ public class FjEffect : MonoBehaviour
 					// The nuhou prefab's HouziQuantou.guai points at another object. That object's
 					// HouziQuantou.guai is then set to this character, so the prefab must have
 					// that two-level chain wired up or this line throws.
-					GameObject fj = (GameObject)Instantiate(nuhou, transform.position + new Vector3(0, 0, 0), cc);
+					GameObject fj = Instantiate(nuhou, transform.position + new Vector3(0, 0, 0), cc);
 					fj.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai = this.gameObject;
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,0,0);
 					Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, (float)3.3, 4);
@@ -584,7 +584,7 @@ public class FjEffect : MonoBehaviour
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(90,0,0);
 					// The shadow is placed under the FjCaozuo target on the horizontal plane, but
 					// at this character's height plus 3.58. Only the target's x and z are used.
-					GameObject xj = (GameObject)Instantiate(yunshishadow, new Vector3(this.gameObject.GetComponent<FjCaozuo>().target.position.x, this.gameObject.transform.position.y, this.gameObject.GetComponent<FjCaozuo>().target.position.z) + new Vector3(0, 3.58f, 0), cc);
+					GameObject xj = Instantiate(yunshishadow, new Vector3(this.gameObject.GetComponent<FjCaozuo>().target.position.x, this.gameObject.transform.position.y, this.gameObject.GetComponent<FjCaozuo>().target.position.z) + new Vector3(0, 3.58f, 0), cc);
 					// The shadow is told which object it follows, so FjCaozuo.target must be set
 					// whenever this state plays.
 					xj.GetComponent<Wmyunshishadow>().fj = this.gameObject.GetComponent<FjCaozuo>().target.gameObject;
@@ -764,7 +764,7 @@ public class FjEffect : MonoBehaviour
 					chufa = true;
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,180,0);
 					Instantiate(this.GetComponent<PersonEffect_nan1>().qiangtingdun2_2, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.3f, 0), cc); 
-					Camera.main.GetComponent<CameraShake1>().Shake(this.gameObject, (float)2, 7);
+					Camera.main.GetComponent<CameraShake1>().Shake(this.gameObject, 2, 7);
 					cc.eulerAngles=new Vector3(270, 0, 0);
 					Instantiate(this.GetComponent<PersonEffect_nan1>().chentu_dajiangongji2, transform.position + new Vector3(0, 0.2f, 0)+transform.forward*3, cc);
 				}
@@ -1322,7 +1322,7 @@ public class FjEffect : MonoBehaviour
 					chufa = true;
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,180,0);
 					Instantiate(this.GetComponent<PersonEffect_nan1>().qiangtingdun2_2, this.GetComponent<PersonEffect_nan1>().kongjianqitarget.transform.position + new Vector3(0, 0.3f, 0), cc); 
-					Camera.main.GetComponent<CameraShake1>().Shake(this.gameObject, (float)3, 8);
+					Camera.main.GetComponent<CameraShake1>().Shake(this.gameObject, 3, 8);
 					cc.eulerAngles=new Vector3(270, 0, 0);
 					Instantiate(this.GetComponent<PersonEffect_nan1>().chentu_dajiangongji2, transform.position + new Vector3(0, 0.2f, 0)+transform.forward*3, cc);
 				}
@@ -1502,7 +1502,7 @@ public class FjEffect : MonoBehaviour
 					}
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,180,0);
 					Instantiate(this.GetComponent<PersonEffect_nan1>().dajiantingdun1_1, this.GetComponent<PersonEffect_nan1>().dajiantingdun1_1target.transform.position + new Vector3(0, 0, 0), cc);
-					Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, (float)3, 5);
+					Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 3, 5);
 				}
 				else if (this.gameObject.GetComponent<Animation>()["dajian_zhongduangongji1"].time < 0.7f || this.gameObject.GetComponent<Animation>()["dajian_zhongduangongji1"].time > 0.9f)
 				{
@@ -1677,15 +1677,15 @@ public class FjEffect : MonoBehaviour
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,0,0);
 					// Three projectiles start from the same point 3.58 ahead. They are yawed 0,
 					// +18 and -18 degrees, forming a fan.
-					GameObject jianqi1 = (GameObject)Instantiate(jianqi, transform.position + new Vector3(0,0.8f,0)+transform.forward*3.58f, cc);
+					GameObject jianqi1 = Instantiate(jianqi, transform.position + new Vector3(0,0.8f,0)+transform.forward*3.58f, cc);
                     // Each jianqi prefab has the same two-level guai chain as nuhou. The inner
                     // guai is set to this character so hits are credited to it.
                     jianqi1.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai=this.gameObject;
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,18,0);
-					GameObject jianqi2 = (GameObject)Instantiate(jianqi, transform.position + new Vector3(0,0.8f,0)+transform.forward*3.58f, cc);
+					GameObject jianqi2 = Instantiate(jianqi, transform.position + new Vector3(0,0.8f,0)+transform.forward*3.58f, cc);
 					jianqi2.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai=this.gameObject;
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,-18,0);
-					GameObject jianqi3 = (GameObject)Instantiate(jianqi, transform.position + new Vector3(0,0.8f,0)+transform.forward*3.58f, cc);
+					GameObject jianqi3 = Instantiate(jianqi, transform.position + new Vector3(0,0.8f,0)+transform.forward*3.58f, cc);
                     jianqi3.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai=this.gameObject;
 
 				}
@@ -1771,7 +1771,7 @@ public class FjEffect : MonoBehaviour
 					cc.eulerAngles = transform.rotation.eulerAngles+new Vector3(0,0,180);
 					// A single projectile rolled 180 degrees, at chest height (1.718), 1 unit
 					// ahead and 0.2 to the right.
-					GameObject jianqi1 = (GameObject)Instantiate(jianqi, transform.position + new Vector3(0,1.718f,0)+transform.forward*1+transform.right*0.2f, cc);
+					GameObject jianqi1 = Instantiate(jianqi, transform.position + new Vector3(0,1.718f,0)+transform.forward*1+transform.right*0.2f, cc);
 					jianqi1.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai=this.gameObject;
 				}
 				else if (this.gameObject.GetComponent<Animation>()["zhouyin_nuhou"].time < 0.45f || this.gameObject.GetComponent<Animation>()["zhouyin_nuhou"].time > 0.6f)

@@ -119,34 +119,34 @@ public partial class FjHit : MonoBehaviour
 						int num = UnityEngine.Random.Range(1, 6);
 						// The 90° pitch lays the decal flat on the ground, with a random yaw for
 						// variety.
-						eulerAngles = new Vector3(90f, (float)UnityEngine.Random.Range(0, 360), 0f);
+						eulerAngles = new Vector3(90f, UnityEngine.Random.Range(0, 360), 0f);
 						cc.eulerAngles = eulerAngles;
 						if (num == 1)
 						{
 							// Each axis adds one Range(0,18)×0.1 and subtracts another, so the
 							// scatter is from -1.7 to 1.7 units around the fighter. For example,
 							// 1.2 − 0.5 = 0.7.
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 						}
 						else if (num == 2)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 						}
 						else if (num == 3)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 						}
 						else if (num == 4)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 						}
 						else if (num == 5)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 						}
 						else if (num == 6)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 						}
 					}
 					// Range(0, 1) always returns 0, so this passes whenever xueji_xueliang is
@@ -157,19 +157,19 @@ public partial class FjHit : MonoBehaviour
 						if (num2 == 1)
 						{
 							// The 180° pitch turns the prefab upside down, and the roll is random.
-							eulerAngles = new Vector3(180f, 0f, (float)UnityEngine.Random.Range(0, 360));
+							eulerAngles = new Vector3(180f, 0f, UnityEngine.Random.Range(0, 360));
 						}
 						else if (num2 == 2)
 						{
-							eulerAngles = new Vector3(180f, 90f, (float)UnityEngine.Random.Range(0, 360));
+							eulerAngles = new Vector3(180f, 90f, UnityEngine.Random.Range(0, 360));
 						}
 						else if (num2 == 3)
 						{
-							eulerAngles = new Vector3(180f, 180f, (float)UnityEngine.Random.Range(0, 360));
+							eulerAngles = new Vector3(180f, 180f, UnityEngine.Random.Range(0, 360));
 						}
 						else if (num2 == 4)
 						{
-							eulerAngles = new Vector3(180f, 270f, (float)UnityEngine.Random.Range(0, 360));
+							eulerAngles = new Vector3(180f, 270f, UnityEngine.Random.Range(0, 360));
 						}
 						cc.eulerAngles = eulerAngles;
 						int num3 = UnityEngine.Random.Range(1, 3);
@@ -177,15 +177,15 @@ public partial class FjHit : MonoBehaviour
 						{
 							// The higher splashes use a tighter scatter of -0.7 to 0.7 units per
 							// axis.
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), cc);
 						}
 						else if (num3 == 2)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), cc);
 						}
 						else if (num3 == 3)
 						{
-							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), cc);
+							UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), cc);
 						}
 					}
 				}

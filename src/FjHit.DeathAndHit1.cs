@@ -234,8 +234,8 @@ public partial class FjHit : MonoBehaviour
 									// Each drop spawns within about one unit horizontally and 0.4
 									// to 1.2 units above the body, at a random tilt, so drops do
 									// not overlap.
-									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3((float)Random.Range(-5, 5) * 0.2f, (float)Random.Range(2, 7) * 0.2f, (float)Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-									drop.transform.eulerAngles = new Vector3((float)Random.Range(0, 350), (float)Random.Range(0, 350), (float)Random.Range(0, 350));
+									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3(Random.Range(-5, 5) * 0.2f, Random.Range(2, 7) * 0.2f, Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+									drop.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
 									if ((bool)drop.GetComponent<wupindiaoluo>())
 									{
 										drop.GetComponent<wupindiaoluo>().zhuangbei_id = equipId;
@@ -247,8 +247,8 @@ public partial class FjHit : MonoBehaviour
 								int equipId = ralretix.RandomMgr.RandomEquip_DropDown(3f, 15f, 32f);
 								if (equipId != -1)
 								{
-									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3((float)Random.Range(-5, 5) * 0.2f, (float)Random.Range(2, 7) * 0.2f, (float)Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-									drop.transform.eulerAngles = new Vector3((float)Random.Range(0, 350), (float)Random.Range(0, 350), (float)Random.Range(0, 350));
+									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3(Random.Range(-5, 5) * 0.2f, Random.Range(2, 7) * 0.2f, Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+									drop.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
 									if ((bool)drop.GetComponent<wupindiaoluo>())
 									{
 										drop.GetComponent<wupindiaoluo>().zhuangbei_id = equipId;
@@ -260,8 +260,8 @@ public partial class FjHit : MonoBehaviour
 								int equipId = ralretix.RandomMgr.RandomEquip_DropDown(3f, 15f, 32f);
 								if (equipId != -1)
 								{
-									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3((float)Random.Range(-5, 5) * 0.2f, (float)Random.Range(2, 7) * 0.2f, (float)Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-									drop.transform.eulerAngles = new Vector3((float)Random.Range(0, 350), (float)Random.Range(0, 350), (float)Random.Range(0, 350));
+									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3(Random.Range(-5, 5) * 0.2f, Random.Range(2, 7) * 0.2f, Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+									drop.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
 									if ((bool)drop.GetComponent<wupindiaoluo>())
 									{
 										drop.GetComponent<wupindiaoluo>().zhuangbei_id = equipId;
@@ -270,8 +270,8 @@ public partial class FjHit : MonoBehaviour
 								equipId = ralretix.RandomMgr.RandomEquip_DropDown(3f, 15f, 32f);
 								if (equipId != -1)
 								{
-									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3((float)Random.Range(-5, 5) * 0.2f, (float)Random.Range(2, 7) * 0.2f, (float)Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-									drop.transform.eulerAngles = new Vector3((float)Random.Range(0, 350), (float)Random.Range(0, 350), (float)Random.Range(0, 350));
+									GameObject drop = Object.Instantiate(zhuangtai.suijizhuangbei, base.gameObject.transform.position + new Vector3(Random.Range(-5, 5) * 0.2f, Random.Range(2, 7) * 0.2f, Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+									drop.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
 									if ((bool)drop.GetComponent<wupindiaoluo>())
 									{
 										drop.GetComponent<wupindiaoluo>().zhuangbei_id = equipId;
@@ -286,8 +286,8 @@ public partial class FjHit : MonoBehaviour
 							if (roll > 55 && dropCount <= 1 && ralretix.Item.GetItemCount(10014) < 5)
 							{
 								dropCount++;
-								GameObject jiuDrop = Object.Instantiate(jiuobj, base.gameObject.transform.position + new Vector3((float)Random.Range(-5, 5) * 0.2f, (float)Random.Range(2, 7) * 0.2f, (float)Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-								jiuDrop.transform.eulerAngles = new Vector3((float)Random.Range(0, 350), (float)Random.Range(0, 350), (float)Random.Range(0, 350));
+								GameObject jiuDrop = Object.Instantiate(jiuobj, base.gameObject.transform.position + new Vector3(Random.Range(-5, 5) * 0.2f, Random.Range(2, 7) * 0.2f, Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+								jiuDrop.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
 								if ((bool)jiuDrop.GetComponent<jinghua_move>())
 								{
 									jiuDrop.GetComponent<jinghua_move>().target = base.gameObject.GetComponent<FjCaozuo>().target;

@@ -794,7 +794,7 @@ public partial class FjHit : MonoBehaviour
 			
 			cc.eulerAngles = x;
 			
-			GameObject gg=Instantiate(yanycj,this.transform.position+new Vector3(0f,0,0f),new Quaternion(cc.x,cc.y,cc.z,cc.w)) as GameObject;
+			GameObject gg=Instantiate(yanycj,this.transform.position+new Vector3(0f,0,0f),new Quaternion(cc.x,cc.y,cc.z,cc.w));
 			
 			gg.transform.parent=this.gameObject.GetComponent<FjCaozuo>().Bip01_Spine1.parent;
 			

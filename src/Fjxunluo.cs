@@ -817,7 +817,7 @@ void Update ()
 			cc.eulerAngles=tempv;
 			 
 			
-		    GameObject aa=(GameObject)Instantiate(gantaohao,transform.position+new Vector3(0,3.5f,0), cc);
+		    GameObject aa=Instantiate(gantaohao,transform.position+new Vector3(0,3.5f,0), cc);
 			aa.GetComponent<gantan_texiao>().xmyshengyin.SetActive(false);
 			aa.GetComponent<gantan_texiao>().xlxshengyin.SetActive(false);
 			aa.GetComponent<gantan_texiao>().Dlxshengyin.SetActive(true);

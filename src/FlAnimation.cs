@@ -90,7 +90,7 @@ public partial class FlAnimation : MonoBehaviour
 		this.state = FlAnimation.Hero_State.idle;
 		// Range(8, 15) returns an integer from 8 to 14, so the factor lands between 0.8 and 1.4 in
 		// steps of 0.1.
-		this.suijiqishen = (float)UnityEngine.Random.Range(8, 15) * 0.1f;
+		this.suijiqishen = UnityEngine.Random.Range(8, 15) * 0.1f;
 		this.chushipos = base.gameObject.transform.position;
 		if (zhuangtai.mod)
 		{

@@ -127,33 +127,33 @@ public partial class FlHit : MonoBehaviour
 		{
 			int splatType = UnityEngine.Random.Range(1, 6);
 			// The splat lies flat (90° pitch) at a random yaw.
-			eulerAngles = new Vector3(90f, (float)UnityEngine.Random.Range(0, 360), 0f);
+			eulerAngles = new Vector3(90f, UnityEngine.Random.Range(0, 360), 0f);
 			this.cc.eulerAngles = eulerAngles;
 			if (splatType == 1)
 			{
 				// Each horizontal axis gets the difference of two 0..1.7 rolls, so the scatter is
 				// -1.7..1.7 around the pivot.
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 			}
 			else if (splatType == 2)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 			}
 			else if (splatType == 3)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 			}
 			else if (splatType == 4)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 			}
 			else if (splatType == 5)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 			}
 			else if (splatType == 6)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), this.cc);
 			}
 		}
 		// Range(0, 1) always returns 0, so this only needs xueji_xueliang above 0 and quality
@@ -164,19 +164,19 @@ public partial class FlHit : MonoBehaviour
 			if (sprayDirection == 1)
 			{
 				// Pitch 180 turns the spray upside down, with a random roll around it.
-				eulerAngles = new Vector3(180f, 0f, (float)UnityEngine.Random.Range(0, 360));
+				eulerAngles = new Vector3(180f, 0f, UnityEngine.Random.Range(0, 360));
 			}
 			else if (sprayDirection == 2)
 			{
-				eulerAngles = new Vector3(180f, 90f, (float)UnityEngine.Random.Range(0, 360));
+				eulerAngles = new Vector3(180f, 90f, UnityEngine.Random.Range(0, 360));
 			}
 			else if (sprayDirection == 3)
 			{
-				eulerAngles = new Vector3(180f, 180f, (float)UnityEngine.Random.Range(0, 360));
+				eulerAngles = new Vector3(180f, 180f, UnityEngine.Random.Range(0, 360));
 			}
 			else if (sprayDirection == 4)
 			{
-				eulerAngles = new Vector3(180f, 270f, (float)UnityEngine.Random.Range(0, 360));
+				eulerAngles = new Vector3(180f, 270f, UnityEngine.Random.Range(0, 360));
 			}
 			this.cc.eulerAngles = eulerAngles;
 			int sprayType = UnityEngine.Random.Range(1, 3);
@@ -184,15 +184,15 @@ public partial class FlHit : MonoBehaviour
 			{
 				// The spray scatter is narrower than the splats, -0.7..0.7 per axis, and each
 				// prefab gets its own height.
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
 			}
 			else if (sprayType == 2)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
 			}
 			else if (sprayType == 3)
 			{
-				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), this.cc);
 			}
 		}
 	}

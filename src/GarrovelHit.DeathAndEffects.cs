@@ -53,7 +53,7 @@ public partial class GarrovelHit : MonoBehaviour {
             {
                 ralretix.Achievement.IncreaseCurrent(20009, 1, true);
             }
-            GameObject	buwawade=(GameObject)Instantiate(buwawa,gameObject.transform.position+new Vector3(0,0f,0),this.cc);
+            GameObject	buwawade=Instantiate(buwawa,gameObject.transform.position+new Vector3(0,0f,0),this.cc);
                 buwawade.GetComponent<buwawanew>().dhname=dhname;
                 buwawade.GetComponent<buwawanew>().fj=GetComponent<GarrovelCaozuo>().target.gameObject;
         }

@@ -59,7 +59,7 @@ public class Garrovel_fazhenjuqing : MonoBehaviour
 		// jiange starts at 2, so the first ritual waits 3 s. After a wind-down it is reset to 0,
 		// so the next one waits 5 s.
 		jiange += Time.deltaTime;
-		if ((double)jiange < 5.0)
+		if (jiange < 5.0)
 		{
 			return;
 		}
@@ -152,7 +152,7 @@ public class Garrovel_fazhenjuqing : MonoBehaviour
 					fashi2.transform.LookAt(base.gameObject.transform.position);
 					fashi2.transform.eulerAngles = new Vector3(0f, fashi2.transform.eulerAngles.y, 0f);
 				}
-				if ((double)zhaohuantime > 2.5)
+				if (zhaohuantime > 2.5)
 				{
 					zhaohuantexiao1.SetActive(value: true);
 				}
@@ -169,7 +169,7 @@ public class Garrovel_fazhenjuqing : MonoBehaviour
 						zhaohuantexiao3.GetComponent<ParticleSystem>().Play();
 					}
 				}
-				if ((double)zhaohuantime < 2.0)
+				if (zhaohuantime < 2.0)
 				{
 					// Below 2.0 the timer grows at 1.3x, then at 0.3x, both scaled by
 					// zhuangtai.shijianzanting. At a factor of 1, going from 0.2 to 2.0 takes
@@ -180,7 +180,7 @@ public class Garrovel_fazhenjuqing : MonoBehaviour
 				{
 					zhaohuantime += Time.deltaTime * zhuangtai.shijianzanting * 0.3f;
 				}
-				if ((double)zhaohuantime > 3.6)
+				if (zhaohuantime > 3.6)
 				{
 					boss.SetActive(value: true);
 					// Spawns 0.05 units above the circle's own position.
@@ -188,7 +188,7 @@ public class Garrovel_fazhenjuqing : MonoBehaviour
 					jipin.SetActive(value: false);
 					// The burst effects are switched on only between 3.6 and 4.0. Playback is
 					// restarted only if it has stopped.
-					if ((double)zhaohuantime < 4.0)
+					if (zhaohuantime < 4.0)
 					{
 						baofatexiao1.SetActive(value: true);
 						baofatexiao2.SetActive(value: true);
@@ -203,7 +203,7 @@ public class Garrovel_fazhenjuqing : MonoBehaviour
 					}
 					// The boss stays up for 0.9 timer units past spawn before the ritual winds
 					// down.
-					if ((double)zhaohuantime > 4.5)
+					if (zhaohuantime > 4.5)
 					{
 						pd = 2;
 					}

@@ -135,7 +135,7 @@ public class GouCaozuo : MonoBehaviour
         }
 
         // Spawns a map marker as a child, so it is destroyed along with the dog.
-        GameObject obj = Instantiate((GameObject)Resources.Load("ditunew/ditu_guai")) as GameObject;
+        GameObject obj = Instantiate((GameObject)Resources.Load("ditunew/ditu_guai"));
         obj.transform.parent = gameObject.transform;
         obj.GetComponent<gensui_new>().ren = gameObject;
 

@@ -303,7 +303,7 @@ public partial class GouHit : MonoBehaviour {
 										// Scatter offsets are integer Range results times 0.2, so
 										// x and z fall in -1.0 to 0.8 and y in 0.4 to 1.2.
 										GameObject a= Instantiate(zhuangtai.suijijinengshu[i],gameObject.transform.position+new Vector3(Random.Range(-5,5)*0.2f,Random.Range(2,7)*0.2f,Random.Range(-5,5)*0.2f)
-										                          ,gameObject.transform.rotation) as GameObject;
+										                          ,gameObject.transform.rotation);
 										a.transform.eulerAngles=new Vector3(Random.Range(0,350),Random.Range(0,350),Random.Range(0,350));
 										
 										if(a.GetComponent<jinghua_move>()){
@@ -377,7 +377,7 @@ public partial class GouHit : MonoBehaviour {
 			Vector3 gg = transform.rotation.eulerAngles;
 			cc.eulerAngles = gg;
 			
-			GameObject a=(GameObject)Instantiate(yanshi,transform.position+new Vector3(0,0,0),cc);
+			GameObject a=Instantiate(yanshi,transform.position+new Vector3(0,0,0),cc);
 			a.transform.parent=gameObject.GetComponent<GouCaozuo>().Bip01_Spine1.parent;
 			
 			a.transform.localPosition=new Vector3(0,0.01f,0);

@@ -63,7 +63,7 @@ public class Goumuisc : MonoBehaviour
                 {
                     chufa = true;
 
-                    GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                     obj.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                     // The mod voices are used only when all five are present; otherwise puji1
                     // plays.
@@ -96,7 +96,7 @@ public class Goumuisc : MonoBehaviour
                 {
                     chufa = true;
 
-                    GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                     obj.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                     if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                     {
@@ -127,7 +127,7 @@ public class Goumuisc : MonoBehaviour
                 {
                     chufa = true;
 
-                    GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                     obj.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = pigjiao;
                     if (obj.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                     {

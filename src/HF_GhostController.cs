@@ -335,7 +335,7 @@ public class HF_GhostController : MonoBehaviour
     {
         // A new FX object is stored in tempFX, so a GhostEnd called mid-sequence removes only the
         // most recent smoke.
-        GameObject temp = (GameObject)Instantiate(Ghost_DZ_FX_02, transform.position, transform.rotation);
+        GameObject temp = Instantiate(Ghost_DZ_FX_02, transform.position, transform.rotation);
         yield return StartCoroutine(WFS(0.1f));
 
         tempFX = Instantiate(Ghost_Smoke_FX_02, Spine01.position, Spine01.rotation);

@@ -184,7 +184,7 @@ public class HfCaozuo : MonoBehaviour
                 {
                     //开启出场特效
                     chuchangpd = true;
-                    GameObject a = GameObject.Instantiate(chuchangxl, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                    GameObject a = GameObject.Instantiate(chuchangxl, this.gameObject.transform.position, this.gameObject.transform.rotation);
                     //向出场特效中传入模型
                     if (zhuangtai.mod_hf_pifu == null)
                     {

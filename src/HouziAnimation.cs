@@ -70,7 +70,7 @@ public partial class HouziAnimation : MonoBehaviour
 
         this.state = HouziAnimation.Hero_State.idle;
 
-        this.suijiqishen = (float)UnityEngine.Random.Range(8, 15) * 0.1f;
+        this.suijiqishen = UnityEngine.Random.Range(8, 15) * 0.1f;
 
         this.chushipos = base.gameObject.transform.position;
 

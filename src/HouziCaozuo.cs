@@ -106,7 +106,7 @@ public class HouziCaozuo : MonoBehaviour
             if (timechuchang > chuchangtimesuiji)
             {
                 chuchangpd = true;
-                GameObject hm = Instantiate(chuchangxl, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                GameObject hm = Instantiate(chuchangxl, this.gameObject.transform.position, this.gameObject.transform.rotation);
                 hm.GetComponent<HouZi_Appear>().Orig = this.gameObject.GetComponent<HouziAnimation>().body;
 
             }

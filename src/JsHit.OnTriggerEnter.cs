@@ -1816,7 +1816,7 @@ public partial class JsHit : MonoBehaviour
                     this.Houzihitxiapi();
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
                 }
-                dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 180), 1.5f);
+                dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 180), 1.5f);
                 if (nan1.GetComponent<caozuo_nan1>().enabled)
                 {
                     lianjicc.lianji++;
@@ -2236,7 +2236,7 @@ public partial class JsHit : MonoBehaviour
                 mintime2 = 0.3f;
                 z = 6f;
                 this.Houzihit10();
-                dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 if (nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -2394,7 +2394,7 @@ public partial class JsHit : MonoBehaviour
                     y = 0.4f;
                     this.Houzihitfukong();
                 }
-                dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 if (nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -2448,7 +2448,7 @@ public partial class JsHit : MonoBehaviour
                 {
                     this.Houzihit6();
                 }
-                dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 if (nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -2896,11 +2896,11 @@ public partial class JsHit : MonoBehaviour
                     this.shoujiyinxiao.GetComponent<shouji_muisc>().shoujiyinxiao();
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
-                    dajitexiao(this.texiao1, 0f, 0f, (float)num9, 1.5f);
+                    dajitexiao(this.texiao1, 0f, 0f, num9, 1.5f);
                     if (UnityEngine.Random.Range(0, 10) < 5)
                     {
-                        dajitexiao(this.xueji1, 0f, (float)num9, -5f, 1.5f);
-                        dajitexiao(this.xueji2, 0f, (float)num9, 0f, 1.5f);
+                        dajitexiao(this.xueji1, 0f, num9, -5f, 1.5f);
+                        dajitexiao(this.xueji2, 0f, num9, 0f, 1.5f);
                     }
                 }
             }
@@ -4544,7 +4544,7 @@ public partial class JsHit : MonoBehaviour
                 lianjicc.lianjidjs = 1f;
                 Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
                 // The hit effect gets a random roll of 0–359 degrees.
-                dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+                dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
                 if (UnityEngine.Random.Range(0, 10) > 6)
                 {
                     dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -4558,7 +4558,7 @@ public partial class JsHit : MonoBehaviour
             }
             else
             {
-                dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+                dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
                 life -= 0.1f;
             }
             tmpd_nv2dingshen = false;

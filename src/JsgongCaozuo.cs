@@ -66,7 +66,7 @@ public class JsgongCaozuo : MonoBehaviour
 			}
 			// Random entrance delay of 0.0 to 1.4 s in 0.1 s steps (Range(0, 15) excludes 15), so
 			// foes spawned together do not appear in unison.
-			this.chuchangtimesuiji = (float)UnityEngine.Random.Range(0, 15) * 0.1f;
+			this.chuchangtimesuiji = UnityEngine.Random.Range(0, 15) * 0.1f;
 		}
 		else
 		{
@@ -239,10 +239,10 @@ public class JsgongCaozuo : MonoBehaviour
 				if (this.julijin)
 				{
 					this.paihuaitime += Time.deltaTime;
-					if (this.paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f)
+					if (this.paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f)
 					{
 						this.paihuaitime = 0f;
-						this.paihuaizitai = (float)UnityEngine.Random.Range(16, 30) * 0.1f;
+						this.paihuaizitai = UnityEngine.Random.Range(16, 30) * 0.1f;
 					}
 					if (this.paihuaizitai < 1.8f)
 					{
@@ -353,10 +353,10 @@ public class JsgongCaozuo : MonoBehaviour
 				// The circling timer runs at double speed here. The thresholds are offset by cc,
 				// so a harder interval also shifts the pose mix.
 				this.paihuaitime += Time.deltaTime * 2f;
-				if (this.paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f + this.cc)
+				if (this.paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f + this.cc)
 				{
 					this.paihuaitime = 0f;
-					this.paihuaizitai = (float)UnityEngine.Random.Range(16, 30) * 0.1f + this.cc;
+					this.paihuaizitai = UnityEngine.Random.Range(16, 30) * 0.1f + this.cc;
 				}
 				if (this.paihuaizitai < 2f + this.cc)
 				{

@@ -35,14 +35,14 @@ public class Jsgongmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.1f && ren.GetComponent<Animation>()["gongji01"].time < 0.3f && !chufa)
                     {
                         chufa = true;
-                        GameObject yinxiao2 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiao2 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
                         // Volume is set after Play, so it takes effect on the running source;
                         // zhuangtai.yinxiao scales every attack sound.
-                        yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = (float)zhuangtai.yinxiao * 1f;
+                        yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
                         // The spawned sound gets the character and clip name so it can follow that
                         // animation.
                         yinxiao2.GetComponent<yinxiaoover>().ren = ren;
@@ -53,12 +53,12 @@ public class Jsgongmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji01"].time > 1.8f && ren.GetComponent<Animation>()["gongji01"].time < 2f && !chufa)
                     {
                         chufa = true;
-                        GameObject yinxiao2 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject yinxiao2 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1_yin;
                         if (yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
-                        yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = (float)zhuangtai.yinxiao * 1f;
+                        yinxiao2.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
                         yinxiao2.GetComponent<yinxiaoover>().ren = ren;
                         yinxiao2.GetComponent<yinxiaoover>().animationname = "gongji01";
                     }

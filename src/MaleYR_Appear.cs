@@ -69,11 +69,11 @@ public class MaleYR_Appear : MonoBehaviour {
 	}
 
 	IEnumerator AppearController(){
-		GameObject temp = GameObject.Instantiate(MaleYR_Appear_FX_01,this.transform.position,this.transform.rotation) as GameObject;
+		GameObject temp = GameObject.Instantiate(MaleYR_Appear_FX_01,this.transform.position,this.transform.rotation);
 		temp.transform.parent = null;
 		yield return StartCoroutine(WFS(0.75f));
 		ani.Play("Maleyr_Appear_01",PlayMode.StopAll);
-		temp = GameObject.Instantiate(MaleYR_Appear_FX_02,this.transform.position,this.transform.rotation) as GameObject;
+		temp = GameObject.Instantiate(MaleYR_Appear_FX_02,this.transform.position,this.transform.rotation);
 		// With upward speed 15 and gravity 45, the peak is reached after a third of a second and
 		// the landing after about two thirds.
 		upSpeed = 15f;
@@ -81,7 +81,7 @@ public class MaleYR_Appear : MonoBehaviour {
 	}
 
 	void Ground(){
-		GameObject floor = GameObject.Instantiate(MaleYR_Appear_FX_03,this.transform.position,this.transform.rotation) as GameObject;
+		GameObject floor = GameObject.Instantiate(MaleYR_Appear_FX_03,this.transform.position,this.transform.rotation);
 		floor.transform.parent = null;
 		appearFinish();
 	}

@@ -65,7 +65,7 @@ public class MhxhqEffect : MonoBehaviour
                     chufa = true;
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(gongji1, gongji1target.transform.position + new Vector3(0f, 0, 0f), cc);
+                    GameObject xx = GameObject.Instantiate(gongji1, gongji1target.transform.position + new Vector3(0f, 0, 0f), cc);
                     xx.transform.LookAt(this.gameObject.GetComponent<MhxhqAnimation>().target.position + new Vector3(0, 2, 0));
                     xx.GetComponent<qigong_slow>().target = this.gameObject.GetComponent<MhxhqAnimation>().target;
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 2, 6);
@@ -85,7 +85,7 @@ public class MhxhqEffect : MonoBehaviour
                     chufa = true;
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc.eulerAngles = cc2;
-                    leidiantishiobject = (GameObject)GameObject.Instantiate(leidiantishi, new Vector3(this.gameObject.GetComponent<MhxhqAnimation>().target.position.x, starty + 3.2f, this.gameObject.GetComponent<MhxhqAnimation>().target.position.z), cc);
+                    leidiantishiobject = GameObject.Instantiate(leidiantishi, new Vector3(this.gameObject.GetComponent<MhxhqAnimation>().target.position.x, starty + 3.2f, this.gameObject.GetComponent<MhxhqAnimation>().target.position.z), cc);
 
                 }
                 else if (this.gameObject.GetComponent<Animation>()["gongji02"].time > 2 && this.gameObject.GetComponent<Animation>()["gongji02"].time < 2.2f && !chufa)
@@ -94,7 +94,7 @@ public class MhxhqEffect : MonoBehaviour
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc.eulerAngles = cc2;
                     // Needs the marker from the earlier window of this attack to exist.
-                    GameObject xx = (GameObject)GameObject.Instantiate(gongji3texiao, new Vector3(leidiantishiobject.transform.position.x, starty - 0.6f, leidiantishiobject.transform.position.z), cc);
+                    GameObject xx = GameObject.Instantiate(gongji3texiao, new Vector3(leidiantishiobject.transform.position.x, starty - 0.6f, leidiantishiobject.transform.position.z), cc);
                     xx.GetComponent<HouziQuantou>().guai = this.gameObject;
 
 
@@ -121,7 +121,7 @@ public class MhxhqEffect : MonoBehaviour
                     cc.eulerAngles = cc2;
                     cc2 += new Vector3(90f, 0f, 0f);
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
+                    GameObject xx = GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
                 }
                 else if (this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > 0.7f && this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time < 0.9f && !chufa)
                 {
@@ -129,7 +129,7 @@ public class MhxhqEffect : MonoBehaviour
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc2 += new Vector3(90f, 0f, 0f);
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
+                    GameObject xx = GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
                 }
                 else if (this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time < 0.2f || (this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > 0.4f && this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time < 0.7f) || this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > 0.9f)
                 {
@@ -144,7 +144,7 @@ public class MhxhqEffect : MonoBehaviour
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc2 += new Vector3(90f, 0f, 0f);
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
+                    GameObject xx = GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
                 }
                 else if (this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > 0.7f && this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time < 0.9f && !chufa)
                 {
@@ -152,7 +152,7 @@ public class MhxhqEffect : MonoBehaviour
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc2 += new Vector3(90f, 0f, 0f);
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
+                    GameObject xx = GameObject.Instantiate(shunyi, this.transform.position + new Vector3(0f, 1.8f, 0f), cc);
                 }
                 else if (this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time < 0.2f || (this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > 0.4f && this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time < 0.7f) || this.gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > 0.9f)
                 {
@@ -168,7 +168,7 @@ public class MhxhqEffect : MonoBehaviour
                     chufa = true;
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(baoqi, this.transform.position, cc);
+                    GameObject xx = GameObject.Instantiate(baoqi, this.transform.position, cc);
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 2, 4);
                 }
                 else if (this.gameObject.GetComponent<Animation>()["gongji4_1"].time > 0.4f || this.gameObject.GetComponent<Animation>()["gongji4_1"].time < 0.2f)
@@ -185,7 +185,7 @@ public class MhxhqEffect : MonoBehaviour
                     chufa = true;
                     Vector3 cc2 = this.transform.rotation.eulerAngles;
                     cc.eulerAngles = cc2;
-                    GameObject xx = (GameObject)GameObject.Instantiate(dazhao, dazhaotarget.transform.position, cc);
+                    GameObject xx = GameObject.Instantiate(dazhao, dazhaotarget.transform.position, cc);
                     Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 2, 6);
 
                 }
