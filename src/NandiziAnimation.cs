@@ -66,7 +66,7 @@ public partial class NandiziAnimation : MonoBehaviour {
 				if(gameObject.GetComponent<NandiziHit>().state == NandiziHit.Hero_Hit.hitfukong){
 					
 					}else if(controller.isGrounded == true){
-            if(((Component)gameObject.GetComponent<NandiziCaozuo>().target).GetComponent<CharacterController>().isGrounded == false){
+            if(gameObject.GetComponent<NandiziCaozuo>().target.GetComponent<CharacterController>().isGrounded == false){
               GetComponent<CharacterController>().radius = 0.3f;
               GetComponent<CharacterController>().center = new Vector3(0f, 1.05f, 0f);
               

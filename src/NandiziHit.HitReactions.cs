@@ -18,7 +18,7 @@ public partial class NandiziHit : MonoBehaviour
         this.GetComponent<NandiziAnimation>().movey = -Time.deltaTime * this.y;
         // Backward push is 1.2 times z, scaled by frame time so the distance does not depend on
         // frame rate.
-        this.GetComponent<NandiziAnimation>().movez = (float) (-(double) Time.deltaTime * (double) this.z * 1.20000004768372);
+        this.GetComponent<NandiziAnimation>().movez = (float) (-(double) Time.deltaTime * z * 1.20000004768372);
       }
       else
       {
@@ -27,7 +27,7 @@ public partial class NandiziHit : MonoBehaviour
       }
       // Leaves 0.1 s plus fps.ccyanchi of the clip unplayed before handing control back, so
       // recovery starts slightly before the clip ends.
-      if ((double) this.gameObject.GetComponent<Animation>()["beiji07"].time <= (double) this.gameObject.GetComponent<Animation>()["beiji07"].length - 0.100000001490116 - (double) fps.ccyanchi)
+      if ((double) this.gameObject.GetComponent<Animation>()["beiji07"].time <= (double) this.gameObject.GetComponent<Animation>()["beiji07"].length - 0.100000001490116 - fps.ccyanchi)
         return;
       this.state = NandiziHit.Hero_Hit.hit0;
       this.gameObject.GetComponent<NandiziAnimation>().state = NandiziAnimation.Hero_State.jumpdaiji;
@@ -42,7 +42,7 @@ public partial class NandiziHit : MonoBehaviour
         this.GetComponent<NandiziAnimation>().zhuan();
       // The slam resolves only on the frame the controller reports ground contact; until then the
       // character is pulled down at 58 units per second.
-      if ((bool) this.GetComponent<CharacterController>().isGrounded)
+      if (GetComponent<CharacterController>().isGrounded)
       {
         // Resets y and z before moving on to the hitfukong state.
         this.y = 0.5f;

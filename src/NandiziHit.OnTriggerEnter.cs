@@ -56,7 +56,7 @@ public partial class NandiziHit : MonoBehaviour
 						this.life -= 25f;
 					}
 					// The flat bonus is half of gongjiadd_nan1. A value of 6 takes off 3.
-					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nan1 * 0.5f;
 					// buff_gongjiadd is added once if either the attack buff timer or the
 					// invincibility buff timer is still positive. Both being active does not
 					// double it.
@@ -87,7 +87,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nan1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -1294,7 +1294,7 @@ public partial class NandiziHit : MonoBehaviour
 					}
 					this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "dazhao_nan1");
 					// The int overload excludes 20, so the damage is 15 to 19.
-					this.life -= (float)UnityEngine.Random.Range(15, 20);
+					this.life -= UnityEngine.Random.Range(15, 20);
 				}
 			}
 		}
@@ -1345,7 +1345,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nan1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -1394,7 +1394,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nan1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nan1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nan1 > 0f || zhuangtai.buff_wuditime_nan1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -1442,7 +1442,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nan2 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nan2 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nan2 > 0f || zhuangtai.buff_wuditime_nan2 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -1470,7 +1470,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nan2 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nan2 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nan2 > 0f || zhuangtai.buff_wuditime_nan2 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -1625,7 +1625,7 @@ public partial class NandiziHit : MonoBehaviour
 				this.mintime2 = 0.3f;
 				this.z = 6f;
 				this.Houzihit10();
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -1801,7 +1801,7 @@ public partial class NandiziHit : MonoBehaviour
 				this.mintime2 = 0.1f;
 				if (base.gameObject.GetComponent<NandiziAnimation>().state == NandiziAnimation.Hero_State.attack && base.gameObject.GetComponent<NandiziAttack>().state != NandiziAttack.Hero_Attack.fangyu)
 				{
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				}
 				else
 				{
@@ -1838,7 +1838,7 @@ public partial class NandiziHit : MonoBehaviour
 						this.y = 0.4f;
 						this.Houzihitfukong();
 					}
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				}
 				if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 				{
@@ -1868,7 +1868,7 @@ public partial class NandiziHit : MonoBehaviour
 				this.mintime2 = 0.1f;
 				if (base.gameObject.GetComponent<NandiziAnimation>().state == NandiziAnimation.Hero_State.attack && base.gameObject.GetComponent<NandiziAttack>().state != NandiziAttack.Hero_Attack.fangyu)
 				{
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				}
 				else
 				{
@@ -1901,7 +1901,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.Houzihit6();
 					}
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				}
 				if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 				{
@@ -2369,11 +2369,11 @@ public partial class NandiziHit : MonoBehaviour
 					// controller is disabled.
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)num9, 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, num9, 1.5f);
 					if (UnityEngine.Random.Range(0, 10) < 5)
 					{
-						this.dajitexiao(this.xueji1, 0f, (float)num9, -5f, 1.5f);
-						this.dajitexiao(this.xueji2, 0f, (float)num9, 0f, 1.5f);
+						this.dajitexiao(this.xueji1, 0f, num9, -5f, 1.5f);
+						this.dajitexiao(this.xueji2, 0f, num9, 0f, 1.5f);
 					}
 				}
 			}
@@ -2690,7 +2690,7 @@ public partial class NandiziHit : MonoBehaviour
 				// Energy blasts use a smaller scale. Ratings 3 to 7 add 1, 2, 4, 7 or 10, the flat
 				// bonus is a fifth of gongjiadd_nv1, and buff_gongjiadd counts at 0.4. Example:
 				// rating 6, gongjiadd 5 and an active buff of 5 give 6 + 7 + 1 + 2 = 16.
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.2f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.2f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd * 0.4f;
@@ -2740,7 +2740,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 10f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.2f;
+					this.life -= zhuangtai.gongjiadd_nv1 * 0.2f;
 					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd * 0.4f;
@@ -2824,7 +2824,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -2874,7 +2874,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -2966,7 +2966,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3010,7 +3010,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -3088,7 +3088,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3170,7 +3170,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3214,7 +3214,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -3304,7 +3304,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3371,7 +3371,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3443,7 +3443,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3487,7 +3487,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -3565,7 +3565,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3609,7 +3609,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -3690,7 +3690,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -3780,7 +3780,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 10f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.2f;
+				this.life -= zhuangtai.gongjiadd_nv2 * 0.2f;
 				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd * 0.4f;
@@ -3830,7 +3830,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 10f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.2f;
+					this.life -= zhuangtai.gongjiadd_nv2 * 0.2f;
 					if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd * 0.4f;
@@ -3925,7 +3925,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -3975,7 +3975,7 @@ public partial class NandiziHit : MonoBehaviour
 						{
 							this.life -= 25f;
 						}
-						this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+						this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 						if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 						{
 							this.life -= zhuangtai.buff_gongjiadd;
@@ -4058,7 +4058,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -4108,7 +4108,7 @@ public partial class NandiziHit : MonoBehaviour
 					{
 						this.life -= 25f;
 					}
-					this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+					this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 					if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 					{
 						this.life -= zhuangtai.buff_gongjiadd;
@@ -4206,7 +4206,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -4311,7 +4311,7 @@ public partial class NandiziHit : MonoBehaviour
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
-					this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+					this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 					if (UnityEngine.Random.Range(0, 10) > 6)
 					{
 						this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -4323,7 +4323,7 @@ public partial class NandiziHit : MonoBehaviour
 				}
 				else
 				{
-					this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+					this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 					this.life -= 0.1f;
 				}
 				if (base.GetComponent<CharacterController>().isGrounded)
@@ -4385,7 +4385,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -4484,7 +4484,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;
@@ -4558,7 +4558,7 @@ public partial class NandiziHit : MonoBehaviour
 			{
 				this.life -= 25f;
 			}
-			this.life -= (float)zhuangtai.gongjiadd_nv1 * 0.5f;
+			this.life -= zhuangtai.gongjiadd_nv1 * 0.5f;
 			if (zhuangtai.buff_gongjitime_nv1 > 0f || zhuangtai.buff_wuditime_nv1 > 0f)
 			{
 				this.life -= zhuangtai.buff_gongjiadd;
@@ -4633,7 +4633,7 @@ public partial class NandiziHit : MonoBehaviour
 				{
 					this.life -= 25f;
 				}
-				this.life -= (float)zhuangtai.gongjiadd_nv2 * 0.5f;
+				this.life -= zhuangtai.gongjiadd_nv2 * 0.5f;
 				if (zhuangtai.buff_gongjitime_nv2 > 0f || zhuangtai.buff_wuditime_nv2 > 0f)
 				{
 					this.life -= zhuangtai.buff_gongjiadd;

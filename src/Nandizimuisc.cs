@@ -30,7 +30,7 @@ public class Nandizimuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.15f && ren.GetComponent<Animation>()["gongji01"].time < 0.36f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yx = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -52,7 +52,7 @@ public class Nandizimuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji02"].time > 0.65f && ren.GetComponent<Animation>()["gongji02"].time < 0.86f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yx = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -74,7 +74,7 @@ public class Nandizimuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji03"].time > 1.6f && ren.GetComponent<Animation>()["gongji03"].time < 1.9f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yx = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {

@@ -5434,7 +5434,7 @@ public class NanyurenHit : MonoBehaviour {
         Vector3 eulerAngles = transform.rotation.eulerAngles;
         eulerAngles += new Vector3(x, y, z);
         cc.eulerAngles = eulerAngles;
-        GameObject gg = Instantiate(texiao, transform.position + new Vector3(0, posy, 0), cc) as GameObject;
+        GameObject gg = Instantiate(texiao, transform.position + new Vector3(0, posy, 0), cc);
     }
     /// <summary>
     /// Scratch rotation reused by dajitexiao so each call does not build a new one.

@@ -27,7 +27,7 @@ public class Nanyurenmuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji01"].time > 1.1f && ren.GetComponent<Animation>()["gongji01"].time < 1.4f && !chufa)
                     {
                         chufa = true;
-                        GameObject yinxiaoo = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yinxiaoo = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoo.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (yinxiaoo.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             yinxiaoo.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -51,7 +51,7 @@ public class Nanyurenmuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji02"].time > 0.2f && ren.GetComponent<Animation>()["gongji02"].time < 0.4f && !chufa)
                     {
                         chufa = true;
-                        GameObject yinxiaoo = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yinxiaoo = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiaoo.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (yinxiaoo.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             yinxiaoo.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();

@@ -36,7 +36,7 @@ public class NiaoRen_Appear : MonoBehaviour {
 		wuqi.GetComponent<MeshRenderer>().enabled = false;
 
 		//溶解特效1
-		GameObject temp = (GameObject)GameObject.Instantiate(NR_Appear_FX_01,this.transform.position,this.transform.rotation);
+		GameObject temp = GameObject.Instantiate(NR_Appear_FX_01,this.transform.position,this.transform.rotation);
 		temp.transform.parent=null;
 
 		//等待
@@ -66,7 +66,7 @@ public class NiaoRen_Appear : MonoBehaviour {
 
 
 		//落地特效
-		temp = (GameObject)GameObject.Instantiate(NR_Appear_FX_03,wuqi.transform.position,wuqi.transform.rotation);
+		temp = GameObject.Instantiate(NR_Appear_FX_03,wuqi.transform.position,wuqi.transform.rotation);
 		// Parented to the weapon so the landing effect follows it.
 		temp.transform.parent=wuqi.transform;
 

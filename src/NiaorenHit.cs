@@ -1290,7 +1290,7 @@ public class NiaorenHit : MonoBehaviour
 				}
 				// The effect gets a random roll between 1 and 349 degrees so repeated hits do not
 				// overlap.
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(1, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(1, 350), 1.5f);
 				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
@@ -1581,11 +1581,11 @@ public class NiaorenHit : MonoBehaviour
 						lianjicc.lianjidjs = 1f;
 						MouseLookcc.layuan = true;
 						MouseLookcc.layuanfx = -nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
-						this.dajitexiao(this.texiao1, 0f, 0f, (float)angle, 1.5f);
+						this.dajitexiao(this.texiao1, 0f, 0f, angle, 1.5f);
 						if (UnityEngine.Random.Range(0, 10) < 5)
 						{
-							this.dajitexiao(this.xueji1, 0f, (float)angle, -5f, 1.5f);
-							this.dajitexiao(this.xueji2, 0f, (float)angle, 0f, 1.5f);
+							this.dajitexiao(this.xueji1, 0f, angle, -5f, 1.5f);
+							this.dajitexiao(this.xueji2, 0f, angle, 0f, 1.5f);
 						}
 						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
 						this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
@@ -1696,7 +1696,7 @@ public class NiaorenHit : MonoBehaviour
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
 					Time.timeScale = 0.3f;
 				}
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 180), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 180), 1.5f);
 				if (nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
@@ -1943,7 +1943,7 @@ public class NiaorenHit : MonoBehaviour
 				this.mintime2 = 0.3f;
 				this.z = 6f;
 				this.Houzihit10();
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -2086,7 +2086,7 @@ public class NiaorenHit : MonoBehaviour
 					this.y = 0.4f;
 					this.Houzihitfukong();
 				}
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -2132,7 +2132,7 @@ public class NiaorenHit : MonoBehaviour
 				{
 					this.Houzihit6();
 				}
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				if (nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -2481,11 +2481,11 @@ public class NiaorenHit : MonoBehaviour
 					}
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)angle, 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, angle, 1.5f);
 					if (UnityEngine.Random.Range(0, 10) < 5)
 					{
-						this.dajitexiao(this.xueji1, 0f, (float)angle, -5f, 1.5f);
-						this.dajitexiao(this.xueji2, 0f, (float)angle, 0f, 1.5f);
+						this.dajitexiao(this.xueji1, 0f, angle, -5f, 1.5f);
+						this.dajitexiao(this.xueji2, 0f, angle, 0f, 1.5f);
 					}
 				}
 			}
@@ -3941,7 +3941,7 @@ public class NiaorenHit : MonoBehaviour
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
 				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
-				this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+				this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 				if (UnityEngine.Random.Range(0, 10) > 6)
 				{
 					this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -3954,7 +3954,7 @@ public class NiaorenHit : MonoBehaviour
 			}
 			else
 			{
-				this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+				this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 				this.life -= 0.1f;
 			}
 			this.tmpd_nv2dingshen = false;

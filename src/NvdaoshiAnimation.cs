@@ -16,7 +16,7 @@ public partial class NvdaoshiAnimation : MonoBehaviour
 	{
 		this.moveDirection = Vector3.zero;
 		this.state = NvdaoshiAnimation.Hero_State.idle;
-		this.suijiqishen = (float)UnityEngine.Random.Range(8, 15) * 0.1f;
+		this.suijiqishen = UnityEngine.Random.Range(8, 15) * 0.1f;
 		this.chushipos = base.gameObject.transform.position;
 		this.zhengchangcaizhi = this.body.GetComponent<Renderer>().material;
 	}

@@ -224,7 +224,7 @@ public class NvdaoshiCaozuo : MonoBehaviour
                         this.paihuaitime += Time.deltaTime;
                         // A new stance is drawn every 2.5 to 3.4 seconds, chosen at random each
                         // time.
-                        if (this.paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f)
+                        if (this.paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f)
                         {
                             this.paihuaitime = 0f;
                             // Range(int,int) excludes the upper bound, so stances run 1.6 to 3.0

@@ -53,7 +53,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 		// The voice line needs more than four hits since the last one plus a roughly even
 		// Random.Range roll, so it plays at most once per five hits.
 		shoujipeiyinpd++;
-		if ((float)Random.Range(0, 100) > 50f && shoujipeiyinpd > 4)
+		if (Random.Range(0, 100) > 50f && shoujipeiyinpd > 4)
 		{
 			shoujipeiyinpd = 0;
 			shoujiyinxiaopeiyin.GetComponent<shouji_muiscpeiyin>().shoujiyinxiao();

@@ -838,7 +838,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 							this.Houzihit6();
 						}
 						// Range(1, 350) gives a random effect value 1..349 per hit.
-						this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(1, 350), 1.5f);
+						this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(1, 350), 1.5f);
 					}
 					if (this.nan1.GetComponent<caozuo_nan1>().enabled)
 					{
@@ -1255,11 +1255,11 @@ public partial class NvdaoshiHit : MonoBehaviour
 							MouseLookcc.layuan = true;
 							// Negative pull equal to clip time.
 							MouseLookcc.layuanfx = -this.nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
-							this.dajitexiao(texiao1, 0f, 0f, (float)tmprd2, 1.5f);
+							this.dajitexiao(texiao1, 0f, 0f, tmprd2, 1.5f);
 							if (UnityEngine.Random.Range(0, 10) < 5)
 							{
-								this.dajitexiao(this.xueji1, 0f, (float)tmprd2, -5f, 1.5f);
-								this.dajitexiao(this.xueji2, 0f, (float)tmprd2, 0f, 1.5f);
+								this.dajitexiao(this.xueji1, 0f, tmprd2, -5f, 1.5f);
+								this.dajitexiao(this.xueji2, 0f, tmprd2, 0f, 1.5f);
 							}
 							Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
 							this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
@@ -1384,7 +1384,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 						Time.timeScale = 0.3f;
 					}
 					// Range(0, 180) gives a random effect value 0..179.
-					this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 180), 1.5f);
+					this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(0, 180), 1.5f);
 					if (this.nan1.GetComponent<caozuo_nan1>().enabled)
 					{
 						lianjicc.lianji++;
@@ -1396,7 +1396,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 						}
 						this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "dazhao_nan1");
 						// Integer Range(15, 20) yields 15..19, so damage varies per contact.
-						this.life -= (float)UnityEngine.Random.Range(15, 20);
+						this.life -= UnityEngine.Random.Range(15, 20);
 					}
 				}
 			}
@@ -1680,7 +1680,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 					this.z = 6f;
 					// This reaction runs unconditionally, even when nan2 is not controlled.
 					this.Houzihit10();
-					this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+					this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 					if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 					{
 						lianjicc.lianji++;
@@ -1860,7 +1860,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 					this.mintime2 = 0.1f;
 					if (((base.gameObject.GetComponent<NvdaoshiAnimation>().state == NvdaoshiAnimation.Hero_State.attack) && (base.gameObject.GetComponent<NvdaoshiAttack>().state != NvdaoshiAttack.Hero_Attack.fangyu)))
 					{
-						this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+						this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 					}
 					else if (((base.gameObject.GetComponent<NvdaoshiAnimation>().state == NvdaoshiAnimation.Hero_State.attack) && (base.gameObject.GetComponent<NvdaoshiAttack>().state == NvdaoshiAttack.Hero_Attack.fangyu)) || this.state == Hero_Hit.fangyushouji)
 					{
@@ -1899,7 +1899,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 							this.y = 0.4f;
 							this.Houzihitfukong();
 						}
-						this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+						this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 					}
 					if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 					{
@@ -1930,7 +1930,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 					this.mintime2 = 0.1f;
 					if (((base.gameObject.GetComponent<NvdaoshiAnimation>().state == NvdaoshiAnimation.Hero_State.attack) && (base.gameObject.GetComponent<NvdaoshiAttack>().state != NvdaoshiAttack.Hero_Attack.fangyu)))
 					{
-						this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+						this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 					}
 					else if (((base.gameObject.GetComponent<NvdaoshiAnimation>().state == NvdaoshiAnimation.Hero_State.attack) && (base.gameObject.GetComponent<NvdaoshiAttack>().state == NvdaoshiAttack.Hero_Attack.fangyu)) || this.state == Hero_Hit.fangyushouji)
 					{
@@ -1965,7 +1965,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 						{
 							this.Houzihit6();
 						}
-						this.dajitexiao(texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 2.5f);
+						this.dajitexiao(texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 2.5f);
 					}
 					if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 					{
@@ -2435,11 +2435,11 @@ public partial class NvdaoshiHit : MonoBehaviour
 						// Combo is counted here without checking control, unlike most branches.
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
-						this.dajitexiao(this.texiao1, 0f, 0f, (float)tmprd2, 1.5f);
+						this.dajitexiao(this.texiao1, 0f, 0f, tmprd2, 1.5f);
 						if (UnityEngine.Random.Range(0, 10) < 5)
 						{
-							this.dajitexiao(this.xueji1, 0f, (float)tmprd2, -5f, 1.5f);
-							this.dajitexiao(this.xueji2, 0f, (float)tmprd2, 0f, 1.5f);
+							this.dajitexiao(this.xueji1, 0f, tmprd2, -5f, 1.5f);
+							this.dajitexiao(this.xueji2, 0f, tmprd2, 0f, 1.5f);
 						}
 					}
 				}
@@ -4411,7 +4411,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 						lianjicc.lianji++;
 						lianjicc.lianjidjs = 1f;
 						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
-						this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+						this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 						if (UnityEngine.Random.Range(0, 10) > 6)
 						{
 							this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -4424,7 +4424,7 @@ public partial class NvdaoshiHit : MonoBehaviour
 					}
 					else
 					{
-						this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+						this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 						// An AI-driven nv2's binding deals only 0.1 per tick.
 						this.life -= 0.1f;
 					}

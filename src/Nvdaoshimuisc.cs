@@ -70,7 +70,7 @@ public class Nvdaoshimuisc : MonoBehaviour
 			if (ren.GetComponent<Animation>()["gongji01"].time > 0.15f && ren.GetComponent<Animation>()["gongji01"].time < 0.36f && !chufa)
 			{
 				chufa = true;
-				GameObject gameObject = (GameObject)Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
+				GameObject gameObject = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				gameObject.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
 				if (gameObject.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				{
@@ -93,7 +93,7 @@ public class Nvdaoshimuisc : MonoBehaviour
 			if (ren.GetComponent<Animation>()["gongji02"].time > 0.15f && ren.GetComponent<Animation>()["gongji02"].time < 0.36f && !chufa)
 			{
 				chufa = true;
-				GameObject gameObject2 = (GameObject)Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
+				GameObject gameObject2 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				gameObject2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
 				if (gameObject2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				{
@@ -114,7 +114,7 @@ public class Nvdaoshimuisc : MonoBehaviour
 			if (ren.GetComponent<Animation>()["gongji03"].time > 1.4f && ren.GetComponent<Animation>()["gongji03"].time < 1.56f && !chufa)
 			{
 				chufa = true;
-				GameObject gameObject3 = (GameObject)Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
+				GameObject gameObject3 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
 				if (gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				{

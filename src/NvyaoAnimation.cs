@@ -72,7 +72,7 @@ public partial class NvyaoAnimation : MonoBehaviour
             {
                 bodys[ii1].gameObject.SetActive(false);
             }
-            pifuobj = Instantiate(pifu) as GameObject;
+            pifuobj = Instantiate(pifu);
             pifuobj.SetActive(true);
             pifuobj.AddComponent<Person_muou_xg>();
             pifuobj.GetComponent<Person_muou_xg>().zhu = true;

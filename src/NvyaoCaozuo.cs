@@ -256,7 +256,7 @@ public class NvyaoCaozuo : MonoBehaviour {
                 chuchangpd = true;
                 if (zhonglei == 1)
                 {
-                    GameObject xl = Instantiate(chuchangxl, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject xl = Instantiate(chuchangxl, gameObject.transform.position, gameObject.transform.rotation);
                     if (zhuangtai.mod_nvyao_pifu == null)
                     {
                         xl.GetComponent<TongYong_Appear>().Orig = gameObject.GetComponent<NvyaoAnimation>().body;

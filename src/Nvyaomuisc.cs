@@ -50,7 +50,7 @@ public class Nvyaomuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation>() ["gongji01"].time > 0.05f && ren.GetComponent<Animation>() ["gongji01"].time<0.3f && !chufa) {
 					chufa = true;
 					if (Random.Range (0, 100) < 40) {
-						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;						
+						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);						
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji1;
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                         {
@@ -72,7 +72,7 @@ public class Nvyaomuisc : MonoBehaviour {
                     }
 				} else if (ren.GetComponent<Animation>() ["gongji01"].time > 0.5f && ren.GetComponent<Animation>() ["gongji01"].time < 0.7f && !chufa) {
 					chufa = true;
-					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji1_1;
 					if (bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().isPlaying) {
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource>().Stop();
@@ -92,7 +92,7 @@ public class Nvyaomuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation>() ["gongji02"].time > 0.18f && ren.GetComponent<Animation>() ["gongji02"].time<0.3f && !chufa) {
 					chufa = true;
 					if (Random.Range (0, 100) < 40) {
-						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji2;
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                         {
@@ -111,7 +111,7 @@ public class Nvyaomuisc : MonoBehaviour {
                     }
 				} else if (ren.GetComponent<Animation>() ["gongji02"].time > 1f && ren.GetComponent<Animation>() ["gongji02"].time < 1.1f && !chufa) {
 					chufa = true;
-					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = outu;
 					if (bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().isPlaying) {
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource>().Stop();
@@ -130,7 +130,7 @@ public class Nvyaomuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation>() ["gongji03"].time > 0.08f && ren.GetComponent<Animation>() ["gongji03"].time<0.3f && !chufa) {
 					chufa = true;
 					if (Random.Range (0, 100) < 40) {
-						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji2;
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                         {
@@ -149,7 +149,7 @@ public class Nvyaomuisc : MonoBehaviour {
                     }
 				} else if (ren.GetComponent<Animation>() ["gongji03"].time > 0.48f && ren.GetComponent<Animation>() ["gongji03"].time < 0.6f && !chufa) {
 					chufa = true;
-					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = yinbo;
 					if (bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().isPlaying) {
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource>().Stop();
@@ -169,7 +169,7 @@ public class Nvyaomuisc : MonoBehaviour {
 				// random roll.
 				if (ren.GetComponent<Animation>() ["gongji04"].time > 0.1f && ren.GetComponent<Animation>() ["gongji04"].time<0.5f && !chufa) {
 					chufa = true;
-					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					bb.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=puji2;
                     if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                     {
@@ -187,7 +187,7 @@ public class Nvyaomuisc : MonoBehaviour {
                     bb.GetComponent<yinxiaoover>().animationname = "gongji04";
                 } else if (ren.GetComponent<Animation>() ["gongji04"].time > 2.5f && ren.GetComponent<Animation>() ["gongji04"].time < 3f && !chufa) {
 					chufa = true;
-					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji1_1;
 					if (bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().isPlaying) {
 						bb.GetComponent<AudioSource> ().GetComponent<AudioSource>().Stop();
@@ -209,7 +209,7 @@ public class Nvyaomuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation>() ["gongji03"].time > 0.5f && ren.GetComponent<Animation>() ["gongji03"].time<0.65f && !chufa) {
 					chufa = true;
 					if (Random.Range (0, 100) < 70) {
-						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+						GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 						bb.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=puji1;
                         if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                         {
@@ -231,7 +231,7 @@ public class Nvyaomuisc : MonoBehaviour {
 				// The teleport-in cue uses the "shunyi" animation, 0.4 to 0.5 seconds.
 				if (ren.GetComponent<Animation>() ["shunyi"].time > 0.4f && ren.GetComponent<Animation>() ["shunyi"].time<0.5f && !chufa) {
 					chufa = true;
-					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject bb = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					bb.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji1;
                     if (peiyin_mod[0] != null && peiyin_mod[1] != null && peiyin_mod[2] != null && peiyin_mod[3] != null && peiyin_mod[4] != null)
                     {

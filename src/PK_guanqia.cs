@@ -320,18 +320,18 @@ public class PK_guanqia : MonoBehaviour
             {
                 this.time_daojishi -= Time.deltaTime;
 
-                if ((double)this.time_daojishi > 0.0)
+                if (time_daojishi > 0.0)
                 {
                     this.kongqiqiang_zb.SetActive(true);
                 }
                 else if (this.kongqiqiang_zb.activeSelf)
                     this.kongqiqiang_zb.SetActive(false);
 
-                if ((double)this.time_daojishi < 4.0 && (double)this.time_daojishi > 3.0)
+                if (time_daojishi < 4.0 && time_daojishi > 3.0)
                 {
                     // The alpha set to 1 marks the cue as already played. The next band zeroes it,
                     // so the digit image stays for exactly one second.
-                    if (!this.audio_san.GetComponent<AudioSource>().isPlaying && (double)this.santouming != 1.0)
+                    if (!this.audio_san.GetComponent<AudioSource>().isPlaying && santouming != 1.0)
                     {
                         this.santouming = 1f;
                         this.audio_san.GetComponent<AudioSource>().Play();
@@ -339,33 +339,33 @@ public class PK_guanqia : MonoBehaviour
                         this.audio_san.GetComponent<AudioSource>().time = 0.1f;
                     }
                 }
-                else if ((double)this.time_daojishi < 3.0 && (double)this.time_daojishi > 2.0)
+                else if (time_daojishi < 3.0 && time_daojishi > 2.0)
                 {
                     this.santouming = 0f;
 
-                    if (!this.audio_er.GetComponent<AudioSource>().isPlaying && (double)this.ertouming != 1.0)
+                    if (!this.audio_er.GetComponent<AudioSource>().isPlaying && ertouming != 1.0)
                     {
                         this.ertouming = 1f;
                         this.audio_er.GetComponent<AudioSource>().Play();
                         this.audio_er.GetComponent<AudioSource>().time = 0.1f;
                     }
                 }
-                else if ((double)this.time_daojishi < 2.0 && (double)this.time_daojishi > 1.0)
+                else if (time_daojishi < 2.0 && time_daojishi > 1.0)
                 {
                     this.ertouming = 0f;
 
-                    if (!this.audio_yi.GetComponent<AudioSource>().isPlaying && (double)this.yitouming != 1.0)
+                    if (!this.audio_yi.GetComponent<AudioSource>().isPlaying && yitouming != 1.0)
                     {
                         this.yitouming = 1f;
                         this.audio_yi.GetComponent<AudioSource>().Play();
                         this.audio_yi.GetComponent<AudioSource>().time = 0.25f;
                     }
                 }
-                else if ((double)this.time_daojishi < 1.0 && (double)this.time_daojishi > 0.0)
+                else if (time_daojishi < 1.0 && time_daojishi > 0.0)
                 {
                     this.yitouming = 0f;
 
-                    if (!this.audio_kaishi.GetComponent<AudioSource>().isPlaying && (double)this.kaishitouming != 1.0)
+                    if (!this.audio_kaishi.GetComponent<AudioSource>().isPlaying && kaishitouming != 1.0)
                     {
                         this.kaishitouming = 1f;
                         this.audio_kaishi.GetComponent<AudioSource>().Play();
@@ -396,7 +396,7 @@ public class PK_guanqia : MonoBehaviour
 
             // A death only counts once the countdown has passed zero, so a die state before the
             // round starts is ignored.
-            if ((double)this.time_daojishi < 0.0)
+            if (time_daojishi < 0.0)
                 this.siwangxinhao = true;
         }
 
@@ -517,7 +517,7 @@ public class PK_guanqia : MonoBehaviour
 
         // Scale is screen width over 1920, e.g. 1280 gives about 0.667. The two ultrawide sizes
         // use fixed values instead.
-        float num = (float)Screen.width * 1f / 1920f * 1f;
+        float num = Screen.width * 1f / 1920f * 1f;
 
         if (Screen.width == 2560 && Screen.height == 1080)
             num = 1f;
@@ -585,19 +585,19 @@ public class PK_guanqia : MonoBehaviour
         GUI.Label(new Rect(num2 * num, num3 * num + 58f * num, 680f * num, 100f * num), "按CAPS键或左摇杆+右摇杆 发送请求");
         GUI.Label(new Rect(num2 * num, num3 * num + 58f * num, 680f * num, 100f * num), "按CAPS键或左摇杆+右摇杆 发送请求");
 
-        if ((double)this.time_daojishi > 0.0)
+        if (time_daojishi > 0.0)
         {
-            GUI.DrawTexture(new Rect(26f * num, 360f * num, (float)this.wenzidi.width * 0.35f * num, (float)this.wenzidi.height * 0.35f * num), this.wenzidi);
-            GUI.DrawTexture(new Rect(26f * num, 360f * num, (float)this.wenzidi.width * 0.35f * num, (float)this.wenzidi.height * 0.35f * num), this.wenzidi1);
-            GUI.DrawTexture(new Rect(26f * num, 360f * num, (float)this.wenzidi.width * 0.35f * num, (float)this.wenzidi.height * 0.35f * num), this.wenzidi1);
+            GUI.DrawTexture(new Rect(26f * num, 360f * num, wenzidi.width * 0.35f * num, wenzidi.height * 0.35f * num), this.wenzidi);
+            GUI.DrawTexture(new Rect(26f * num, 360f * num, wenzidi.width * 0.35f * num, wenzidi.height * 0.35f * num), this.wenzidi1);
+            GUI.DrawTexture(new Rect(26f * num, 360f * num, wenzidi.width * 0.35f * num, wenzidi.height * 0.35f * num), this.wenzidi1);
             GUI.Label(new Rect(num2 * num, num3 * num, 680f * num, 100f * num), "距离切磋开始还有" + (int)this.time_daojishi + "秒");
             GUI.Label(new Rect(num2 * num, num3 * num, 680f * num, 100f * num), "距离切磋开始还有" + (int)this.time_daojishi + "秒");
         }
         else
         {
-            GUI.DrawTexture(new Rect(26f * num, 360f * num, (float)this.wenzidi.width * 0.35f * num, (float)this.wenzidi.height * 0.35f * num), this.wenzidi);
-            GUI.DrawTexture(new Rect(26f * num, 360f * num, (float)this.wenzidi.width * 0.35f * num, (float)this.wenzidi.height * 0.35f * num), this.wenzidi1);
-            GUI.DrawTexture(new Rect(26f * num, 360f * num, (float)this.wenzidi.width * 0.35f * num, (float)this.wenzidi.height * 0.35f * num), this.wenzidi1);
+            GUI.DrawTexture(new Rect(26f * num, 360f * num, wenzidi.width * 0.35f * num, wenzidi.height * 0.35f * num), this.wenzidi);
+            GUI.DrawTexture(new Rect(26f * num, 360f * num, wenzidi.width * 0.35f * num, wenzidi.height * 0.35f * num), this.wenzidi1);
+            GUI.DrawTexture(new Rect(26f * num, 360f * num, wenzidi.width * 0.35f * num, wenzidi.height * 0.35f * num), this.wenzidi1);
             GUI.Label(new Rect(num2 * num, num3 * num, 680f * num, 100f * num), "五局三胜");
             GUI.Label(new Rect(num2 * num, num3 * num, 680f * num, 100f * num), "五局三胜");
         }

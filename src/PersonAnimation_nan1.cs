@@ -442,13 +442,13 @@ public partial class PersonAnimation_nan1 : MonoBehaviour
         // Both transformation models are parented with zero local offset and rotation, so they
         // follow the character exactly. The second one is scaled to 0.8.
         GameObject obj = Resources.Load("bianshen/SiZuGuai_skin (caozuo)") as GameObject;
-        this.gouobj = (Object.Instantiate(obj) as GameObject);
+        this.gouobj = Object.Instantiate(obj);
         this.gouobj.transform.parent = base.gameObject.transform;
         this.gouobj.transform.localPosition = new Vector3(0f, 0f, 0f);
         this.gouobj.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
         this.gouobj.transform.localScale = new Vector3(1f, 1f, 1f);
         GameObject obj2 = Resources.Load("bianshen/Sizujingying_skin (caozuo)") as GameObject;
-        this.dagouobj = (Object.Instantiate(obj2) as GameObject);
+        this.dagouobj = Object.Instantiate(obj2);
         this.dagouobj.transform.parent = base.gameObject.transform;
         this.dagouobj.transform.localPosition = new Vector3(0f, 0f, 0f);
         this.dagouobj.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
@@ -471,7 +471,7 @@ public partial class PersonAnimation_nan1 : MonoBehaviour
         if (base.gameObject.GetComponent<caozuo_nan1>().zhonglei == 2 && base.gameObject.name != "fj_yadianna")
         {
             GameObject obj3 = Resources.Load("juese/XinMeiMei_XiaoLi_N3") as GameObject;
-            this.meimeiobj = (Object.Instantiate(obj3) as GameObject);
+            this.meimeiobj = Object.Instantiate(obj3);
             this.meimeiobj.transform.parent = base.gameObject.transform;
             this.meimeiobj.transform.localPosition = new Vector3(0f, 0f, 0f);
             this.meimeiobj.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
@@ -481,7 +481,7 @@ public partial class PersonAnimation_nan1 : MonoBehaviour
             this.meimeiobj.SetActive(false);
             base.gameObject.GetComponent<PersonEffect_nan1>().shunyinew = this.meimeiobj;
             GameObject obj4 = Resources.Load("juese/XinMeiMei_XiaoLi_dudou") as GameObject;
-            this.meimeiobj1 = (Object.Instantiate(obj4) as GameObject);
+            this.meimeiobj1 = Object.Instantiate(obj4);
             this.meimeiobj1.transform.parent = base.gameObject.transform;
             this.meimeiobj1.transform.localPosition = new Vector3(0f, 0f, 0f);
             this.meimeiobj1.transform.localEulerAngles = new Vector3(0f, 0f, 0f);

@@ -313,7 +313,7 @@ public class PersonAnimation_nan2 : MonoBehaviour
 		}
 		kaishiluodi -= Time.deltaTime;
 		// A monster target with this name is always dropped.
-		if ((bool)(UnityEngine.Object)target_guai && target_guai.name == "gzbb(guagou)")
+		if ((bool)target_guai && target_guai.name == "gzbb(guagou)")
 		{
 			target_guai = null;
 		}
@@ -343,7 +343,7 @@ public class PersonAnimation_nan2 : MonoBehaviour
 		// Movement is applied here, once per rendered frame, using the vector FixedUpdate built.
 		// bossweiyi is an extra displacement added on top, and everything is scaled by
 		// zhuangtai.ysbs.
-		if ((maincc.gamenum != 1 || base.gameObject.GetComponent<caozuo_nan2>().enabled) && (bool)(UnityEngine.Object)controller)
+		if ((maincc.gamenum != 1 || base.gameObject.GetComponent<caozuo_nan2>().enabled) && (bool)controller)
 		{
 			controller.Move((moveDirection * Time.deltaTime + bossweiyi * Time.deltaTime) * zhuangtai.ysbs);
 		}

@@ -160,17 +160,17 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
             if (this.state == PersonAnimation_wanjia1.Hero_State.idle && this.gameObject.transform.parent.gameObject.name == "zhujue")
             {
                 this.legpd += Time.deltaTime;
-                if ((double) this.legpd > 0.0500000007450581)
+                if (legpd > 0.0500000007450581)
                 {
                     this.gameObject.GetComponent<LegAnimator>().useIK = true;
                     // Adjustment distance grows by 10.2 per second up to about 0.45. At 60 frames
                     // a step adds about 0.17, so it reaches the limit in about 3 frames and may
                     // overshoot slightly, because the check is made before the add.
-                    if ((double) this.gameObject.GetComponent<LegAnimator>().maxIKAdjustmentDistance < 0.449999988079071)
+                    if (gameObject.GetComponent<LegAnimator>().maxIKAdjustmentDistance < 0.449999988079071)
                         this.gameObject.GetComponent<LegAnimator>().maxIKAdjustmentDistance += Time.deltaTime * 10.2f;
                     // Foot angle grows by 180 degrees per second toward 35, which takes about 0.2
                     // seconds. It can also overshoot by one step.
-                    if ((double) this.gameObject.GetComponent<LegAnimator>().maxFootRotationAngle < 35.0)
+                    if (gameObject.GetComponent<LegAnimator>().maxFootRotationAngle < 35.0)
                         this.gameObject.GetComponent<LegAnimator>().maxFootRotationAngle += Time.deltaTime * 180f;
                 }
             }
@@ -238,11 +238,11 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         // Rights roll back toward upright at 35 degrees per second. eulerAngles.z is in the range
         // 0 to 360, so tilts below 90 count down and tilts above 270 count up. Within 0.1 degree
         // of upright the roll stops, to avoid oscillating around 0.
-        if ((double) this.transform.eulerAngles.z > 0.100000001490116 &&
-            (double) this.transform.eulerAngles.z < 90.0)
+        if (transform.eulerAngles.z > 0.100000001490116 &&
+            transform.eulerAngles.z < 90.0)
             this.transform.eulerAngles -= new Vector3(0.0f, 0.0f, Time.deltaTime * 35f);
-        else if ((double) this.transform.eulerAngles.z < 359.899993896484 &&
-                 (double) this.transform.eulerAngles.z > 270.0)
+        else if (transform.eulerAngles.z < 359.899993896484 &&
+                 transform.eulerAngles.z > 270.0)
             this.transform.eulerAngles += new Vector3(0.0f, 0.0f, Time.deltaTime * 35f);
     }
 
@@ -256,11 +256,11 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
             this.gameObject.GetComponent<Animation>().CrossFade("xuanyun", 0.2f);
         else
             this.gameObject.GetComponent<Animation>().Play("xuanyun");
-        if ((double) this.transform.eulerAngles.z > 0.100000001490116 &&
-            (double) this.transform.eulerAngles.z < 90.0)
+        if (transform.eulerAngles.z > 0.100000001490116 &&
+            transform.eulerAngles.z < 90.0)
             this.transform.eulerAngles -= new Vector3(0.0f, 0.0f, Time.deltaTime * 35f);
-        else if ((double) this.transform.eulerAngles.z < 359.899993896484 &&
-                 (double) this.transform.eulerAngles.z > 270.0)
+        else if (transform.eulerAngles.z < 359.899993896484 &&
+                 transform.eulerAngles.z > 270.0)
             this.transform.eulerAngles += new Vector3(0.0f, 0.0f, Time.deltaTime * 35f);
     }
 
@@ -277,7 +277,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         // Returns to idle 0.1 seconds before the clip ends, with the end pulled earlier by
         // fps.ccyanchi.
         if ((double) this.GetComponent<Animation>()["ting"].time <=
-            (double) this.GetComponent<Animation>()["ting"].length - 0.100000001490116 - (double) fps.ccyanchi)
+            (double) this.GetComponent<Animation>()["ting"].length - 0.100000001490116 - fps.ccyanchi)
             return;
         this.state = PersonAnimation_wanjia1.Hero_State.idle;
     }
@@ -286,7 +286,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
     {
         if (!this.qibosspd)
         {
-            if ((double) zhuangtai.paoku > 0.0)
+            if (zhuangtai.paoku > 0.0)
             {
                 zhuangtai.fjwuqi = 1;
                 this.gameObject.GetComponent<Animation>()["run"].speed = 1.3f;
@@ -316,7 +316,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
                     }
                     else if (zhuangtai.fjwuqi == 1)
                     {
-                        this.gameObject.GetComponent<Animation>()["najianpao"].speed = (float) (1.0 * (double) zhuangtai.shijianzanting_shadan * 0.899999976158142);
+                        this.gameObject.GetComponent<Animation>()["najianpao"].speed = (float) (1.0 * zhuangtai.shijianzanting_shadan * 0.899999976158142);
                         this.gameObject.GetComponent<Animation>().CrossFade("najianpao", 0.2f);
                         if ((double) this.gameObject.GetComponent<Animation>()["najianpao"].time >
                             (double) this.gameObject.GetComponent<Animation>()["najianpao"].length)
@@ -371,7 +371,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
                 // term is multiplied by 0.
                 if (this.zhuanshen_ok)
                 {
-                    if ((double) zhuangtai.paoku > 0.0)
+                    if (zhuangtai.paoku > 0.0)
                     {
                         zhuangtai.fjwuqi = 1;
                         // Forward speed is 5.3 * 1.1 * 1.3, about 7.58 units per second. It is
@@ -460,7 +460,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         this.moveDirection = new Vector3(0.0f, -0.01f, 0.0f);
         // Ends 0.15 seconds before the clip's end, minus fps.ccyanchi, and returns to idle.
         if ((double) this.GetComponent<Animation>()["daiji_guodu"].time <=
-            (double) this.GetComponent<Animation>()["daiji_guodu"].length - 0.150000005960464 - (double) fps.ccyanchi)
+            (double) this.GetComponent<Animation>()["daiji_guodu"].length - 0.150000005960464 - fps.ccyanchi)
             return;
         this.state = PersonAnimation_wanjia1.Hero_State.idle;
     }
@@ -473,7 +473,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         // Hands over to run 0.55 seconds before the clip's end, minus fps.ccyanchi, so the run
         // starts while the clip is still playing.
         if ((double) this.GetComponent<Animation>()["shoushi"].time <=
-            (double) this.GetComponent<Animation>()["shoushi"].length - 0.550000011920929 - (double) fps.ccyanchi)
+            (double) this.GetComponent<Animation>()["shoushi"].length - 0.550000011920929 - fps.ccyanchi)
             return;
         this.state = PersonAnimation_wanjia1.Hero_State.run;
     }
@@ -490,22 +490,22 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
             // about 0.35 per step.
             if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.050000000745058 &&
                 (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.150000005960464)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 4.5 * 0.579999983310699);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 4.5 * 0.579999983310699);
             else if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.150000005960464 &&
                      (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.200000002980232)
                 this.moveDirection.y = this.jumpSpeed * Time.deltaTime * 2.5f * 0.58f;
             else if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.200000002980232 &&
                      (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.300000011920929)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 1.0 * 0.579999983310699);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 1.0 * 0.579999983310699);
             else if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.300000011920929 &&
                      (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.349999994039536)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 0.5 * 0.5);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 0.5 * 0.5);
             else if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.349999994039536 &&
                      (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.400000005960464)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 0.0 * 0.5);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 0.0 * 0.5);
             else if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.400000005960464 &&
                      (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.449999988079071)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 1.5 * 0.5 * -1.0);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 1.5 * 0.5 * -1.0);
             else if ((double) this.GetComponent<Animation>()["tiaoyue"].time > 0.449999988079071 &&
                      (double) this.GetComponent<Animation>()["tiaoyue"].time < 0.5)
                 this.moveDirection.y = this.jumpSpeed * Time.deltaTime * 4f * 0.5f * -1f;
@@ -514,7 +514,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
             // A clip nearing its end switches to the falling-idle state. If the landing check
             // below also passes in the same step, jumpluodi wins because it is set last.
             if ((double) this.GetComponent<Animation>()["tiaoyue"].time >
-                (double) this.GetComponent<Animation>()["tiaoyue"].length - (double) fps.ccyanchi)
+                (double) this.GetComponent<Animation>()["tiaoyue"].length - fps.ccyanchi)
                 this.state = PersonAnimation_wanjia1.Hero_State.jumpdaiji;
             // Landing is accepted only after 0.4 seconds of clip time, so being grounded during
             // takeoff does not end the jump at once.
@@ -542,20 +542,20 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
                 this.moveDirection.y = this.jumpSpeed * Time.deltaTime * 1.5f * 0.58f * 0.88f;
             else if ((double) this.GetComponent<Animation>()["tiaoyuefangun"].time > 0.300000011920929 &&
                      (double) this.GetComponent<Animation>()["tiaoyuefangun"].time < 0.349999994039536)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 0.200000002980232 * 0.5 * 0.879999995231628);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 0.200000002980232 * 0.5 * 0.879999995231628);
             else if ((double) this.GetComponent<Animation>()["tiaoyuefangun"].time > 0.349999994039536 &&
                      (double) this.GetComponent<Animation>()["tiaoyuefangun"].time < 0.400000005960464)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 2.79999995231628 * 0.5 * -1.0 * 0.879999995231628);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 2.79999995231628 * 0.5 * -1.0 * 0.879999995231628);
             else if ((double) this.GetComponent<Animation>()["tiaoyuefangun"].time > 0.400000005960464 &&
                      (double) this.GetComponent<Animation>()["tiaoyuefangun"].time < 0.449999988079071)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 3.5 * 0.5 * -1.0 * 0.879999995231628);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 3.5 * 0.5 * -1.0 * 0.879999995231628);
             else if ((double) this.GetComponent<Animation>()["tiaoyuefangun"].time > 0.449999988079071 &&
                      (double) this.GetComponent<Animation>()["tiaoyuefangun"].time < 0.5)
-                this.moveDirection.y = (float) ((double) this.jumpSpeed * (double) Time.deltaTime * 5.0 * 0.5 * -1.0 * 0.879999995231628);
+                this.moveDirection.y = (float) (jumpSpeed * (double) Time.deltaTime * 5.0 * 0.5 * -1.0 * 0.879999995231628);
             else
                 this.moveDirection.y = this.jumpSpeed * Time.deltaTime * 5f * 0.5f * -1f * 0.88f;
             if ((double) this.GetComponent<Animation>()["tiaoyuefangun"].time >
-                (double) this.GetComponent<Animation>()["tiaoyuefangun"].length - (double) fps.ccyanchi)
+                (double) this.GetComponent<Animation>()["tiaoyuefangun"].length - fps.ccyanchi)
                 this.state = PersonAnimation_wanjia1.Hero_State.jumpdaiji;
             if (!(this.controller.isGrounded &&
                   (double) this.GetComponent<Animation>()["tiaoyuefangun"].time > 0.400000005960464))
@@ -584,7 +584,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
             this.moveDirection.y = this.jumpSpeed * Time.deltaTime * 1.4f;
         if ((double) this.GetComponent<Animation>()["kongzhongerliantiao1"].time <=
             (double) this.GetComponent<Animation>()["kongzhongerliantiao1"].length - 0.100000001490116 -
-            (double) fps.ccyanchi)
+             fps.ccyanchi)
             return;
         this.state = PersonAnimation_wanjia1.Hero_State.jumpdaiji;
     }
@@ -606,7 +606,7 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
             this.moveDirection.y = this.jumpSpeed * Time.deltaTime * 1.4f;
         if ((double) this.GetComponent<Animation>()["kongzhongerliantiao2"].time <=
             (double) this.GetComponent<Animation>()["kongzhongerliantiao2"].length - 0.100000001490116 -
-            (double) fps.ccyanchi)
+             fps.ccyanchi)
             return;
         this.state = PersonAnimation_wanjia1.Hero_State.jumpdaiji;
     }
@@ -623,20 +623,20 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         {
             // Hard landing: luodipd above 0.3 starts the luodi_big landing attack instead of the
             // plain landing, unless fjwuqi is 4 or the object is named "fj_fenshen".
-            if ((double) this.luodipd > 0.300000011920929 && zhuangtai.fjwuqi != 4 && this.gameObject.name != "fj_fenshen")
+            if (luodipd > 0.300000011920929 && zhuangtai.fjwuqi != 4 && this.gameObject.name != "fj_fenshen")
             {
                 this.state = PersonAnimation_wanjia1.Hero_State.attack;
                 this.gameObject.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.luodi_big;
                 // Fall damage only applies above 0.33, so a luodipd between 0.3 and 0.33 gives the
                 // landing attack with no damage.
-                if ((double) this.luodipd > 0.330000013113022)
+                if (luodipd > 0.330000013113022)
                 {
                     // Damage scales linearly with luodipd; for example luodipd 0.5 removes 158 *
                     // 0.5 = 79 life.
-                    zhuangtai.life_nan1 -= (float) (158.0 * (double) this.luodipd);
+                    zhuangtai.life_nan1 -= (float) (158.0 * luodipd);
                     // On lethal fall damage the hit state replaces the attack state set just
                     // above, and life is clamped to 0 so it never stays negative.
-                    if ((double) zhuangtai.life_nan1 <= 0.0)
+                    if (zhuangtai.life_nan1 <= 0.0)
                     {
                         this.state = PersonAnimation_wanjia1.Hero_State.hit;
                         this.gameObject.GetComponent<PersonHit_nan1>().Personhit2_di();
@@ -667,9 +667,9 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         // movez is zeroed before and after the landing name is chosen. Both branches pick the same
         // clip and clear luodipd.
         this.movez = 0.0f;
-        if ((double) this.luodipd != 0.0)
+        if (luodipd != 0.0)
         {
-            if ((double) this.luodipd > 3.0)
+            if (luodipd > 3.0)
             {
                 this.luodi = "luodi";
                 this.luodipd = 0.0f;
@@ -686,16 +686,16 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         this.transform.eulerAngles = new Vector3(0.0f, this.transform.eulerAngles.y, 0.0f);
         // While paoku is active, the landing returns to idle 1.55 seconds early, cutting the clip
         // short.
-        if ((double) zhuangtai.paoku > 0.0)
+        if (zhuangtai.paoku > 0.0)
         {
             if ((double) this.GetComponent<Animation>()["luodi"].time >
-                (double) this.GetComponent<Animation>()["luodi"].length - 1.54999995231628 - (double) fps.ccyanchi)
+                (double) this.GetComponent<Animation>()["luodi"].length - 1.54999995231628 - fps.ccyanchi)
                 this.state = PersonAnimation_wanjia1.Hero_State.idle;
         }
         else
         {
             if ((double) this.GetComponent<Animation>()["luodi"].time >
-                (double) this.GetComponent<Animation>()["luodi"].length - (double) fps.ccyanchi)
+                (double) this.GetComponent<Animation>()["luodi"].length - fps.ccyanchi)
                 this.state = PersonAnimation_wanjia1.Hero_State.idle;
         }
         // Fall time restarts on every landing step.
@@ -724,16 +724,16 @@ public partial class PersonAnimation_wanjia1 : MonoBehaviour
         }
         else
             this.moveDirection.y = -20f * Time.deltaTime * 1f;
-        if ((double) this.transform.eulerAngles.z > 0.100000001490116 &&
-            (double) this.transform.eulerAngles.z < 90.0)
+        if (transform.eulerAngles.z > 0.100000001490116 &&
+            transform.eulerAngles.z < 90.0)
             this.transform.eulerAngles -= new Vector3(0.0f, 0.0f, Time.deltaTime * 35f);
-        else if ((double) this.transform.eulerAngles.z < 359.899993896484 &&
-                 (double) this.transform.eulerAngles.z > 270.0)
+        else if (transform.eulerAngles.z < 359.899993896484 &&
+                 transform.eulerAngles.z > 270.0)
             this.transform.eulerAngles += new Vector3(0.0f, 0.0f, Time.deltaTime * 35f);
         // This forces x to 0 after the lerp above, so only the roll on z is eased back.
         this.transform.eulerAngles = new Vector3(0.0f, this.transform.eulerAngles.y, this.transform.eulerAngles.z);
         if ((double) this.GetComponent<Animation>()["kongzhongxiapi_3"].time <=
-            (double) this.GetComponent<Animation>()["kongzhongxiapi_3"].length - (double) fps.ccyanchi)
+            (double) this.GetComponent<Animation>()["kongzhongxiapi_3"].length - fps.ccyanchi)
             return;
         this.state = PersonAnimation_wanjia1.Hero_State.idle;
     }

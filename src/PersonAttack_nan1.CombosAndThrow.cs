@@ -13,7 +13,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     {
       // The limit is checked before dazhong is read, so the frame that ends the hit-stop falls
       // through to normal playback in the same call.
-      if ((double) this.dazhongtime > 0.0599999986588955)
+      if (dazhongtime > 0.0599999986588955)
       {
         PersonAttack_nan1.dazhong = false;
         this.dazhongtime = 0.0f;
@@ -26,7 +26,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         // Hit-stop accumulator. With ysbs and dundao both 1 at 60 fps this adds 0.0167 × 2.8 × 3 ≈
         // 0.14, which already passes the 0.06 limit checked above. So the freeze normally lasts
         // one frame and is cleared on the next call.
-        this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * (double) zhuangtai.ysbs * (double) zhuangtai.dundao * 3.0);
+        this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * zhuangtai.ysbs * zhuangtai.dundao * 3.0);
         this.GetComponent<PersonAnimation_nan1>().movez = 0.0f;
         this.GetComponent<PersonAnimation_nan1>().movey = (float) (-(double) Time.deltaTime * 5.0);
         this.wuqi.GetComponent<BoxCollider>().enabled = false;
@@ -39,7 +39,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         return;
       }
     }
-    this.gameObject.GetComponent<Animation>()["zuhe3_1"].speed = (float) (0.8799999952316284 * (double) zhuangtai.shijianzanting_shadan * (double) zhuangtai.jian_speed);
+    this.gameObject.GetComponent<Animation>()["zuhe3_1"].speed = (float) (0.8799999952316284 * zhuangtai.shijianzanting_shadan * zhuangtai.jian_speed);
     // Turns toward the target only in the wind-up and between 0.40 and 0.55. During the strikes
     // the facing is held.
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_1"].time < 0.15000000596046448 || (double) this.gameObject.GetComponent<Animation>()["zuhe3_1"].time > 0.40000000596046448 && (double) this.gameObject.GetComponent<Animation>()["zuhe3_1"].time < 0.550000011920929)
@@ -51,7 +51,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     else
       this.GetComponent<PersonAnimation_nan1>().movez = 0.0f;
     // Reads Y only when the joystick mapping exists, so a missing mapping counts as not pressed.
-    if ((Object) ralretix.JoyStickMapping.Instance != (Object) null ? ralretix.JoyStickMapping.Instance.Y_WasPressed : false)
+    if (ralretix.JoyStickMapping.Instance != null ? ralretix.JoyStickMapping.Instance.Y_WasPressed : false)
       this.anle = true;
     // Only non-player copies chain into attackzhong3 here. The looping path stays open only if the
     // move has not looped yet and Y was pressed during this pass. In every other case they leave
@@ -121,7 +121,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     this.attackLock = true;
     this.attackLockjn = true;
     this.gameObject.GetComponent<Animation>().CrossFade("zuhe3_2", 0.2f);
-    this.gameObject.GetComponent<Animation>()["zuhe3_2"].speed = (float) (0.899999976158142 * (double) zhuangtai.shijianzanting_shadan * (double) zhuangtai.jian_speed);
+    this.gameObject.GetComponent<Animation>()["zuhe3_2"].speed = (float) (0.899999976158142 * zhuangtai.shijianzanting_shadan * zhuangtai.jian_speed);
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time < 0.150000005960464)
       this.lookat();
     this.huanyuanjiaodu();
@@ -147,14 +147,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     }
     // The state switch and the attack lock share the same threshold. The skill lock opens 0.05 s
     // earlier, so a skill can be queued just before the move ends.
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].length - 0.100000001490116 - fps.ccyanchi)
     {
       this.state = PersonAttack_nan1.Hero_Attack.attack0;
       this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.jumpdaiji;
     }
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].length - 0.100000001490116 - fps.ccyanchi)
       this.attackLock = false;
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].length - 0.150000005960464 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].length - 0.150000005960464 - fps.ccyanchi)
       this.attackLockjn = false;
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time > 0.0 && (double) this.gameObject.GetComponent<Animation>()["zuhe3_2"].time < 2.04999995231628)
     {
@@ -187,20 +187,20 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     this.attackLockjn = true;
     this.gameObject.GetComponent<Animation>().CrossFade("zuhe4_1", 0.2f);
     // This clip ignores jian_speed, unlike zuhe3_1 and zuhe3_2.
-    this.gameObject.GetComponent<Animation>()["zuhe4_1"].speed = (float) (0.699999988079071 * (double) zhuangtai.shijianzanting_shadan);
+    this.gameObject.GetComponent<Animation>()["zuhe4_1"].speed = (float) (0.699999988079071 * zhuangtai.shijianzanting_shadan);
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time < 0.150000005960464)
       this.lookat();
     this.huanyuanjiaodu();
     this.GetComponent<PersonAnimation_nan1>().movey = (float) (-(double) Time.deltaTime * 5.0);
     this.GetComponent<PersonAnimation_nan1>().movez = 0.0f;
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].length - 0.100000001490116 - fps.ccyanchi)
     {
       this.state = PersonAttack_nan1.Hero_Attack.attack0;
       this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
     }
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].length - 0.100000001490116 - fps.ccyanchi)
       this.attackLock = false;
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].length - 0.150000005960464 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].length - 0.150000005960464 - fps.ccyanchi)
       this.attackLockjn = false;
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time > 0.0 && (double) this.gameObject.GetComponent<Animation>()["zuhe4_1"].time < 0.980000019073486)
     {
@@ -231,8 +231,8 @@ public partial class PersonAttack_nan1 : MonoBehaviour
       // Time.deltaTime is already scaled by timeScale here. At 0.1 time scale and 60 fps each
       // frame adds about 0.00167 × 2.8 × 1.5 ≈ 0.007 (ysbs = 1), so slow motion lasts about 12
       // frames before passing 0.08.
-      this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * (double) zhuangtai.ysbs * 1.5);
-      if ((Object) this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai != (Object) null)
+      this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * zhuangtai.ysbs * 1.5);
+      if (gameObject.GetComponent<PersonAnimation_nan1>().target_guai != null)
       {
         // These three named targets get a milder slow-down than every other target.
         if (this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.name != "ls" && this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.name != "nvdaoshi" && this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.name != "xiashi")
@@ -243,7 +243,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     }
     // Runs whether or not dazhong is set, so a leftover timer above the limit also resets
     // timeScale to 1.
-    if ((double) this.dazhongtime <= 0.0799999982118607)
+    if (dazhongtime <= 0.0799999982118607)
       return;
     PersonAttack_nan1.dazhong = false;
     Time.timeScale = 1f;
@@ -257,7 +257,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     this.gameObject.GetComponent<Animation>().CrossFade("zuhe4_2", 0.2f);
     if (this.gameObject.GetComponent<caozuo_nan1>().enabled && this.gameObject.name == "fj")
     {
-      if ((double) this.dazhongtime > 0.100000001490116)
+      if (dazhongtime > 0.100000001490116)
       {
         PersonAttack_nan1.dazhong = false;
         this.dazhongtime = 0.0f;
@@ -267,7 +267,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         this.gameObject.GetComponent<Animation>()["zuhe4_2"].speed = 0.01f;
         // Same hit-stop rule as zuhe3_1, with a limit of 0.1. With all factors at 1 and 60 fps,
         // one frame adds about 0.14.
-        this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * (double) zhuangtai.ysbs * (double) zhuangtai.dundao * 3.0);
+        this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * zhuangtai.ysbs * zhuangtai.dundao * 3.0);
         this.GetComponent<PersonAnimation_nan1>().movez = 0.0f;
         // Unlike zuhe3_1, the body drifts upward slightly while frozen, keeping the leaping move
         // airborne.
@@ -278,7 +278,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
         return;
       }
     }
-    this.gameObject.GetComponent<Animation>()["zuhe4_2"].speed = (float) (0.959999978542328 * (double) zhuangtai.shijianzanting_shadan);
+    this.gameObject.GetComponent<Animation>()["zuhe4_2"].speed = (float) (0.959999978542328 * zhuangtai.shijianzanting_shadan);
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time < 0.150000005960464)
       this.lookat();
     this.huanyuanjiaodu();
@@ -299,14 +299,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     }
     // Leaves the move exactly at clip end minus the latency offset. Input locks release earlier:
     // the attack lock at 0.05 s before that and the skill lock at 0.3 s before.
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].length - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].length - fps.ccyanchi)
     {
       this.state = PersonAttack_nan1.Hero_Attack.attack0;
       this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.jumpdaiji;
     }
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].length - 0.0500000007450581 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].length - 0.0500000007450581 - fps.ccyanchi)
       this.attackLock = false;
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].length - 0.300000011920929 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].length - 0.300000011920929 - fps.ccyanchi)
       this.attackLockjn = false;
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time > 0.0 && (double) this.gameObject.GetComponent<Animation>()["zuhe4_2"].time < 1.04999995231628)
     {
@@ -337,7 +337,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     this.attackLock = true;
     this.attackLockjn = true;
     this.gameObject.GetComponent<Animation>().CrossFade("zuhe4_3", 0.2f);
-    this.gameObject.GetComponent<Animation>()["zuhe4_3"].speed = (float) (0.899999976158142 * (double) zhuangtai.shijianzanting_shadan);
+    this.gameObject.GetComponent<Animation>()["zuhe4_3"].speed = (float) (0.899999976158142 * zhuangtai.shijianzanting_shadan);
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time < 0.150000005960464)
       this.lookat();
     this.huanyuanjiaodu();
@@ -358,14 +358,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
       this.GetComponent<PersonAnimation_nan1>().movez = 0.0f;
       this.GetComponent<PersonAnimation_nan1>().movey = (float) (-(double) Time.deltaTime * 0.0);
     }
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].length - 0.100000001490116 - fps.ccyanchi)
     {
       this.state = PersonAttack_nan1.Hero_Attack.attack0;
       this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
     }
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].length - 0.100000001490116 - fps.ccyanchi)
       this.attackLock = false;
-    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].length - 0.150000005960464 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].length - 0.150000005960464 - fps.ccyanchi)
       this.attackLockjn = false;
     if ((double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time > 0.0 && (double) this.gameObject.GetComponent<Animation>()["zuhe4_3"].time < 1.70000004768372)
     {
@@ -393,8 +393,8 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     {
       // Same slow-motion timer as zuhe4_1, but with a longer limit of 0.1, so the effect lasts
       // roughly 14 frames at 0.1 scale.
-      this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * (double) zhuangtai.ysbs * 1.5);
-      if ((Object) this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai != (Object) null)
+      this.dazhongtime += (float) ((double) Time.deltaTime * 2.8000000715255737 * zhuangtai.ysbs * 1.5);
+      if (gameObject.GetComponent<PersonAnimation_nan1>().target_guai != null)
       {
         if (this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.name != "ls" && this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.name != "nvdaoshi" && this.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.name != "xiashi")
           Time.timeScale = 0.1f;
@@ -402,7 +402,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
           Time.timeScale = 0.15f;
       }
     }
-    if ((double) this.dazhongtime <= 0.100000001490116)
+    if (dazhongtime <= 0.100000001490116)
       return;
     PersonAttack_nan1.dazhong = false;
     Time.timeScale = 1f;
@@ -484,14 +484,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
     }
     // The attack lock releases 0.05 s after the state switch threshold is reached, and the skill
     // lock 0.1 s before it.
-    if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > (double) this.gameObject.GetComponent<Animation>()["touji"].length - 0.100000001490116 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > (double) this.gameObject.GetComponent<Animation>()["touji"].length - 0.100000001490116 - fps.ccyanchi)
     {
       this.state = PersonAttack_nan1.Hero_Attack.attack0;
       this.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
     }
-    if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > (double) this.gameObject.GetComponent<Animation>()["touji"].length - 0.150000005960464 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > (double) this.gameObject.GetComponent<Animation>()["touji"].length - 0.150000005960464 - fps.ccyanchi)
       this.attackLock = false;
-    if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > (double) this.gameObject.GetComponent<Animation>()["touji"].length - 0.200000002980232 - (double) fps.ccyanchi)
+    if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > (double) this.gameObject.GetComponent<Animation>()["touji"].length - 0.200000002980232 - fps.ccyanchi)
       this.attackLockjn = false;
     if ((double) this.gameObject.GetComponent<Animation>()["touji"].time > 0.0 && (double) this.gameObject.GetComponent<Animation>()["touji"].time < 2.04999995231628)
     {

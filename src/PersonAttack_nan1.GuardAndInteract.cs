@@ -15,7 +15,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				this.attackLock = true;
 				this.attackLockjn = true;
 				base.gameObject.GetComponent<Animation>().CrossFade("fangyu_xunhuan", 0.2f);
-				base.gameObject.GetComponent<Animation>()["fangyu_xunhuan"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+				base.gameObject.GetComponent<Animation>()["fangyu_xunhuan"].speed = 1f * zhuangtai.shijianzanting_shadan;
 				this.huanyuanjiaodu();
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 				base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -44,7 +44,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				this.attackLock = true;
 				this.attackLockjn = true;
 				base.gameObject.GetComponent<Animation>().CrossFade("qiangfangyu_xunhuan", 0.1f);
-				base.gameObject.GetComponent<Animation>()["qiangfangyu_xunhuan"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+				base.gameObject.GetComponent<Animation>()["qiangfangyu_xunhuan"].speed = 1f * zhuangtai.shijianzanting_shadan;
 				this.huanyuanjiaodu();
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 				base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -72,7 +72,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				base.gameObject.GetComponent<Animation>().CrossFade("shuangchi_fangyu_xunhuan", 0.1f);
 				// At 0.01× speed this clip is almost frozen. Guarding with weapon 5 holds a
 				// near-static pose instead of playing a loop.
-				base.gameObject.GetComponent<Animation>()["shuangchi_fangyu_xunhuan"].speed = 0.01f * (float)zhuangtai.shijianzanting_shadan;
+				base.gameObject.GetComponent<Animation>()["shuangchi_fangyu_xunhuan"].speed = 0.01f * zhuangtai.shijianzanting_shadan;
 				this.huanyuanjiaodu();
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 				base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -102,7 +102,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.attackLock = true;
 			this.attackLockjn = true;
 			base.gameObject.GetComponent<Animation>().CrossFade("fangyu_xunhuan", 0.2f);
-			base.gameObject.GetComponent<Animation>()["fangyu_xunhuan"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["fangyu_xunhuan"].speed = 1f * zhuangtai.shijianzanting_shadan;
 			this.huanyuanjiaodu();
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -120,7 +120,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.attackLock = true;
 			this.attackLockjn = true;
 			base.gameObject.GetComponent<Animation>().CrossFade("qiangfangyu_xunhuan", 0.1f);
-			base.gameObject.GetComponent<Animation>()["qiangfangyu_xunhuan"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["qiangfangyu_xunhuan"].speed = 1f * zhuangtai.shijianzanting_shadan;
 			this.huanyuanjiaodu();
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -139,7 +139,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.attackLock = true;
 			this.attackLockjn = true;
 			base.gameObject.GetComponent<Animation>().CrossFade("shuangchi_fangyu_xunhuan", 0.1f);
-			base.gameObject.GetComponent<Animation>()["shuangchi_fangyu_xunhuan"].speed = 0.01f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["shuangchi_fangyu_xunhuan"].speed = 0.01f * zhuangtai.shijianzanting_shadan;
 			this.huanyuanjiaodu();
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -171,7 +171,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.attackLock = true;
 			this.attackLockjn = true;
 			base.gameObject.GetComponent<Animation>().CrossFade("fangyu_over", 0.2f);
-			base.gameObject.GetComponent<Animation>()["fangyu_over"].speed = 1.1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["fangyu_over"].speed = 1.1f * zhuangtai.shijianzanting_shadan;
 			this.huanyuanjiaodu();
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
@@ -198,7 +198,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.attackLock = true;
 			this.attackLockjn = true;
 			base.gameObject.GetComponent<Animation>().CrossFade("qiangfangyu_over", 0.2f);
-			base.gameObject.GetComponent<Animation>()["qiangfangyu_over"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["qiangfangyu_over"].speed = 1f * zhuangtai.shijianzanting_shadan;
 			this.huanyuanjiaodu();
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			// During the first 0.68 s of the clip the character steps forward 2 units per second.
@@ -246,7 +246,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.attackLock = true;
 			this.attackLockjn = true;
 			base.gameObject.GetComponent<Animation>().CrossFade("qiangfangyu_over", 0.2f);
-			base.gameObject.GetComponent<Animation>()["qiangfangyu_over"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["qiangfangyu_over"].speed = 1f * zhuangtai.shijianzanting_shadan;
 			this.huanyuanjiaodu();
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			// Unlike the spear, weapon 5 drifts backward 1 unit per second during the first 0.6 s.
@@ -302,11 +302,11 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		// Both branches set the same speed, so the 0.35 s split has no effect on playback.
 		if (base.gameObject.GetComponent<Animation>()["jianfangyuduoshan"].time < 0.35f)
 		{
-			base.gameObject.GetComponent<Animation>()["jianfangyuduoshan"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["jianfangyuduoshan"].speed = 1f * zhuangtai.shijianzanting_shadan;
 		}
 		else
 		{
-			base.gameObject.GetComponent<Animation>()["jianfangyuduoshan"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["jianfangyuduoshan"].speed = 1f * zhuangtai.shijianzanting_shadan;
 		}
 		this.huanyuanjiaodu();
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
@@ -395,7 +395,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
                 // The pause lasts until dazhongtime passes 0.1. With ysbs and dundao at 1 it grows
                 // 8.4 per second, so about 0.012 s of frame time ends it. At 60 fps that is one
                 // frame; larger ysbs or dundao values shorten it further.
-                this.dazhongtime += Time.deltaTime * 2.8f * (float)zhuangtai.ysbs * (float)zhuangtai.dundao * 3f;
+                this.dazhongtime += Time.deltaTime * 2.8f * zhuangtai.ysbs * zhuangtai.dundao * 3f;
                 base.GetComponent<PersonAnimation_nan1>().movez = 0f;
                 base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
                 this.wuqi.GetComponent<BoxCollider>().enabled = false;
@@ -410,14 +410,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		// exactly 0.4 falls through to 1.1×.
 		if (base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].time < 0.4f)
 		{
-			base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 0.85f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 0.85f * zhuangtai.shijianzanting_shadan;
 		}else if (base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].time > 0.4f && base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].time < 0.5f)
 		{
-			base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 1f * zhuangtai.shijianzanting_shadan;
 		}
 		else
 		{
-			base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 1.1f * (float)zhuangtai.shijianzanting_shadan;
+			base.gameObject.GetComponent<Animation>()["qiang_putonggongji1"].speed = 1.1f * zhuangtai.shijianzanting_shadan;
 		}
 		// The character turns toward the target only in the first 0.2 s, and only while
 		// qiang_attack1suole is false.

@@ -289,7 +289,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         // 1-unit cube.
         if (GetComponent<Animation>()["dazhao2"].time > 0.1f&&GetComponent<Animation>()["dazhao2"].time<0.35f)
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             if (!PKboss)
             {
                 wuqi.GetComponent<BoxCollider>().size = new Vector3(2f, 2f, 2.5f);
@@ -300,7 +300,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         }
         else
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // The size is restored whenever the box is off, so the next enable starts from a known
             // size.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(2f, 1f, 1f);
@@ -341,7 +341,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         // disabled and set back to a 1-unit cube.
         if (GetComponent<Animation>()["binghuodazhao"].time > 0.78f && GetComponent<Animation>()["binghuodazhao"].time < 1f || GetComponent<Animation>()["binghuodazhao"].time > 0.1f && GetComponent<Animation>()["binghuodazhao"].time < 0.4f)
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             if (!PKboss)
             {
                 wuqi.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
@@ -353,7 +353,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         }
         else
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
         }
 	}
@@ -406,7 +406,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         }
         if (gameObject.GetComponent<Animation>()["putonggongji5"].time > 0.7f && gameObject.GetComponent<Animation>()["putonggongji5"].time < 0.95f)
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             if (!PKboss)
             {
                 wuqi.GetComponent<BoxCollider>().size = new Vector3(2f, 0.5f, 0.5f);
@@ -419,7 +419,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         else
         {
             wuqi.GetComponent<BoxCollider>().size = new Vector3(2f, 0.5f, 0.5f);
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
         }
     }
     private void dazhao1_5()
@@ -519,7 +519,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         // for 0.1 s and off for 0.1 s, giving repeated hits.
         if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 0.2f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 0.6f)
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+            wuqi.GetComponent<BoxCollider>().enabled = true;
             wuqi.GetComponent<BoxCollider>().size = new Vector3(4f, 2f, 2f);
 
 
@@ -528,43 +528,43 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         {
             if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 0.7f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 0.8f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 0.9f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 1.0f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 1.1f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 1.2f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 1.3f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 1.4f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 1.5f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 1.6f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 1.7f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 1.8f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 1.9f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 2.0f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 2.1f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 2.2f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else if (gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time > 2.3f && gameObject.GetComponent<Animation>()["kongzhonghuali_1"].time < 2.4f)
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = true;
+                wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else
             {
-                (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = false;
+                wuqi.GetComponent<BoxCollider>().enabled = false;
             }
             // Against a boss, the size is left as it was on the previous frame.
             if (!PKboss)
@@ -574,7 +574,7 @@ public partial class PersonAttack_nv1 : MonoBehaviour
         }
         else
         {
-            (wuqi.GetComponent<BoxCollider>() as BoxCollider).enabled = false;
+            wuqi.GetComponent<BoxCollider>().enabled = false;
             // Outside both windows, the box is off and reset to a 1-unit cube.
             wuqi.GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
         }

@@ -354,7 +354,7 @@ public class PersonAttack_nv2 : MonoBehaviour
         float juedingscc;
         // Scale factor from 1920-wide layout. At 1280 px, a factor of 0.667 turns x = 1168 into
         // 779.
-        juedingscc= (float)Screen.width * 1f / 1920f * 1f;
+        juedingscc= Screen.width * 1f / 1920f * 1f;
         // The backdrops fade with toumingzuoshang1 and the moving pieces with xiaoshi_a.
         GUI.color = new Color(1f, 1f, 1f, toumingzuoshang1);
         GUI.DrawTexture(new Rect(( -120)*juedingscc, (-120)*juedingscc, zuoshang1.width * 0.8f*juedingscc, zuoshang1.height * 0.8f*juedingscc), zuoshang1);

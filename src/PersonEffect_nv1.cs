@@ -335,7 +335,7 @@ public partial class PersonEffect_nv1 : MonoBehaviour
                             Vector3 euler = base.transform.rotation.eulerAngles;
                             // Random.Range with int arguments excludes the max, so the added yaw
                             // is a whole number from 0 to 349 degrees.
-                            euler += new Vector3(0f, (float)Random.Range(0, 350), 0f);
+                            euler += new Vector3(0f, Random.Range(0, 350), 0f);
                             this.cc.eulerAngles = euler;
                             if (base.gameObject.GetComponent<PersonAnimation_nv1>().target_guai != null)
                             {

@@ -105,17 +105,17 @@ public class PersonEffect_nv2 : MonoBehaviour {
         }
         // Each ghost is created once and then reused: Update only moves it and shows or hides it,
         // and never destroys it.
-        ghostcc = Instantiate(Ghost, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+        ghostcc = Instantiate(Ghost, gameObject.transform.position, gameObject.transform.rotation);
         if (Ghost2 == null)
         {
             Ghost2 = Resources.Load("texiao/qy_canying2") as GameObject;
         }
-        ghost2cc = Instantiate(Ghost2, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+        ghost2cc = Instantiate(Ghost2, gameObject.transform.position, gameObject.transform.rotation);
         if (Ghost3 == null)
         {
             Ghost3 = Resources.Load("texiao/qy_canying3") as GameObject;
         }
-        ghost3cc = Instantiate(Ghost3, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+        ghost3cc = Instantiate(Ghost3, gameObject.transform.position, gameObject.transform.rotation);
     }
 
     void Update()
@@ -525,7 +525,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         // eulerAngles, so the value from an earlier spawn never leaks into the
                         // next one.
                         cc.eulerAngles = targetPosition;
-                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, 0, 0), cc);
                         // Camera shake and GrassForce2_houzi.person are tied to caozuo_nv2 being
                         // enabled, which the class uses to tell that the player controls the hero.
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
@@ -592,7 +592,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         Vector3 targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, 0, 0), cc);
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
                             GrassForce2_houzi.person = cc1;
@@ -640,7 +640,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         Vector3 targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc) as GameObject;
+                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc);
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
                             GrassForce2_houzi.person = cc1;
@@ -689,7 +689,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         Vector3 targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc) as GameObject;
+                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc);
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
                             GrassForce2_houzi.person = cc1;
@@ -738,7 +738,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         Vector3 targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc) as GameObject;
+                        var cc1 = Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc);
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
                             GrassForce2_houzi.person = cc1;
@@ -787,7 +787,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         Vector3 targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc1= Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc) as GameObject;
+                        var cc1= Instantiate(jian, jiantarget.transform.position + new Vector3(0, -0.4f, 0), cc);
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
                             GrassForce2_houzi.person = cc1;
@@ -866,7 +866,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
 
-                        var cc1 = Instantiate(jian_huali2, jiantarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                        var cc1 = Instantiate(jian_huali2, jiantarget.transform.position + new Vector3(0, 0, 0), cc);
                         if (guai.chouhen != 0)
                         {
                             cc1.transform.LookAt(gameObject.GetComponent<PersonAnimation_nv2>().target_guai);
@@ -916,7 +916,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         Vector3 targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 180, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc1= Instantiate(jian, jiguanqiangtarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                        var cc1= Instantiate(jian, jiguanqiangtarget.transform.position + new Vector3(0, 0, 0), cc);
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
                             GrassForce2_houzi.person = cc1;
@@ -952,7 +952,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 186, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc2= Instantiate(jian, jiguanqiangtarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                        var cc2= Instantiate(jian, jiguanqiangtarget.transform.position + new Vector3(0, 0, 0), cc);
                         // The side projectiles are re-aimed at target_guai without the facing
                         // check used for the first projectile. After LookAt, the +6 or -6 yaw
                         // keeps the fan spread around the target.
@@ -982,7 +982,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         targetPosition = transform.rotation.eulerAngles;
                         targetPosition += new Vector3(0, 174, 0);
                         cc.eulerAngles = targetPosition;
-                        var cc3= Instantiate(jian, jiguanqiangtarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                        var cc3= Instantiate(jian, jiguanqiangtarget.transform.position + new Vector3(0, 0, 0), cc);
 
                         if (guai.chouhen != 0)
                         {
@@ -1036,7 +1036,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         cc.eulerAngles = targetPosition;
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
-                            GrassForce2_houzi.person = Instantiate(jian_konghuali1, jiantarget.transform.position + new Vector3(0, 1, 0), cc) as GameObject;
+                            GrassForce2_houzi.person = Instantiate(jian_konghuali1, jiantarget.transform.position + new Vector3(0, 1, 0), cc);
                         }
                         else
                         {
@@ -1059,7 +1059,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
 
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
-                            GrassForce2_houzi.person = Instantiate(jian_zhongji, zhongjitarget.transform.position + new Vector3(0, -1, 0), cc) as GameObject;
+                            GrassForce2_houzi.person = Instantiate(jian_zhongji, zhongjitarget.transform.position + new Vector3(0, -1, 0), cc);
                         }
                         else
                         {
@@ -1116,7 +1116,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
 
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
-                            GrassForce2_houzi.person = Instantiate(jian_zhongji, zhongjitarget.transform.position + new Vector3(0, -1, 0), cc) as GameObject;
+                            GrassForce2_houzi.person = Instantiate(jian_zhongji, zhongjitarget.transform.position + new Vector3(0, -1, 0), cc);
                         }
                         else
                         {
@@ -1299,7 +1299,7 @@ public class PersonEffect_nv2 : MonoBehaviour {
                         cc.eulerAngles = targetPosition;
                         if (gameObject.GetComponent<caozuo_nv2>().enabled)
                         {
-                            GrassForce2_houzi.person = Instantiate(dazhao2, jiantarget.transform.position + new Vector3(0, 0, 0), cc) as GameObject;
+                            GrassForce2_houzi.person = Instantiate(dazhao2, jiantarget.transform.position + new Vector3(0, 0, 0), cc);
                         }
                         else
                         {

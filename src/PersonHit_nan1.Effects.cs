@@ -108,76 +108,76 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				// The int Random.Range excludes its maximum, giving 0..7, so the chance is
 				// xueji_xueliang/8; for example, 3 gives 3 in 8. The character must also be
 				// grounded.
-				if ((int)(Random.Range(0, 8)) < zhuangtai.xueji_xueliang&&this.GetComponent<CharacterController>().isGrounded)
+				if (Random.Range(0, 8) < zhuangtai.xueji_xueliang&&this.GetComponent<CharacterController>().isGrounded)
 				{
 					// Picks 1..6, one value per decal prefab.
-					int xueliang=(int)(Random.Range(1, 7));
-					euler = new Vector3(90, (int)Random.Range(0, 360), 0);
+					int xueliang=Random.Range(1, 7);
+					euler = new Vector3(90, Random.Range(0, 360), 0);
 					cc.eulerAngles = euler;
 					if(xueliang==1)
 					{
 						// Each axis offset is (0..17)*0.1 minus (0..17)*0.1, so it falls between
 						// -1.7 and 1.7.
-						Instantiate (zhuangtai.xuejitexiao_new1, transform.position + new Vector3(0,0.18f,0)+new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f)-new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new1, transform.position + new Vector3(0,0.18f,0)+new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f)-new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f), cc);
 					}
 					else if(xueliang==2)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new2, transform.position + new Vector3(0,0.18f,0)+new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f)-new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new2, transform.position + new Vector3(0,0.18f,0)+new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f)-new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f), cc);
 					}
 					else if(xueliang==3)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new3, transform.position + new Vector3(0,0.18f,0)+new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f)-new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new3, transform.position + new Vector3(0,0.18f,0)+new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f)-new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f), cc);
 					}
 					else if(xueliang==4)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new4, transform.position + new Vector3(0,0.8f,0)+new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f)-new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new4, transform.position + new Vector3(0,0.8f,0)+new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f)-new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f), cc);
 					}
 					else if(xueliang==5)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new5, transform.position + new Vector3(0,0.8f,0)+new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f)-new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new5, transform.position + new Vector3(0,0.8f,0)+new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f)-new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f), cc);
 					}
 					else if(xueliang==6)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new6, transform.position + new Vector3(0,0.8f,0)+new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f)-new Vector3((int)Random.Range(0, 18)*0.1f, 0, (int)Random.Range(0, 18)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new6, transform.position + new Vector3(0,0.8f,0)+new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f)-new Vector3(Random.Range(0, 18)*0.1f, 0, Random.Range(0, 18)*0.1f), cc);
 					}
 
 				}
 				// Random.Range(0, 1) is always 0, so this fires whenever xueji_xueliang is above 0
 				// at quality 5.
-				if ((int)(Random.Range(0, 1)) < zhuangtai.xueji_xueliang&& QualitySettings.GetQualityLevel()==5)
+				if (Random.Range(0, 1) < zhuangtai.xueji_xueliang&& QualitySettings.GetQualityLevel()==5)
 				{
                     // Picks 1..4, which selects one of the four 90° yaw steps.
-                    int liuxue = (int)(Random.Range(1, 5));
+                    int liuxue = Random.Range(1, 5);
                     if (liuxue == 1)
                     {
-						euler = new Vector3(180, 0, (int)Random.Range(0, 360));
+						euler = new Vector3(180, 0, Random.Range(0, 360));
                     }
                     else if(liuxue == 2)
 					{
-                        euler = new Vector3(180, 90, (int)Random.Range(0, 360));
+                        euler = new Vector3(180, 90, Random.Range(0, 360));
                     }
 					else if (liuxue == 3)
 					{
-						euler = new Vector3(180, 180, (int)Random.Range(0, 360));
+						euler = new Vector3(180, 180, Random.Range(0, 360));
 					}
 					else if (liuxue == 4)
 					{
-						euler = new Vector3(180, 270, (int)Random.Range(0, 360));
+						euler = new Vector3(180, 270, Random.Range(0, 360));
 					}
 					cc.eulerAngles = euler;
 					// Picks 1..3; each prefab has its own height of 1.28, 2.08 or 2.38.
-					int xueliang = (int)(Random.Range(1, 4));
+					int xueliang = Random.Range(1, 4);
 					if (xueliang == 1)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new4, transform.position + new Vector3(0,1.28f,0)+new Vector3((int)Random.Range(0, 8)*0.1f, 0, (int)Random.Range(0, 8)*0.1f)-new Vector3((int)Random.Range(0, 8)*0.1f, 0, (int)Random.Range(0, 8)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new4, transform.position + new Vector3(0,1.28f,0)+new Vector3(Random.Range(0, 8)*0.1f, 0, Random.Range(0, 8)*0.1f)-new Vector3(Random.Range(0, 8)*0.1f, 0, Random.Range(0, 8)*0.1f), cc);
 					}
 					else if(xueliang==2)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new5, transform.position + new Vector3(0,2.08f,0)+new Vector3((int)Random.Range(0, 8)*0.1f, 0, (int)Random.Range(0, 8)*0.1f)-new Vector3((int)Random.Range(0, 8)*0.1f, 0, (int)Random.Range(0, 8)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new5, transform.position + new Vector3(0,2.08f,0)+new Vector3(Random.Range(0, 8)*0.1f, 0, Random.Range(0, 8)*0.1f)-new Vector3(Random.Range(0, 8)*0.1f, 0, Random.Range(0, 8)*0.1f), cc);
 					}
 					else if(xueliang==3)
 					{
-						Instantiate (zhuangtai.xuejitexiao_new6, transform.position + new Vector3(0,2.38f,0)+new Vector3((int)Random.Range(0, 8)*0.1f, 0, (int)Random.Range(0, 8)*0.1f)-new Vector3((int)Random.Range(0, 8)*0.1f, 0, (int)Random.Range(0, 8)*0.1f), cc);
+						Instantiate (zhuangtai.xuejitexiao_new6, transform.position + new Vector3(0,2.38f,0)+new Vector3(Random.Range(0, 8)*0.1f, 0, Random.Range(0, 8)*0.1f)-new Vector3(Random.Range(0, 8)*0.1f, 0, Random.Range(0, 8)*0.1f), cc);
 					}
 
 				}

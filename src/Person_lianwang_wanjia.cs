@@ -288,7 +288,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
                     // it re-arms only after the clip time is seen below 0.3 s again. At exactly
                     // 0.3 s neither branch runs.
                     if (gameObject.GetComponent<Animation>()["shiqu"].time > 0.3f && !bj1pd) {
-                        shengchengcc1 = Instantiate(bushoujia1) as GameObject;
+                        shengchengcc1 = Instantiate(bushoujia1);
                         // The spawn point is 1.18 units ahead of the fighter and 1.188 units up.
                         shengchengcc1.transform.position = gameObject.transform.position + gameObject.transform.forward * 1.18f + new Vector3(0, 1.188f, 0);
                         bj1pd = true;
@@ -298,7 +298,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
                     break;
                 case PersonAttack_nan1.Hero_Attack.zhaohuanbushoujia2:
                     if (gameObject.GetComponent<Animation>()["shiqu"].time > 0.3f && !bj2pd) {
-                        shengchengcc2 = Instantiate(bushoujia2) as GameObject;
+                        shengchengcc2 = Instantiate(bushoujia2);
                         shengchengcc2.transform.position = gameObject.transform.position + gameObject.transform.forward * 1.18f + new Vector3(0, 1.188f, 0);
                         bj2pd = true;
                     } else if (gameObject.GetComponent<Animation>()["shiqu"].time < 0.3f) {
@@ -307,7 +307,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
                     break;
                 case PersonAttack_nan1.Hero_Attack.zhaohuanbushoujia3:
                     if (gameObject.GetComponent<Animation>()["shiqu"].time > 0.3f && !bj3pd) {
-                        shengchengcc3 = Instantiate(bushoujia3) as GameObject;
+                        shengchengcc3 = Instantiate(bushoujia3);
                         shengchengcc3.transform.position = gameObject.transform.position + gameObject.transform.forward * 1.18f + new Vector3(0, 1.188f, 0);
                         bj3pd = true;
                     } else if (gameObject.GetComponent<Animation>()["shiqu"].time < 0.3f) {
@@ -324,7 +324,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
                         // rather than a second one being created. Unity's == reports a destroyed
                         // object as null, so a destroyed one gets a fresh instance.
                         if (shengchengcc1 == null) {
-                            shengchengcc1 = Instantiate(fangyuta) as GameObject;
+                            shengchengcc1 = Instantiate(fangyuta);
                             // The height offset works out to 1.188 - 1.588 = -0.4, so a tower
                             // stands 0.4 units below the fighter's origin and 1.18 units ahead.
                             shengchengcc1.transform.position = gameObject.transform.position + gameObject.transform.forward * 1.18f + new Vector3(0, 1.188f, 0) - new Vector3(0,1.588f,0);
@@ -348,7 +348,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
                     if (gameObject.GetComponent<Animation>()["cundang"].time > 1.38f && !fangyuta_blue_pd) {
                         fangyuta_blue_pd = true;
                         if (shengchengcc2 == null) {
-                            shengchengcc2 = Instantiate(fangyuta) as GameObject;
+                            shengchengcc2 = Instantiate(fangyuta);
                             shengchengcc2.transform.position = gameObject.transform.position + gameObject.transform.forward * 1.18f + new Vector3(0, 1.188f, 0) - new Vector3(0, 1.588f, 0);
                             shengchengcc2.GetComponent<YaoluCaozuo>().zhonglei = 2;
                             shengchengcc2.GetComponent<jiguan_fangyuta>().timecd = 0;
@@ -367,7 +367,7 @@ public class Person_lianwang_wanjia : MonoBehaviour {
                     if (gameObject.GetComponent<Animation>()["cundang"].time > 1.38f && !fangyuta_green_pd) {
                         fangyuta_green_pd = true;
                         if (shengchengcc3 == null) {
-                            shengchengcc3 = Instantiate(fangyuta) as GameObject;
+                            shengchengcc3 = Instantiate(fangyuta);
                             shengchengcc3.transform.position = gameObject.transform.position + gameObject.transform.forward * 1.18f + new Vector3(0, 1.188f, 0) - new Vector3(0, 1.588f, 0);
                             shengchengcc3.GetComponent<YaoluCaozuo>().zhonglei = 3;
                             shengchengcc3.GetComponent<jiguan_fangyuta>().timecd = 0;

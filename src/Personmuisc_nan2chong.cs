@@ -39,7 +39,7 @@ public class Personmuisc_nan2chong : MonoBehaviour
             {
                 chongfengpd = 1;
                 //生成音效播放完删除组件
-                GameObject gameob = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                GameObject gameob = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
                 gameob.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = chongfengstart;
                 if (gameob.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                 {
@@ -78,7 +78,7 @@ public class Personmuisc_nan2chong : MonoBehaviour
                 if (chongfengpd == 1)//生成冲锋结束音效
                 {
                     //生成音效播放完删除组件
-                    GameObject gameob = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                    GameObject gameob = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
                     gameob.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = chongfengend;
                     if (gameob.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                     {

@@ -65,7 +65,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
         if (buffspeed != ren.GetComponent<PersonAnimation_nv2>().buffspeed)
         {
             //增益音效
-            GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = buff;
             if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -149,7 +149,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["putonggongji"].time > 0.2f && ren.GetComponent<Animation>()["putonggongji"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         // The integer overload of Random.Range excludes the upper bound, so this
                         // yields 0, 1 or 2 with equal chance. Every value picks one of the three
                         // clips.
@@ -191,7 +191,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["putonggongji_qian"].time > 0.2f && ren.GetComponent<Animation>()["putonggongji_qian"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         int yanshi = Random.Range(0, 3);
                         if (yanshi == 0)
                         {
@@ -217,7 +217,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
 
                         // Besides the hit sound, this attack also spawns a separate instance that
                         // plays the run clip at full yinxiao volume.
-                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = run;
                         if (run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -227,7 +227,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         // integer from 0 to 59, so the start time is 0.0 s to 5.9 s in 0.1 s
                         // steps; for example, 37 gives 3.7 s. The run clip must be longer than 5.9
                         // s for every start point to lie inside it.
-                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = ((int)Random.Range(0, 60)) * 0.1f ;                      
+                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = Random.Range(0, 60)* 0.1f ;                      
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
 
@@ -245,7 +245,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["putonggongji-hou"].time > 0.2f && ren.GetComponent<Animation>()["putonggongji-hou"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         int yanshi = Random.Range(0, 3);
                         if (yanshi == 0)
                         {
@@ -269,7 +269,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         fafang.GetComponent<yinxiaoover>().ren = ren;
                         fafang.GetComponent<yinxiaoover>().animationname = "putonggongji-hou";
 
-                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = run;
                         if (run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -277,7 +277,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         }
                         // Random start time from 0.0 s to 5.9 s, the same as for the forward
                         // attack.
-                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = ((int)Random.Range(0, 60)) * 0.1f;
+                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = Random.Range(0, 60)* 0.1f;
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
 
@@ -296,7 +296,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["putonggongji-zuo"].time > 0.2f && ren.GetComponent<Animation>()["putonggongji-zuo"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         int yanshi = Random.Range(0, 3);
                         if (yanshi == 0)
                         {
@@ -319,7 +319,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 0.3f;
                         fafang.GetComponent<yinxiaoover>().ren = ren;
                         fafang.GetComponent<yinxiaoover>().animationname = "putonggongji-zuo";
-                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = run;
                         if (run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -327,7 +327,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         }
                         // Random start time from 0.0 s to 5.9 s, the same as for the forward
                         // attack.
-                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = ((int)Random.Range(0, 60)) * 0.1f;
+                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = Random.Range(0, 60)* 0.1f;
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
 
@@ -346,7 +346,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["putonggongji-you"].time > 0.2f && ren.GetComponent<Animation>()["putonggongji-you"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         int yanshi = Random.Range(0, 3);
                         if (yanshi == 0)
                         {
@@ -369,7 +369,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 0.3f;
                         fafang.GetComponent<yinxiaoover>().ren = ren;
                         fafang.GetComponent<yinxiaoover>().animationname = "putonggongji-you";
-                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject run_yinxiao = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = run;
                         if (run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -377,7 +377,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                         }
                         // Random start time from 0.0 s to 5.9 s, the same as for the forward
                         // attack.
-                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = ((int)Random.Range(0, 60)) * 0.1f;
+                        run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().time = Random.Range(0, 60)* 0.1f;
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
                         run_yinxiao.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
 
@@ -397,7 +397,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["duoshan"].time > 0.1f && ren.GetComponent<Animation>()["duoshan"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = duoshan;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -425,7 +425,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["jiasuo"].time > 0.46f && ren.GetComponent<Animation>()["jiasuo"].time < 0.66f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = suoming;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -453,7 +453,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["dimianhualijineng2"].time > 0.4f && ren.GetComponent<Animation>()["dimianhualijineng2"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jiguanqiang;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -478,7 +478,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["dimianzhongji1_3"].time > 0.1f && ren.GetComponent<Animation>()["dimianzhongji1_3"].time < 0.3f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -506,7 +506,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["dimianzhongji2"].time > 0.43f && ren.GetComponent<Animation>()["dimianzhongji2"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -534,7 +534,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhong_zhongjieji"].time > 0.8f && ren.GetComponent<Animation>()["kongzhong_zhongjieji"].time < 0.99f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhongjie;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -558,7 +558,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhongzhongji"].time > 0.43f && ren.GetComponent<Animation>()["kongzhongzhongji"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -581,7 +581,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhongzhongji1"].time > 0.43f && ren.GetComponent<Animation>()["kongzhongzhongji1"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -605,7 +605,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["dimianhualijineng1"].time > 0.13f && ren.GetComponent<Animation>()["dimianhualijineng1"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jianyu;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -627,7 +627,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhonghuali2"].time > 0.18f && ren.GetComponent<Animation>()["kongzhonghuali2"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = kongjianyu;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -651,7 +651,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["putonggongji_laguai"].time > 0.2f && ren.GetComponent<Animation>()["putonggongji_laguai"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shengzi;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -674,7 +674,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhong_laguai"].time > 0.13f && ren.GetComponent<Animation>()["kongzhong_laguai"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shengzi;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -696,7 +696,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["laguai"].time > 0.06f && ren.GetComponent<Animation>()["laguai"].time < 0.2f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shengzigenjin;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -722,7 +722,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["buff"].time > 0.08f && ren.GetComponent<Animation>()["buff"].time < 0.30f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = buff;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -745,7 +745,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["qianxing_xiadun"].time > 0.1f && ren.GetComponent<Animation>()["qianxing_xiadun"].time < 0.3f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = buff;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -768,7 +768,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhongcaita"].time > 0.18f && ren.GetComponent<Animation>()["kongzhongcaita"].time < 0.38f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiacai;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -790,7 +790,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["dimianshangti"].time > 0.1f && ren.GetComponent<Animation>()["dimianshangti"].time < 0.3f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shangti;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -816,7 +816,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["dazhao"].time > 0.06f && ren.GetComponent<Animation>()["dazhao"].time < 0.40f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dazhao;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -832,7 +832,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     else if (ren.GetComponent<Animation>()["dazhao"].time > 6.6f && ren.GetComponent<Animation>()["dazhao"].time < 6.8f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -852,7 +852,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["kongzhongattack"].time > 0.22f && ren.GetComponent<Animation>()["kongzhongattack"].time < 0.5f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         int yanshi = Random.Range(0, 3);
                         if (yanshi == 0)
                         {
@@ -885,7 +885,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["zhengtuo"].time > 0.45f && ren.GetComponent<Animation>()["zhengtuo"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhengtuo;
                         if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -938,7 +938,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
                 if (ren.GetComponent<Animation>()["jumpqitiao"].time > 0.15f && ren.GetComponent<Animation>()["jumpqitiao"].time < 0.35f && chufa == false)
                 {
                     chufa = true;
-                    GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                    GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                     fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jump;
                     if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                     {
@@ -964,7 +964,7 @@ public class Personmuisc_nv2 : MonoBehaviour {
             if (ren.GetComponent<Animation>()["jumpluodi"].time > 0.06f && ren.GetComponent<Animation>()["jumpluodi"].time < 0.3f && chufa == false)
             {
                 chufa = true;
-                GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                GameObject fafang = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                 fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = luodi;
                 if (fafang.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                 {

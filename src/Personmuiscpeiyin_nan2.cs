@@ -125,7 +125,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					// The clone is placed at this object's position and rotation, not at the
 					// character's.
-					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 					// zhuangtai.yinxiao is the shared effects volume that every spawned sound is
 					// scaled by.
 					sound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao;
@@ -160,7 +160,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					// Outside mode 2 it is 30 percent effect.
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						// The effect is chosen when the roll is below 7 or when the mode is
 						// anything other than 2. The roll is evaluated first, so it still consumes
 						// a random draw outside mode 2.
@@ -236,7 +236,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
@@ -299,7 +299,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < 7)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
@@ -360,7 +360,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 				if (ren.GetComponent<Animation>()["fanji"].time > 0.1f && ren.GetComponent<Animation>()["fanji"].time < 0.3f && !chufa)
 				{
 					chufa = true;
-					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 					if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 					{
 						sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = fangyu;
@@ -421,7 +421,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = putongbbianzhao1;
@@ -483,7 +483,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = huali2;
@@ -545,7 +545,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = qishou2;
@@ -607,7 +607,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = pinggou;
@@ -669,7 +669,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shangtiao;
@@ -730,7 +730,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 				if (ren.GetComponent<Animation>()["dazhao3"].time > 0.1f && ren.GetComponent<Animation>()["dazhao3"].time < 0.3f && !chufa)
 				{
 					chufa = true;
-					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 					if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 					{
 						sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dazhao3;
@@ -791,7 +791,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = kzgongji2;
@@ -853,7 +853,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 					chufa = true;
 					if (Random.Range(0, 10) < jilv)
 					{
-						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+						GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 						{
 							sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhongji;
@@ -913,7 +913,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 				if (ren.GetComponent<Animation>()["zhengtuo"].time > 0.4f && ren.GetComponent<Animation>()["zhengtuo"].time < 0.6f && !chufa)
 				{
 					chufa = true;
-					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+					GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 					if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 					{
 						sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhongji;
@@ -973,7 +973,7 @@ public class Personmuiscpeiyin_nan2 : MonoBehaviour
 			if (ren.GetComponent<Animation>()["kongzhongxiapi_3"].time > 0.06f && ren.GetComponent<Animation>()["kongzhongxiapi_3"].time < 0.3f && !chufa)
 			{
 				chufa = true;
-				GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation) as GameObject;
+				GameObject sound = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
 				{
 					sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiapi;

@@ -100,7 +100,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         // the window until the time leaves it.
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = putonggongji1;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             {
@@ -133,7 +133,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = putonggongji3;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             {
@@ -156,7 +156,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                     if (ren.GetComponent<Animation>()["zhengtuo"].time > 0.5f && ren.GetComponent<Animation>()["zhengtuo"].time < 0.7f && chufa == false)
                     {
                         chufa = true;
-                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = putonggongji2;
                         if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -179,7 +179,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = putonggongji2;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                             {
@@ -203,7 +203,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             // The effect clip is forced whenever maincc.gamenum is not 2. The
                             // spoken branch is reachable only when gamenum is 2 and the roll is 7
                             // or more.
@@ -266,7 +266,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
                             {
                                 a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = qishou1;
@@ -317,7 +317,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
                             {
                                 a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = bing1;
@@ -367,7 +367,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
                             {
                                 a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = bing2;
@@ -416,7 +416,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
                             {
                                 a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = bing3;
@@ -465,7 +465,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         chufa = true;
                         if (Random.Range(0, 10) < jilv)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
                             {
                                 a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = huo1;
@@ -518,7 +518,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                         // entries, which is 80%.
                         if (Random.Range(0, 10) < 8)
                         {
-                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             if (Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2)
                             {
                                 // The same huo3 clip the huo3_2 phase uses, but played on a
@@ -607,7 +607,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                     if (ren.GetComponent<Animation>()["binghuodazhao"].time > 1.4f && ren.GetComponent<Animation>()["binghuodazhao"].time < 1.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dazhao;
                         if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -622,7 +622,7 @@ public class Personmuiscpeiyin_nv1 : MonoBehaviour
                     else if (ren.GetComponent<Animation>()["binghuodazhao"].time > 6f && ren.GetComponent<Animation>()["binghuodazhao"].time < 6.2f && chufa == false)
                     {
                         chufa = true;
-                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dazhao1;
                         if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {

@@ -147,7 +147,7 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						// to 9.
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = suoming;
+							gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = suoming;
 						}
 						else if (yinxiaoccold == null)
 						{
@@ -162,47 +162,47 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 							int num2 = Random.Range(0, 8);
 							if (num2 == 0)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num2 == 1)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num2 == 2)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num2 == 3)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num2 == 4)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num2 == 5)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num2 == 6)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num2 == 7)
 							{
-								((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
 						// A prefab whose source plays on awake may already be sounding after
 						// Instantiate. Stopping it first lets the clip set above start from the
 						// chosen offset.
-						if (((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject3.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject3.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						// The spawned copy is handed ren and this clip name along with the sound.
 						gameObject3.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject3.GetComponent<yinxiaoover_peiyin>().animationname = "jiasuo";
@@ -227,57 +227,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						// line is both rolled and allowed.
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = jiguanqiang;
-							((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jiguanqiang;
+							gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject4.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject4;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num3 = Random.Range(0, 8);
 							if (num3 == 0)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num3 == 1)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num3 == 2)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num3 == 3)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num3 == 4)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num3 == 5)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num3 == 6)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num3 == 7)
 							{
-								((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
 						// In this case time is not reset to 0 before Play, unlike most other
 						// cases.
-						if (((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject4.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject4.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject4.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject4.GetComponent<yinxiaoover_peiyin>().animationname = "dimianhualijineng2";
 					}
@@ -299,56 +299,56 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 					// Uses dapao as the effect, the same clip as zhengtuo.
 					if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 					{
-						((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = dapao;
-						((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dapao;
+						gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 					}
 					else if (yinxiaoccold == null)
 					{
-						((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+						gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 						gameObject5.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 						yinxiaoccold = gameObject5;
 						yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						int num4 = Random.Range(0, 8);
 						if (num4 == 0)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 						}
 						else if (num4 == 1)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 						}
 						else if (num4 == 2)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 						}
 						else if (num4 == 3)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 						}
 						else if (num4 == 4)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 						}
 						else if (num4 == 5)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 						}
 						else if (num4 == 6)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 						}
 						else if (num4 == 7)
 						{
-							((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+							gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 						}
 					}
-					if (((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+					if (gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 					{
-						((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+						gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 					}
-					((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-					((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-					((Component)gameObject5.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+					gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+					gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+					gameObject5.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 					gameObject5.GetComponent<yinxiaoover_peiyin>().ren = ren;
 					gameObject5.GetComponent<yinxiaoover_peiyin>().animationname = "dimianzhongji1_3";
 				}
@@ -368,56 +368,56 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 					GameObject gameObject6 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 					if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 					{
-						((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = dapao;
-						((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dapao;
+						gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 					}
 					else if (yinxiaoccold == null)
 					{
-						((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+						gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 						gameObject6.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 						yinxiaoccold = gameObject6;
 						yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						int num5 = Random.Range(0, 8);
 						if (num5 == 0)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 						}
 						else if (num5 == 1)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 						}
 						else if (num5 == 2)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 						}
 						else if (num5 == 3)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 						}
 						else if (num5 == 4)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 						}
 						else if (num5 == 5)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 						}
 						else if (num5 == 6)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 						}
 						else if (num5 == 7)
 						{
-							((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+							gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 						}
 					}
-					if (((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+					if (gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 					{
-						((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+						gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 					}
-					((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-					((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-					((Component)gameObject6.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+					gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+					gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+					gameObject6.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 					gameObject6.GetComponent<yinxiaoover_peiyin>().ren = ren;
 					gameObject6.GetComponent<yinxiaoover_peiyin>().animationname = "zhengtuo";
 				}
@@ -438,57 +438,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject7 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = xiaopao;
-							((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
+							gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject7.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject7;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num6 = Random.Range(0, 8);
 							if (num6 == 0)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num6 == 1)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num6 == 2)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num6 == 3)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num6 == 4)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num6 == 5)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num6 == 6)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num6 == 7)
 							{
-								((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject7.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject7.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject7.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject7.GetComponent<yinxiaoover_peiyin>().animationname = "dimianzhongji2";
 					}
@@ -511,57 +511,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject8 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = xiaopao;
-							((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
+							gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject8.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject8;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num7 = Random.Range(0, 8);
 							if (num7 == 0)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num7 == 1)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num7 == 2)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num7 == 3)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num7 == 4)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num7 == 5)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num7 == 6)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num7 == 7)
 							{
-								((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject8.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject8.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject8.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject8.GetComponent<yinxiaoover_peiyin>().animationname = "kongzhongzhongji";
 					}
@@ -582,15 +582,15 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 					if (Random.Range(0, 10) < jilv)
 					{
 						GameObject gameObject9 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
-						((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = xiaopao;
-						if (((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
+						if (gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject9.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject9.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject9.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject9.GetComponent<yinxiaoover_peiyin>().animationname = "kongzhongzhongji1";
 					}
@@ -612,57 +612,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject10 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = jianyu;
-							((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jianyu;
+							gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject10.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject10;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num8 = Random.Range(0, 8);
 							if (num8 == 0)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num8 == 1)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num8 == 2)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num8 == 3)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num8 == 4)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num8 == 5)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num8 == 6)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num8 == 7)
 							{
-								((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject10.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject10.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject10.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject10.GetComponent<yinxiaoover_peiyin>().animationname = "dimianhualijineng1";
 					}
@@ -688,57 +688,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject11 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = jianyu;
-							((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jianyu;
+							gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject11.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject11;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num9 = Random.Range(0, 8);
 							if (num9 == 0)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num9 == 1)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num9 == 2)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num9 == 3)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num9 == 4)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num9 == 5)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num9 == 6)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num9 == 7)
 							{
-								((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject11.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject11.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject11.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject11.GetComponent<yinxiaoover_peiyin>().animationname = "kongzhong_zhongjieji";
 					}
@@ -760,57 +760,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject12 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = shengzi;
-							((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shengzi;
+							gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject12.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject12;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num10 = Random.Range(0, 8);
 							if (num10 == 0)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num10 == 1)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num10 == 2)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num10 == 3)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num10 == 4)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num10 == 5)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num10 == 6)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num10 == 7)
 							{
-								((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 1f;
-						((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject12.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 1f;
+						gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject12.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject12.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject12.GetComponent<yinxiaoover_peiyin>().animationname = "putonggongji_laguai";
 					}
@@ -833,57 +833,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject13 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = shengzi;
-							((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shengzi;
+							gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject13.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject13;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num11 = Random.Range(0, 8);
 							if (num11 == 0)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num11 == 1)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num11 == 2)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num11 == 3)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num11 == 4)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num11 == 5)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num11 == 6)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num11 == 7)
 							{
-								((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 1f;
-						((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject13.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 1f;
+						gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject13.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject13.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject13.GetComponent<yinxiaoover_peiyin>().animationname = "kongzhong_laguai";
 					}
@@ -905,57 +905,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject14 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = xiacai;
-							((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiacai;
+							gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject14.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject14;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num12 = Random.Range(0, 8);
 							if (num12 == 0)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num12 == 1)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num12 == 2)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num12 == 3)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num12 == 4)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num12 == 5)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num12 == 6)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num12 == 7)
 							{
-								((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0f;
-						((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject14.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0f;
+						gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject14.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject14.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject14.GetComponent<yinxiaoover_peiyin>().animationname = "kongzhongcaita";
 					}
@@ -977,57 +977,57 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 						GameObject gameObject15 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 						if ((Random.Range(0, 10) < jilvtalk || maincc.gamenum != 2) ? true : false)
 						{
-							((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = shangti;
-							((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+							gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shangti;
+							gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						}
 						else if (yinxiaoccold == null)
 						{
-							((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
+							gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f + 0.3f;
 							gameObject15.GetComponent<yinxiaoover_peiyin>().zhandoupeiyin = true;
 							yinxiaoccold = gameObject15;
 							yinxiaoccold.GetComponent<yinxiaoover_peiyin>().ren = ren;
 							int num13 = Random.Range(0, 8);
 							if (num13 == 0)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua1;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua1;
 							}
 							else if (num13 == 1)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua2;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua2;
 							}
 							else if (num13 == 2)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua3;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua3;
 							}
 							else if (num13 == 3)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua4;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua4;
 							}
 							else if (num13 == 4)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua5;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua5;
 							}
 							else if (num13 == 5)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua6;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua6;
 							}
 							else if (num13 == 6)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua7;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua7;
 							}
 							else if (num13 == 7)
 							{
-								((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = zhandoushuohua8;
+								gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zhandoushuohua8;
 							}
 						}
-						if (((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+						if (gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 						{
-							((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+							gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 						}
-						((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().time = 0.06f;
-						((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().pitch = 1f;
-						((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-						((Component)gameObject15.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+						gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0.06f;
+						gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
+						gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+						gameObject15.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 						gameObject15.GetComponent<yinxiaoover_peiyin>().ren = ren;
 						gameObject15.GetComponent<yinxiaoover_peiyin>().animationname = "dimianshangti";
 					}
@@ -1047,15 +1047,15 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 				{
 					chufa = true;
 					GameObject gameObject16 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
-					((Component)gameObject16.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = dazhao;
-					if (((Component)gameObject16.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+					gameObject16.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = dazhao;
+					if (gameObject16.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 					{
-						((Component)gameObject16.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+						gameObject16.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 					}
 					// The 6.6 s cue below does not reset time before Play, unlike this one.
 					gameObject16.GetComponent<AudioSource>().time = 0f;
-					((Component)gameObject16.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-					((Component)gameObject16.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+					gameObject16.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+					gameObject16.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 					gameObject16.GetComponent<yinxiaoover_peiyin>().ren = ren;
 					gameObject16.GetComponent<yinxiaoover_peiyin>().animationname = "dazhao";
 				}
@@ -1063,13 +1063,13 @@ public class Personmuiscpeiyin_nv2 : MonoBehaviour
 				{
 					chufa = true;
 					GameObject gameObject17 = Object.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
-					((Component)gameObject17.GetComponent<AudioSource>()).GetComponent<AudioSource>().clip = xiaopao;
-					if (((Component)gameObject17.GetComponent<AudioSource>()).GetComponent<AudioSource>().isPlaying)
+					gameObject17.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = xiaopao;
+					if (gameObject17.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 					{
-						((Component)gameObject17.GetComponent<AudioSource>()).GetComponent<AudioSource>().Stop();
+						gameObject17.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
 					}
-					((Component)gameObject17.GetComponent<AudioSource>()).GetComponent<AudioSource>().Play();
-					((Component)gameObject17.GetComponent<AudioSource>()).GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
+					gameObject17.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+					gameObject17.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f + 0.5f;
 					gameObject17.GetComponent<yinxiaoover_peiyin>().ren = ren;
 					gameObject17.GetComponent<yinxiaoover_peiyin>().animationname = "dazhao";
 				}

@@ -535,33 +535,33 @@ public class QTE_shaerdan2 : MonoBehaviour
 			}
 
 
-			GUI.DrawTexture(new Rect(Screen.width / 2 - (float)this.tu_timedi.width * 1.5f / 2f * num - 10f * num, 32f * num, (float)this.tu_timedi.width * num * 1.5f, (float)this.tu_timedi.height * num * 1.15f), this.tu_timedi);
+			GUI.DrawTexture(new Rect(Screen.width / 2 - tu_timedi.width * 1.5f / 2f * num - 10f * num, 32f * num, tu_timedi.width * num * 1.5f, tu_timedi.height * num * 1.15f), this.tu_timedi);
 			// The bar width is multiplied by tu_timejian and offset by half of it, so it shrinks
 			// toward the center.
-			GUI.DrawTexture(new Rect(Screen.width / 2 - (float)this.tu_time.width * 1.5f * this.tu_timejian / 2f * num - 10f * num, 30f * num, (float)this.tu_time.width * num * 1.5f * this.tu_timejian, (float)this.tu_time.height * num * 1.15f), this.tu_time);
+			GUI.DrawTexture(new Rect(Screen.width / 2 - tu_time.width * 1.5f * this.tu_timejian / 2f * num - 10f * num, 30f * num, tu_time.width * num * 1.5f * this.tu_timejian, tu_time.height * num * 1.15f), this.tu_time);
 			if (this.shuju1 == "w")
 			{
 
 
-				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, (float)this.w.width * num * 0.16f, (float)this.w.height * num * 0.16f), this.w);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, w.width * num * 0.16f, w.height * num * 0.16f), this.w);
 			}
 			else if (this.shuju1 == "s")
 			{
 
 
-				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, (float)this.w.width * num * 0.16f, (float)this.w.height * num * 0.16f), this.s);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, w.width * num * 0.16f, w.height * num * 0.16f), this.s);
 			}
 			else if (this.shuju1 == "a")
 			{
 
 
-				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, (float)this.w.width * num * 0.16f, (float)this.w.height * num * 0.16f), this.a);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, w.width * num * 0.16f, w.height * num * 0.16f), this.a);
 			}
 			else if (this.shuju1 == "d")
 			{
 
 
-				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, (float)this.w.width * num * 0.16f, (float)this.w.height * num * 0.16f), this.d);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, w.width * num * 0.16f, w.height * num * 0.16f), this.d);
 			}
 
 		}
@@ -577,14 +577,14 @@ public class QTE_shaerdan2 : MonoBehaviour
 				this.tu_timejian -= Time.deltaTime * 0.1f;
 
 			}
-			GUI.DrawTexture(new Rect(Screen.width / 2 - (float)this.tu_timedi.width * 1.5f / 2f * num - 10f * num, 32f * num, (float)this.tu_timedi.width * num * 1.5f, (float)this.tu_timedi.height * num * 1.15f), this.tu_timedi);
-			GUI.DrawTexture(new Rect(Screen.width / 2 - (float)this.tu_time.width * 1.5f * this.tu_timejian / 2f * num - 10f * num, 30f * num, (float)this.tu_time.width * num * 1.5f * this.tu_timejian, (float)this.tu_time.height * num * 1.15f), this.tu_time);
+			GUI.DrawTexture(new Rect(Screen.width / 2 - tu_timedi.width * 1.5f / 2f * num - 10f * num, 32f * num, tu_timedi.width * num * 1.5f, tu_timedi.height * num * 1.15f), this.tu_timedi);
+			GUI.DrawTexture(new Rect(Screen.width / 2 - tu_time.width * 1.5f * this.tu_timejian / 2f * num - 10f * num, 30f * num, tu_time.width * num * 1.5f * this.tu_timejian, tu_time.height * num * 1.15f), this.tu_time);
 			// timemengan rises 12 per second; the "s" icon shows while it is below 1 and it wraps
 			// after 2, blinking about 6 times a second.
 			this.timemengan += Time.deltaTime * 12f;
 			if (this.timemengan < 1f)
 			{
-				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, (float)this.w.width * num * 0.16f, (float)this.w.height * num * 0.16f), this.s);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - this.w.width * 0.16f / 2, 70f * num, w.width * num * 0.16f, w.height * num * 0.16f), this.s);
 			}
 			else if (this.timemengan > 2f)
 			{
@@ -607,7 +607,7 @@ public class QTE_shaerdan2 : MonoBehaviour
 				this.pingjiadaxiao = 1f;
 			}
 
-			GUI.DrawTexture(new Rect(Screen.width / 2 - this.chenggong.width / 2 + 30f * num, 100f * num, (float)this.chenggong.width * num * this.pingjiadaxiao, (float)this.chenggong.height * num * this.pingjiadaxiao), this.chenggong);
+			GUI.DrawTexture(new Rect(Screen.width / 2 - this.chenggong.width / 2 + 30f * num, 100f * num, chenggong.width * num * this.pingjiadaxiao, chenggong.height * num * this.pingjiadaxiao), this.chenggong);
 
 		}
 
@@ -616,7 +616,7 @@ public class QTE_shaerdan2 : MonoBehaviour
 		// and covers the screen as the fade rises.
 		GUI.depth = 10;
 		GUI.color = new Color(1f, 1f, 1f, this.heitouming);
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.hei);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.hei);
 	}
 
 	public AudioClip muisc_chenggong;

@@ -44,7 +44,7 @@ public class QTE_shaerdan_texiao1 : MonoBehaviour
 			Vector3 aa = transform.rotation.eulerAngles;
 			aa += new Vector3 (0f, 0f, 0f);
 			cc.eulerAngles = aa;
-			GameObject cd = (GameObject)Instantiate (this.yunshi, new Vector3 (zadi1target.transform.position.x, zadi1target.transform.position.y - 0f, zadi1target.transform.position.z), cc);
+			GameObject cd = Instantiate (this.yunshi, new Vector3 (zadi1target.transform.position.x, zadi1target.transform.position.y - 0f, zadi1target.transform.position.z), cc);
 			cd.GetComponent<yunshi1> ().target = huangfutarget;
 			cd.GetComponent<yunshi1> ().boss = gameObject;
 		}
@@ -58,7 +58,7 @@ public class QTE_shaerdan_texiao1 : MonoBehaviour
 			Vector3 aa = transform.rotation.eulerAngles;
 			aa += new Vector3 (0f, 0f, 0f);
 			cc.eulerAngles = aa;
-			GameObject ce = (GameObject)Instantiate (this.yunshi, new Vector3 (zadi1target.transform.position.x, zadi1target.transform.position.y - 0f, zadi1target.transform.position.z), cc);
+			GameObject ce = Instantiate (this.yunshi, new Vector3 (zadi1target.transform.position.x, zadi1target.transform.position.y - 0f, zadi1target.transform.position.z), cc);
 			ce.GetComponent<yunshi1> ().target = shibai1target;
 			ce.GetComponent<yunshi1> ().boss = gameObject;
 		} else if (shaerdan.GetComponent<Animation> ()["shaerdan_shibai1"].time > 1.7 || shaerdan.GetComponent<Animation> ()["shaerdan_shibai1"].time < 1.55) {

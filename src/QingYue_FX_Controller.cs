@@ -39,17 +39,17 @@ public class QingYue_FX_Controller : MonoBehaviour {
 	/// </summary>
 	public void KZZJJ_leglight(){
 		GameObject temp;
-		temp = GameObject.Instantiate(Calf_FX_01,L_Calf.position,L_Calf.rotation) as GameObject;
+		temp = GameObject.Instantiate(Calf_FX_01,L_Calf.position,L_Calf.rotation);
 		temp.transform.parent = L_Calf;
-		temp = GameObject.Instantiate(Calf_FX_01,R_Calf.position,R_Calf.rotation) as GameObject;
+		temp = GameObject.Instantiate(Calf_FX_01,R_Calf.position,R_Calf.rotation);
 		temp.transform.parent = R_Calf;
-		temp = GameObject.Instantiate(Thigh_FX_01,R_Thigh.position,R_Thigh.rotation) as GameObject;
+		temp = GameObject.Instantiate(Thigh_FX_01,R_Thigh.position,R_Thigh.rotation);
 		temp.transform.parent = R_Thigh;
-		temp = GameObject.Instantiate(Thigh_FX_01,L_Thigh.position,L_Thigh.rotation) as GameObject;
+		temp = GameObject.Instantiate(Thigh_FX_01,L_Thigh.position,L_Thigh.rotation);
 		temp.transform.parent = L_Thigh;
-		temp = GameObject.Instantiate(Foot_FX_01,L_Foot.position,L_Foot.rotation) as GameObject;
+		temp = GameObject.Instantiate(Foot_FX_01,L_Foot.position,L_Foot.rotation);
 		temp.transform.parent = L_Foot;
-		temp = GameObject.Instantiate(Foot_FX_01,R_Foot.position,R_Foot.rotation) as GameObject;
+		temp = GameObject.Instantiate(Foot_FX_01,R_Foot.position,R_Foot.rotation);
 		temp.transform.parent = R_Foot;
 	}
 
@@ -57,17 +57,17 @@ public class QingYue_FX_Controller : MonoBehaviour {
 	/// Parented to this object so the effect moves with the character.
 	/// </summary>
 	public void KZZJJ_Kick_01(){
-		GameObject temp = GameObject.Instantiate(KZZJJ_Kick_FX_01,this.transform.position,this.transform.rotation) as GameObject;
+		GameObject temp = GameObject.Instantiate(KZZJJ_Kick_FX_01,this.transform.position,this.transform.rotation);
 		temp.transform.parent = this.transform;
 	}
 
 	public void KZZJJ_Kick_02(){
-		GameObject temp = GameObject.Instantiate(KZZJJ_Kick_FX_02,this.transform.position,this.transform.rotation) as GameObject;
+		GameObject temp = GameObject.Instantiate(KZZJJ_Kick_FX_02,this.transform.position,this.transform.rotation);
 		temp.transform.parent = this.transform;
 	}
 
 	public void KZZJJ_Rot(){
-		GameObject temp = GameObject.Instantiate(KZZJJ_Kick_FX_03,this.transform.position,this.transform.rotation) as GameObject;
+		GameObject temp = GameObject.Instantiate(KZZJJ_Kick_FX_03,this.transform.position,this.transform.rotation);
 		temp.transform.parent = this.transform;
 	}
 }

@@ -400,7 +400,7 @@ public partial class SJEffect : MonoBehaviour
 					this.cc.eulerAngles = eulerAngles4;
 					// Random.Range with ints excludes the upper bound, so each of the x and z
 					// offsets is 5 or 6 units from the target.
-					GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.dici, base.gameObject.GetComponent<SJAnimation>().target.position + new Vector3((float)UnityEngine.Random.Range(5, 7), 0f, (float)UnityEngine.Random.Range(5, 7)), this.cc);
+					GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.dici, base.gameObject.GetComponent<SJAnimation>().target.position + new Vector3(UnityEngine.Random.Range(5, 7), 0f, UnityEngine.Random.Range(5, 7)), this.cc);
 					// The spawned object is given the same target and this boss, as its zhusun
 					// fields target and nvdaoshi.
 					gameObject.GetComponent<zhusun>().target = base.gameObject.GetComponent<SJAnimation>().target;

@@ -62,7 +62,7 @@ public class SJ_zhua : MonoBehaviour {
                 // the timer to 9 stops a second break and starts the shutdown.
                 if (timecc < 9.0f && Vector3.SqrMagnitude(this.gameObject.transform.position - fj.transform.position) < 9)
                 {
-                        GameObject c = GameObject.Instantiate(broke, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject c = GameObject.Instantiate(broke, gameObject.transform.position, gameObject.transform.rotation);
                         zhua.SetActive(false);
                         timecc = 9.0f;
                 }

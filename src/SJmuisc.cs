@@ -80,7 +80,7 @@ public class SJmuisc : MonoBehaviour
 
                         // A fresh object per sound lets overlapping sounds keep playing
                         // independently instead of cutting each other off.
-                        GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                        GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                         audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -141,7 +141,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             // No time offset is set here, so this plays from the clip's start. The
                             // pitch comes from whatever the prefab carries.
@@ -186,7 +186,7 @@ public class SJmuisc : MonoBehaviour
                             chufa = true;
 
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -226,7 +226,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -256,7 +256,7 @@ public class SJmuisc : MonoBehaviour
                             {
                                 chufa = true;
 
-                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 // Three copies of tu fire together. One starts from 0s at normal
                                 // pitch, and two start at 1.6s at pitch 1.2 to stack a brighter
@@ -280,7 +280,7 @@ public class SJmuisc : MonoBehaviour
 
                                 // Second copy of the layered burst. Same settings as the third
                                 // copy.
-                                GameObject audio1 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio1 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 audio1.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = tu;
                                 if (audio1.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -299,7 +299,7 @@ public class SJmuisc : MonoBehaviour
 
                                 // Third copy. Identical to the second, so the 1.6s layer plays
                                 // doubled and louder, subject to the 0..1 clamp.
-                                GameObject audio2 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio2 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 audio2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = tu;
                                 if (audio2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -342,7 +342,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             // Offset 0.06s skips the clip's first 60ms.
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4;
@@ -379,7 +379,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji5;
                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -414,7 +414,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             // Reuses puji1 with a later 0.22s start, the highest factor in the
                             // file (1.6) and the widest range (10).
@@ -456,7 +456,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -485,7 +485,7 @@ public class SJmuisc : MonoBehaviour
                             {
                                 chufa = true;
 
-                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = tu;
                                 if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -506,7 +506,7 @@ public class SJmuisc : MonoBehaviour
 
                                 // Second tu layer at 1.6s and pitch 1.2. It matches the third
                                 // attack's burst.
-                                GameObject audio1 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio1 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 audio1.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = tu;
                                 if (audio1.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -524,7 +524,7 @@ public class SJmuisc : MonoBehaviour
                                 audio1.GetComponent<yinxiaoover>().animationname = "gongji08";
 
                                 // Third tu layer. It duplicates the second.
-                                GameObject audio2 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio2 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 audio2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = tu;
                                 if (audio2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -569,7 +569,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -611,7 +611,7 @@ public class SJmuisc : MonoBehaviour
                         {
                             chufa = true;
 
-                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -640,7 +640,7 @@ public class SJmuisc : MonoBehaviour
                             {
                                 chufa = true;
 
-                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                 // Windows two, three and six all use puji1 from 1.5s. They differ
                                 // only in volume factor and range.
@@ -673,7 +673,7 @@ public class SJmuisc : MonoBehaviour
                                 if (chufa == false)
                                 {
                                     chufa = true;
-                                    GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                    GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                     audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                                     if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -703,7 +703,7 @@ public class SJmuisc : MonoBehaviour
                                     if (chufa == false)
                                     {
                                         chufa = true;
-                                        GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                        GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                         audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zadi;
                                         if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -731,7 +731,7 @@ public class SJmuisc : MonoBehaviour
                                         if (chufa == false)
                                         {
                                             chufa = true;
-                                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                            GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                             audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = zadi;
                                             if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -761,7 +761,7 @@ public class SJmuisc : MonoBehaviour
                                             {
                                                 chufa = true;
 
-                                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                                GameObject audio = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                                 audio.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                                                 if (audio.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -783,7 +783,7 @@ public class SJmuisc : MonoBehaviour
                                                 // A second layer with factor 1 and range 7, so it
                                                 // drops off sooner with distance than the first
                                                 // copy.
-                                                GameObject audio1 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                                                GameObject audio1 = GameObject.Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
                                                 audio1.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                                                 if (audio1.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)

@@ -12,7 +12,7 @@ public partial class ShadanAnimation : MonoBehaviour
 	{
 		this.moveDirection = Vector3.zero;
 		this.state = ShadanAnimation.Hero_State.idle;
-		this.suijiqishen = (float)UnityEngine.Random.Range(8, 15) * 0.1f;
+		this.suijiqishen = UnityEngine.Random.Range(8, 15) * 0.1f;
 		this.chushipos = base.gameObject.transform.position;
 		if (zhuangtai.mod)
 		{

@@ -229,7 +229,7 @@ public class ShadanCaozuo : MonoBehaviour
             if (chuchangpd == false && timechuchang > chuchangtimesuiji)
             {
                 chuchangpd = true;
-                GameObject ranshao = Instantiate(chuchangxl, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+                GameObject ranshao = Instantiate(chuchangxl, this.gameObject.transform.position, this.gameObject.transform.rotation);
                 if (zhuangtai.mod_shadan_pifu == null)
                 {
                     ranshao.GetComponent<TongYong_Appear>().Origcc = this.gameObject.GetComponent<ShadanAnimation>().body;

@@ -96,7 +96,7 @@ public partial class ShadanHit : MonoBehaviour
                 (gameObject.GetComponent<ShadanEffect>().youjiao_target.transform.parent.parent.gameObject).GetComponent<Obj_shake1>().Shake(8, 1.58F);
             }
 
-            GameObject texiaoa = Instantiate(texiao, new Vector3(targetpos.x, nan1.transform.position.y + posy + 0.05F, targetpos.z), cc) as GameObject;
+            GameObject texiaoa = Instantiate(texiao, new Vector3(targetpos.x, nan1.transform.position.y + posy + 0.05F, targetpos.z), cc);
             gameObject.GetComponent<Obj_shake>().Shake(4, 0.58F);
         }
         else
@@ -104,7 +104,7 @@ public partial class ShadanHit : MonoBehaviour
             // Other kinds spawn up to 0.66 units from this object toward the hero, at the hero's
             // height plus posy plus 0.05.
             Vector3 targetpos = Vector3.MoveTowards(transform.position, nan1.transform.position, 0.66f);
-            GameObject texiaoa = Instantiate(texiao, new Vector3(targetpos.x, nan1.transform.position.y + posy + 0.05F, targetpos.z), cc) as GameObject;
+            GameObject texiaoa = Instantiate(texiao, new Vector3(targetpos.x, nan1.transform.position.y + posy + 0.05F, targetpos.z), cc);
             gameObject.GetComponent<Obj_shake>().Shake(8, 0.88F);
         }
     }

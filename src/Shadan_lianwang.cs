@@ -27,7 +27,7 @@ public class Shadan_lianwang : MonoBehaviour
     /// </summary>
     public void RefreshState(HeroState values)
     {
-        if ((double)this.hit_youhuatime < 0.0 || (double)this.hit_youhuatime > 0.517999982833862)
+        if (hit_youhuatime < 0.0 || hit_youhuatime > 0.517999982833862)
         {
             this.gameObject.GetComponent<ShadanAnimation>().state = (ShadanAnimation.Hero_State)values.state;
             this.gameObject.GetComponent<ShadanAttack>().state = (ShadanAttack.Hero_Attack)values.attack;

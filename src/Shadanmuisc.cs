@@ -61,7 +61,7 @@ public class Shadanmuisc : MonoBehaviour {
 					// Each timed clip gets its own instance of the prefab. Overlapping clips
 					// therefore layer instead of cutting each other off, and the looping source on
 					// this object stays free for footsteps.
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -97,7 +97,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["attack02"].time > 0.1f && ren.GetComponent<Animation>()["attack02"].time < 0.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -114,7 +114,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack02"].time > 1.1f && ren.GetComponent<Animation>()["attack02"].time < 1.35f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -131,7 +131,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack02"].time > 1.8f && ren.GetComponent<Animation>()["attack02"].time < 1.95f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2dao;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -148,7 +148,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack02"].time > 2.3f && ren.GetComponent<Animation>()["attack02"].time < 2.45f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -173,7 +173,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["attack03"].time > 0.1f && ren.GetComponent<Animation>()["attack03"].time < 0.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -190,7 +190,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack03"].time > 1.2f && ren.GetComponent<Animation>()["attack03"].time < 1.4f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2dao;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -207,7 +207,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack03"].time > 1.7f && ren.GetComponent<Animation>()["attack03"].time < 1.9f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -232,7 +232,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["attack04"].time > 0.1f && ren.GetComponent<Animation>()["attack04"].time < 0.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -259,7 +259,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack04"].time > 1.1f && ren.GetComponent<Animation>()["attack04"].time < 1.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4_2;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -283,7 +283,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack04"].time > 2f && ren.GetComponent<Animation>()["attack04"].time < 2.2f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4_2;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -307,7 +307,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack04"].time > 2.5f && ren.GetComponent<Animation>()["attack04"].time < 2.7f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4_3;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -331,7 +331,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack04"].time > 4.3f && ren.GetComponent<Animation>()["attack04"].time < 4.5f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -366,7 +366,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["attack05"].time > 0.1f && ren.GetComponent<Animation>()["attack05"].time < 0.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -382,7 +382,7 @@ public class Shadanmuisc : MonoBehaviour {
 					// The roar uses the yinxiao_huiyin prefab instead of yinxiao. It starts 53.6
 					// seconds into puji5nuhou and is given a 100 unit max distance, so it carries
 					// farther than the other cues.
-					GameObject yxh = Instantiate (yinxiao_huiyin, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yxh = Instantiate (yinxiao_huiyin, gameObject.transform.position, gameObject.transform.rotation);
 					yxh.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji5nuhou;
 					if(yxh.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -400,7 +400,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack05"].time > 2.2f && ren.GetComponent<Animation>()["attack05"].time < 2.4f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji5;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -415,7 +415,7 @@ public class Shadanmuisc : MonoBehaviour {
 					yx.GetComponent<yinxiaoover>().animationname = "attack05";
 					// Two instances of puji5 are layered at offsets 0.65 and 3.35 with different
 					// pitch and volume. Both fire in the same frame under a single latch.
-					GameObject yxh = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yxh = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yxh.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji5;
 					if(yxh.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -439,7 +439,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["attack06"].time > 0.06f && ren.GetComponent<Animation>()["attack06"].time < 0.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -456,7 +456,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack06"].time > 0.5f && ren.GetComponent<Animation>()["attack06"].time < 0.7f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4_3;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -473,7 +473,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack06"].time > 2.8f && ren.GetComponent<Animation>()["attack06"].time < 3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -499,7 +499,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["attack07_1"].time > 0.06f && ren.GetComponent<Animation>()["attack07_1"].time < 0.3f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -523,7 +523,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack07_1"].time > 2.23f && ren.GetComponent<Animation>()["attack07_1"].time < 2.5f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4_3;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -550,7 +550,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["attack07_1"].time > 4f && ren.GetComponent<Animation>()["attack07_1"].time < 4.15f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -589,7 +589,7 @@ public class Shadanmuisc : MonoBehaviour {
 				if(ren.GetComponent<Animation>()["die"].time > 0.33f && ren.GetComponent<Animation>()["die"].time < 0.5f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2taishou;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{
@@ -606,7 +606,7 @@ public class Shadanmuisc : MonoBehaviour {
 				else if(ren.GetComponent<Animation>()["die"].time > 1.85f && ren.GetComponent<Animation>()["die"].time < 2.05f && chufa==false)
 				{
 					chufa = true;
-					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+					GameObject yx = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 					yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
 					if(yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying==true)
 					{

@@ -1587,11 +1587,11 @@ public class ShaerdanHit : MonoBehaviour
                         lianjicc.lianjidjs = 1;
                         MouseLookcc.layuan = true;
                         MouseLookcc.layuanfx = -this.nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
-                        dajitexiao(this.texiao1, 0f, 0f, (float)num2, 1.5f);
+                        dajitexiao(this.texiao1, 0f, 0f, num2, 1.5f);
                         if (UnityEngine.Random.Range(0, 10) < 5)
                         {
-                            dajitexiao(this.xueji1, 0f, (float)num2, -5f, 1.5f);
-                            dajitexiao(this.xueji2, 0f, (float)num2, 0f, 1.5f);
+                            dajitexiao(this.xueji1, 0f, num2, -5f, 1.5f);
+                            dajitexiao(this.xueji2, 0f, num2, 0f, 1.5f);
                         }
                         Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
@@ -2350,11 +2350,11 @@ public class ShaerdanHit : MonoBehaviour
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3);
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1;
-                    dajitexiao(this.texiao1, 0f, 0f, (float)num2, 1.5f);
+                    dajitexiao(this.texiao1, 0f, 0f, num2, 1.5f);
                     if (UnityEngine.Random.Range(0, 10) < 5)
                     {
-                        dajitexiao(this.xueji1, 0f, (float)num2, -5f, 1.5f);
-                        dajitexiao(this.xueji2, 0f, (float)num2, 0f, 1.5f);
+                        dajitexiao(this.xueji1, 0f, num2, -5f, 1.5f);
+                        dajitexiao(this.xueji2, 0f, num2, 0f, 1.5f);
                     }
                 }
             }

@@ -1405,7 +1405,7 @@ public class Shaerdan_banHit : MonoBehaviour
 				this.y = 0f;
 				this.z = 3.5f;
 				Shaerdan_banHit.mintime = 0.3f;
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(1, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(1, 350), 1.5f);
 				if (this.nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
@@ -1601,11 +1601,11 @@ public class Shaerdan_banHit : MonoBehaviour
 						lianjicc.lianjidjs = 1f;
 						MouseLookcc.layuan = true;
 						MouseLookcc.layuanfx = -this.nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
-						this.dajitexiao(this.texiao1, 0f, 0f, (float)num5, 1.5f);
+						this.dajitexiao(this.texiao1, 0f, 0f, num5, 1.5f);
 						if (UnityEngine.Random.Range(0, 10) < 5)
 						{
-							this.dajitexiao(this.xueji1, 0f, (float)num5, -5f, 1.5f);
-							this.dajitexiao(this.xueji2, 0f, (float)num5, 0f, 1.5f);
+							this.dajitexiao(this.xueji1, 0f, num5, -5f, 1.5f);
+							this.dajitexiao(this.xueji2, 0f, num5, 0f, 1.5f);
 						}
 						Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
 						this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
@@ -1707,7 +1707,7 @@ public class Shaerdan_banHit : MonoBehaviour
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
 					Time.timeScale = 0.3f;
 				}
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 180), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 180), 1.5f);
 				if (this.nan1.GetComponent<caozuo_nan1>().enabled)
 				{
 					lianjicc.lianji++;
@@ -1997,7 +1997,7 @@ public class Shaerdan_banHit : MonoBehaviour
 				{
 					this.z = 2f;
 				}
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -2098,7 +2098,7 @@ public class Shaerdan_banHit : MonoBehaviour
 				this.z = 0.5f;
 				int num6 = UnityEngine.Random.Range(0, 3);
 				Shaerdan_banHit.mintime2 = 0.1f;
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
 				if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -2121,7 +2121,7 @@ public class Shaerdan_banHit : MonoBehaviour
 			{
 				this.z = -0.1f;
 				Shaerdan_banHit.mintime2 = 0.1f;
-				this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 2.5f);
+				this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 2.5f);
 				if (this.nan2.GetComponent<caozuo_nan2>().enabled)
 				{
 					lianjicc.lianji++;
@@ -2383,11 +2383,11 @@ public class Shaerdan_banHit : MonoBehaviour
 					Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
 					lianjicc.lianji++;
 					lianjicc.lianjidjs = 1f;
-					this.dajitexiao(this.texiao1, 0f, 0f, (float)num9, 1.5f);
+					this.dajitexiao(this.texiao1, 0f, 0f, num9, 1.5f);
 					if (UnityEngine.Random.Range(0, 10) < 5)
 					{
-						this.dajitexiao(this.xueji1, 0f, (float)num9, -5f, 1.5f);
-						this.dajitexiao(this.xueji2, 0f, (float)num9, 0f, 1.5f);
+						this.dajitexiao(this.xueji1, 0f, num9, -5f, 1.5f);
+						this.dajitexiao(this.xueji2, 0f, num9, 0f, 1.5f);
 					}
 				}
 			}
@@ -3558,7 +3558,7 @@ public class Shaerdan_banHit : MonoBehaviour
 				lianjicc.lianji++;
 				lianjicc.lianjidjs = 1f;
 				Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
-				this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+				this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 				if (UnityEngine.Random.Range(0, 10) > 6)
 				{
 					this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -3575,7 +3575,7 @@ public class Shaerdan_banHit : MonoBehaviour
 			}
 			else
 			{
-				this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+				this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
 				Shaerdan_banHit.life -= 0.1f;
 			}
 			Shaerdan_banHit.tmpd_nv2dingshen = false;

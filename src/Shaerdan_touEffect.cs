@@ -25,7 +25,7 @@ public class Shaerdan_touEffect : MonoBehaviour {
 					// spawn orientation.
 					b += new Vector3 (90, 0, 0);
 					cc.eulerAngles = b;
-					GameObject shuipao = Instantiate (gongji01_1, gongji01target.transform.position + new Vector3 (0, 0, 0), cc)as GameObject;
+					GameObject shuipao = Instantiate (gongji01_1, gongji01target.transform.position + new Vector3 (0, 0, 0), cc);
 					shuipao.GetComponent<yunshi> ().boss = gameObject;
 					shuipao.GetComponent<yunshi> ().target = GetComponent<Shaerdan_touAnimation> ().target.gameObject;
 				} else if (GetComponent<Animation> () ["gongji01_xunhuan"].time < 0.2f || GetComponent<Animation> () ["gongji01_xunhuan"].time > 0.4f) {

@@ -861,7 +861,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
     {
         if (this.boss.GetComponent<Shaerdan_touAnimation>().state != Shaerdan_touAnimation.Hero_State.attack)
         {
-            float num = (float)UnityEngine.Random.Range(0, 10);
+            float num = UnityEngine.Random.Range(0, 10);
             if (num < 3f)
             {
                 this.Houzihitqing2();
@@ -1208,7 +1208,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
                 this.y = 0f;
                 this.z = 3.5f;
                 Shaerdan_touHit.mintime = 0.3f;
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(1, 350), 1.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(1, 350), 1.5f);
                 if (this.nan1.GetComponent<caozuo_nan1>().enabled)
                 {
                     lianjicc.lianji++;
@@ -1408,11 +1408,11 @@ public partial class Shaerdan_touHit : MonoBehaviour
                         lianjicc.lianjidjs = 1f;
                         MouseLookcc.layuan = true;
                         MouseLookcc.layuanfx = -this.nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
-                        this.dajitexiao(this.texiao1, 0f, 0f, (float)num2, 1.5f);
+                        this.dajitexiao(this.texiao1, 0f, 0f, num2, 1.5f);
                         if (UnityEngine.Random.Range(0, 10) < 5)
                         {
-                            this.dajitexiao(this.xueji1, 0f, (float)num2, -5f, 1.5f);
-                            this.dajitexiao(this.xueji2, 0f, (float)num2, 0f, 1.5f);
+                            this.dajitexiao(this.xueji1, 0f, num2, -5f, 1.5f);
+                            this.dajitexiao(this.xueji2, 0f, num2, 0f, 1.5f);
                         }
                         Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
@@ -1515,7 +1515,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
                     Time.timeScale = 0.3f;
                 }
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 180), 1.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 180), 1.5f);
                 if (this.nan1.GetComponent<caozuo_nan1>().enabled)
                 {
                     lianjicc.lianji++;
@@ -1740,7 +1740,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
                 {
                     this.z = 2f;
                 }
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 if (this.nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -1847,7 +1847,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
                 this.z = 0.5f;
                 int num = UnityEngine.Random.Range(0, 3);
                 Shaerdan_touHit.mintime2 = 0.1f;
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 if (this.nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -1871,7 +1871,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
             {
                 this.z = -0.1f;
                 Shaerdan_touHit.mintime2 = 0.1f;
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 2.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 2.5f);
                 if (this.nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -2140,11 +2140,11 @@ public partial class Shaerdan_touHit : MonoBehaviour
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1.5f, 3f);
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)num2, 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, num2, 1.5f);
                     if (UnityEngine.Random.Range(0, 10) < 5)
                     {
-                        this.dajitexiao(this.xueji1, 0f, (float)num2, -5f, 1.5f);
-                        this.dajitexiao(this.xueji2, 0f, (float)num2, 0f, 1.5f);
+                        this.dajitexiao(this.xueji1, 0f, num2, -5f, 1.5f);
+                        this.dajitexiao(this.xueji2, 0f, num2, 0f, 1.5f);
                     }
                 }
             }
@@ -3326,7 +3326,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
                 lianjicc.lianji++;
                 lianjicc.lianjidjs = 1f;
                 Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
-                this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+                this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
                 if (UnityEngine.Random.Range(0, 10) > 6)
                 {
                     this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -3343,7 +3343,7 @@ public partial class Shaerdan_touHit : MonoBehaviour
             }
             else
             {
-                this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+                this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
                 Shaerdan_touHit.life -= 0.1f;
             }
             Shaerdan_touHit.tmpd_nv2dingshen = false;

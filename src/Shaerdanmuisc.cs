@@ -29,7 +29,7 @@ public class Shaerdanmuisc : MonoBehaviour
 					chufa = true;
 					// Each attack sound gets its own spawned object, so overlapping attacks do not
 					// cut each other off.
-					GameObject hh = (GameObject)Instantiate (yinxiao, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z), gameObject.transform.rotation);	
+					GameObject hh = Instantiate (yinxiao, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z), gameObject.transform.rotation);	
 					hh.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji1;
 					if (hh.GetComponent<AudioSource> ().GetComponent<AudioSource> ().isPlaying) {
 						hh.GetComponent<AudioSource> ().GetComponent<AudioSource> ().Stop ();
@@ -49,7 +49,7 @@ public class Shaerdanmuisc : MonoBehaviour
 			case ShaerdanAttack.Hero_Attack.attack2:
 				if(ren.GetComponent<Animation>()["gongji02"].time > 0.1f &&  ren.GetComponent<Animation>()["gongji02"].time < 0.3f && !chufa){
 					chufa = true;
-					GameObject hh = (GameObject)Instantiate (yinxiao, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z), gameObject.transform.rotation);	
+					GameObject hh = Instantiate (yinxiao, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z), gameObject.transform.rotation);	
 					hh.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = puji2;
 					if (hh.GetComponent<AudioSource> ().GetComponent<AudioSource> ().isPlaying) {
 						hh.GetComponent<AudioSource> ().GetComponent<AudioSource> ().Stop ();

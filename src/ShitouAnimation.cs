@@ -57,7 +57,7 @@ public partial class ShitouAnimation : MonoBehaviour
         state = ShitouAnimation.Hero_State.idle;
         // Random.Range with ints leaves out the upper bound, so this gives 0.8 to 1.4 in steps of
         // 0.1, used as the speed of getting up.
-        this.suijiqishen = (float)UnityEngine.Random.Range(8, 15) * 0.1f;
+        this.suijiqishen = UnityEngine.Random.Range(8, 15) * 0.1f;
         chushipos = gameObject.transform.position;
         // Reading .material gives a per-renderer instance; it is saved here so that it can be put
         // back when freeze and burn end.

@@ -213,10 +213,10 @@ public class ShitouCaozuo : MonoBehaviour
 				// Every 2.5 to 3.4 s it picks a value from 1.6 to 2.9 that chooses a strafe
 				// direction, back-off or approach. Values of 3.1 and above cannot occur, so the
 				// final fast run only follows a pose value left over from the close-range branch.
-				if (this.paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f)
+				if (this.paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f)
 				{
 					this.paihuaitime = 0f;
-					this.paihuaizitai = (float)UnityEngine.Random.Range(16, 30) * 0.1f;
+					this.paihuaizitai = UnityEngine.Random.Range(16, 30) * 0.1f;
 				}
 				if (this.paihuaizitai < 1.9f)
 				{
@@ -280,10 +280,10 @@ public class ShitouCaozuo : MonoBehaviour
 			this.paihuaitime += Time.deltaTime * 2f;
 			// At close range the timing and pose values are shifted up by cc. That keeps the same
 			// proportions of right strafe, left strafe and idle as at long range.
-			if (this.paihuaitime > (float)UnityEngine.Random.Range(25, 35) * 0.1f + this.cc)
+			if (this.paihuaitime > UnityEngine.Random.Range(25, 35) * 0.1f + this.cc)
 			{
 				this.paihuaitime = 0f;
-				this.paihuaizitai = (float)UnityEngine.Random.Range(16, 30) * 0.1f + this.cc;
+				this.paihuaizitai = UnityEngine.Random.Range(16, 30) * 0.1f + this.cc;
 			}
 			if (this.paihuaizitai < 2f + this.cc)
 			{

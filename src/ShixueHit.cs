@@ -500,7 +500,7 @@ public partial class ShixueHit : MonoBehaviour
 							// Integer Range(-5,5) excludes 5, so the horizontal scatter is
 							// -1.0..0.8 and the height is 0.4..1.2.
 							GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(zhuangtai.suijijinengshu[i], base.gameObject.transform.position + new Vector3(UnityEngine.Random.Range(-5, 5) * 0.2f, UnityEngine.Random.Range(2, 7) * 0.2f, UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
-							gameObject.transform.eulerAngles = new Vector3((float)UnityEngine.Random.Range(0, 350), (float)UnityEngine.Random.Range(0, 350), (float)UnityEngine.Random.Range(0, 350));
+							gameObject.transform.eulerAngles = new Vector3(UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350));
 							if (gameObject.GetComponent<jinghua_move>())
 							{
 								gameObject.GetComponent<jinghua_move>().target = base.gameObject.GetComponent<ShixueCaozuo>().target;

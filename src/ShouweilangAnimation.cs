@@ -47,7 +47,7 @@ public partial class ShouweilangAnimation : MonoBehaviour {
 		state = Hero_State.idle;
 		// Random stand-up speed for the landing clip, 0.8 to 1.4, since Random.Range(8, 15) on
 		// ints excludes 15.
-		suijiqishen = (float)Random.Range (8, 15)*0.1f;
+		suijiqishen = Random.Range (8, 15)*0.1f;
 		chushipos = gameObject.transform.position;
 		zhengchangcaizhi = body.GetComponent<Renderer> ().material;
 	}

@@ -33,7 +33,7 @@ public class Shouweilangmuisc:MonoBehaviour
 
                         // Two identical sound objects are spawned with the same clip, start offset
                         // and volume, so the hit plays as two overlapping copies.
-                        GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject obj = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
                         obj.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (obj.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
@@ -51,7 +51,7 @@ public class Shouweilangmuisc:MonoBehaviour
                         obj.GetComponent<yinxiaoover>().ren = ren;
                         obj.GetComponent<yinxiaoover>().animationname = "gongji01";
 
-                        GameObject obj1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject obj1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
                         obj1.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (obj1.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)

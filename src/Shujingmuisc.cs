@@ -44,7 +44,7 @@ public class Shujingmuisc : MonoBehaviour
                         chufa = true;
                         // Each hit spawns a fresh sound object at this object's pose, so
                         // overlapping swings can play at once.
-                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         c.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (c.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -75,7 +75,7 @@ public class Shujingmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji02"].time > 0.1f && ren.GetComponent<Animation>()["gongji02"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         c.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (c.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -102,7 +102,7 @@ public class Shujingmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji03"].time > 0.1f && ren.GetComponent<Animation>()["gongji03"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         c.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (c.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -127,7 +127,7 @@ public class Shujingmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji04"].time > 0.1f && ren.GetComponent<Animation>()["gongji04"].time < 0.4f && chufa == false)
                     {
                         chufa = true;
-                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject c = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         c.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4;
                         if (c.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {

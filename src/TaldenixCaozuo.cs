@@ -225,7 +225,7 @@ public class TaldenixCaozuo : MonoBehaviour
         //单独套他自己的爬墙动作；
         if (paqiangpd)
         {
-            AnimationClip c = (AnimationClip)(Resources.Load<GameObject>("dongzuo/guaiwu/m_ym000@paqiang").GetComponent<Animation>().clip);
+            AnimationClip c = Resources.Load<GameObject>("dongzuo/guaiwu/m_ym000@paqiang").GetComponent<Animation>().clip;
             gameObject.GetComponent<Animation>().AddClip(c, "paqiang");
         }
     }

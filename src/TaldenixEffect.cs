@@ -34,7 +34,7 @@ public class TaldenixEffect : MonoBehaviour
                         rotations.eulerAngles = eulerss;
                         // The pitch added above is overwritten on line 39; this rotation only
                         // matters until then.
-                        GameObject clone = Instantiate(gongji2, gongji2target.transform.position + new Vector3(0, 0, 0), rotations) as GameObject;
+                        GameObject clone = Instantiate(gongji2, gongji2target.transform.position + new Vector3(0, 0, 0), rotations);
                         clone.GetComponent<HouziQuantou>().guai = gameObject;
                         clone.transform.LookAt(gameObject.GetComponent<TaldenixCaozuo>().target);
                         // Keeps LookAt's pitch raised by 15 degrees but restores the hero's yaw

@@ -161,7 +161,7 @@ public partial class TaldenixHit : MonoBehaviour
 							num2++;
 							// The offset uses Range(-5, 5) * 0.2 for x and z, which is -1.0 to
 							// 0.8, and Range(2, 7) * 0.2 for height, which is 0.4 to 1.2.
-							GameObject obj3 = UnityEngine.Object.Instantiate(zhuangtai.suijijinengshu[i], base.gameObject.transform.position + new Vector3((float)UnityEngine.Random.Range(-5, 5) * 0.2f, (float)UnityEngine.Random.Range(2, 7) * 0.2f, (float)UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
+							GameObject obj3 = UnityEngine.Object.Instantiate(zhuangtai.suijijinengshu[i], base.gameObject.transform.position + new Vector3(UnityEngine.Random.Range(-5, 5) * 0.2f, UnityEngine.Random.Range(2, 7) * 0.2f, UnityEngine.Random.Range(-5, 5) * 0.2f), base.gameObject.transform.rotation);
 							obj3.transform.eulerAngles = new Vector3(UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350), UnityEngine.Random.Range(0, 350));
 							if ((bool)obj3.GetComponent<jinghua_move>())
 							{
@@ -198,7 +198,7 @@ public partial class TaldenixHit : MonoBehaviour
 		}
 		xuetiao_show = 0f;
 		// The camera leaves boss-lock mode 3 only when it is locked onto this enemy.
-		if (MouseLookcc.lookcc == 3 && (UnityEngine.Object)xiangjitarget.GetComponent<MouseLookcc>().bossrot == (UnityEngine.Object)base.gameObject)
+		if (MouseLookcc.lookcc == 3 && xiangjitarget.GetComponent<MouseLookcc>().bossrot == gameObject)
 		{
 			MouseLookcc.lookcc = 1;
 		}
@@ -307,27 +307,27 @@ public partial class TaldenixHit : MonoBehaviour
 			{
 				// Each axis offset is the difference of two Range(0, 18) * 0.1 values, so it spans
 				// -1.7 to 1.7.
-				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new1, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 			}
 			else if (num2 == 2)
 			{
-				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new2, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 			}
 			else if (num2 == 3)
 			{
-				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new3, base.transform.position + new Vector3(0f, 0.18f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 			}
 			else if (num2 == 4)
 			{
-				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 			}
 			else if (num2 == 5)
 			{
-				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 			}
 			else if (num2 == 6)
 			{
-				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 18) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 18) * 0.1f), cc);
+				UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 0.8f, 0f) + new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 18) * 0.1f, 0f, UnityEngine.Random.Range(0, 18) * 0.1f), cc);
 			}
 		}
 		// Range(0, 1) always returns 0, so this passes whenever xueji_xueliang > 0 and quality is
@@ -359,15 +359,15 @@ public partial class TaldenixHit : MonoBehaviour
 		int num4 = UnityEngine.Random.Range(1, 3);
 		if (num4 == 1)
 		{
-			UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), cc);
+			UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new4, base.transform.position + new Vector3(0f, 1.28f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), cc);
 		}
 		else if (num4 == 2)
 		{
-			UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), cc);
+			UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new5, base.transform.position + new Vector3(0f, 2.08f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), cc);
 		}
 		else if (num4 == 3)
 		{
-			UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3((float)UnityEngine.Random.Range(0, 8) * 0.1f, 0f, (float)UnityEngine.Random.Range(0, 8) * 0.1f), cc);
+			UnityEngine.Object.Instantiate(zhuangtai.xuejitexiao_new6, base.transform.position + new Vector3(0f, 2.38f, 0f) + new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f) - new Vector3(UnityEngine.Random.Range(0, 8) * 0.1f, 0f, UnityEngine.Random.Range(0, 8) * 0.1f), cc);
 		}
 	}
 

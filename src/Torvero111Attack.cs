@@ -294,7 +294,7 @@ public class Torvero111Attack : MonoBehaviour
 			// sunk 0 to 0.9 below the fighter and turned 90° about Y from the fighter's facing.
 			if (UnityEngine.Random.Range(0, 100) > 85)
 			{
-				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, (float)UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
+				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
 			}
 		}
 		else
@@ -351,7 +351,7 @@ public class Torvero111Attack : MonoBehaviour
 			cc.eulerAngles = eulerAngles;
 			if (UnityEngine.Random.Range(0, 100) > 85)
 			{
-				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, (float)UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
+				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
 			}
 		}
 		else
@@ -406,7 +406,7 @@ public class Torvero111Attack : MonoBehaviour
 			cc.eulerAngles = eulerAngles;
 			if (UnityEngine.Random.Range(0, 100) > 85)
 			{
-				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, (float)UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
+				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
 			}
 		}
 		else
@@ -461,7 +461,7 @@ public class Torvero111Attack : MonoBehaviour
 			cc.eulerAngles = eulerAngles;
 			if (UnityEngine.Random.Range(0, 100) > 85)
 			{
-				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, (float)UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
+				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
 			}
 		}
 		else
@@ -517,7 +517,7 @@ public class Torvero111Attack : MonoBehaviour
 			cc.eulerAngles = eulerAngles;
 			if (UnityEngine.Random.Range(0, 100) > 85)
 			{
-				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, (float)UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
+				UnityEngine.Object.Instantiate(gongji2dilie, base.gameObject.transform.position - new Vector3(0f, UnityEngine.Random.Range(0, 10) * 0.1f, 0f), cc);
 			}
 		}
 		else

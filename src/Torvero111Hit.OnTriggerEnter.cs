@@ -815,7 +815,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         }
                     }
                     // Random.Range(1, 350) gives an effect angle from 1 to 349 degrees.
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(1, 350), 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(1, 350), 1.5f);
                 }
                 if (this.nan1.GetComponent<caozuo_nan1>().enabled)
                 {
@@ -1216,11 +1216,11 @@ public partial class Torvero111Hit : MonoBehaviour
                         lianjicc.lianjidjs = 1f;
                         MouseLookcc.layuan = true;
                         MouseLookcc.layuanfx = -this.nan1.GetComponent<Animation>()["kongzhonghuali_1"].time;
-                        this.dajitexiao(this.texiao1, 0f, 0f, (float)angle, 1.5f);
+                        this.dajitexiao(this.texiao1, 0f, 0f, angle, 1.5f);
                         if (UnityEngine.Random.Range(0, 10) < 5)
                         {
-                            this.dajitexiao(this.xueji1, 0f, (float)angle, -5f, 1.5f);
-                            this.dajitexiao(this.xueji2, 0f, (float)angle, 0f, 1.5f);
+                            this.dajitexiao(this.xueji1, 0f, angle, -5f, 1.5f);
+                            this.dajitexiao(this.xueji2, 0f, angle, 0f, 1.5f);
                         }
                         Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 2f, 5f);
                         this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "hualikong_nan1");
@@ -1334,7 +1334,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 4f, 8f);
                     Time.timeScale = 0.3f;
                 }
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 180), 1.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 180), 1.5f);
                 if (this.nan1.GetComponent<caozuo_nan1>().enabled)
                 {
                     lianjicc.lianji++;
@@ -1346,7 +1346,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     this.wupin.GetComponent<lianjicc>().addpingjia_nan1(0.5f, "dazhao_nan1");
                     // Integer Range(15, 20) gives 15 to 19 damage.
-                    life -= (float)UnityEngine.Random.Range(15, 20);
+                    life -= UnityEngine.Random.Range(15, 20);
                 }
             }
         }
@@ -1646,7 +1646,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.z = 6f;
                 // zhongjie always staggers, with no armor or block check.
                 this.Houzihit10();
-                this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 if (this.nan2.GetComponent<caozuo_nan2>().enabled)
                 {
                     lianjicc.lianji++;
@@ -1819,7 +1819,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.mintime2 = 0.1f;
                 if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
                 {
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 }
                 else
                 {
@@ -1856,7 +1856,7 @@ public partial class Torvero111Hit : MonoBehaviour
                         this.y = 0.4f;
                         this.Houzihitfukong();
                     }
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 }
                 if (this.nan2.GetComponent<caozuo_nan2>().enabled)
                 {
@@ -1885,7 +1885,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 this.mintime2 = 0.1f;
                 if (base.gameObject.GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.attack && base.gameObject.GetComponent<Torvero111Attack>().state != Torvero111Attack.Hero_Attack.fangyu)
                 {
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 }
                 else
                 {
@@ -1918,7 +1918,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     {
                         this.Houzihit6();
                     }
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)UnityEngine.Random.Range(0, 350), 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, UnityEngine.Random.Range(0, 350), 1.5f);
                 }
                 if (this.nan2.GetComponent<caozuo_nan2>().enabled)
                 {
@@ -2379,11 +2379,11 @@ public partial class Torvero111Hit : MonoBehaviour
                     }
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
-                    this.dajitexiao(this.texiao1, 0f, 0f, (float)angle, 1.5f);
+                    this.dajitexiao(this.texiao1, 0f, 0f, angle, 1.5f);
                     if (UnityEngine.Random.Range(0, 10) < 5)
                     {
-                        this.dajitexiao(this.xueji1, 0f, (float)angle, -5f, 1.5f);
-                        this.dajitexiao(this.xueji2, 0f, (float)angle, 0f, 1.5f);
+                        this.dajitexiao(this.xueji1, 0f, angle, -5f, 1.5f);
+                        this.dajitexiao(this.xueji2, 0f, angle, 0f, 1.5f);
                     }
                 }
             }
@@ -4301,7 +4301,7 @@ public partial class Torvero111Hit : MonoBehaviour
                     lianjicc.lianji++;
                     lianjicc.lianjidjs = 1f;
                     Camera.main.GetComponent<CameraShake>().Shake(base.gameObject, 1f, 1f);
-                    this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+                    this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
                     if (UnityEngine.Random.Range(0, 10) > 6)
                     {
                         this.dajitexiao(this.xueji1, 86f, 135f, 55f, 1f);
@@ -4313,7 +4313,7 @@ public partial class Torvero111Hit : MonoBehaviour
                 }
                 else
                 {
-                    this.dajitexiao(this.gongtexiao, 0f, 0f, (float)UnityEngine.Random.Range(0, 360), 1f);
+                    this.dajitexiao(this.gongtexiao, 0f, 0f, UnityEngine.Random.Range(0, 360), 1f);
                     life -= 0.1f;
                 }
                 if (base.GetComponent<CharacterController>().isGrounded)

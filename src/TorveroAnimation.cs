@@ -58,7 +58,7 @@ public partial class TorveroAnimation : MonoBehaviour
 	{
 		this.moveDirection = Vector3.zero;
 		this.state = TorveroAnimation.Hero_State.idle;
-		this.suijiqishen = (float)Random.Range(8, 15) * 0.1f;
+		this.suijiqishen = Random.Range(8, 15) * 0.1f;
 		this.chushipos = base.gameObject.transform.position;
 		if (zhuangtai.mod)
 		{

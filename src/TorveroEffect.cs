@@ -83,7 +83,7 @@ public class TorveroEffect : MonoBehaviour
         // The ghost instance is parented to this object so it moves and is deactivated with it.
         // Phantom is told which model to copy, and every Phantom_Start call below goes through
         // this one instance.
-        ghostcc = Instantiate(Ghost, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+        ghostcc = Instantiate(Ghost, gameObject.transform.position, gameObject.transform.rotation);
         ghostcc.transform.parent = gameObject.transform;
         ghostcc.GetComponent<Phantom>().MainModel = gameObject;
     }
@@ -371,7 +371,7 @@ public class TorveroEffect : MonoBehaviour
                         Quaternion rot1 = transform.rotation;
                         rot1 = rot1 * Quaternion.Euler(new Vector3(0, 0, 0));
                         cc.eulerAngles = rot1.eulerAngles; ;
-                        GameObject obj1 = Instantiate(fenshentexiao, transform.position + new Vector3(0f, 1f, 0f), cc) as GameObject;
+                        GameObject obj1 = Instantiate(fenshentexiao, transform.position + new Vector3(0f, 1f, 0f), cc);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2.20f, 7f);
                         //重生光环特效
                         zishajingyuan.GetComponent<jinghua_open>().target = gameObject.GetComponent<TorveroCaozuo>().benti;
@@ -416,7 +416,7 @@ public class TorveroEffect : MonoBehaviour
                         Quaternion rot1 = transform.rotation;
                         rot1 = rot1 * Quaternion.Euler(new Vector3(0, 0, 0));
                         cc.eulerAngles = rot1.eulerAngles; ;
-                        GameObject obj1 = Instantiate(fenshentexiao, transform.position + new Vector3(0f, 1f, 0f), cc) as GameObject;
+                        GameObject obj1 = Instantiate(fenshentexiao, transform.position + new Vector3(0f, 1f, 0f), cc);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2.20f, 7f);
                     }
                     else
@@ -545,7 +545,7 @@ public class TorveroEffect : MonoBehaviour
                         // Angle sums above 360 are wrapped by Unity when cc.eulerAngles is set.
                         rot1 += new Vector3(6, -120, 312f);
                         cc.eulerAngles = rot1;
-                        GameObject obj1 = Instantiate(gongji1, gongji1_1target.transform.position + new Vector3(0, 0f, 0), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji1, gongji1_1target.transform.position + new Vector3(0, 0f, 0), cc);
                     }
                     else if (gameObject.GetComponent<Animation>()["gongji01"].time > 0.80f && gameObject.GetComponent<Animation>()["gongji01"].time < 0.95f && !chufa)
                     {
@@ -553,7 +553,7 @@ public class TorveroEffect : MonoBehaviour
                         Vector3 rot1 = transform.rotation.eulerAngles;
                         rot1 += new Vector3(0, -180, 98);
                         cc.eulerAngles = rot1;
-                        GameObject obj1 = Instantiate(gongji1, gongji1_2target.transform.position + new Vector3(0, 0f, 0), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji1, gongji1_2target.transform.position + new Vector3(0, 0f, 0), cc);
                     }
                     else if (gameObject.GetComponent<Animation>()["gongji01"].time > 1.15f && gameObject.GetComponent<Animation>()["gongji01"].time < 1.30f && !chufa)
                     {
@@ -561,7 +561,7 @@ public class TorveroEffect : MonoBehaviour
                         Vector3 rot1 = transform.rotation.eulerAngles;
                         rot1 += new Vector3(355, -200, 147f);
                         cc.eulerAngles = rot1;
-                        GameObject obj1 = Instantiate(gongji1, gongji1_3target.transform.position + new Vector3(0, 0f, 0), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji1, gongji1_3target.transform.position + new Vector3(0, 0f, 0), cc);
                     }
                     else if (gameObject.GetComponent<Animation>()["gongji01"].time > 1.55f && gameObject.GetComponent<Animation>()["gongji01"].time < 1.70f && !chufa)
                     {
@@ -569,7 +569,7 @@ public class TorveroEffect : MonoBehaviour
                         Vector3 rot1 = transform.rotation.eulerAngles;
                         rot1 += new Vector3(337f, -200, 342f);
                         cc.eulerAngles = rot1;
-                        GameObject obj1 = Instantiate(gongji1, gongji1_4target.transform.position + new Vector3(0, 0f, 0), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji1, gongji1_4target.transform.position + new Vector3(0, 0f, 0), cc);
                     }
                     else if (gameObject.GetComponent<Animation>()["gongji01"].time > 2.25f && gameObject.GetComponent<Animation>()["gongji01"].time < 2.40f && !chufa)
                     {
@@ -577,7 +577,7 @@ public class TorveroEffect : MonoBehaviour
                         Vector3 rot1 = transform.rotation.eulerAngles;
                         rot1 += new Vector3(0, -200, 0);
                         cc.eulerAngles = rot1;
-                        GameObject obj1 = Instantiate(gongji1_2, gongji1_5target.transform.position + new Vector3(0, 0f, 0), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji1_2, gongji1_5target.transform.position + new Vector3(0, 0f, 0), cc);
                     }
                     else
                     {
@@ -783,7 +783,7 @@ public class TorveroEffect : MonoBehaviour
                         cc.eulerAngles = rot1.eulerAngles; ;
                         // Spawned 1 unit above the character's position with its rotation, along
                         // with the strongest shake used here.
-                        GameObject obj1 = Instantiate(gongji3_2, transform.position + new Vector3(0f, 1f, 0f), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji3_2, transform.position + new Vector3(0f, 1f, 0f), cc);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 3.20f, 7f);
                     }
                     else
@@ -825,7 +825,7 @@ public class TorveroEffect : MonoBehaviour
                         Vector3 rot1 = transform.rotation.eulerAngles;
                         rot1 += new Vector3(0, 0, 45);
                         cc.eulerAngles = rot1;
-                        GameObject obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc) as GameObject;
+                        GameObject obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc);
                         // Each spawned gongji4 must carry a HouziQuantou whose guai also carries a
                         // HouziQuantou. That inner guai is pointed back at this character.
                         obj1.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai = gameObject;
@@ -839,7 +839,7 @@ public class TorveroEffect : MonoBehaviour
                             Vector3 rot1 = transform.rotation.eulerAngles;
                             rot1 += new Vector3(0, 0, -40);
                             cc.eulerAngles = rot1;
-                            GameObject obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc) as GameObject;
+                            GameObject obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc);
                             obj1.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai = gameObject;
                             Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2.50f, 6f);
                         }
@@ -851,7 +851,7 @@ public class TorveroEffect : MonoBehaviour
                                 Vector3 rot1 = transform.rotation.eulerAngles;
                                 rot1 += new Vector3(0, 0, -40);
                                 cc.eulerAngles = rot1;
-                                GameObject obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc) as GameObject;
+                                GameObject obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc);
                                 obj1.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai = gameObject;
                                 // rot1 is rebuilt from the current rotation rather than from the
                                 // previous value. Without that, the second spawn would get -40 +
@@ -859,7 +859,7 @@ public class TorveroEffect : MonoBehaviour
                                 rot1 = transform.rotation.eulerAngles;
                                 rot1 += new Vector3(0, 0, 45);
                                 cc.eulerAngles = rot1;
-                                obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc) as GameObject;
+                                obj1 = Instantiate(gongji4, transform.position + new Vector3(0f, 1.5f, 0f), cc);
                                 obj1.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai = gameObject;
                                 Camera.main.GetComponent<CameraShake>().Shake(gameObject, 3.20f, 7f);
                             }
@@ -887,7 +887,7 @@ public class TorveroEffect : MonoBehaviour
                         Quaternion rot1 = transform.rotation;
                         rot1 = rot1 * Quaternion.Euler(new Vector3(0, 0, 0));
                         cc.eulerAngles = rot1.eulerAngles; ;
-                        GameObject obj1 = Instantiate(fangfan, transform.position + new Vector3(0, -1f, 0), cc) as GameObject;
+                        GameObject obj1 = Instantiate(fangfan, transform.position + new Vector3(0, -1f, 0), cc);
                         Camera.main.GetComponent<CameraShake>().Shake(gameObject, 3.20f, 6f);
                     }
                     else

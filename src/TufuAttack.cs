@@ -432,21 +432,21 @@ public class TufuAttack : MonoBehaviour
             // Reroll up to three times to avoid repeating the previous follow-up. After the third
             // try a repeat can still go through. suijiold is a float, so each int pick is cast
             // before it is compared.
-            if (this.suijiold == (float)num)
+            if (this.suijiold == num)
             {
                 num = UnityEngine.Random.Range(0, 3);
             }
-            if (this.suijiold == (float)num)
+            if (this.suijiold == num)
             {
                 num = UnityEngine.Random.Range(0, 3);
             }
-            if (this.suijiold == (float)num)
+            if (this.suijiold == num)
             {
                 num = UnityEngine.Random.Range(0, 3);
             }
             if (num == 0)
             {
-                this.suijiold = (float)num;
+                this.suijiold = num;
                 this.state = TufuAttack.Hero_Attack.attack4;
                 // Jump into gongji04 no earlier than 0.88 s. This only moves forward: if the clip
                 // is already past 0.88 s, its time is kept.
@@ -457,7 +457,7 @@ public class TufuAttack : MonoBehaviour
             }
             else if (num == 1)
             {
-                this.suijiold = (float)num;
+                this.suijiold = num;
                 this.state = TufuAttack.Hero_Attack.attack2;
                 // gongji02 always restarts at 1.5 s. That skips its lead-in and lands inside the
                 // first turn window (1.2 to 1.9 s).
@@ -465,7 +465,7 @@ public class TufuAttack : MonoBehaviour
             }
             else if (num == 2)
             {
-                this.suijiold = (float)num;
+                this.suijiold = num;
                 this.state = TufuAttack.Hero_Attack.attack5;
                 // gongji05 restarts at 0.5 s. That is still under 0.8 s, so the fast 1.66 speed
                 // and the turn phase of attack5 apply for a moment.

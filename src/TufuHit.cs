@@ -308,7 +308,7 @@ public partial class TufuHit : MonoBehaviour
             GameObject yanshizhadan = Resources.Load("texiao/yanshizhadan") as GameObject;
             Vector3 yanshizhadananlge = transform.rotation.eulerAngles;
             cc.eulerAngles = yanshizhadananlge;
-            GameObject as1 = (GameObject)Instantiate(yanshizhadan, transform.position + new Vector3(0, 0, 0), cc);
+            GameObject as1 = Instantiate(yanshizhadan, transform.position + new Vector3(0, 0, 0), cc);
             as1.transform.parent = this.gameObject.GetComponent<TufuCaozuo>().Bip01_Spine1.parent;
             as1.transform.localPosition = new Vector3(-8.00056e-2f,0.518f,8.100705e-2f);
             as1.transform.localEulerAngles = new Vector3(0, 0, 0);

@@ -51,7 +51,7 @@ public abstract class UnlimitScroll<TData> : MonoBehaviour, IEnhancedScrollerDel
         // Every cell is sized like cell 0, so this is exact only for uniform sizes. Example:
         // padding 0, size 150, spacing 10 and index 2 give x = 75 + 160 * 2 = 395.
         float cellViewSize = this.GetCellViewSize(this.scroller, 0);
-        float x = this.scroller.padding.left + (cellViewSize / 2f) + (cellViewSize + this.scroller.spacing) * (float)index;
+        float x = this.scroller.padding.left + (cellViewSize / 2f) + (cellViewSize + this.scroller.spacing) * index;
         float y = 0f;
         Vector3 pos = new Vector3(x, y, 0f);
         pos = parent.TransformPoint(pos);

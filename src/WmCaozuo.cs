@@ -96,7 +96,7 @@ public class WmCaozuo : MonoBehaviour
 						chuchangwuqi.SetActive(false);
 					}
 				}
-				chuchangtimesuiji = (float)Random.Range(0, 15) * 0.1f;
+				chuchangtimesuiji = Random.Range(0, 15) * 0.1f;
 			}
 			else
 			{
@@ -123,7 +123,7 @@ public class WmCaozuo : MonoBehaviour
 		{
 			cc -= 0.1f;
 		}
-		tiaoyuetimesuiji = (float)Random.Range(0, 100) * 0.01f;
+		tiaoyuetimesuiji = Random.Range(0, 100) * 0.01f;
 		// The Inspector value for Bip01_Spine1 wins. The name search only fills it when the field
 		// is empty.
 		trancc = gameObject.GetComponentsInChildren<Transform>();
@@ -618,10 +618,10 @@ public class WmCaozuo : MonoBehaviour
 					if (Vector3.Angle(gameObject.transform.forward, xj.transform.forward) < 100f)
 					{
 						paihuaitime += Time.deltaTime;
-						if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+						if (paihuaitime > Random.Range(25, 35) * 0.1f)
 						{
 							paihuaitime = 0f;
-							paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+							paihuaizitai = Random.Range(16, 30) * 0.1f;
 						}
 						if (paihuaizitai < 1.9f)
 						{
@@ -647,10 +647,10 @@ public class WmCaozuo : MonoBehaviour
 					else
 					{
 						paihuaitime += Time.deltaTime;
-						if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+						if (paihuaitime > Random.Range(25, 35) * 0.1f)
 						{
 							paihuaitime = 0f;
-							paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+							paihuaizitai = Random.Range(16, 30) * 0.1f;
 						}
 						if (paihuaizitai < 1.9f)
 						{
@@ -747,7 +747,7 @@ public class WmCaozuo : MonoBehaviour
 							else
 							{
 								gameObject.GetComponent<WmAttack>().state = WmAttack.Hero_Attack.attack5;
-								gameObject.GetComponent<WmAttack>().gongji5suijispeed = (float)Random.Range(20, 60) * 0.01f;
+								gameObject.GetComponent<WmAttack>().gongji5suijispeed = Random.Range(20, 60) * 0.01f;
 							}
 							pugong1num++;
 							attack1time = 0f;
@@ -776,7 +776,7 @@ public class WmCaozuo : MonoBehaviour
 						if (Random.Range(0, 10) < 8)
 						{
 							gameObject.GetComponent<WmAttack>().state = WmAttack.Hero_Attack.attack5;
-							gameObject.GetComponent<WmAttack>().gongji5suijispeed = (float)Random.Range(20, 60) * 0.01f;
+							gameObject.GetComponent<WmAttack>().gongji5suijispeed = Random.Range(20, 60) * 0.01f;
 						}
 						else
 						{
@@ -806,10 +806,10 @@ public class WmCaozuo : MonoBehaviour
 					if (Vector3.Angle(gameObject.transform.forward, xj.transform.forward) < 100f)
 					{
 						paihuaitime += Time.deltaTime;
-						if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+						if (paihuaitime > Random.Range(25, 35) * 0.1f)
 						{
 							paihuaitime = 0f;
-							paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+							paihuaizitai = Random.Range(16, 30) * 0.1f;
 						}
 						if (paihuaizitai < 1.9f)
 						{
@@ -835,10 +835,10 @@ public class WmCaozuo : MonoBehaviour
 					else
 					{
 						paihuaitime += Time.deltaTime;
-						if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+						if (paihuaitime > Random.Range(25, 35) * 0.1f)
 						{
 							paihuaitime = 0f;
-							paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+							paihuaizitai = Random.Range(16, 30) * 0.1f;
 						}
 						if (paihuaizitai < 1.9f)
 						{
@@ -931,7 +931,7 @@ public class WmCaozuo : MonoBehaviour
 							else
 							{
 								gameObject.GetComponent<WmAttack>().state = WmAttack.Hero_Attack.attack5;
-								gameObject.GetComponent<WmAttack>().gongji5suijispeed = (float)Random.Range(20, 60) * 0.01f;
+								gameObject.GetComponent<WmAttack>().gongji5suijispeed = Random.Range(20, 60) * 0.01f;
 							}
 							pugong1num++;
 						}
@@ -1004,10 +1004,10 @@ public class WmCaozuo : MonoBehaviour
 						if (Vector3.Angle(gameObject.transform.forward, xj.transform.forward) < 100f)
 						{
 							paihuaitime += Time.deltaTime;
-							if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+							if (paihuaitime > Random.Range(25, 35) * 0.1f)
 							{
 								paihuaitime = 0f;
-								paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+								paihuaizitai = Random.Range(16, 30) * 0.1f;
 							}
 							if (paihuaizitai < 1.9f)
 							{
@@ -1033,10 +1033,10 @@ public class WmCaozuo : MonoBehaviour
 						else
 						{
 							paihuaitime += Time.deltaTime;
-							if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+							if (paihuaitime > Random.Range(25, 35) * 0.1f)
 							{
 								paihuaitime = 0f;
-								paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+								paihuaizitai = Random.Range(16, 30) * 0.1f;
 							}
 							if (paihuaizitai < 1.9f)
 							{
@@ -1063,10 +1063,10 @@ public class WmCaozuo : MonoBehaviour
 					else
 					{
 						paihuaitime += Time.deltaTime;
-						if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+						if (paihuaitime > Random.Range(25, 35) * 0.1f)
 						{
 							paihuaitime = 0f;
-							paihuaizitai = (float)Random.Range(16, 30) * 0.1f;
+							paihuaizitai = Random.Range(16, 30) * 0.1f;
 						}
 						if (paihuaizitai < 1.9f)
 						{
@@ -1150,7 +1150,7 @@ public class WmCaozuo : MonoBehaviour
 							else
 							{
 								gameObject.GetComponent<WmAttack>().state = WmAttack.Hero_Attack.attack5;
-								gameObject.GetComponent<WmAttack>().gongji5suijispeed = (float)Random.Range(20, 60) * 0.01f;
+								gameObject.GetComponent<WmAttack>().gongji5suijispeed = Random.Range(20, 60) * 0.01f;
 							}
 							pugong1num++;
 							attack1time = 0f;

@@ -86,7 +86,7 @@ public class WmEffect : MonoBehaviour
         // The ghost is created once and parented to the hero, so it moves with the hero and is
         // destroyed with it. attack3 calls into it later.
         ghostcc_dazhao = GameObject.Instantiate(Ghost_dazhao, gameObject.transform.position,
-                                                        gameObject.transform.rotation) as GameObject;
+                                                        gameObject.transform.rotation);
         ghostcc_dazhao.transform.parent = gameObject.transform;
     }
     /// <summary>
@@ -581,7 +581,7 @@ public class WmEffect : MonoBehaviour
                         // The handle is kept so Update can destroy this object when the hero
                         // leaves the attack state.
                         dazhaonewobj = GameObject.Instantiate( dazhaonew, transform.position + new Vector3(0, 0.25f, 0)
-                                               + transform.forward * 0.88f, cc) as GameObject;
+                                               + transform.forward * 0.88f, cc);
                         // This attack turns the fire form on at its first window and again at the
                         // next one. The glow and fire objects switch over on the following frame.
                         gameObject.GetComponent<WmCaozuo>().baohuopd = true;

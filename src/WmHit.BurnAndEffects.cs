@@ -124,7 +124,7 @@ public partial class WmHit : MonoBehaviour
                             // Random.Range with ints excludes the maximum, so i is 1 to 5.
                             int i = UnityEngine.Random.Range(1, 6);
                             // Pitch 90 lays the decal flat; only the yaw is random.
-                            rot = new Vector3(90f, (float)UnityEngine.Random.Range(0, 360), 0f);
+                            rot = new Vector3(90f, UnityEngine.Random.Range(0, 360), 0f);
                             cc.eulerAngles = rot;
                             if (i == 1)
                             {
@@ -173,19 +173,19 @@ public partial class WmHit : MonoBehaviour
                             int i = UnityEngine.Random.Range(1, 4);
                             if (i == 1)
                             {
-                                rot = new Vector3(180f, 0f, (float)UnityEngine.Random.Range(0, 360));
+                                rot = new Vector3(180f, 0f, UnityEngine.Random.Range(0, 360));
                             }
                             else if (i == 2)
                             {
-                                rot = new Vector3(180f, 90f, (float)UnityEngine.Random.Range(0, 360));
+                                rot = new Vector3(180f, 90f, UnityEngine.Random.Range(0, 360));
                             }
                             else if (i == 3)
                             {
-                                rot = new Vector3(180f, 180f, (float)UnityEngine.Random.Range(0, 360));
+                                rot = new Vector3(180f, 180f, UnityEngine.Random.Range(0, 360));
                             }
                             else if (i == 4)
                             {
-                                rot = new Vector3(180f, 270f, (float)UnityEngine.Random.Range(0, 360));
+                                rot = new Vector3(180f, 270f, UnityEngine.Random.Range(0, 360));
                             }
                             cc.eulerAngles = rot;
                             // The integer roll is 1 or 2; each effect spawns at its own height

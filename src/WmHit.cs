@@ -292,7 +292,7 @@ public partial class WmHit : MonoBehaviour
             GameObject xueji_wm01 = Resources.Load("texiao/yanshizhadan") as GameObject;
             Vector3 A = this.transform.rotation.eulerAngles;
             cc.eulerAngles = A;
-            GameObject xueji31 = (GameObject)Instantiate(xueji_wm01, this.transform.position + new Vector3(0, 0, 0), cc);
+            GameObject xueji31 = Instantiate(xueji_wm01, this.transform.position + new Vector3(0, 0, 0), cc);
             xueji31.transform.parent = this.gameObject.GetComponent<WmCaozuo>().Bip01_Spine1.parent;
             xueji31.transform.localPosition = new Vector3(-0.0800056f, 0.18f, -0.035f);
             xueji31.transform.localEulerAngles = new Vector3(0, 0, 0);

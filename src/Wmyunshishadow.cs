@@ -29,7 +29,7 @@ public partial class Wmyunshishadow : MonoBehaviour {
             Vector3 cs = transform.rotation.eulerAngles;
             cs += new Vector3(-90, 0, 0);
             cc.eulerAngles = cs;
-            GameObject dd = (GameObject)Instantiate(yunshi, transform.position + new Vector3(0, -3.58f, 0), cc);
+            GameObject dd = Instantiate(yunshi, transform.position + new Vector3(0, -3.58f, 0), cc);
         }
         if (timecc > 1.38f) {
             Destroy(gameObject);

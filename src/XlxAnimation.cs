@@ -113,14 +113,14 @@ public partial class XlxAnimation : MonoBehaviour
 				meimei = componentsInChildren[i].gameObject;
 			}
 		}
-		if ((bool)zhuangtai.mod)
+		if (zhuangtai.mod)
 		{
 			pifu = zhuangtai.mod_xlx_pifu;
 		}
 		// The null check on pifuobj keeps the skin from being instantiated a second time.
 		if ((bool)pifu && pifuobj == null)
 		{
-			pifuobj = UnityEngine.Object.Instantiate(pifu) as GameObject;
+			pifuobj = UnityEngine.Object.Instantiate(pifu);
 			pifuobj.SetActive(true);
 			if ((bool)meimei.GetComponent<Person_muou_xg>())
 			{

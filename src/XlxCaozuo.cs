@@ -273,7 +273,7 @@ public class XlxCaozuo : MonoBehaviour
             if (chuchangpd == false && timechuchang > chuchangtimesuiji)
             {
                 chuchangpd = true;
-                GameObject effect_dh = GameObject.Instantiate(chuchangxl, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                GameObject effect_dh = GameObject.Instantiate(chuchangxl, gameObject.transform.position, gameObject.transform.rotation);
                 effect_dh.GetComponent<TongYong_Appear>().Origcc = gameObject.GetComponent<XlxAnimation>().body;
             }
 

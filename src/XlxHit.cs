@@ -309,7 +309,7 @@ public partial class XlxHit : MonoBehaviour {
 		if( gameObject.GetComponent<XlxCaozuo>().zhonglei==1 || gameObject.GetComponent<XlxCaozuo>().zhonglei==2 ||
 		   gameObject.GetComponent<XlxCaozuo>().zhonglei==3 || gameObject.GetComponent<XlxCaozuo>().zhonglei==4 ){
 			tuxue=Resources.Load("texiao/tuxue") as GameObject;
-			tuxuecc=GameObject.Instantiate(tuxue) as GameObject;
+			tuxuecc=GameObject.Instantiate(tuxue);
 			tuxuecc.transform.parent=this.gameObject.transform;
 			tuxuecc.transform.localPosition=new Vector3(0.2f,1.2f,0.58f);
 			
@@ -540,7 +540,7 @@ public partial class XlxHit : MonoBehaviour {
 			GameObject boba=Resources.Load("texiao/yanshizhadan") as GameObject;
 			Vector3 cby=transform.rotation.eulerAngles;
 			cc.eulerAngles=cby;
-			GameObject boba_cc=GameObject.Instantiate(boba,base.transform.position +new Vector3(0f,0f,0f),cc) as GameObject;
+			GameObject boba_cc=GameObject.Instantiate(boba,base.transform.position +new Vector3(0f,0f,0f),cc);
 			boba_cc.transform.parent=gameObject.GetComponent<XlxCaozuo>().Bip01_Spine1.parent;
 			boba_cc.transform.localPosition=new Vector3(-0.08000560f,0.18f,0.02f);
 			boba_cc.transform.localEulerAngles=new Vector3(0f,0f,0f);

@@ -81,7 +81,7 @@ public class Xmymuisc : MonoBehaviour {
                     // voice plays 3 times in 10.
                     int sj1 = Random.Range(0, 10);
                     if (sj1 < 3) {
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -111,7 +111,7 @@ public class Xmymuisc : MonoBehaviour {
                     chufa = true;
                     int sj2 = Random.Range(0, 10);
                     if (sj2 < 3) {
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -133,7 +133,7 @@ public class Xmymuisc : MonoBehaviour {
                     chufa = true;
                     int sj3 = Random.Range(0, 10);
                     if (sj3 < 3) {
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -159,7 +159,7 @@ public class Xmymuisc : MonoBehaviour {
                     // 10.
                     int sj4 = Random.Range(0, 10);
                     if (sj4 < 4) {
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0, shouji_peiyin.Length)];
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -187,7 +187,7 @@ public class Xmymuisc : MonoBehaviour {
             // enabled.
             if (ren.GetComponent<TaldenixAttack>().wuqi.GetComponent<BoxCollider>().enabled && !chufa_pengzhuang) {
                 chufa_pengzhuang = true;
-                GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                 sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1_yin;
                 if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                     sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -231,7 +231,7 @@ public class Xmymuisc : MonoBehaviour {
                 case TaldenixAttack.Hero_Attack.attack1:
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.05f && ren.GetComponent<Animation>()["gongji01"].time < 0.3f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         // The default voice is set first and then replaced by a mod voice when all
                         // five mod clips are present.
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
@@ -254,7 +254,7 @@ public class Xmymuisc : MonoBehaviour {
                 case TaldenixAttack.Hero_Attack.attack2:
                     if (ren.GetComponent<Animation>()["gongji02"].time > 0.05f && ren.GetComponent<Animation>()["gongji02"].time < 0.3f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (peiyin_mod[0] != null & peiyin_mod[1] != null & peiyin_mod[2] != null & peiyin_mod[3] != null & peiyin_mod[4] != null)
                         {
@@ -277,7 +277,7 @@ public class Xmymuisc : MonoBehaviour {
                     // lower feiqiang sound at 1.15–1.4.
                     if (ren.GetComponent<Animation>()["gongji03"].time > 0.05f && ren.GetComponent<Animation>()["gongji03"].time < 0.3f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (peiyin_mod[0] != null & peiyin_mod[1] != null & peiyin_mod[2] != null & peiyin_mod[3] != null & peiyin_mod[4] != null)
                         {
@@ -293,7 +293,7 @@ public class Xmymuisc : MonoBehaviour {
                     }
                     else if (ren.GetComponent<Animation>()["gongji03"].time > 1.15f && ren.GetComponent<Animation>()["gongji03"].time < 1.4f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = feiqiang;
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -314,7 +314,7 @@ public class Xmymuisc : MonoBehaviour {
                 case TaldenixAttack.Hero_Attack.attack4:
                     if (ren.GetComponent<Animation>()["gongji04"].time > 0.05f && ren.GetComponent<Animation>()["gongji04"].time < 0.3f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         // attack4, attack6 and enter001 always use puji3 and never the mod voices.
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
@@ -332,7 +332,7 @@ public class Xmymuisc : MonoBehaviour {
                 case TaldenixAttack.Hero_Attack.attack6:
                     if (ren.GetComponent<Animation>()["gongji06"].time > 0.05f && ren.GetComponent<Animation>()["gongji06"].time < 0.3f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -352,7 +352,7 @@ public class Xmymuisc : MonoBehaviour {
                         // the voice can still fire later in the same window if the flag turns on.
                         if (tiaoyuejiao) {
                             chufa = true;
-                            GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                            GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                             if (peiyin_mod[0] != null & peiyin_mod[1] != null & peiyin_mod[2] != null & peiyin_mod[3] != null & peiyin_mod[4] != null)
                             {
@@ -375,7 +375,7 @@ public class Xmymuisc : MonoBehaviour {
                     // The entrance voice waits until 0.5–0.7 seconds into enter001.
                     if (ren.GetComponent<Animation>()["enter001"].time > 0.5f && ren.GetComponent<Animation>()["enter001"].time < 0.7f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (sound.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying) {
                             sound.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -396,7 +396,7 @@ public class Xmymuisc : MonoBehaviour {
                     // later window of 0.6–0.8 seconds, at a quieter 0.3 volume.
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.6f && ren.GetComponent<Animation>()["gongji01"].time < 0.8f && !chufa) {
                         chufa = true;
-                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+                        GameObject sound = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         sound.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
                         if (peiyin_mod[0] != null & peiyin_mod[1] != null & peiyin_mod[2] != null & peiyin_mod[3] != null & peiyin_mod[4] != null)
                         {

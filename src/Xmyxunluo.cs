@@ -61,7 +61,7 @@ public partial class Xmyxunluo : MonoBehaviour {
 		}
 		// Starts the idle clip at a random offset (0.0 to 0.9 seconds, since the integer
 		// Random.Range gives 0 to 9) so guards placed together do not idle in step.
-		base.gameObject.GetComponent<Animation> () ["putongdaiji"].time = (float)(Random.Range (0, 10)) * 0.1f;
+		base.gameObject.GetComponent<Animation> () ["putongdaiji"].time = Random.Range (0, 10)* 0.1f;
 	}
 	void Update () {
 		// With weapon 4 the tracked hero object switches to fl_obj, otherwise to fj_obj, so every
@@ -553,7 +553,7 @@ public partial class Xmyxunluo : MonoBehaviour {
 			Vector3 E = transform.rotation.eulerAngles;
 			E += new Vector3 (0, 0, 0);
 			this.cc.eulerAngles = E;
-			GameObject 夹人 = Instantiate (gantaohao, transform.position + new Vector3 (0, 2.5f, 0), cc) as GameObject;
+			GameObject 夹人 = Instantiate (gantaohao, transform.position + new Vector3 (0, 2.5f, 0), cc);
 			夹人.GetComponent<gantan_texiao> ().xmyshengyin.SetActive (true);
 			夹人.GetComponent<gantan_texiao> ().xlxshengyin.SetActive (false);
 			if (this.peiyin_mod [0] != null && this.peiyin_mod [1] != null && this.peiyin_mod [2] != null && this.peiyin_mod [3] != null && this.peiyin_mod [4] != null) {

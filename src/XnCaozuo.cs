@@ -88,7 +88,7 @@ public class XnCaozuo : MonoBehaviour
 				}
 				// Range(0, 15) on ints yields 0..14, so the entrance delay is 0 to 1.4 s in 0.1 s
 				// steps. This staggers several bosses spawned together.
-				this.chuchangtimesuiji = (float)UnityEngine.Random.Range(0, 15) * 0.1f;
+				this.chuchangtimesuiji = UnityEngine.Random.Range(0, 15) * 0.1f;
 			}
 			else
 			{
@@ -116,7 +116,7 @@ public class XnCaozuo : MonoBehaviour
 			this.cc -= 0.1f;
 		}
 		// The jump-entrance delay is 0 to 0.99 s in 0.01 s steps.
-		this.tiaoyuetimesuiji = (float)UnityEngine.Random.Range(0, 100) * 0.01f;
+		this.tiaoyuetimesuiji = UnityEngine.Random.Range(0, 100) * 0.01f;
 		this.trancc = base.gameObject.GetComponentsInChildren<Transform>();
 		Transform[] array2 = this.trancc;
 		for (int j = 0; j < array2.Length; j++)

@@ -43,7 +43,7 @@ public class Xnmuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.7f && ren.GetComponent<Animation>()["gongji01"].time < 1 && !chufa)
                     {
                         chufa = true;
-                        GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         // The double GetComponent<AudioSource>() asks the same GameObject twice
                         // and returns the same source.
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
@@ -80,7 +80,7 @@ public class Xnmuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji05"].time > 0.07f && ren.GetComponent<Animation>()["gongji05"].time < 0.3f && !chufa)
                     {
                         chufa = true;
-                        GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                         {
@@ -105,7 +105,7 @@ public class Xnmuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji03"].time > 0.07f && ren.GetComponent<Animation>()["gongji03"].time < 0.3f && !chufa)
                     {
                         chufa = true;
-                        GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                         {
@@ -129,7 +129,7 @@ public class Xnmuisc : MonoBehaviour {
                     if (ren.GetComponent<Animation>()["gongji01"].time > 0.07f && ren.GetComponent<Animation>()["gongji01"].time < 0.3f && !chufa)
                     {
                         chufa = true;
-                        GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji5;
                         if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -157,7 +157,7 @@ public class Xnmuisc : MonoBehaviour {
                         if (ren.GetComponent<Animation>()["gongji02"].time > 0.07f && ren.GetComponent<Animation>()["gongji02"].time < 0.3f && !chufa)
                         {
                             chufa = true;
-                            GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji6;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -183,7 +183,7 @@ public class Xnmuisc : MonoBehaviour {
                         if (ren.GetComponent<Animation>()["gongji05"].time > 0.07f && ren.GetComponent<Animation>()["gongji05"].time < 0.3f && !chufa)
                         {
                             chufa = true;
-                            GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji7xuli1;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -198,7 +198,7 @@ public class Xnmuisc : MonoBehaviour {
                             a.GetComponent<yinxiaoover>().ren = ren;
                             a.GetComponent<yinxiaoover>().animationname = "gongji05";
 
-                            GameObject b = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject b = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             b.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji7xuli2;
                             if (b.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -213,7 +213,7 @@ public class Xnmuisc : MonoBehaviour {
                             b.GetComponent<yinxiaoover>().animationname = "gongji05";
 
 
-                            GameObject c = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject c = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
                             c.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji7xuli1;
                             if (c.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
@@ -239,7 +239,7 @@ public class Xnmuisc : MonoBehaviour {
                         if (ren.GetComponent<Animation>()["gongji03"].time > 0.07f && ren.GetComponent<Animation>()["gongji03"].time < 0.3f && !chufa)
                         {
                             chufa = true;
-                            GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji8;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -253,7 +253,7 @@ public class Xnmuisc : MonoBehaviour {
                             a.GetComponent<yinxiaoover>().ren = ren;
                             a.GetComponent<yinxiaoover>().animationname = "gongji03";
 
-                            GameObject b = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject b = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             b.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji7xuli2;
                             if (b.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -278,7 +278,7 @@ public class Xnmuisc : MonoBehaviour {
                         if (ren.GetComponent<Animation>()["gongji04"].time > 0.07f && ren.GetComponent<Animation>()["gongji04"].time < 0.3f && !chufa)
                         {
                             chufa = true;
-                            GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji9_1;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -292,7 +292,7 @@ public class Xnmuisc : MonoBehaviour {
                             a.GetComponent<yinxiaoover>().ren = ren;
                             a.GetComponent<yinxiaoover>().animationname = "gongji04";
 
-                            GameObject b = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject b = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             b.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji9_2;
                             if (b.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -315,7 +315,7 @@ public class Xnmuisc : MonoBehaviour {
                         if (ren.GetComponent<Animation>()["gongji04"].time > 0.07f && ren.GetComponent<Animation>()["gongji04"].time < 0.3f && !chufa)
                         {
                             chufa = true;
-                            GameObject a = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji10_1;
                             if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {
@@ -330,7 +330,7 @@ public class Xnmuisc : MonoBehaviour {
                             a.GetComponent<yinxiaoover>().animationname = "gongji04";
 
 
-                            GameObject b = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                            GameObject b = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                             b.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji10_2;
                             if (b.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying == true)
                             {

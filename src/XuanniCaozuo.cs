@@ -162,7 +162,7 @@ public class XuanniCaozuo : MonoBehaviour
 				duoshantime += Time.deltaTime;
 				// The dodge interval shrinks with difficulty. At hard 3 it is 2 seconds; at hard 1
 				// it is 4 seconds.
-				if (duoshantime > (float)(5 - zhuangtai.hard))
+				if (duoshantime > 5 - zhuangtai.hard)
 				{
 					if (Vector3.Distance(target.transform.position, base.gameObject.transform.position) < 8f)
 					{
@@ -353,12 +353,12 @@ public class XuanniCaozuo : MonoBehaviour
 				paihuaitime += Time.deltaTime;
 				// The pose is rerolled every 2.5–3.4 seconds. Because the integer Range excludes
 				// its maximum, the roll gives 25..34.
-				if (paihuaitime > (float)Random.Range(25, 35) * 0.1f)
+				if (paihuaitime > Random.Range(25, 35) * 0.1f)
 				{
 					paihuaitime = 0f;
 					// Gives 1.6..3.0 in steps of 0.1. Out of 15 values: 3 go right, 3 left, 2
 					// back, 5 forward and 2 idle.
-					paihuaizitai = (float)Random.Range(16, 31) * 0.1f;
+					paihuaizitai = Random.Range(16, 31) * 0.1f;
 				}
 				if (paihuaizitai < 1.9f)
 				{

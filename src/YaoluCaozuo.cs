@@ -134,7 +134,7 @@ public class YaoluCaozuo : MonoBehaviour
         {
             // Type 5 attaches a marker prefab that follows this object. The prefab must contain
             // gensui_new.
-            GameObject dd = (GameObject)Instantiate(Resources.Load("ditunew/ditu_guai")) as GameObject;
+            GameObject dd = (GameObject)Instantiate(Resources.Load("ditunew/ditu_guai"));
             dd.transform.parent = this.gameObject.transform;
             dd.GetComponent<gensui_new>().ren = this.gameObject;
         }
@@ -170,7 +170,7 @@ public class YaoluCaozuo : MonoBehaviour
             {
                 chuchangpd = true;
 
-                GameObject gg = Instantiate(chuchangxl, gameObject.transform.position + new Vector3(0, 2.58f, 0), this.gameObject.transform.rotation) as GameObject;
+                GameObject gg = Instantiate(chuchangxl, gameObject.transform.position + new Vector3(0, 2.58f, 0), this.gameObject.transform.rotation);
                 gg.transform.LookAt(xj.transform);
                 gg.transform.eulerAngles = new Vector3(gg.transform.eulerAngles.x + 90, gg.transform.eulerAngles.y, gg.transform.eulerAngles.z);
                 gg.GetComponent<TongYong_Appear>().Origcc = gameObject.GetComponent<YaoluAnimation>().body;

@@ -160,7 +160,7 @@ public class YsCaozuo : MonoBehaviour
         if(chuchangpd==false&&timechuchang>chuchangtimesuiji)
         {
             chuchangpd = true;
-            GameObject xunlu =(GameObject)Instantiate(chuchangxl, this.gameObject.transform.position,this.gameObject.transform.rotation);
+            GameObject xunlu =Instantiate(chuchangxl, this.gameObject.transform.position,this.gameObject.transform.rotation);
             xunlu.GetComponent<YuanSu_Appear>().Orig = this.gameObject.GetComponent<YsAnimation>().body;
         }
         if (chuchang == true)   //播放出场时机

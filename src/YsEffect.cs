@@ -44,7 +44,7 @@ public class YsEffect : MonoBehaviour {
                         chufa = true;
                         Vector3 rotate = this.transform.rotation.eulerAngles;
                         cc.eulerAngles = rotate;
-                        GameObject bian = (GameObject)Instantiate(gongji1, this.transform.position + new Vector3(0, 0, 0), cc);
+                        GameObject bian = Instantiate(gongji1, this.transform.position + new Vector3(0, 0, 0), cc);
                         bian.GetComponent<ysgongji1>().guai = gongji1target;
                     }
                     else if (this.gameObject.GetComponent<Animation>()["gongji01"].time > 1.9f)
@@ -65,7 +65,7 @@ public class YsEffect : MonoBehaviour {
                         }
                         Vector3 rotate2 = gongji2target.transform.rotation.eulerAngles;
                         cc.eulerAngles = rotate2;
-                        GameObject houzi = (GameObject)Instantiate(gongji2, gongji2target.transform.position + new Vector3(0f, 1.5f, 0f), cc);
+                        GameObject houzi = Instantiate(gongji2, gongji2target.transform.position + new Vector3(0f, 1.5f, 0f), cc);
                         houzi.GetComponent<HouziQuantou>().guai = this.gameObject;
                     }
                     else if (this.gameObject.GetComponent<Animation>()["gongji03"].time > 0.1f && this.gameObject.GetComponent<Animation>()["gongji03"].time < 0.3f && chufa == false)   //特效喷出时间
@@ -73,7 +73,7 @@ public class YsEffect : MonoBehaviour {
                         chufa = true;
                         Vector3 rotate3 = gongji2target.transform.rotation.eulerAngles;
                         cc.eulerAngles = rotate3;
-                        GameObject shan = (GameObject)Instantiate(shandian, this.transform.position + new Vector3(0, 1.5f, 0), cc);
+                        GameObject shan = Instantiate(shandian, this.transform.position + new Vector3(0, 1.5f, 0), cc);
                         shan.GetComponent<ysgongji1>().guai = this.gameObject;
                     }
                     else if (this.gameObject.GetComponent<Animation>()["gongji03"].time < 0.1f || (this.gameObject.GetComponent<Animation>()["gongji03"].time > 0.3f && this.gameObject.GetComponent<Animation>()["gongji03"].time < 2.2f) || this.gameObject.GetComponent<Animation>()["gongji03"].time > 2.4f)

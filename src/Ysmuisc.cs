@@ -37,7 +37,7 @@ public class Ysmuisc : MonoBehaviour
                     if(ren.GetComponent<Animation>()["gongji01"].time>0.4f && ren.GetComponent<Animation>()["gongji01"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiao02 = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);//创造特效
+                        GameObject yinxiao02 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);//创造特效
                         // The clip is set before Play so the new source starts on puji1, not on
                         // whatever clip the prefab carries.
                         yinxiao02.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;//改变音效
@@ -67,7 +67,7 @@ public class Ysmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji02"].time > 0.4f && ren.GetComponent<Animation>()["gongji02"].time < 0.6f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiao02 = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yinxiao02 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiao02.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
                         if (yinxiao02.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
@@ -94,7 +94,7 @@ public class Ysmuisc : MonoBehaviour
                     if (ren.GetComponent<Animation>()["gongji03"].time > 1.9f && ren.GetComponent<Animation>()["gongji03"].time < 2.2f && chufa == false)
                     {
                         chufa = true;
-                        GameObject yinxiao02 = (GameObject)Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+                        GameObject yinxiao02 = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         yinxiao02.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
                         if (yinxiao02.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {

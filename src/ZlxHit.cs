@@ -208,7 +208,7 @@ public partial class ZlxHit : MonoBehaviour
 		if(gameObject.GetComponent<ZlxCaozuo>().zhonglei==1 || gameObject.GetComponent<ZlxCaozuo>().zhonglei==2 || gameObject.GetComponent<ZlxCaozuo>().zhonglei==3 || gameObject.GetComponent<ZlxCaozuo>().zhonglei==4)
 		{
 			tuxue = Resources.Load ("texiao/tuxue") as GameObject;
-			tuxuecc = (GameObject)Instantiate(tuxue);
+			tuxuecc = Instantiate(tuxue);
 			tuxuecc.transform.parent = gameObject.transform;
 			tuxuecc.transform.localPosition = new Vector3(0.06f,1.2f,0.58f);
 			// The ground effect is reparented to the enemy itself, so it isn't positioned relative
@@ -496,7 +496,7 @@ public partial class ZlxHit : MonoBehaviour
 			Vector3 temp2=transform.rotation.eulerAngles;
 			cc.eulerAngles = temp2;
 
-			GameObject	yanshizhadan_jianqii = (GameObject)Instantiate(yanshizhadan, transform.position+new Vector3(0, 0, 0), cc);//生成特效
+			GameObject	yanshizhadan_jianqii = Instantiate(yanshizhadan, transform.position+new Vector3(0, 0, 0), cc);//生成特效
 			yanshizhadan_jianqii.transform.parent = gameObject.GetComponent<ZlxCaozuo>().Bip01_Spine1.parent;
 
 			yanshizhadan_jianqii.transform.localPosition = new Vector3(-0.0800056f,0.18f,0.02f);

@@ -97,7 +97,7 @@ public class Zlxmuisc : MonoBehaviour {
 					if (Random.Range (0, 10) < 3) 
 					{
 				
-						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
 						tpm.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0,shouji_peiyin.Length)];
 						if (tpm.GetComponent<AudioSource>().isPlaying) 
@@ -141,7 +141,7 @@ public class Zlxmuisc : MonoBehaviour {
 
 					if (Random.Range (0, 10) < 3) {
 
-						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 						tpm.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0,shouji_peiyin.Length)];
 						if (tpm.GetComponent<AudioSource>().isPlaying) 
 						{
@@ -181,7 +181,7 @@ public class Zlxmuisc : MonoBehaviour {
 					if (Random.Range (0, 10) < 3) 
 					{
 
-						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 						tpm.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0,shouji_peiyin.Length)];
 						if (tpm.GetComponent<AudioSource>().isPlaying) 
 						{
@@ -223,7 +223,7 @@ public class Zlxmuisc : MonoBehaviour {
 					if (Random.Range (0, 10) < 4) 
 					{
 
-						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+						GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 						tpm.GetComponent<AudioSource>().clip = shouji_peiyin[Random.Range(0,shouji_peiyin.Length)];
 						if (tpm.GetComponent<AudioSource>().isPlaying) 
 						{
@@ -264,7 +264,7 @@ public class Zlxmuisc : MonoBehaviour {
 			{
 				chufa_pengzhuang = true;
 
-				GameObject Clone = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+				GameObject Clone = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 				Clone.GetComponent<AudioSource>().clip = puji1_yin;
 				if (Clone.GetComponent<AudioSource>().isPlaying) 
 				{
@@ -312,7 +312,7 @@ public class Zlxmuisc : MonoBehaviour {
 				// The swing voice line has a 30% chance and never plays for the fashu type.
 				if (Random.Range (0, 10) < 3 && ren.GetComponent<ZlxCaozuo>().zhonglei != ZlxCaozuo.zhonglei_e.fashu) 
 				{
-					GameObject tpma = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpma = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					tpma.GetComponent<AudioSource>().clip = peiyin[Random.Range(0,peiyin.Length-1)];
 
 					// The mod clips replace the built-in pick only when all five slots are filled.
@@ -369,7 +369,7 @@ public class Zlxmuisc : MonoBehaviour {
 					// A second source plays the same clip from the same position with a
 					// minDistance of 6 instead of 10. This changes how loud the line stays as the
 					// listener moves away.
-					GameObject tpmaa = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpmaa = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					tpmaa.GetComponent<AudioSource> ().clip = tpma.GetComponent<AudioSource> ().clip;
 
                     if (tpmaa.GetComponent<AudioSource> ().isPlaying) 
@@ -409,7 +409,7 @@ public class Zlxmuisc : MonoBehaviour {
 				{
 
 					chufa = true;
-					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					
 					tpm.GetComponent<AudioSource> ().clip = gongjian;
 
@@ -440,7 +440,7 @@ public class Zlxmuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation> () ["gongji05"].time > 1.25f && ren.GetComponent<Animation> () ["gongji05"].time < 1.4f && !chufa) 
 				{
 					chufa = true;
-					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					
 					tpm.GetComponent<AudioSource> ().clip = gongjian;
 
@@ -471,7 +471,7 @@ public class Zlxmuisc : MonoBehaviour {
 				if ((ren.GetComponent<Animation> () ["gongji06"].time > 1.75f && ren.GetComponent<Animation> () ["gongji06"].time < 1.9f && !chufa) || ((ren.GetComponent<Animation> () ["gongji06"].time > 2.0f && ren.GetComponent<Animation> () ["gongji06"].time < 2.15f && !chufa)) || ((ren.GetComponent<Animation> () ["gongji06"].time > 2.3f && ren.GetComponent<Animation> () ["gongji06"].time < 2.45f && !chufa))) 
 				{
 					chufa = true;
-					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					
 					tpm.GetComponent<AudioSource> ().clip = gongjian;
 
@@ -500,7 +500,7 @@ public class Zlxmuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation> () ["jiaohu_chenggong"].time > 0.1f && ren.GetComponent<Animation> () ["jiaohu_chenggong"].time < 0.3f && !chufa) 
 				{
 					chufa = true;
-					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					{
 						
 						// The interaction voice defaults to the first voice clip. The mod clips
@@ -546,7 +546,7 @@ public class Zlxmuisc : MonoBehaviour {
 				if (ren.GetComponent<Animation> () ["enter001"].time > 0.30f && ren.GetComponent<Animation> () ["enter001"].time < 0.5f && !chufa) {
 
 					chufa = true;
-					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
 						tpm.GetComponent<AudioSource> ().clip = enter001;
 
@@ -587,7 +587,7 @@ public class Zlxmuisc : MonoBehaviour {
 
 
 
-						GameObject tpma = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+						GameObject tpma = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
 
 						tpma.GetComponent<AudioSource> ().clip = yinshen;
@@ -615,7 +615,7 @@ public class Zlxmuisc : MonoBehaviour {
 
 
 
-						GameObject tpmaa = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+						GameObject tpmaa = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
 
 						tpmaa.GetComponent<AudioSource> ().clip = peiyin[Random.Range(0,peiyin.Length-1)];
@@ -657,7 +657,7 @@ public class Zlxmuisc : MonoBehaviour {
 
 					chufa = true;
 
-					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpm = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 
 						tpm.GetComponent<AudioSource> ().clip = jiaxue;
 
@@ -678,7 +678,7 @@ public class Zlxmuisc : MonoBehaviour {
 						tpm.GetComponent<yinxiaoover> ().ren = ren;
 						tpm.GetComponent<yinxiaoover> ().animationname = "gongji09";
 
-					GameObject tpmaa = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+					GameObject tpmaa = Instantiate (yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
 					{
 
 						tpmaa.GetComponent<AudioSource> ().clip = peiyin[Random.Range(0,peiyin.Length-1)];
