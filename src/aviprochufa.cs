@@ -138,7 +138,7 @@ public class aviprochufa : MonoBehaviour
 	{
 		GUI.skin=skin;
 	// Scale from a 1920-wide layout: at 1280 pixels wide, dati is about 0.667.
-	float dati=(float)Screen.width/ 1920f*1f;
+	float dati=Screen.width/ 1920f*1f;
 		if(jieweiqte)
 		{
 		    // In the ending QTE, seconds 6 to 11 of playback show a shrinking timer bar and

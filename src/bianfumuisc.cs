@@ -30,7 +30,7 @@ public class bianfumuisc : MonoBehaviour {//人物音效，
 					// The sound lives on a spawned object, so it keeps playing and positions at
 					// the spawn point even if this object moves. yinxiaoover gets ren and the clip
 					// name.
-					GameObject chuangjian = (GameObject)Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+					GameObject chuangjian = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
 					chuangjian.GetComponent<AudioSource> ().clip = puji1;
 					if (chuangjian.GetComponent<AudioSource> ().isPlaying) {
@@ -54,7 +54,7 @@ public class bianfumuisc : MonoBehaviour {//人物音效，
 				// attack2 also reads gongji01 time, but with an earlier window of 0.1 to 0.3 s.
 				if (ren.GetComponent<Animation> () ["gongji01"].time > 0.1f && ren.GetComponent<Animation> () ["gongji01"].time < 0.3f && chufa == false) {
 					chufa = true;
-					GameObject chuangjian = (GameObject)Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+					GameObject chuangjian = Instantiate (yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 
 					chuangjian.GetComponent<AudioSource> ().clip = niaoren;
 					if (chuangjian.GetComponent<AudioSource> ().isPlaying) {

@@ -41,7 +41,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 			if (zhuangtai.red==true){
 				Instantiate(xue3, xue2target.transform.position + new Vector3(0f, 0f, 0f), cc); 
 			}Camera.main.GetComponent<CameraShake>().Shake (this.gameObject, 1.5f, 6.0f);
-			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 			muham_bocha.GetComponent<AudioSource>().clip=yinxiao1;
 			// A freshly spawned source is played from the start here even if the prefab
 			// auto-plays.
@@ -54,7 +54,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 			shoubing_shake.Shake (this.gameObject, 1.6f,0.9f,true);
 		}else if(fj.GetComponent<Animation>()["beici_dajian"].time>1.25f&&fj.GetComponent<Animation>()["beici_dajian"].time<1.4f&&!chufa){
 			chufa=true;
-			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 			muham_bocha.GetComponent<AudioSource>().clip=yinxiao2;
 			if (muham_bocha.GetComponent<AudioSource>().isPlaying){muham_bocha.GetComponent<AudioSource>().Stop();}
 			// Playback time is set after Play, so the clip starts at 0.
@@ -72,7 +72,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 					// The corpse is lowered 0.88 below shititarget to meet the ground.
 					Instantiate(shiti1, shititarget.transform.position + new Vector3(0f, -0.88f, 0f), cc);
 				}if(buwawa_taldenix!=null){
-					GameObject buwawa=Instantiate(buwawa_taldenix, transform.position + new Vector3(0f, 0.2f, 0f), cc) as GameObject;	
+					GameObject buwawa=Instantiate(buwawa_taldenix, transform.position + new Vector3(0f, 0.2f, 0f), cc);	
 					buwawa.transform.localScale =new Vector3(1.18f, 1.18f, 1.18f);
 					// The ragdoll is given the clip name and the controlling object so it can
 					// follow this finisher's animation.
@@ -86,7 +86,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 					// The xlx and zlx types both use shiti5 for their corpse.
 					Instantiate(shiti5, shititarget.transform.position + new Vector3(0f, -0.88f, 0f), cc);
 				}if(buwawa_xlx!=null){
-					GameObject buwawa=Instantiate(buwawa_xlx, transform.position + new Vector3(0f, 0.2f, 0f), cc) as GameObject;	
+					GameObject buwawa=Instantiate(buwawa_xlx, transform.position + new Vector3(0f, 0.2f, 0f), cc);	
 					buwawa.transform.localScale =new Vector3(1.18f, 1.18f, 1.18f);
 					buwawa.GetComponent<buwawanew>().dhname="beici_dajian";buwawa.GetComponent<buwawanew>().fj=gameObject.GetComponent<powu_dajianbeici>().fj_caozuo;
 				}
@@ -97,7 +97,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 				if (zhuangtai.red==true){
 					Instantiate(shiti5, shititarget.transform.position + new Vector3(0f, -0.88f, 0f), cc);
 				}if(buwawa_zlx!=null){
-					GameObject buwawa=Instantiate(buwawa_zlx, transform.position + new Vector3(0f, 0.2f, 0f), cc) as GameObject;	
+					GameObject buwawa=Instantiate(buwawa_zlx, transform.position + new Vector3(0f, 0.2f, 0f), cc);	
 					buwawa.transform.localScale =new Vector3(1.18f, 1.18f, 1.18f);
 					buwawa.GetComponent<buwawanew>().dhname="beici_dajian";buwawa.GetComponent<buwawanew>().fj=gameObject.GetComponent<powu_dajianbeici>().fj_caozuo;
 				}
@@ -114,7 +114,7 @@ public partial class dajianbeici_texiao : MonoBehaviour {
 			
 		}else if(fj.GetComponent<Animation>()["beici_dajian"].time>3f&&fj.GetComponent<Animation>()["beici_dajian"].time<3.15f&&!chufa){
 			chufa=true;
-			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 			muham_bocha.GetComponent<AudioSource>().clip=shoudao;
 			if (muham_bocha.GetComponent<AudioSource>().isPlaying){muham_bocha.GetComponent<AudioSource>().Stop();}
 			muham_bocha.GetComponent<AudioSource>().Play();muham_bocha.GetComponent<AudioSource>().time =0.05f;

@@ -40,7 +40,7 @@ public partial class dajianqianci1_texiao : MonoBehaviour {
 				Instantiate(xue3, xue2target.transform.position + new Vector3(0f, 0f, 0f), cc); 
 			}
 			Camera.main.GetComponent<CameraShake>().Shake (this.gameObject, 1.5f, 6.0f);
-			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 			muham_bocha.GetComponent<AudioSource>().clip=yinxiao1;
 			if (muham_bocha.GetComponent<AudioSource>().isPlaying){muham_bocha.GetComponent<AudioSource>().Stop();}
 			muham_bocha.GetComponent<AudioSource>().Play();muham_bocha.GetComponent<AudioSource>().volume =zhuangtai.yinxiao*0.7f;
@@ -49,7 +49,7 @@ public partial class dajianqianci1_texiao : MonoBehaviour {
 			shoubing_shake.Shake (this.gameObject, 1.6f,0.9f,true);
 		}else if(fj.GetComponent<Animation>()["qiankan_dajian01"].time>1.1f&&fj.GetComponent<Animation>()["qiankan_dajian01"].time<1.25f&&!chufa){
 			chufa=true;
-			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 			muham_bocha.GetComponent<AudioSource>().clip=yinxiao2;
 			if (muham_bocha.GetComponent<AudioSource>().isPlaying){muham_bocha.GetComponent<AudioSource>().Stop();}
 			// Setting time after Play makes the clip begin 0.04 s in. The louder 1.7 volume and 8
@@ -76,7 +76,7 @@ public partial class dajianqianci1_texiao : MonoBehaviour {
 					// The ragdoll spawns 0.6 up and 0.5 ahead along this object's forward axis, so
 					// it sits in front of the attacker where the thrust lands.
 					GameObject buwawa=Instantiate(buwawa_taldenix, transform.position + new Vector3(0f, 0.6f, 0f)+transform.forward*0.5f, 
-													cc) as GameObject;	
+													cc);	
 					buwawa.transform.localScale =new Vector3(1.18f, 1.18f, 1.18f);
 					buwawa.GetComponent<buwawanew>().dhname="qiankan_dajian01";buwawa.GetComponent<buwawanew>().fj=
 						gameObject.GetComponent<powu_dajianqianci1>().fj_caozuo;
@@ -90,7 +90,7 @@ public partial class dajianqianci1_texiao : MonoBehaviour {
 					Instantiate(shiti5, shititarget.transform.position + new Vector3(0f, 0f, 0f), cc);
 				}if(buwawa_xlx!=null){
 					GameObject buwawa=Instantiate(buwawa_xlx, transform.position + new Vector3(0f, 0.6f, 0f)+transform.forward*0.5f, 
-													cc) as GameObject;	
+													cc);	
 					buwawa.transform.localScale =new Vector3(1.18f, 1.18f, 1.18f);
 					buwawa.GetComponent<buwawanew>().dhname="qiankan_dajian01";buwawa.GetComponent<buwawanew>().fj=
 						gameObject.GetComponent<powu_dajianqianci1>().fj_caozuo;
@@ -103,7 +103,7 @@ public partial class dajianqianci1_texiao : MonoBehaviour {
 					Instantiate(shiti5, shititarget.transform.position + new Vector3(0f, 0f, 0f), cc);
 				}if(buwawa_zlx!=null){
 					GameObject buwawa=Instantiate(buwawa_zlx, transform.position + new Vector3(0f, 0.6f, 0f)+transform.forward*0.5f, 
-													cc) as GameObject;	
+													cc);	
 					buwawa.transform.localScale =new Vector3(1.18f, 1.18f, 1.18f);
 					buwawa.GetComponent<buwawanew>().dhname="qiankan_dajian01";buwawa.GetComponent<buwawanew>().fj=
 						gameObject.GetComponent<powu_dajianqianci1>().fj_caozuo;
@@ -121,7 +121,7 @@ public partial class dajianqianci1_texiao : MonoBehaviour {
 			
 		}else if(fj.GetComponent<Animation>()["qiankan_dajian01"].time>3.5f&&fj.GetComponent<Animation>()["qiankan_dajian01"].time<3.65f&&!chufa){
 			chufa=true;
-			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+			GameObject muham_bocha=Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
 			muham_bocha.GetComponent<AudioSource>().clip=shoudao;
 			if (muham_bocha.GetComponent<AudioSource>().isPlaying){muham_bocha.GetComponent<AudioSource>().Stop();}
 			// The sheathing sound skips its first 0.05 s.

@@ -106,16 +106,16 @@ public class dazhao_welnetro : MonoBehaviour
 	{
 		// Layout is authored for a 1920-wide screen; at 1280 wide num is 0.667, so every position
 		// and size shrinks by that factor.
-		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float num = Screen.width * 1f / 1920f * 1f;
 		GUI.color = new Color(1f, 1f, 1f, this.toumingzuoshang1);
-		GUI.DrawTexture(new Rect(-120f * num, -120f * num, (float)this.zuoshang1.width * 0.8f * num, (float)this.zuoshang1.height * 0.8f * num), this.zuoshang1);
-		GUI.DrawTexture(new Rect(1056f * num, 431f * num, (float)this.youxia1.width * 0.8f * num, (float)this.youxia1.height * 0.8f * num), this.youxia1);
+		GUI.DrawTexture(new Rect(-120f * num, -120f * num, zuoshang1.width * 0.8f * num, zuoshang1.height * 0.8f * num), this.zuoshang1);
+		GUI.DrawTexture(new Rect(1056f * num, 431f * num, youxia1.width * 0.8f * num, youxia1.height * 0.8f * num), this.youxia1);
 		GUI.color = new Color(1f, 1f, 1f, this.xiaoshi_a);
-		GUI.DrawTexture(new Rect(this.zuoshang2x * num, this.zuoshang2y * num, (float)this.zuoshang2.width * 0.8f * num, (float)this.zuoshang2.height * 0.8f * num), this.zuoshang2);
-		GUI.DrawTexture(new Rect(this.youxia2x * num, this.youxia2y * num, (float)this.youxia2.width * 0.8f * num, (float)this.youxia2.height * 0.8f * num), this.youxia2);
-		GUI.DrawTexture(new Rect(this.jinengx * num, this.jinengy * num, (float)this.jinengming.width * 0.8f * num, (float)this.jinengming.height * 0.8f * num), this.jinengming);
+		GUI.DrawTexture(new Rect(this.zuoshang2x * num, this.zuoshang2y * num, zuoshang2.width * 0.8f * num, zuoshang2.height * 0.8f * num), this.zuoshang2);
+		GUI.DrawTexture(new Rect(this.youxia2x * num, this.youxia2y * num, youxia2.width * 0.8f * num, youxia2.height * 0.8f * num), this.youxia2);
+		GUI.DrawTexture(new Rect(this.jinengx * num, this.jinengy * num, jinengming.width * 0.8f * num, jinengming.height * 0.8f * num), this.jinengming);
 		// The character art draws at full size, while the other pieces draw at 0.8.
-		GUI.DrawTexture(new Rect(this.juesex * num, this.juesey * num, (float)this.juese.width * 1f * num, (float)this.juese.height * 1f * num), this.juese);
+		GUI.DrawTexture(new Rect(this.juesex * num, this.juesey * num, juese.width * 1f * num, juese.height * 1f * num), this.juese);
 	}
 
 	private Texture juese;

@@ -159,7 +159,7 @@ public class diaoluo_hei : MonoBehaviour {
 				Destroy (xiaochu);
 			}
 			if (shengcheng != null) {
-				xiaochu = (GameObject)Instantiate (shengcheng, oldpos, oldrot);
+				xiaochu = Instantiate (shengcheng, oldpos, oldrot);
 			}
 			heipingpd = false;
 			if (ren1 != null) {

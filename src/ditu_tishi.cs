@@ -43,12 +43,12 @@ public class ditu_tishi : MonoBehaviour
             GUI.skin = this.skin;
             // Scale against a 1920-wide reference; at 1280 wide bs is about 0.667, so the box sits
             // about 84 pixels above the bottom.
-            this.bs = (float)Screen.width * 1f / 1920f * 1f;
+            this.bs = Screen.width * 1f / 1920f * 1f;
             Color txtColor = Color.white;
             Color outlineColor = Color.black;
             // wenzi must have more entries than numpd, or indexing throws. Width and height are
             // not scaled, only the vertical position.
-            this.MakeStroke(new Rect((float)(Screen.width / 2 - 300), (float)Screen.height - 126f * this.bs, 600f, 180f), this.wenzi[this.numpd], txtColor, outlineColor, 2f);
+            this.MakeStroke(new Rect(Screen.width / 2 - 300, Screen.height - 126f * this.bs, 600f, 180f), this.wenzi[this.numpd], txtColor, outlineColor, 2f);
         }
     }
 

@@ -17,10 +17,10 @@ class dizhen_new : MonoBehaviour
     // Shaking starts after kaishizhendong seconds, then amplitude fudu grows by 0.1 per second
     // until it reaches 1.58, about 15.8 s later, when shaking stops and the sound is cut.
     this.time += Time.deltaTime;
-    if ((double) this.time <= (double) this.kaishizhendong)
+    if (time <= (double) this.kaishizhendong)
       return;
     this.fudu += Time.deltaTime * 0.1f;
-    if ((double) this.fudu < 1.58000004291534)
+    if (fudu < 1.58000004291534)
     {
       if (!this.yinxiao1.GetComponent<AudioSource>().isPlaying)
         this.yinxiao1.GetComponent<AudioSource>().Play();

@@ -35,7 +35,7 @@ public partial class fanglibeici_texiao : MonoBehaviour
 			eulerAngles = base.transform.rotation.eulerAngles;
 			// Random.Range with int arguments excludes the upper bound, so the blood yaw offset is
 			// a whole number from 0 to 269 degrees.
-			eulerAngles += new Vector3(0f, (float)UnityEngine.Random.Range(0, 270), 0f);
+			eulerAngles += new Vector3(0f, UnityEngine.Random.Range(0, 270), 0f);
 			this.cc.eulerAngles = eulerAngles;
 			// Unlike the other script, blood here spawns without checking zhuangtai.red.
 			UnityEngine.Object.Instantiate<GameObject>(this.xue2, this.xue2target.transform.position + new Vector3(0f, 0f, 0f), this.cc);

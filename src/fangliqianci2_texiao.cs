@@ -48,7 +48,7 @@ public partial class fangliqianci2_texiao : MonoBehaviour
 			chufa = true;			
 			// The sound plays from a spawned copy of the yinxiao prefab rather than a shared
 			// source, so overlapping hits never cut each other off.
-			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao1shengtian;		
 			if(yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -99,7 +99,7 @@ public partial class fangliqianci2_texiao : MonoBehaviour
 				{
 					// The taldenix ragdoll sits 0.5 below and 4 units behind shititarget, unlike the
 					// xlx and zlx ragdolls, which spawn at the target itself.
-					GameObject ac1 = Instantiate(buwawa_taldenix,shititarget.transform.position + new Vector3 (0, -0.5f, 0) - shititarget.transform.forward * 4.0f ,cc)as GameObject;
+					GameObject ac1 = Instantiate(buwawa_taldenix,shititarget.transform.position + new Vector3 (0, -0.5f, 0) - shititarget.transform.forward * 4.0f ,cc);
 					ac1.transform.localScale = new Vector3 (1.18f , 1.18f, 1.18f);
 					ac1.GetComponent<buwawanew>().dhname = "qian2";
 					ac1.GetComponent<buwawanew>().fj = this.gameObject.GetComponent<powu_fangliqianci2>().fj_caozuo;	
@@ -113,7 +113,7 @@ public partial class fangliqianci2_texiao : MonoBehaviour
 				}
 				if(buwawa_xlx)
 				{					
-					GameObject ac1 = Instantiate(buwawa_xlx,shititarget.transform.position + new Vector3 (0, -0, 0),cc)as GameObject;				
+					GameObject ac1 = Instantiate(buwawa_xlx,shititarget.transform.position + new Vector3 (0, -0, 0),cc);				
 					ac1.transform.localScale = new Vector3 (1.18f , 1.18f, 1.18f);					
 					ac1.GetComponent<buwawanew>().dhname = "qian2";
 					ac1.GetComponent<buwawanew>().fj = this.gameObject.GetComponent<powu_fangliqianci2>().fj_caozuo;	
@@ -127,7 +127,7 @@ public partial class fangliqianci2_texiao : MonoBehaviour
 				}
 				if(buwawa_zlx)
 				{					
-					GameObject ac1 = Instantiate(buwawa_zlx,shititarget.transform.position + new Vector3 (0, -0, 0),cc)as GameObject;					
+					GameObject ac1 = Instantiate(buwawa_zlx,shititarget.transform.position + new Vector3 (0, -0, 0),cc);					
 					ac1.transform.localScale = new Vector3 (1.18f , 1.18f, 1.18f);					
 					ac1.GetComponent<buwawanew>().dhname = "qian2";
 					ac1.GetComponent<buwawanew>().fj = this.gameObject.GetComponent<powu_fangliqianci2>().fj_caozuo;	
@@ -141,7 +141,7 @@ public partial class fangliqianci2_texiao : MonoBehaviour
 			pd += new Vector3 (-90, 0, 0);
 			cc.eulerAngles = pd;
 			Instantiate(xiapi,xiapitarget.transform.position + new Vector3 (0, 4.7f, 0),cc);
-			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao1_zadi;		
 			if(yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();

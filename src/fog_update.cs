@@ -24,7 +24,7 @@ class fog_update : MonoBehaviour
     if ((double) Mathf.Abs(RenderSettings.fogDensity - this.fogDensity_update) >= 0.004999999888241291)
       return;
     this.pd = false;
-    if ((Object) this.shengcheng != (Object) null)
+    if (shengcheng != null)
       this.shengcheng.SetActive(true);
     this.gameObject.SetActive(false);
   }

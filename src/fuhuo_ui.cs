@@ -46,7 +46,7 @@ public class fuhuo_ui : MonoBehaviour
 		{
 			return;
 		}
-		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float num = Screen.width * 1f / 1920f * 1f;
 		// These two ultrawide resolutions use fixed scales instead of the width ratio; other sizes
 		// scale by width divided by 1920.
 		if (Screen.width == 2560 && Screen.height == 1080)
@@ -63,12 +63,12 @@ public class fuhuo_ui : MonoBehaviour
 		{
 			if (zhuangtai.shixue_fuhuo > 0 && !this.xuzhangjuqing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)this.xt_fuhuodi.width * 0.5f * num - 20f * num, (float)Screen.height - 80f * num, (float)this.xt_fuhuodi.width * num, (float)this.xt_fuhuodi.height * num), this.xt_fuhuodi);
+				GUI.DrawTexture(new Rect(Screen.width / 2- xt_fuhuodi.width * 0.5f * num - 20f * num, Screen.height - 80f * num, xt_fuhuodi.width * num, xt_fuhuodi.height * num), this.xt_fuhuodi);
 				// The bar width is the source width times fuhuoxianshi percent, so 50 gives half
 				// width.
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)this.xt_fuhuo.width * 0.5f * num - 20f * num, (float)Screen.height - 80f * num, (float)this.xt_fuhuo.width * num * (this.fuhuoxianshi * 0.01f), (float)this.xt_fuhuo.height * num), this.xt_fuhuo);
+				GUI.DrawTexture(new Rect(Screen.width / 2- xt_fuhuo.width * 0.5f * num - 20f * num, Screen.height - 80f * num, xt_fuhuo.width * num * (this.fuhuoxianshi * 0.01f), xt_fuhuo.height * num), this.xt_fuhuo);
 				GUI.color = new Color(1f, 1f, 1f, this.fuhuotouming);
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)this.xt_fuhuo.width * 0.5f * num - 20f * num, (float)Screen.height - 80f * num, (float)this.xt_fuhuo.width * num * (this.fuhuoxianshi * 0.01f), (float)this.xt_fuhuo.height * num), this.xt_fuhuo1);
+				GUI.DrawTexture(new Rect(Screen.width / 2- xt_fuhuo.width * 0.5f * num - 20f * num, Screen.height - 80f * num, xt_fuhuo.width * num * (this.fuhuoxianshi * 0.01f), xt_fuhuo.height * num), this.xt_fuhuo1);
 			}
 			if (this.xuzhangjuqing && this.xuzhangduihua_wumian)
 			{

@@ -16,7 +16,7 @@ class grass_wind : MonoBehaviour
       // Children whose names start with "Grass" keep their rotation; every other transform,
       // including this root, gets a random yaw of 0–359 degrees.
       if (componentsInChild.name.Length < 5 || componentsInChild.name.Substring(0, 5) != "Grass")
-        componentsInChild.eulerAngles = new Vector3(componentsInChild.eulerAngles.x, (float) Random.Range(0, 360), componentsInChild.eulerAngles.z);
+        componentsInChild.eulerAngles = new Vector3(componentsInChild.eulerAngles.x, Random.Range(0, 360), componentsInChild.eulerAngles.z);
     }
   }
 }

@@ -18,18 +18,18 @@ class guagoujihuo : MonoBehaviour
 
   private void Start()
   {
-    if ((Object) this.fj == (Object) null)
+    if (fj == null)
       this.fj = GameObject.Find("fj");
     // Start needs fj with PersonAttack_nan1; if neither alternate model is set, fj_obj and fl_obj
     // stay null and Update will fail.
-    if ((bool) (Object) this.fj.GetComponent<PersonAttack_nan1>().fangli_model)
+    if ((bool) fj.GetComponent<PersonAttack_nan1>().fangli_model)
     {
       this.fj_obj = this.fj;
       this.fl_obj = this.fj.GetComponent<PersonAttack_nan1>().fangli_model;
     }
     else
     {
-      if (!(bool) (Object) this.fj.GetComponent<PersonAttack_nan1>().fangjin_model)
+      if (!(bool) fj.GetComponent<PersonAttack_nan1>().fangjin_model)
         return;
       this.fl_obj = this.fj;
       this.fj_obj = this.fj.GetComponent<PersonAttack_nan1>().fangjin_model;
@@ -41,10 +41,10 @@ class guagoujihuo : MonoBehaviour
     // Weapon 4 follows the fl_obj model, any other weapon the fj_obj model.
     if (zhuangtai.fjwuqi == 4)
     {
-      if ((Object) this.fj != (Object) this.fl_obj)
+      if (fj != fl_obj)
         this.fj = this.fl_obj;
     }
-    else if ((Object) this.fj != (Object) this.fj_obj)
+    else if (fj != fj_obj)
       this.fj = this.fj_obj;
     this.target = this.fj;
     // Squared distances avoid a square root; thresholds below are squared too (10.89 = 3.3², 6.76
@@ -57,11 +57,11 @@ class guagoujihuo : MonoBehaviour
       this.texiao1.transform.localScale = new Vector3(1.1f, 1.05f, 1.05f);
     // The hint shows between 3.3 and fjjuli (default 9) units; chufa keeps it from retriggering
     // each frame.
-    if (num < (double) this.fjjuli * (double) this.fjjuli && !this.chufa && (double) Vector3.SqrMagnitude(this.target.transform.position - this.gameObject.transform.position) > 10.88999938964844)
+    if (num < fjjuli * (double) this.fjjuli && !this.chufa && (double) Vector3.SqrMagnitude(this.target.transform.position - this.gameObject.transform.position) > 10.88999938964844)
     {
       this.texiao1.SetActive(true);
       this.texiao1.GetComponent<ParticleSystem>().Play();
-      if ((bool) (Object) this.uitishi)
+      if ((bool) uitishi)
         this.uitishi.SetActive(true);
       this.chufa = true;
       this.chufa1 = false;
@@ -69,12 +69,12 @@ class guagoujihuo : MonoBehaviour
       this.cc.eulerAngles = eulerAngles;
     }
     // Hiding uses fjjuli+2 (11 by default) so the hint does not flicker at the edge.
-    if (num > ((double) this.fjjuli + 2.0) * ((double) this.fjjuli + 2.0))
+    if (num > (fjjuli + 2.0) * (fjjuli + 2.0))
     {
       this.chufa = false;
       if ((double) RenderSettings.fogStartDistance == 1.0)
         this.texiao1.GetComponent<ParticleSystem>().Stop();
-      if ((bool) (Object) this.uitishi)
+      if ((bool) uitishi)
         this.uitishi.SetActive(false);
     }
     // Within 2.6 units the hint is hidden; in fogStartDistance 1 scenes the point's mesh is hidden
@@ -83,7 +83,7 @@ class guagoujihuo : MonoBehaviour
     {
       this.chufa = false;
       this.texiao1.SetActive(false);
-      if ((bool) (Object) this.uitishi)
+      if ((bool) uitishi)
         this.uitishi.SetActive(false);
       if ((double) RenderSettings.fogStartDistance == 1.0)
         this.gameObject.GetComponent<MeshRenderer>().enabled = false;

@@ -22,8 +22,8 @@ class hfchuchang_texiao : MonoBehaviour
   private void Start()
   {
     // Removes the random weather object so it cannot override the fog distance set next.
-    if ((bool) (Object) this.tianqisuiji)
-      Object.Destroy((Object) this.tianqisuiji);
+    if ((bool) tianqisuiji)
+      Object.Destroy(tianqisuiji);
     RenderSettings.fogStartDistance = 26f;
     if (this.damoyaodaiji.GetComponent<AudioSource>().isPlaying)
       return;

@@ -265,7 +265,7 @@ public class huamianshezhi_gaoji : MonoBehaviour
         // Both factors scale positions from a 1920 wide layout; at 1280 pixels wide each is about
         // 0.667, so an offset of 545 becomes about 363.
         float bizhi3 = (Screen.width * (1f / 1920f)) * (1f / 1f);
-        float bizhi1 = (float)Screen.width * (1f / 1920f) * 1.0f;
+        float bizhi1 = Screen.width * (1f / 1920f) * 1.0f;
  
 
         //分辨率图片样式

@@ -167,7 +167,7 @@ public class huamianshizhe_shixueyin : MonoBehaviour
 		// While the drunk timer is positive, motion blur is forced on at 0.38 and the camera
 		// sways.
 		if (zhuangtai.zuijiutime > 0f) {
-			((MotionBlur)camera_main.GetComponent<MotionBlur> ()).enabled = true;
+			camera_main.GetComponent<MotionBlur> ().enabled = true;
 			camera_main.GetComponent<MotionBlur> ().blurAmount = 0.38f;
 			xjxuanzhuantime += UnityEngine.Time.deltaTime * 0.58f;
 			if (xjxuanzhuantime > 0f && xjxuanzhuantime < 1f) {
@@ -182,8 +182,8 @@ public class huamianshizhe_shixueyin : MonoBehaviour
 		}else {
 			// When not drunk, the local rotation is zeroed every frame. Any other script that
 			// rotates this camera locally is overwritten here.
-			if (((MotionBlur)camera_main.GetComponent<MotionBlur> ()).enabled) {
-				((MotionBlur)camera_main.GetComponent<MotionBlur> ()).enabled = false;
+			if (camera_main.GetComponent<MotionBlur> ().enabled) {
+				camera_main.GetComponent<MotionBlur> ().enabled = false;
 			}
 			camera_main.transform.localEulerAngles = new Vector3 (0f, 0f, 0f);
 		}

@@ -22,7 +22,7 @@ class hufachuchang_texiao : MonoBehaviour
     // Destroying these at start assumes pre-placed breakable pillars belong to another state of
     // the scene.
     for (int index = 0; index < this.zhuzipohuai.Length; ++index)
-      Object.Destroy((Object) this.zhuzipohuai[index]);
+      Object.Destroy(this.zhuzipohuai[index]);
   }
 
   private void Update()

@@ -204,7 +204,7 @@ public class hundun_effect : MonoBehaviour {
 				a+= new Vector3(0, 0, 0);
 				cc.eulerAngles=a;
 				
-				GameObject l=	 (GameObject)Instantiate(hundun_jianqi, transform.position+new Vector3(0,0.5f,0)+transform.forward*1, cc);
+				GameObject l=	 Instantiate(hundun_jianqi, transform.position+new Vector3(0,0.5f,0)+transform.forward*1, cc);
 				// Writes this object into the guai of the HouziQuantou that the spawned
 				// projectile's guai references, so that prefab field must be set or this throws.
 				l.GetComponent<HouziQuantou>().guai.GetComponent<HouziQuantou>().guai=this.gameObject;

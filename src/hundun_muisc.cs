@@ -30,7 +30,7 @@ public class hundun_muisc : MonoBehaviour {
 				
 				// Each trigger spawns a new audio object; yinxiaoover gets the animated object and
 				// clip name for its own use.
-				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				d.GetComponent<AudioSource>().clip =puji1;
 				// A fresh instance is normally not playing yet; the Stop only matters if the
 				// prefab starts playing on its own.
@@ -56,7 +56,7 @@ public class hundun_muisc : MonoBehaviour {
 			if(hundun.GetComponent<Animation>()["hundun_gongji2"].time>0.33&&hundun.GetComponent<Animation>()["hundun_gongji2"].time<0.5&&!chufa){
 				chufa=true;
 				
-				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				d.GetComponent<AudioSource>().clip =puji2;
 				if( d.GetComponent<AudioSource>().isPlaying){
 					d.GetComponent<AudioSource>().Stop();
@@ -81,7 +81,7 @@ public class hundun_muisc : MonoBehaviour {
 			if(hundun.GetComponent<Animation>()["hundun_gongji3"].time>0.2&&hundun.GetComponent<Animation>()["hundun_gongji3"].time<0.5&&!chufa){
 				chufa=true;
 				
-				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				d.GetComponent<AudioSource>().clip =puji2;
 				if( d.GetComponent<AudioSource>().isPlaying){
 					d.GetComponent<AudioSource>().Stop();
@@ -96,7 +96,7 @@ public class hundun_muisc : MonoBehaviour {
 				
 				// Attack 3 layers both hit sounds, each on its own instance with its own start
 				// offset.
-				GameObject	k =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	k =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				k.GetComponent<AudioSource>().clip =puji1;
 				if( k.GetComponent<AudioSource>().isPlaying){
 					k.GetComponent<AudioSource>().Stop();
@@ -119,7 +119,7 @@ public class hundun_muisc : MonoBehaviour {
 			if(hundun.GetComponent<Animation>()["hundun_zhonggongji"].time>0.03&&hundun.GetComponent<Animation>()["hundun_zhonggongji"].time<0.15&&!chufa){
 				chufa=true;
 				
-				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				d.GetComponent<AudioSource>().clip =zhongjixuli;
 				if( d.GetComponent<AudioSource>().isPlaying){
 					d.GetComponent<AudioSource>().Stop();
@@ -135,7 +135,7 @@ public class hundun_muisc : MonoBehaviour {
 			}else if(hundun.GetComponent<Animation>()["hundun_zhonggongji"].time>0.22&&hundun.GetComponent<Animation>()["hundun_zhonggongji"].time<0.4&&!chufa){
 				chufa=true;
 				
-				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				d.GetComponent<AudioSource>().clip =zhongji;
 				if( d.GetComponent<AudioSource>().isPlaying){
 					d.GetComponent<AudioSource>().Stop();
@@ -155,7 +155,7 @@ public class hundun_muisc : MonoBehaviour {
 			if(hundun.GetComponent<Animation>()["hundun_yuancheng"].time>0.1&&hundun.GetComponent<Animation>()["hundun_yuancheng"].time<0.3&&!chufa){
 				chufa=true;
 				
-				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation)as GameObject;
+				GameObject	d =	GameObject.Instantiate(yinxiao, base.gameObject.transform.position, base.gameObject.transform.rotation);
 				d.GetComponent<AudioSource>().clip =yuancheng;
 				if( d.GetComponent<AudioSource>().isPlaying){
 					d.GetComponent<AudioSource>().Stop();

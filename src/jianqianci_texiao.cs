@@ -66,7 +66,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 				Instantiate(xue2,xue1target.transform.position + new Vector3 (0, 0, 0),cc);
 			}			
 			Camera.main.GetComponent<CameraShake>().Shake(this.gameObject,1.5f,6.0f);
-			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao1;		
 			if(yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -76,7 +76,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().minDistance = 5.0f;
 			yxs.GetComponent<yinxiaoover>().ren = fj;
 			yxs.GetComponent<yinxiaoover>().animationname = "qianci_new";
-			GameObject yxs2 = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs2 = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jian1;		
 			if(yxs2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs2.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -99,7 +99,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 			{
 				Instantiate(xue1,xue2target.transform.position + new Vector3 (0, 0, 0),cc);
 			}
-			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao1;		
 			if(yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -109,7 +109,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().minDistance = 5.0f;
 			yxs.GetComponent<yinxiaoover>().ren = fj;
 			yxs.GetComponent<yinxiaoover>().animationname = "qianci_new";
-			GameObject yxs1 = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs1 = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs1.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jian2;		
 			if(yxs1.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs1.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -141,7 +141,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 				Instantiate(xue3,xue3target.transform.position + new Vector3 (0, 0, 0),cc);	
 			}
 			Camera.main.GetComponent<CameraShake>().Shake(this.gameObject,1.5f,6.0f);
-			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = jian3;		
 			if(yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
@@ -173,7 +173,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 					// Ragdolls here are placed relative to this object, 0.15 up, 0.2 right and 1
 					// forward, not at shititarget. The taldenix ragdoll gets the "qianci_jian" clip
 					// name, while the others get "qianci_jian_new".
-					GameObject ac1 = Instantiate(buwawa_taldenix,transform.position + new Vector3 (0, 0.15f, 0) + transform.right * 0.2f + transform.forward,cc)as GameObject;
+					GameObject ac1 = Instantiate(buwawa_taldenix,transform.position + new Vector3 (0, 0.15f, 0) + transform.right * 0.2f + transform.forward,cc);
 					ac1.transform.localScale = new Vector3 (1.18f , 1.18f, 1.18f);
 					ac1.GetComponent<buwawanew>().dhname = "qianci_jian";
 					ac1.GetComponent<buwawanew>().fj = this.gameObject.GetComponent<powu_jianqianci>().fj_caozuo;	
@@ -187,7 +187,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 				}
 				if(buwawa_xlx)
 				{					
-					GameObject ac1 = Instantiate(buwawa_xlx,transform.position + new Vector3 (0, 0.15f, 0) + transform.right * 0.2f + transform.forward,cc)as GameObject;					
+					GameObject ac1 = Instantiate(buwawa_xlx,transform.position + new Vector3 (0, 0.15f, 0) + transform.right * 0.2f + transform.forward,cc);					
 					ac1.transform.localScale = new Vector3 (1.18f , 1.18f, 1.18f);					
 					ac1.GetComponent<buwawanew>().dhname = "qianci_jian_new";
 					ac1.GetComponent<buwawanew>().fj = this.gameObject.GetComponent<powu_jianqianci>().fj_caozuo;	
@@ -201,7 +201,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 				}
 				if(buwawa_zlx)
 				{				
-					GameObject ac1 = Instantiate(buwawa_zlx,transform.position + new Vector3 (0, 0.15f, 0) + transform.right * 0.2f + transform.forward,cc)as GameObject;					
+					GameObject ac1 = Instantiate(buwawa_zlx,transform.position + new Vector3 (0, 0.15f, 0) + transform.right * 0.2f + transform.forward,cc);					
 					ac1.transform.localScale = new Vector3 (1.18f , 1.18f, 1.18f);					
 					ac1.GetComponent<buwawanew>().dhname = "qianci_jian_new";
 					ac1.GetComponent<buwawanew>().fj = this.gameObject.GetComponent<powu_jianqianci>().fj_caozuo;	
@@ -225,7 +225,7 @@ public partial class jianqianci_texiao : MonoBehaviour
 		else if(fj.GetComponent<Animation>()["qianci_new"].time > 2.6f && fj.GetComponent<Animation>()["qianci_new"].time < 2.75f && !chufa)
 		{
 			chufa = true;
-			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation)as GameObject;
+			GameObject yxs = Instantiate(yinxiao,this.gameObject.transform.position,this.gameObject.transform.rotation);
 			yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shoudao;		
 			if(yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 				yxs.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();

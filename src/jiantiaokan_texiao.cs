@@ -79,7 +79,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 
 
 			//音效
-			GameObject yinxiao_c1=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation)as GameObject;
+			GameObject yinxiao_c1=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation);
 			yinxiao_c1.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=yinxiao1;
 			// A fresh instance is playing here only if the prefab plays on awake. Stopping first
 			// makes it restart with the new clip.
@@ -99,7 +99,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 
 			
 			//音效
-			GameObject yinxiao_c2=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation)as GameObject;
+			GameObject yinxiao_c2=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation);
 			yinxiao_c2.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=jian1;
 			if(yinxiao_c2.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 			{
@@ -134,7 +134,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 
 
 			//音效
-			GameObject yinxiao_c3=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation)as GameObject;
+			GameObject yinxiao_c3=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation);
 			yinxiao_c3.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=yinxiao1;
 			if(yinxiao_c3.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 			{
@@ -150,7 +150,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 			
 			
 			//音效
-			GameObject yinxiao_c4=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation)as GameObject;
+			GameObject yinxiao_c4=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation);
 			yinxiao_c4.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=jian2;
 			if(yinxiao_c4.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 			{
@@ -188,7 +188,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 				if(buwawa_taldenix)
 				{
 
-					GameObject buwawac11=Instantiate(buwawa_taldenix,transform.position,cc)as GameObject;
+					GameObject buwawac11=Instantiate(buwawa_taldenix,transform.position,cc);
 					// The 1.18 scale is applied after Instantiate and matches the other two body
 					// branches.
 					buwawac11.transform.localScale=new Vector3(1.18f,1.18f,1.18f);
@@ -205,7 +205,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 				if(buwawa_xlx)
 				{
 					
-					GameObject buwawac2=Instantiate(buwawa_xlx,transform.position,cc)as GameObject;
+					GameObject buwawac2=Instantiate(buwawa_xlx,transform.position,cc);
 					buwawac2.transform.localScale=new Vector3(1.18f,1.18f,1.18f);
 					buwawac2.GetComponent<buwawanew>().dhname="tiaokan_jian_new";
 					buwawac2.GetComponent<buwawanew>().fj=base.gameObject.GetComponent<powu_jiantiaokan>().fj_caozuo;
@@ -219,7 +219,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 				if(buwawa_zlx)
 				{
 					
-					GameObject buwawac4=Instantiate(buwawa_zlx,transform.position,cc)as GameObject;
+					GameObject buwawac4=Instantiate(buwawa_zlx,transform.position,cc);
 					buwawac4.transform.localScale=new Vector3(1.18f,1.18f,1.18f);
 					buwawac4.GetComponent<buwawanew>().dhname="tiaokan_jian_new";
 					buwawac4.GetComponent<buwawanew>().fj=base.gameObject.GetComponent<powu_jiantiaokan>().fj_caozuo;
@@ -244,7 +244,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 			Instantiate(jiantexiao1,jiantexiao3target.transform.position+new Vector3(0,0,0),cc);
 
 			//音效
-			GameObject yinxiao_c5=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation)as GameObject;
+			GameObject yinxiao_c5=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation);
 			yinxiao_c5.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=jian3;
 			if(yinxiao_c5.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 			{
@@ -274,7 +274,7 @@ public class jiantiaokan_texiao : MonoBehaviour {
 		{
 			chufa=true;
 
-			GameObject yinxiao_c=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation)as GameObject;
+			GameObject yinxiao_c=Instantiate(yinxiao,base.gameObject.transform.position,base.gameObject.transform.rotation);
 			yinxiao_c.GetComponent<AudioSource>().GetComponent<AudioSource>().clip=shoudao;
 			if(yinxiao_c.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 			{

@@ -64,7 +64,7 @@ public class jiejie : MonoBehaviour
 		GUI.skin = this.skin;
 		// Scales the IMGUI layout from a 1920-wide reference; 1280 wide gives 0.667. The two
 		// ultrawide sizes get fixed factors instead.
-		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float num = Screen.width * 1f / 1920f * 1f;
 		if (Screen.width == 2560 && Screen.height == 1080)
 		{
 			num = 1f;
@@ -73,8 +73,8 @@ public class jiejie : MonoBehaviour
 		{
 			num = 1.35f;
 		}
-		GUI.DrawTexture(new Rect(50f * num, (float)Screen.height - (float)this.timetudi.height * num * 2.2f, (float)this.timetudi.width * num * 1.2f, (float)this.timetudi.height * num * 1.2f), this.timetudi);
-		GUI.Label(new Rect(155f * num, (float)Screen.height - (float)this.timetudi.height * num * 1.7f, 200f, 100f), (4 - jiejie.baoshinum).ToString() + "/4");
+		GUI.DrawTexture(new Rect(50f * num, Screen.height - timetudi.height * num * 2.2f, timetudi.width * num * 1.2f, timetudi.height * num * 1.2f), this.timetudi);
+		GUI.Label(new Rect(155f * num, Screen.height - timetudi.height * num * 1.7f, 200f, 100f), (4 - jiejie.baoshinum).ToString() + "/4");
 	}
 
 	public GameObject[] jiejieobject;

@@ -16,7 +16,7 @@ class jiejie_zhuzi : MonoBehaviour
     bool flag = false;
     for (int index = 0; index < this.zhuzi.Length; ++index)
     {
-      if ((bool) (Object) this.zhuzi[index])
+      if ((bool) this.zhuzi[index])
         flag = true;
     }
     if (flag)

@@ -169,7 +169,7 @@ public class jiguan_fangzhi_bushoujia : MonoBehaviour
                 // Both the live counter and the stored item 10001 are reduced by the same amount,
                 // keeping them in step.
                 Item.ChangeItemCount(10001, -shoujia);
-                shengchengcc1 = Instantiate(bushoujia1) as GameObject; ;
+                shengchengcc1 = Instantiate(bushoujia1); ;
                 // Spawns 1.58 units in front of the hero and 0.58 units up.
                 shengchengcc1.transform.position = this.gameObject.transform.position + this.gameObject.transform.forward * 1.58f + new Vector3(0f, 0.58f, 0f);
                
@@ -205,7 +205,7 @@ public class jiguan_fangzhi_bushoujia : MonoBehaviour
                 bj2pd = true;
                 zhuangtai.jingyuan -= shoujia2;
                 Item.ChangeItemCount(10001, -shoujia2);
-                shengchengcc2 = Instantiate(bushoujia2) as GameObject; ;
+                shengchengcc2 = Instantiate(bushoujia2); ;
                 shengchengcc2.transform.position = this.gameObject.transform.position + this.gameObject.transform.forward * 1.58f + new Vector3(0f, 0.58f, 0f);
                 
                 
@@ -240,7 +240,7 @@ public class jiguan_fangzhi_bushoujia : MonoBehaviour
                 bj3pd = true;
                 zhuangtai.jingyuan -= shoujia3;
                 Item.ChangeItemCount(10001, -shoujia3);
-                shengchengcc3 = Instantiate(bushoujia3) as GameObject; ;
+                shengchengcc3 = Instantiate(bushoujia3); ;
                 shengchengcc3.transform.position = this.gameObject.transform.position + this.gameObject.transform.forward * 1.58f + new Vector3(0f, 0.58f, 0f);
                 
                 

@@ -78,7 +78,7 @@ public class jinghua_move : MonoBehaviour {
             // taken.
             if (Vector3.SqrMagnitude(target.position - gameObject.transform.position) < 1.98f * 1.98f )
             {
-                GameObject lianjiefx = Instantiate(baofa, target.transform.position +new Vector3(0,1.2f,0), target.transform.rotation) as GameObject;
+                GameObject lianjiefx = Instantiate(baofa, target.transform.position +new Vector3(0,1.2f,0), target.transform.rotation);
                 // baofa must carry jingyuandingwei, or this line throws.
                 lianjiefx.GetComponent<jingyuandingwei>().target = target.gameObject;
 

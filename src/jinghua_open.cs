@@ -190,7 +190,7 @@ public class jinghua_open : MonoBehaviour {
 
             if (UnityEngine.Random.Range(0, 10)> jiaxuenum)
             {
-                GameObject cIOBJB1 = GameObject.Instantiate(jinghua_obj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                GameObject cIOBJB1 = GameObject.Instantiate(jinghua_obj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                 cIOBJB1.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
 
                
@@ -209,7 +209,7 @@ public class jinghua_open : MonoBehaviour {
 
 
 
-                GameObject cIOBJB1 = GameObject.Instantiate(jinghua_objlv, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                GameObject cIOBJB1 = GameObject.Instantiate(jinghua_objlv, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                 cIOBJB1.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                 if (cIOBJB1.GetComponent<jinghua_move>())
                 {
@@ -224,7 +224,7 @@ public class jinghua_open : MonoBehaviour {
         {
             if (diaoluo_wupin)
             {
-                GameObject cIOBJB1 = GameObject.Instantiate(diaoluo_wupin, gameObject.transform.position + new Vector3(Random.Range(-2, 2) * jinghua_dis, Random.Range(1, 2) * jinghua_dis, Random.Range(-2, 2) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                GameObject cIOBJB1 = GameObject.Instantiate(diaoluo_wupin, gameObject.transform.position + new Vector3(Random.Range(-2, 2) * jinghua_dis, Random.Range(1, 2) * jinghua_dis, Random.Range(-2, 2) * jinghua_dis), gameObject.transform.rotation);
             }
 
         }
@@ -233,7 +233,7 @@ public class jinghua_open : MonoBehaviour {
         {
             if (diaoluo_wupin2)
             {
-                GameObject cIOBJB1 = GameObject.Instantiate(diaoluo_wupin2, gameObject.transform.position + new Vector3(Random.Range(-2, 2) * jinghua_dis, Random.Range(1, 2) * jinghua_dis, Random.Range(-2, 2) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                GameObject cIOBJB1 = GameObject.Instantiate(diaoluo_wupin2, gameObject.transform.position + new Vector3(Random.Range(-2, 2) * jinghua_dis, Random.Range(1, 2) * jinghua_dis, Random.Range(-2, 2) * jinghua_dis), gameObject.transform.rotation);
             }
         }
 
@@ -244,7 +244,7 @@ public class jinghua_open : MonoBehaviour {
             float higt11 = 2;
             
             
-             GameObject youhengshi1= GameObject.Instantiate(diaoluo_yaoshi, gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation) as GameObject;
+             GameObject youhengshi1= GameObject.Instantiate(diaoluo_yaoshi, gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation);
 
         }
 
@@ -267,7 +267,7 @@ public class jinghua_open : MonoBehaviour {
             float higt11 = 2;
             int indexx = Random.Range(0, diaoluo_zhuangbei.Length);
             int indexxc = indexx;
-            GameObject youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation) as GameObject;
+            GameObject youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation);
             indexx= Random.Range(0, diaoluo_zhuangbei.Length);
             if (indexxc== indexx)
             {
@@ -277,7 +277,7 @@ public class jinghua_open : MonoBehaviour {
             {
                 indexxc = indexx;
             }
-            youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation) as GameObject;
+            youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation);
 
             indexx = Random.Range(0, diaoluo_zhuangbei.Length);
             if (indexxc == indexx)
@@ -289,7 +289,7 @@ public class jinghua_open : MonoBehaviour {
             {
                 indexxc = indexx;
             }
-            youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation) as GameObject;
+            youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation);
 
 
         }
@@ -300,7 +300,7 @@ public class jinghua_open : MonoBehaviour {
             float higt11 = 2;
             int indexx = Random.Range(0, diaoluo_zhuangbei_suiji.Length);
 
-            GameObject youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei_suiji[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation) as GameObject;
+            GameObject youhengshi1 = GameObject.Instantiate(diaoluo_zhuangbei_suiji[indexx], gameObject.transform.position + new Vector3(0, higt11, 0), gameObject.transform.rotation);
         }
 
         if (destroyobj!=null &&destroyobj.Length!=0)

@@ -29,7 +29,7 @@ public partial class jingsu_shibai_ui : MonoBehaviour
 
 	private void OnGUI()
 	{
-		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float num = Screen.width * 1f / 1920f * 1f;
 		float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
 		if ((this.fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && this.fj.GetComponent<Animation>()["siwang1"].time > 1.4f) || (this.fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die && this.fj.GetComponent<Animation>()["siwang_quan"].time > 1.4f) || (this.fj.GetComponent<PersonHit_nan1>().state == PersonHit_nan1.Hero_Hit.die1 && this.fj.GetComponent<Animation>()["siwang2"].time > 1.4f) || this.fj.transform.position.y < -500f)
 		{

@@ -18,7 +18,7 @@ partial class juqing_shake : MonoBehaviour
   {
     // While shakenum is positive the start pose is saved once (num), then restored once when
     // shaking ends (num1).
-    if ((double) this.shakenum > 0.0)
+    if (shakenum > 0.0)
     {
       if (this.num == 0)
       {
@@ -29,7 +29,7 @@ partial class juqing_shake : MonoBehaviour
       // Uses fixedDeltaTime in Update, so the step rate is tied to the physics step, not frame
       // time: a 0.02 s step gives 0.84 per frame, a shake step about every other frame.
       this.timecc += Time.fixedDeltaTime * 42f;
-      if ((double) this.timecc > 1.0)
+      if (timecc > 1.0)
       {
         this.timecc = 0.0f;
         this.Shake_Update();
@@ -61,7 +61,7 @@ partial class juqing_shake : MonoBehaviour
   {
     // Even and odd counts alternate direction, so an even count ends near the start; a non-integer
     // count never equals 0 mod 2 and only moves one way.
-    if ((double) this.shakenum % 2.0 == 0.0)
+    if (shakenum % 2.0 == 0.0)
     {
       this.gameObject.transform.position += new Vector3(0.1f * this.multiple, 0.0f, 0.1f * this.multiple);
       this.gameObject.transform.eulerAngles += new Vector3(0.0f * this.multiple, 7f * this.multiple, 0.0f);

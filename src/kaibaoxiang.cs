@@ -611,7 +611,7 @@ public class kaibaoxiang : MonoBehaviour
             // and the height is 2..6 steps of jinghua_dis; with jinghua_dis 0.5 a pickup lands
             // from -2.5 to 2 units sideways and 1 to 3 units up. The same spread is used for every
             // drop below.
-            GameObject jinghuaqishou = Instantiate(jinghua_obj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+            GameObject jinghuaqishou = Instantiate(jinghua_obj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
             // Each Euler angle is a whole number from 0 to 349, giving each pickup a random
             // starting tumble.
             jinghuaqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
@@ -642,7 +642,7 @@ public class kaibaoxiang : MonoBehaviour
                 int a = UnityEngine.Random.Range(8, 15);
                 for (int ai = 0; ai < a; ai++)
                 {
-                    GameObject nuqi = Instantiate(zhuangtai.suijiziyuan[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                    GameObject nuqi = Instantiate(zhuangtai.suijiziyuan[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                     nuqi.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                     if (nuqi.GetComponent<jinghua_move>())
                     {
@@ -674,7 +674,7 @@ public class kaibaoxiang : MonoBehaviour
                     // counts.
                     if (ids != -1)
                     {
-                        GameObject zhuangbeiqishou = Instantiate(zhuangtai.suijizhuangbei, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                        GameObject zhuangbeiqishou = Instantiate(zhuangtai.suijizhuangbei, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                         zhuangbeiqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                         if (zhuangbeiqishou.GetComponent<wupindiaoluo>())
                         {
@@ -699,7 +699,7 @@ public class kaibaoxiang : MonoBehaviour
                         if (a > 85 && jinenghaocs <= 1)
                         {
                             jinenghaocs++;
-                            GameObject jinenghaoqishou = Instantiate(zhuangtai.suijijinengshu[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                            GameObject jinenghaoqishou = Instantiate(zhuangtai.suijijinengshu[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                             jinenghaoqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                             if (jinenghaoqishou.GetComponent<jinghua_move>())
                             {
@@ -717,7 +717,7 @@ public class kaibaoxiang : MonoBehaviour
                 if (a1 > 55 && jiucs <= 2 && Item.GetItemCount(10014) < 5)
                 {
                     jiucs++;
-                    GameObject jiuqishou = Instantiate(jiuobj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                    GameObject jiuqishou = Instantiate(jiuobj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                     jiuqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                     if (jiuqishou.GetComponent<jinghua_move>())
                     {
@@ -753,7 +753,7 @@ public class kaibaoxiang : MonoBehaviour
                     int a = UnityEngine.Random.Range(8, 15);
                     for (int ai = 0; ai < a; ai++)
                     {
-                        GameObject nuqi = Instantiate(zhuangtai.suijiziyuan[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                        GameObject nuqi = Instantiate(zhuangtai.suijiziyuan[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                         nuqi.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                         if (nuqi.GetComponent<jinghua_move>())
                         {
@@ -779,7 +779,7 @@ public class kaibaoxiang : MonoBehaviour
                         int ids = RandomMgr.RandomEquip_DropDown(3, 15, 32);
                         if (ids != -1)
                         {
-                            GameObject zhuangbeiqishou = Instantiate(zhuangtai.suijizhuangbei, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                            GameObject zhuangbeiqishou = Instantiate(zhuangtai.suijizhuangbei, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                             zhuangbeiqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                             if (zhuangbeiqishou.GetComponent<wupindiaoluo>())
                             {
@@ -800,7 +800,7 @@ public class kaibaoxiang : MonoBehaviour
                         if (a > 70 && jinenghaocs <= 1)
                         {
                             jinenghaocs++;
-                            GameObject jinenghaoqishou = Instantiate(zhuangtai.suijijinengshu[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                            GameObject jinenghaoqishou = Instantiate(zhuangtai.suijijinengshu[i], gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                             jinenghaoqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                             if (jinenghaoqishou.GetComponent<jinghua_move>())
                             {
@@ -814,7 +814,7 @@ public class kaibaoxiang : MonoBehaviour
                     if (a1 > 55 && jiucs <= 2 && Item.GetItemCount(10014) < 5)
                     {
                         jiucs++;
-                        GameObject jiuqishou = Instantiate(jiuobj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation) as GameObject;
+                        GameObject jiuqishou = Instantiate(jiuobj, gameObject.transform.position + new Vector3(Random.Range(-5, 5) * jinghua_dis, Random.Range(2, 7) * jinghua_dis, Random.Range(-5, 5) * jinghua_dis), gameObject.transform.rotation);
                         jiuqishou.transform.eulerAngles = new Vector3(Random.Range(0, 350), Random.Range(0, 350), Random.Range(0, 350));
                         if (jiuqishou.GetComponent<jinghua_move>())
                         {

@@ -267,7 +267,7 @@ public class lingxujitan : MonoBehaviour
 					{
 						// Upper bound excluded: the gain is 10..49, though the prompt says up to
 						// 50; the same applies to the other three ranges.
-						this.add_zhi = (float)UnityEngine.Random.Range(10, 50);
+						this.add_zhi = UnityEngine.Random.Range(10, 50);
 						text2 = string.Concat(new string[]
 						{
 							"遗忘嗜血印：",
@@ -279,7 +279,7 @@ public class lingxujitan : MonoBehaviour
 					}
 					else if (this.suiji == 1)
 					{
-						this.add_zhi = (float)UnityEngine.Random.Range(10, 30);
+						this.add_zhi = UnityEngine.Random.Range(10, 30);
 						text2 = string.Concat(new string[]
 						{
 							"遗忘嗜血印：",
@@ -291,7 +291,7 @@ public class lingxujitan : MonoBehaviour
 					}
 					else if (this.suiji == 2)
 					{
-						this.add_zhi = (float)UnityEngine.Random.Range(10, 80);
+						this.add_zhi = UnityEngine.Random.Range(10, 80);
 						text2 = string.Concat(new string[]
 						{
 							"遗忘嗜血印：",
@@ -303,7 +303,7 @@ public class lingxujitan : MonoBehaviour
 					}
 					else if (this.suiji == 3)
 					{
-						this.add_zhi = (float)UnityEngine.Random.Range(10, 90);
+						this.add_zhi = UnityEngine.Random.Range(10, 90);
 						text2 = string.Concat(new string[]
 						{
 							"遗忘嗜血印：",
@@ -316,7 +316,7 @@ public class lingxujitan : MonoBehaviour
 				}
 				else if (this.suiji == 0)
 				{
-					this.add_zhi = (float)UnityEngine.Random.Range(10, 50);
+					this.add_zhi = UnityEngine.Random.Range(10, 50);
 					text2 = string.Concat(new string[]
 					{
 						"Forgotten bloodthirsty：",
@@ -328,7 +328,7 @@ public class lingxujitan : MonoBehaviour
 				}
 				else if (this.suiji == 1)
 				{
-					this.add_zhi = (float)UnityEngine.Random.Range(10, 30);
+					this.add_zhi = UnityEngine.Random.Range(10, 30);
 					text2 = string.Concat(new string[]
 					{
 						"Forgotten bloodthirsty：",
@@ -340,7 +340,7 @@ public class lingxujitan : MonoBehaviour
 				}
 				else if (this.suiji == 2)
 				{
-					this.add_zhi = (float)UnityEngine.Random.Range(10, 80);
+					this.add_zhi = UnityEngine.Random.Range(10, 80);
 					text2 = string.Concat(new string[]
 					{
 						"Forgotten bloodthirsty：",
@@ -352,7 +352,7 @@ public class lingxujitan : MonoBehaviour
 				}
 				else if (this.suiji == 3)
 				{
-					this.add_zhi = (float)UnityEngine.Random.Range(10, 90);
+					this.add_zhi = UnityEngine.Random.Range(10, 90);
 					text2 = string.Concat(new string[]
 					{
 						"Forgotten bloodthirsty：",

@@ -42,7 +42,7 @@ public class lizicc1 : MonoBehaviour {
             // The rotation follows ren's facing plus a zero offset, and the position is this
             // object's plus a zero offset.
             cc.eulerAngles = ren.transform.eulerAngles + rotateoffset;
-            GameObject uip9 = Instantiate(lizi, this.gameObject.transform.position + updatepos, cc) as GameObject;
+            GameObject uip9 = Instantiate(lizi, this.gameObject.transform.position + updatepos, cc);
             zadipd = 1;
         }
     }

@@ -100,7 +100,7 @@ public class load : MonoBehaviour
 	private void OnGUI ()
 	{
 		GUI.skin = skin;
-		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float num = Screen.width * 1f / 1920f * 1f;
 	}
 	
 	private void FixedUpdate ()

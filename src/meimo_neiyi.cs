@@ -21,14 +21,14 @@ class meimo_neiyi : MonoBehaviour
   {
     // A random speed factor of 0.8–7.2 gives an irregular sway, rotating only while timecc is
     // below 1 and resetting past 2.
-    this.timecc += Time.deltaTime * (float) Random.Range(1, 10) * 0.8f;
-    if ((double) this.timecc < 1.0)
+    this.timecc += Time.deltaTime * Random.Range(1, 10) * 0.8f;
+    if (timecc < 1.0)
       this.gameObject.transform.eulerAngles += new Vector3(0.0f, 0.25f, 0.0f);
-    if ((double) this.timecc > 2.0)
+    if (timecc > 2.0)
       this.timecc = 0.0f;
     // Limb poses are forced every frame to override animation; all limb fields must be set when
     // youshou is.
-    if (!(bool) (Object) this.youshou)
+    if (!(bool) youshou)
       return;
     this.youshou.transform.localEulerAngles = new Vector3(106f, -41f, -18f);
     this.zuoshou.transform.localEulerAngles = new Vector3(-124f, 11.4f, -62f);

@@ -134,7 +134,7 @@ public class mod_xiaoguai : MonoBehaviour
 					delays2[j].gameObject.SetActive (false);
 				}
 				
-				pifuobj = Instantiate ( pifu ) as GameObject;
+				pifuobj = Instantiate ( pifu );
 				pifuobj.SetActive (true);
 				// The root of the copy is marked zhu and bound to this monster. The Bip01 bone
 				// below is marked as the skeleton root, so Person_muou_xg can tie the skin to the
@@ -292,7 +292,7 @@ public class mod_xiaoguai : MonoBehaviour
 					delays2[j].gameObject.SetActive (false);
 				}
 				
-				pifuobj = Instantiate ( pifu ) as GameObject;
+				pifuobj = Instantiate ( pifu );
 				pifuobj.SetActive (true);
 				pifuobj.AddComponent<Person_muou_xg>();
 				pifuobj.GetComponent<Person_muou_xg>().zhu = true;

@@ -109,7 +109,7 @@ public partial class powu_jianqianci : MonoBehaviour
             numcc = 1;
             // Skin prefabs are read from zhuangtai only when mod is set. With no mod, the three
             // pifu fields stay null and all three swap blocks are skipped.
-            if ((bool)zhuangtai.mod)
+            if (zhuangtai.mod)
             {
                 pifuxlx = zhuangtai.mod_xlx_pifu;
                 pifuzlx = zhuangtai.mod_zlx_pifu;

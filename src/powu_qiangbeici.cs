@@ -606,7 +606,7 @@ public partial class powu_qiangbeici: MonoBehaviour
         }
         // Ends the cut-scene a little before the clip ends. Example: length 3.0 s, fps.ccyanchi
         // 0.2 gives an end at time above 2.7 s.
-        if (fj.GetComponent<Animation>()["beici_qiang"].time > fj.GetComponent<Animation>()["beici_qiang"].length - 0.1f - (float)fps.ccyanchi)
+        if (fj.GetComponent<Animation>()["beici_qiang"].time > fj.GetComponent<Animation>()["beici_qiang"].length - 0.1f - fps.ccyanchi)
         {
             // The main camera returns to a small fixed offset above its parent with no rotation.
             maincamera.transform.localPosition = new Vector3(0, 0.06f, 0);

@@ -51,7 +51,7 @@ public class qiangqianci2_texiao : MonoBehaviour
         if (fj.GetComponent<Animation>()["qianci_qiang02"].time > 0.25f && fj.GetComponent<Animation>()["qianci_qiang02"].time < 0.4f && chufa == false)
         {
             chufa = true;
-            GameObject yinxiaoyy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoyy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoyy.GetComponent<AudioSource>().clip = yinxiao3;
             if (yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -107,7 +107,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             // uses 2.2.
             Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 1.5f, 6f);
 
-            GameObject yinxiaoyy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoyy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoyy.GetComponent<AudioSource>().clip = yinxiao_shouji1;
             if (yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -118,7 +118,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
             yinxiaoyy.GetComponent<yinxiaoover>().ren = fj;
             yinxiaoyy.GetComponent<yinxiaoover>().animationname = "qianci_qiang02";
-            GameObject yinxiaoy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoy.GetComponent<AudioSource>().clip = shoudao;
             if (yinxiaoy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -166,7 +166,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             }
             Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 1.5f, 6f);
 
-            GameObject yinxiaoyy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoyy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoyy.GetComponent<AudioSource>().clip = yinxiao_shouji2;
             if (yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -177,7 +177,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
             yinxiaoyy.GetComponent<yinxiaoover>().ren = fj;
             yinxiaoyy.GetComponent<yinxiaoover>().animationname = "qianci_qiang02";
-            GameObject yinxiaoy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoy.GetComponent<AudioSource>().clip = shoudao;
             if (yinxiaoy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -223,7 +223,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             }
             Camera.main.GetComponent<CameraShake>().Shake(this.gameObject, 1.5f, 6f);
 
-            GameObject yinxiaoyy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoyy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoyy.GetComponent<AudioSource>().clip = yinxiao_shouji3;
             if (yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -234,7 +234,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1f;
             yinxiaoyy.GetComponent<yinxiaoover>().ren = fj;
             yinxiaoyy.GetComponent<yinxiaoover>().animationname = "qianci_qiang02";
-            GameObject yinxiaoy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoy.GetComponent<AudioSource>().clip = yinxiao2;
             if (yinxiaoy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -322,7 +322,7 @@ public class qiangqianci2_texiao : MonoBehaviour
 
 
 
-            GameObject yinxiaoyy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoyy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoyy.GetComponent<AudioSource>().clip = yinxiao4;
             if (yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -337,7 +337,7 @@ public class qiangqianci2_texiao : MonoBehaviour
             yinxiaoyy.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 0.9f;
             yinxiaoyy.GetComponent<yinxiaoover>().ren = fj;
             yinxiaoyy.GetComponent<yinxiaoover>().animationname = "qianci_qiang02";
-            GameObject yinxiaoy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoy.GetComponent<AudioSource>().clip = yinxiao4;
             if (yinxiaoy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
@@ -362,7 +362,7 @@ public class qiangqianci2_texiao : MonoBehaviour
         {
             chufa = true;
 
-            GameObject yinxiaoy = (GameObject)Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+            GameObject yinxiaoy = Instantiate(yinxiao, this.gameObject.transform.position, this.gameObject.transform.rotation);
             yinxiaoy.GetComponent<AudioSource>().clip = shoudao;
             if (yinxiaoy.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {

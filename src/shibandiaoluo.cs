@@ -13,7 +13,7 @@ public class shibandiaoluo : MonoBehaviour
 		this.rotx = base.gameObject.transform.eulerAngles.x;
 		this.rotz = base.gameObject.transform.eulerAngles.z;
 		// A random phase of 0 to 3.9 seconds keeps slabs out of step.
-		this.ytime = (float)UnityEngine.Random.Range(0, 40) * 0.1f;
+		this.ytime = UnityEngine.Random.Range(0, 40) * 0.1f;
 		this.target = GameObject.Find("target");
 	}
 

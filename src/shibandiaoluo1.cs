@@ -12,7 +12,7 @@ public class shibandiaoluo1 : MonoBehaviour
 		this.y = base.gameObject.transform.position.y;
 		this.rotx = base.gameObject.transform.eulerAngles.x;
 		this.rotz = base.gameObject.transform.eulerAngles.z;
-		this.ytime = (float)UnityEngine.Random.Range(0, 40) * 0.1f;
+		this.ytime = UnityEngine.Random.Range(0, 40) * 0.1f;
 		this.target = GameObject.Find("target");
 	}
 

@@ -511,12 +511,12 @@ public class shouji_muisc : MonoBehaviour
                 // Random pitch offset: Range(0, 50) gives a whole number from 0 to 49. Multiplied
                 // by 0.004 and shifted by -0.1, that spans -0.1 to +0.096. With a base of 1, the
                 // pitch falls between 0.9 and 1.096.
-                base.gameObject.GetComponent<AudioSource>().pitch = 1f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                base.gameObject.GetComponent<AudioSource>().pitch = 1f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
             }
             else if (zhuangtai.fjwuqi == 1 || zhuangtai.fjwuqi == 5)
             {
                 base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.6f;
-                base.gameObject.GetComponent<AudioSource>().pitch = 1f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                base.gameObject.GetComponent<AudioSource>().pitch = 1f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
             }
             else if (zhuangtai.fjwuqi == 2)
             {
@@ -525,12 +525,12 @@ public class shouji_muisc : MonoBehaviour
                 if (zhuangtai.fjwuqi == 2 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 203 || (zhuangtai.fjwuqi == 2 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 206) || (zhuangtai.fjwuqi == 2 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 205) || (zhuangtai.fjwuqi == 2 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 208) || (zhuangtai.fjwuqi == 2 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 209) || (zhuangtai.fjwuqi == 2 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 203) || (zhuangtai.fjwuqi == 2 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 205) || (zhuangtai.fjwuqi == 2 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 206) || (zhuangtai.fjwuqi == 2 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 208) || (zhuangtai.fjwuqi == 2 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 209))
                 {
                     base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.72f;
-                    base.gameObject.GetComponent<AudioSource>().pitch = 1f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                    base.gameObject.GetComponent<AudioSource>().pitch = 1f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
                 }
                 else
                 {
                     base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.6f;
-                    base.gameObject.GetComponent<AudioSource>().pitch = 1f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                    base.gameObject.GetComponent<AudioSource>().pitch = 1f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
                 }
             }
             else if (zhuangtai.fjwuqi == 3)
@@ -540,26 +540,26 @@ public class shouji_muisc : MonoBehaviour
                 if (zhuangtai.fjwuqi == 3 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 302 || (zhuangtai.fjwuqi == 3 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 304) || (zhuangtai.fjwuqi == 3 && zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_zhuwuqi / 100 == 307) || (zhuangtai.fjwuqi == 3 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 302) || (zhuangtai.fjwuqi == 3 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 304) || (zhuangtai.fjwuqi == 3 && !zhuangtai.zhuwuqipd && zhuangtai.zhuangbei_fuwuqi / 100 == 307))
                 {
                     base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.98f;
-                    base.gameObject.GetComponent<AudioSource>().pitch = 0.9f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                    base.gameObject.GetComponent<AudioSource>().pitch = 0.9f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
                 }
                 else
                 {
                     base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.78f;
-                    base.gameObject.GetComponent<AudioSource>().pitch = 1f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                    base.gameObject.GetComponent<AudioSource>().pitch = 1f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
                 }
             }
             else if (zhuangtai.fjwuqi == 4)
             {
                 base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.3f;
                 // This type uses a high base pitch, so the pitch lands between 1.56 and 1.756.
-                base.gameObject.GetComponent<AudioSource>().pitch = 1.66f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                base.gameObject.GetComponent<AudioSource>().pitch = 1.66f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
             }
             // This runs after the per-weapon settings, so a boss or transformed state always
             // overrides their volume and pitch.
             if (zhuangtai.qiboss || zhuangtai.biangou || zhuangtai.biandagou)
             {
                 base.gameObject.GetComponent<AudioSource>().volume = zhuangtai.yinxiao_shouji * 0.18f;
-                base.gameObject.GetComponent<AudioSource>().pitch = 0.98f + ((float)UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
+                base.gameObject.GetComponent<AudioSource>().pitch = 0.98f + (UnityEngine.Random.Range(0, 50) * 0.004f - 0.1f);
             }
         }
         else

@@ -70,7 +70,7 @@ public class torvero111muisc : MonoBehaviour
                         // The clip has to be assigned before Play, or the source plays whatever
                         // clip the prefab held.
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji1;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -102,7 +102,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -129,7 +129,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -156,7 +156,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -183,7 +183,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -210,7 +210,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji2;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -237,7 +237,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji3;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -264,7 +264,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji4;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }
@@ -291,7 +291,7 @@ public class torvero111muisc : MonoBehaviour
                         chufa = true;
                         GameObject a = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
                         a.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = puji5;
-                        if ((bool)a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+                        if (a.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
                         {
                             a.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
                         }

@@ -23,7 +23,7 @@ public class torvero_shibai_ui : MonoBehaviour
 
 	private void OnGUI()
 	{
-		float num = (float)Screen.width * 1f / 1920f * 1f;
+		float num = Screen.width * 1f / 1920f * 1f;
 		float dt = (Event.current.type == EventType.Repaint) ? Time.deltaTime : 0f;
 		if (this.torvero.GetComponent<TorveroHit>().life <= 0f)
 		{

@@ -102,7 +102,7 @@ public class wupindiaoluo : MonoBehaviour
         }
         // The auto-attract delay is randomised per drop so a pile does not fly in together.
         // Integer Range gives 50..69, so 5.0 to 6.9 in timepd units.
-        this.zidongxitime = (float)(UnityEngine.Random.Range(50, 70)) * 0.1f;
+        this.zidongxitime = UnityEngine.Random.Range(50, 70)* 0.1f;
 
         this.ui_jianqipc = (Resources.Load("uinew/jianqipc") as Texture2D);
         this.ui_jianqi_en = (Resources.Load("uinew/jianqi_en") as Texture2D);
@@ -127,7 +127,7 @@ public class wupindiaoluo : MonoBehaviour
         // net_open.
         if (ralretix.NetMgr.isNetGame && this.lianwang && (this.net_open))
         {
-            GameObject baofa_prefab = (GameObject)GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
+            GameObject baofa_prefab = GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
             shoubing_shake.Shake(this.gameObject, 1.5f, 0.6f);
             GameObject.Destroy(this.gameObject);
             return;
@@ -223,7 +223,7 @@ public class wupindiaoluo : MonoBehaviour
                     huodewupin();
                     // The burst is spawned and then moved onto the player, at a random height of
                     // 0.5 to 1.6 units, with a random yaw and pitch.
-                    GameObject baofa_prefab = (GameObject)GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
+                    GameObject baofa_prefab = GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
                     baofa_prefab.transform.position = this.target.transform.position + new Vector3(0, UnityEngine.Random.Range(5, 17) * (0.1f), 0);
                     baofa_prefab.transform.eulerAngles = new Vector3(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360), 0);
                     // On a shared drop, the other players are told about the pickup before this
@@ -384,7 +384,7 @@ public class wupindiaoluo : MonoBehaviour
                         zhuangtai.nuqi_nan1 += 4;
                         waiguajiance.nuqipd = zhuangtai.nuqi_nan1;
                     }
-                    GameObject baofa_prefab = (GameObject)GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
+                    GameObject baofa_prefab = GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
                     baofa_prefab.transform.position = this.target.transform.position + new Vector3(0, UnityEngine.Random.Range(5, 17) * (0.1f), 0);
                     baofa_prefab.transform.eulerAngles = new Vector3(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360), 0);
                     GameObject.Destroy(this.gameObject);
@@ -430,7 +430,7 @@ public class wupindiaoluo : MonoBehaviour
                     waiguajiance.nuqipd = zhuangtai.nuqi_nan1;
                 }
                 // Unlike the homing branch, this burst stays at the drop's position.
-                GameObject baofa_prefab = (GameObject)GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
+                GameObject baofa_prefab = GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
                 GameObject.Destroy(this.gameObject);
                 return;
             }
@@ -455,7 +455,7 @@ public class wupindiaoluo : MonoBehaviour
             // grant again.
             this.shiqupd = true;
             huodewupin();
-            GameObject baofa_prefab = (GameObject)GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
+            GameObject baofa_prefab = GameObject.Instantiate(this.baofa, this.transform.position + new Vector3(0, -0.05f, 0), this.transform.rotation);
             shoubing_shake.Shake(this.gameObject, 1.5f, 0.6f);
             if (ralretix.NetMgr.isNetGame && this.lianwang)
             {

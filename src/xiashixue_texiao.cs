@@ -53,7 +53,7 @@ public class xiashixue_texiao : MonoBehaviour {
             chufa = true;
 
             // Two identical roll sounds are spawned here, each starting 0.05 s into the clip.
-            GameObject go5 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go5 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go5.GetComponent<AudioSource>().clip = fangun;
             if (go5.GetComponent<AudioSource>().isPlaying) {
                 go5.GetComponent<AudioSource>().Stop();
@@ -69,7 +69,7 @@ public class xiashixue_texiao : MonoBehaviour {
             go5.GetComponent<yinxiaoover>().ren = fj;
             go5.GetComponent<yinxiaoover>().animationname = "down";
 
-            GameObject go6 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go6 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go6.GetComponent<AudioSource>().clip = fangun;
             if (go6.GetComponent<AudioSource>().isPlaying) {
                 go6.GetComponent<AudioSource>().Stop();
@@ -110,7 +110,7 @@ public class xiashixue_texiao : MonoBehaviour {
 
             Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6f);
 
-            GameObject go1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go1.GetComponent<AudioSource>().clip = yinxiao1;
             if (go1.GetComponent<AudioSource>().isPlaying) {
                 go1.GetComponent<AudioSource>().Stop();
@@ -125,7 +125,7 @@ public class xiashixue_texiao : MonoBehaviour {
 
             shoubing_shake.Shake(gameObject, 1.6f, 0.9f, true);
 
-            GameObject go2 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go2 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go2.GetComponent<AudioSource>().clip = bossjiao;
             if (go2.GetComponent<AudioSource>().isPlaying) {
                 go2.GetComponent<AudioSource>().Stop();
@@ -154,7 +154,7 @@ public class xiashixue_texiao : MonoBehaviour {
                 Instantiate(xue2, xue2target.transform.position + new Vector3(0, 0, 0), cc);
             }
 
-            GameObject go3 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go3 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go3.GetComponent<AudioSource>().clip = yinxiao1;
             if (go3.GetComponent<AudioSource>().isPlaying) {
                 go3.GetComponent<AudioSource>().Stop();
@@ -186,7 +186,7 @@ public class xiashixue_texiao : MonoBehaviour {
 
             Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6f);
 
-            GameObject go4 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go4 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go4.GetComponent<AudioSource>().clip = yinxiao1;
             if (go4.GetComponent<AudioSource>().isPlaying) {
                 go4.GetComponent<AudioSource>().Stop();
@@ -218,7 +218,7 @@ public class xiashixue_texiao : MonoBehaviour {
             }
             
 
-            GameObject go1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go1.GetComponent<AudioSource>().clip = yinxiao1;
             if (go1.GetComponent<AudioSource>().isPlaying) {
                 go1.GetComponent<AudioSource>().Stop();
@@ -241,7 +241,7 @@ public class xiashixue_texiao : MonoBehaviour {
             // The flash effect spawns whether or not zhuangtai.red is set.
             Instantiate(yishantexiao, yishantarget.transform.position + new Vector3(0, 0, 0), cc);
 
-            GameObject go1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go1 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go1.GetComponent<AudioSource>().clip = yishan;
             if (go1.GetComponent<AudioSource>().isPlaying) {
                 go1.GetComponent<AudioSource>().Stop();
@@ -258,7 +258,7 @@ public class xiashixue_texiao : MonoBehaviour {
             Camera.main.GetComponent<CameraShake>().Shake(gameObject, 2.5f, 7f);
             shoubing_shake.Shake(gameObject, 2.6f, 0.9f, true);
 
-            GameObject go2 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go2 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go2.GetComponent<AudioSource>().clip = cila;
             if (go2.GetComponent<AudioSource>().isPlaying) {
                 go2.GetComponent<AudioSource>().Stop();
@@ -277,7 +277,7 @@ public class xiashixue_texiao : MonoBehaviour {
         else if(fj.GetComponent<Animation>()["down"].time > 5.8f && fj.GetComponent<Animation>()["down"].time < 5.95f && !chufa) {
             chufa = true;
 
-            GameObject go6 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
+            GameObject go6 = GameObject.Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
             go6.GetComponent<AudioSource>().clip = shoudao;
             if (go6.GetComponent<AudioSource>().isPlaying) {
                 go6.GetComponent<AudioSource>().Stop();

@@ -128,10 +128,10 @@ public class xinshoujiaoxue : MonoBehaviour
 		GUI.depth = -99;
 		GUI.skin = skin;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), heibian);
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)jieoxuetu.width * 1.3f * bs / 2f, (float)(Screen.height / 2) - 390f * bs, (float)jieoxuetu.width * 1.3f * bs, (float)jieoxuetu.height * 1.3f * bs), jieoxuetu);
+		GUI.DrawTexture(new Rect(Screen.width / 2- jieoxuetu.width * 1.3f * bs / 2f, Screen.height / 2- 390f * bs, jieoxuetu.width * 1.3f * bs, jieoxuetu.height * 1.3f * bs), jieoxuetu);
 		// Scale relative to a 1920-wide layout, e.g. 1280 / 1920 = 0.667.
-		bs = (float)Screen.width * 1f / 1920f * 1f;
-		GUI.Label(new Rect(Screen.width / 2 - 300, (float)Screen.height - 326f * bs, 600f, 180f), wenzi);
+		bs = Screen.width * 1f / 1920f * 1f;
+		GUI.Label(new Rect(Screen.width / 2 - 300, Screen.height - 326f * bs, 600f, 180f), wenzi);
 		// With no hint flag set, the trigger is a plain message that is closed with Esc or B.
 		if (!kongge && !map && !chongfeng && !putonggongjipd && !duoshanpd && !luanwupd && !zhongjipd && !guagoupd && !jianshi)
 		{
@@ -155,11 +155,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			// On keyboard the icon is drawn; with a pad a text label is shown instead.
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), esctu);
+				GUI.DrawTexture(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), esctu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按B退出");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按B退出");
 			}
 		}
 		if (kongge)
@@ -183,13 +183,13 @@ public class xinshoujiaoxue : MonoBehaviour
 			{
 				// The (scale - 1) * 500 and * 400 offsets move the icon left and up as it grows,
 				// so it swells from its upper-left area instead of drifting to the right.
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)konggetu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)konggetu.width * 1.3f * bs * konggedaxiao, (float)konggetu.height * 1.3f * bs * konggedaxiao), konggetu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- konggetu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, konggetu.width * 1.3f * bs * konggedaxiao, konggetu.height * 1.3f * bs * konggedaxiao), konggetu);
 			}
 			else
 			{
 				// All pad labels reuse the Esc icon's position and size, so esctu must be loaded
 				// even when a flag is set.
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按A");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按A");
 			}
 		}
 		if (map)
@@ -209,11 +209,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)ditutu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)ditutu.width * 1.3f * bs * konggedaxiao, (float)ditutu.height * 1.3f * bs * konggedaxiao), ditutu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- ditutu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, ditutu.width * 1.3f * bs * konggedaxiao, ditutu.height * 1.3f * bs * konggedaxiao), ditutu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按BACK");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按BACK");
 			}
 		}
 		if (chongfeng)
@@ -233,11 +233,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)chongfengtu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)chongfengtu.width * 1.3f * bs * konggedaxiao, (float)chongfengtu.height * 1.3f * bs * konggedaxiao), chongfengtu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- chongfengtu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, chongfengtu.width * 1.3f * bs * konggedaxiao, chongfengtu.height * 1.3f * bs * konggedaxiao), chongfengtu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "左摇杆两次前");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "左摇杆两次前");
 			}
 		}
 		if (putonggongjipd)
@@ -257,11 +257,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)pugongtu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)pugongtu.width * 1.3f * bs * konggedaxiao, (float)pugongtu.height * 1.3f * bs * konggedaxiao), pugongtu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- pugongtu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, pugongtu.width * 1.3f * bs * konggedaxiao, pugongtu.height * 1.3f * bs * konggedaxiao), pugongtu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按X");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按X");
 			}
 		}
 		if (duoshanpd)
@@ -281,11 +281,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)fanguntu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)fanguntu.width * 1.3f * bs * konggedaxiao, (float)fanguntu.height * 1.3f * bs * konggedaxiao), fanguntu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- fanguntu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, fanguntu.width * 1.3f * bs * konggedaxiao, fanguntu.height * 1.3f * bs * konggedaxiao), fanguntu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按RB");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按RB");
 			}
 		}
 		if (luanwupd)
@@ -305,11 +305,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)jinengtu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)jinengtu.width * 1.3f * bs * konggedaxiao, (float)jinengtu.height * 1.3f * bs * konggedaxiao), jinengtu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- jinengtu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, jinengtu.width * 1.3f * bs * konggedaxiao, jinengtu.height * 1.3f * bs * konggedaxiao), jinengtu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按LT+X");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按LT+X");
 			}
 		}
 		if (zhongjipd)
@@ -329,11 +329,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)jinengetu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)jinengetu.width * 1.3f * bs * konggedaxiao, (float)jinengetu.height * 1.3f * bs * konggedaxiao), jinengetu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- jinengetu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, jinengetu.width * 1.3f * bs * konggedaxiao, jinengetu.height * 1.3f * bs * konggedaxiao), jinengetu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按RT+X");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按RT+X");
 			}
 		}
 		if (guagoupd)
@@ -353,11 +353,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)guagoutu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)guagoutu.width * 1.3f * bs * konggedaxiao, (float)guagoutu.height * 1.3f * bs * konggedaxiao), guagoutu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- guagoutu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, guagoutu.width * 1.3f * bs * konggedaxiao, guagoutu.height * 1.3f * bs * konggedaxiao), guagoutu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按B");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按B");
 			}
 		}
 		if (jianshi)
@@ -377,11 +377,11 @@ public class xinshoujiaoxue : MonoBehaviour
 			}
 			if (!zhuangtai.shoubing)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)jianshitu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, (float)(Screen.height / 2) - 390f * bs - (konggedaxiao - 1f) * 400f * bs, (float)jianshitu.width * 1.3f * bs * konggedaxiao, (float)jianshitu.height * 1.3f * bs * konggedaxiao), jianshitu);
+				GUI.DrawTexture(new Rect(Screen.width / 2- jianshitu.width * 1.3f * bs / 2f - (konggedaxiao - 1f) * 500f * bs, Screen.height / 2- 390f * bs - (konggedaxiao - 1f) * 400f * bs, jianshitu.width * 1.3f * bs * konggedaxiao, jianshitu.height * 1.3f * bs * konggedaxiao), jianshitu);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width - 520f * bs, 280f * bs, (float)esctu.width * escdaxiao * bs, (float)esctu.height * escdaxiao * bs), "按E");
+				GUI.Label(new Rect(Screen.width - 520f * bs, 280f * bs, esctu.width * escdaxiao * bs, esctu.height * escdaxiao * bs), "按E");
 			}
 		}
 	}

@@ -39,7 +39,7 @@ public class xueji1 : MonoBehaviour
 				this.cc.eulerAngles = vector;
 				// Rotated 90 degrees on x and raised 1 or 2 units, since Next's upper bound is
 				// exclusive.
-				UnityEngine.Object.Instantiate<GameObject>(this.lizi[index], lang.transform.position + new Vector3(0f, (float)random.Next(1, 3), 0f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(this.lizi[index], lang.transform.position + new Vector3(0f, random.Next(1, 3), 0f), this.cc);
 			}
 			catch
 			{
@@ -67,9 +67,9 @@ public class xueji1 : MonoBehaviour
 				Vector3 vector = lang.transform.rotation.eulerAngles;
 				// Tilts the effect 55 to 79 degrees past the hit object's x rotation and lifts it
 				// 1 to 4 units.
-				vector += new Vector3((float)random.Next(55, 80), 0f, 0f);
+				vector += new Vector3(random.Next(55, 80), 0f, 0f);
 				this.cc.eulerAngles = vector;
-				UnityEngine.Object.Instantiate<GameObject>(this.lizi[index], lang.transform.position + new Vector3(0f, (float)random.Next(1, 5), 0f), this.cc);
+				UnityEngine.Object.Instantiate<GameObject>(this.lizi[index], lang.transform.position + new Vector3(0f, random.Next(1, 5), 0f), this.cc);
 			}
 			catch
 			{

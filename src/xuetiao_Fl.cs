@@ -62,7 +62,7 @@ public class xuetiao_Fl : MonoBehaviour
         // override it so the bar is not oversized.
         bb_x = (1.0f * Screen.width / 1920) / 1f;
         if (Screen.width == 2560 && Screen.height == 1080)
-        { bb_x = ((float)1); }
+        { bb_x = 1; }
         if (Screen.width == 3440 && Screen.height == 1440)
         {
             bb_x = ((float)1.35);

@@ -34,7 +34,7 @@ public class xuetiao_Nandizi : MonoBehaviour
         {
             return;
         }
-        float yu = ((float)Screen.width) * 1f / 1920f * 1f;
+        float yu = Screen.width* 1f / 1920f * 1f;
         GUI.DrawTexture(new Rect(Screen.width / 2 - xt_boss.width / 2 * yu * 1
             , Screen.height - (xt_boss.height + 70 - 40) * yu, xt_boss.width * yu * 1, xt_boss.height * yu  * 1.2f), xt_boss);
 

@@ -23,10 +23,10 @@ public class xuetiao_boss : MonoBehaviour
 		// All sizes are scaled against a 1920-wide layout, so at 960 px wide num is 0.5 and the
 		// bar is half size.
 		float num = Screen.width * 1f / 1920f * 1f;
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_boss.width / 2 * num * 1.6f, (float)Screen.height - (this.xt_boss.height + 70) * num, (float)this.xt_boss.width * num * 1.6f, (float)this.xt_boss.height * num * 1.6f), this.xt_boss);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_boss.width / 2 * num * 1.6f, Screen.height - (this.xt_boss.height + 70) * num, xt_boss.width * num * 1.6f, xt_boss.height * num * 1.6f), this.xt_boss);
 		// life is a percent, so fill width = texture width * num * life/100 * 1.6. At life 50 the
 		// fill is half the frame.
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_life.width / 2 * num * 1.6f, (float)Screen.height - (this.xt_life.height + 52) * num, (float)this.xt_life.width * num * (this.life * 0.01f) * 1.6f, (float)this.xt_life.height * num * 1.6f), this.xt_life);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_life.width / 2 * num * 1.6f, Screen.height - (this.xt_life.height + 52) * num, xt_life.width * num * (this.life * 0.01f) * 1.6f, xt_life.height * num * 1.6f), this.xt_life);
 	}
 
 	private void Update()
@@ -35,15 +35,15 @@ public class xuetiao_boss : MonoBehaviour
 		// life keeps its previous value.
 		if (zhuangtai.hard == 1)
 		{
-			this.life = 0.125f * (float)BossHit.life;
+			this.life = 0.125f * BossHit.life;
 		}
 		if (zhuangtai.hard == 2)
 		{
-			this.life = 0.09f * (float)BossHit.life;
+			this.life = 0.09f * BossHit.life;
 		}
 		if (zhuangtai.hard == 3)
 		{
-			this.life = 0.071f * (float)BossHit.life;
+			this.life = 0.071f * BossHit.life;
 		}
 		if (this.life < 0f)
 		{

@@ -25,8 +25,8 @@ public class xuetiao_boss_small : MonoBehaviour
 			return;
 		}
 		float num = Screen.width * 1f / 1920f * 1f;
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_boss.width / 2 * num * 1.6f, (float)Screen.height - (this.xt_boss.height + 70) * num, (float)this.xt_boss.width * num * 1.6f, (float)this.xt_boss.height * num * 1.6f), this.xt_boss);
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_life.width / 2 * num * 1.6f, (float)Screen.height - (this.xt_life.height + 52) * num, (float)this.xt_life.width * num * (this.life * 0.01f) * 1.6f, (float)this.xt_life.height * num * 1.6f), this.xt_life);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_boss.width / 2 * num * 1.6f, Screen.height - (this.xt_boss.height + 70) * num, xt_boss.width * num * 1.6f, xt_boss.height * num * 1.6f), this.xt_boss);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_life.width / 2 * num * 1.6f, Screen.height - (this.xt_life.height + 52) * num, xt_life.width * num * (this.life * 0.01f) * 1.6f, xt_life.height * num * 1.6f), this.xt_life);
 	}
 
 	private void Update()
@@ -35,15 +35,15 @@ public class xuetiao_boss_small : MonoBehaviour
 		{
 			// Factors are per difficulty. For example, at hard 1 a smalllife of 550 gives
 			// 0.1818*550, about 100 percent.
-			this.life = 0.1818f * (float)base.gameObject.GetComponent<BossCaozuo>().smalllife;
+			this.life = 0.1818f * gameObject.GetComponent<BossCaozuo>().smalllife;
 		}
 		if (zhuangtai.hard == 2)
 		{
-			this.life = 0.143f * (float)base.gameObject.GetComponent<BossCaozuo>().smalllife;
+			this.life = 0.143f * gameObject.GetComponent<BossCaozuo>().smalllife;
 		}
 		if (zhuangtai.hard == 3)
 		{
-			this.life = 0.105f * (float)base.gameObject.GetComponent<BossCaozuo>().smalllife;
+			this.life = 0.105f * gameObject.GetComponent<BossCaozuo>().smalllife;
 		}
 		// Negative health is clamped so the fill width never goes below zero.
 		if (this.life < 0f)

@@ -22,8 +22,8 @@ public class xuetiao_fenggongzi : MonoBehaviour
 		// A higher depth draws this GUI behind other OnGUI scripts with lower depth.
 		GUI.depth = 999;
 		float num = Screen.width * 1f / 1920f * 1f;
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_boss.width / 2 * num * 1.6f, (float)Screen.height - (this.xt_boss.height + 70) * num, (float)this.xt_boss.width * num * 1.6f, (float)this.xt_boss.height * num * 1.6f), this.xt_boss);
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_life.width / 2 * num * 1.6f, (float)Screen.height - (this.xt_life.height + 52) * num, (float)this.xt_life.width * num * (this.life * 0.01f) * 1.6f, (float)this.xt_life.height * num * 1.6f), this.xt_life);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_boss.width / 2 * num * 1.6f, Screen.height - (this.xt_boss.height + 70) * num, xt_boss.width * num * 1.6f, xt_boss.height * num * 1.6f), this.xt_boss);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_life.width / 2 * num * 1.6f, Screen.height - (this.xt_life.height + 52) * num, xt_life.width * num * (this.life * 0.01f) * 1.6f, xt_life.height * num * 1.6f), this.xt_life);
 	}
 
 	private void Update()
@@ -32,15 +32,15 @@ public class xuetiao_fenggongzi : MonoBehaviour
 		{
 			// At hard 1, 17 health reads as about 100 percent, because 0.0588*17 is close to
 			// 100/100... i.e. 1700 health gives about 100.
-			this.life = 0.0588f * (float)FenggongziHit.life;
+			this.life = 0.0588f * FenggongziHit.life;
 		}
 		if (zhuangtai.hard == 2)
 		{
-			this.life = 0.05f * (float)FenggongziHit.life;
+			this.life = 0.05f * FenggongziHit.life;
 		}
 		if (zhuangtai.hard == 3)
 		{
-			this.life = 0.04f * (float)FenggongziHit.life;
+			this.life = 0.04f * FenggongziHit.life;
 		}
 		// Clamping keeps the fill width from going negative.
 		if (this.life < 0f)

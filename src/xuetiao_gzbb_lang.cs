@@ -26,8 +26,8 @@ public class xuetiao_gzbb_lang : MonoBehaviour
 			return;
 		}
 		float num = Screen.width * 1f / 1920f * 1f;
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_boss.width / 2 * num * 1f, (float)Screen.height - (this.xt_boss.height + 70 - 40) * num, (float)this.xt_boss.width * num * 1f, (float)this.xt_boss.height * num * 1.2f), this.xt_boss);
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_life.width / 2 * num * 1f, (float)Screen.height - (this.xt_life.height + 105 - 40) * num, (float)this.xt_life.width * num * (this.life * 0.01f) * 1f, (float)this.xt_life.height * num * 1.2f), this.xt_life);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_boss.width / 2 * num * 1f, Screen.height - (this.xt_boss.height + 70 - 40) * num, xt_boss.width * num * 1f, xt_boss.height * num * 1.2f), this.xt_boss);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_life.width / 2 * num * 1f, Screen.height - (this.xt_life.height + 105 - 40) * num, xt_life.width * num * (this.life * 0.01f) * 1f, xt_life.height * num * 1.2f), this.xt_life);
 	}
 
 	private void Update()
@@ -36,15 +36,15 @@ public class xuetiao_gzbb_lang : MonoBehaviour
 		{
 			// ShouweilangHit must be on this GameObject. At hard 1, 350 health maps to about 100
 			// percent.
-			this.life = 0.2857f * (float)base.gameObject.GetComponent<ShouweilangHit>().life;
+			this.life = 0.2857f * gameObject.GetComponent<ShouweilangHit>().life;
 		}
 		if (zhuangtai.hard == 2)
 		{
-			this.life = 0.2f * (float)base.gameObject.GetComponent<ShouweilangHit>().life;
+			this.life = 0.2f * gameObject.GetComponent<ShouweilangHit>().life;
 		}
 		if (zhuangtai.hard == 3)
 		{
-			this.life = 0.1818f * (float)base.gameObject.GetComponent<ShouweilangHit>().life;
+			this.life = 0.1818f * gameObject.GetComponent<ShouweilangHit>().life;
 		}
 		// Clamping is only at zero. A factor too large for the starting health would overfill the
 		// bar.

@@ -21,8 +21,8 @@ public class xuetiao_houzi : MonoBehaviour
 			return;
         }
 		float num = Screen.width * 1f / 1920f * 1f;
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_boss.width / 2 * num * 1f, (float)Screen.height - (this.xt_boss.height + 70 - 40) * num, (float)this.xt_boss.width * num * 1f, (float)this.xt_boss.height * num * 1.2f), this.xt_boss);
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2) - this.xt_life.width / 2 * num * 1f, (float)Screen.height - (this.xt_life.height + 105 - 40) * num, (float)this.xt_life.width * num * (this.life * 0.01f) * 1f, (float)this.xt_life.height * num * 1.2f), this.xt_life);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_boss.width / 2 * num * 1f, Screen.height - (this.xt_boss.height + 70 - 40) * num, xt_boss.width * num * 1f, xt_boss.height * num * 1.2f), this.xt_boss);
+		GUI.DrawTexture(new Rect(Screen.width / 2- this.xt_life.width / 2 * num * 1f, Screen.height - (this.xt_life.height + 105 - 40) * num, xt_life.width * num * (this.life * 0.01f) * 1f, xt_life.height * num * 1.2f), this.xt_life);
 	}
 
 	private void Update()
@@ -31,15 +31,15 @@ public class xuetiao_houzi : MonoBehaviour
 		{
 			// HouziHit is fetched from this GameObject. At hard 1, 180 health gives about 100
 			// percent.
-			this.life = 0.555f * (float)base.gameObject.GetComponent<HouziHit>().life;
+			this.life = 0.555f * gameObject.GetComponent<HouziHit>().life;
 		}
 		if (zhuangtai.hard == 2)
 		{
-			this.life = 0.3333f * (float)base.gameObject.GetComponent<HouziHit>().life;
+			this.life = 0.3333f * gameObject.GetComponent<HouziHit>().life;
 		}
 		if (zhuangtai.hard == 3)
 		{
-			this.life = 0.2857f * (float)base.gameObject.GetComponent<HouziHit>().life;
+			this.life = 0.2857f * gameObject.GetComponent<HouziHit>().life;
 		}
 		// Clamping keeps the fill width from going negative once health drops below zero.
 		if (this.life < 0f)

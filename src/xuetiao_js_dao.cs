@@ -39,30 +39,30 @@ public class xuetiao_js_dao : MonoBehaviour
 			if (zhuangtai.hard == 1)
 			{
 				// At hard 1, 225 health gives about 100 percent.
-				this.life = 0.444f * (float)base.gameObject.GetComponent<JsHit>().life;
+				this.life = 0.444f * gameObject.GetComponent<JsHit>().life;
 			}
 			if (zhuangtai.hard == 2)
 			{
-				this.life = 0.271f * (float)base.gameObject.GetComponent<JsHit>().life;
+				this.life = 0.271f * gameObject.GetComponent<JsHit>().life;
 			}
 			if (zhuangtai.hard == 3)
 			{
-				this.life = 0.244f * (float)base.gameObject.GetComponent<JsHit>().life;
+				this.life = 0.244f * gameObject.GetComponent<JsHit>().life;
 			}
 		}
 		else
 		{
 			if (zhuangtai.hard == 1)
 			{
-				this.life = 0.444f * (float)base.gameObject.GetComponent<JsHit>().life;
+				this.life = 0.444f * gameObject.GetComponent<JsHit>().life;
 			}
 			if (zhuangtai.hard == 2)
 			{
-				this.life = 0.271f * (float)base.gameObject.GetComponent<JsHit>().life;
+				this.life = 0.271f * gameObject.GetComponent<JsHit>().life;
 			}
 			if (zhuangtai.hard == 3)
 			{
-				this.life = 0.244f * (float)base.gameObject.GetComponent<JsHit>().life;
+				this.life = 0.244f * gameObject.GetComponent<JsHit>().life;
 			}
 		}
 		// Clamping keeps life from going below zero.

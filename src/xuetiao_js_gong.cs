@@ -32,15 +32,15 @@ public class xuetiao_js_gong : MonoBehaviour
 		if (zhuangtai.hard == 1)
 		{
 			// JsgongHit must be on this GameObject. At hard 1, 150 health gives about 100 percent.
-			this.life = 0.666f * (float)base.gameObject.GetComponent<JsgongHit>().life;
+			this.life = 0.666f * gameObject.GetComponent<JsgongHit>().life;
 		}
 		if (zhuangtai.hard == 2)
 		{
-			this.life = 0.348f * (float)base.gameObject.GetComponent<JsgongHit>().life;
+			this.life = 0.348f * gameObject.GetComponent<JsgongHit>().life;
 		}
 		if (zhuangtai.hard == 3)
 		{
-			this.life = 0.305f * (float)base.gameObject.GetComponent<JsgongHit>().life;
+			this.life = 0.305f * gameObject.GetComponent<JsgongHit>().life;
 		}
 		if (this.life < 0f)
 		{

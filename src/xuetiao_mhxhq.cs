@@ -37,7 +37,7 @@ public class xuetiao_mhxhq : MonoBehaviour
         }
         // Example: at 1280 wide, yu = 0.6667, so a 300-pixel texture draws 300 * 0.6667 * 1.6 =
         // 320 pixels wide.
-        float yu = ((float)Screen.width) * 1f / 1920f * 1f;
+        float yu = Screen.width* 1f / 1920f * 1f;
         GUI.DrawTexture(new Rect(Screen.width / 2 - xt_boss.width / 2 * yu * 1.6f
             , Screen.height - (xt_boss.height +125)* yu, 
             xt_boss.width * yu  * 1.6f, xt_boss.height * yu * 1.6f), xt_boss);

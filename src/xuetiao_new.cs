@@ -111,7 +111,7 @@ public class xuetiao_new : MonoBehaviour
             return;
         }
 
-        float yu = ((float)Screen.width) * 1f / 1920f * 1f;
+        float yu = Screen.width* 1f / 1920f * 1f;
 
         // Ultrawide modes get fixed scales instead of width/1920, which would oversize the HUD.
         if (Screen.width == 2560 && Screen.height == 1080 )

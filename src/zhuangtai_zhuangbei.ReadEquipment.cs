@@ -63,7 +63,7 @@ public partial class zhuangtai_zhuangbei : MonoBehaviour
 		if (youhuanobj == null)
 		{
 			GameObject obj = Resources.Load("juese/youhuantaozhuangnew") as GameObject;
-			youhuanobj = Instantiate(obj) as GameObject;
+			youhuanobj = Instantiate(obj);
 			youhuanobj.SetActive(true);
 			// The costume takes oldname from meimei so that both refer to the same name. When
 			// meimei has no Person_muounan1, the fixed "fjhz_shamate" is used instead.
@@ -118,7 +118,7 @@ public partial class zhuangtai_zhuangbei : MonoBehaviour
 		if (junzhuangobj == null)
 		{
 			GameObject obj = Resources.Load("juese/fangjin_junzhuang") as GameObject;
-			junzhuangobj = Instantiate(obj) as GameObject;
+			junzhuangobj = Instantiate(obj);
 			junzhuangobj.SetActive(true);
 			if (meimei.GetComponent<Person_muounan1>())
 			{

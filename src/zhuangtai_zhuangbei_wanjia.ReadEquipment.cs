@@ -17,7 +17,7 @@ public partial class zhuangtai_zhuangbei_wanjia : MonoBehaviour {
 			// yields null and the Instantiate call below fails.
 			GameObject yuyuan = Resources.Load ("juese/youhuantaozhuangnew") as GameObject;
 
-			youhuanobj = (GameObject)Instantiate(yuyuan);
+			youhuanobj = Instantiate(yuyuan);
 			youhuanobj.SetActive(true);
 
 			// The spawned outfit takes its oldname from the character's own Person_muounan1, so
@@ -75,7 +75,7 @@ public partial class zhuangtai_zhuangbei_wanjia : MonoBehaviour {
 		if(junzhuangobj == null){
 			GameObject yuyuan = Resources.Load ("juese/fangjin_junzhuang") as GameObject;
 
-			junzhuangobj = (GameObject)Instantiate(yuyuan);
+			junzhuangobj = Instantiate(yuyuan);
 			junzhuangobj.SetActive(true);
 
 			if(meimei.GetComponent<Person_muounan1>()){

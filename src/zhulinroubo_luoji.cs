@@ -492,7 +492,7 @@ public class zhulinroubo_luoji : MonoBehaviour
 		{
 			// Scale is relative to a 1920 width. For example, 1280 gives about 0.667. The two
 			// ultrawide sizes get fixed scales instead.
-			this.bs = (float)Screen.width * 1f / 1920f * 1f;
+			this.bs = Screen.width * 1f / 1920f * 1f;
 			if (Screen.width == 2560 && Screen.height == 1080)
 			{
 				this.bs = 1f;
