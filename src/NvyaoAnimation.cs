@@ -47,7 +47,7 @@ public partial class NvyaoAnimation : MonoBehaviour
     void Start()
     {
         moveDirection = Vector3.zero;
-        state = (Hero_State)0;
+        state = Hero_State.idle;
         // Random.Range with int arguments excludes the upper bound, so this yields 0.8 to 1.4 in
         // steps of 0.1. jump3 doubles it after the first 0.15 s, giving a landing playback speed
         // of 1.6 to 2.8.
