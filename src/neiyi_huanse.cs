@@ -97,7 +97,7 @@ public class neiyi_huanse : MonoBehaviour{
 	/// Reused scratch array of three slots for whole-array material assignment. Its length fixes
 	/// the target renderer's material count at 3 whenever it is assigned.
 	/// </summary>
-	Material[] ccccc=new  Material[3];
+	Material[] threeMaterials=new  Material[3];
 
 	public GameObject YuPao1;
 	public GameObject YuPao2;
@@ -139,7 +139,7 @@ public class neiyi_huanse : MonoBehaviour{
 	/// Two-slot scratch array for jiangjunzj01. Assigning it leaves that renderer with exactly two
 	/// materials.
 	/// </summary>
-	Material[] cccccjz=new  Material[2];
+	Material[] twoMaterials=new  Material[2];
 
 	// Use this for initialization
 	void Start () 
@@ -446,12 +446,12 @@ public class neiyi_huanse : MonoBehaviour{
 					// Slots 0 and 1 are copied back from the current renderer and only slot 2 is
 					// replaced. qipao_moxing1 must already have at least two materials, and it
 					// ends with exactly three.
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu1;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu1;
 				  // The whole array has to be assigned back. Writing into an element of the array
 				  // returned by materials does not change the renderer.
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
@@ -462,10 +462,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_2==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu2;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu2;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
@@ -474,10 +474,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_3==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu3;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu3;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
@@ -486,10 +486,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_4==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu4;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu4;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
@@ -499,10 +499,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_5==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu5;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu5;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu5;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu5;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu5;
@@ -511,10 +511,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_6==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu6;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu6;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu6;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu6;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu6;
@@ -523,10 +523,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_7==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu7;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu7;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu7;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu7;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu7;
@@ -535,10 +535,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin22_8==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu8;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu8;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu8;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu8;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu8;
@@ -599,10 +599,10 @@ public class neiyi_huanse : MonoBehaviour{
 				  NeiYi.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu1;
 				  // For jiaosheng, slots 0 and 2 are kept and only slot 1 takes the robe colour.
 				  // The renderer must already have at least three materials.
-				  ccccc[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=shuipaoyifu_caizhiqiu1;
-					ccccc[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
-					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  threeMaterials[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=shuipaoyifu_caizhiqiu1;
+					threeMaterials[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
+					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin28_2==1)
 			  {
@@ -610,10 +610,10 @@ public class neiyi_huanse : MonoBehaviour{
 				  YuPao2.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu2;
 				  YuPao3.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu2;
 				  NeiYi.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu2;
-				  ccccc[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=shuipaoyifu_caizhiqiu2;
-					ccccc[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
-					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  threeMaterials[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=shuipaoyifu_caizhiqiu2;
+					threeMaterials[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
+					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin28_3==1)
 			  {
@@ -621,10 +621,10 @@ public class neiyi_huanse : MonoBehaviour{
 				  YuPao2.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu3;
 				  YuPao3.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu3;
 				  NeiYi.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu3;
-				  ccccc[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=shuipaoyifu_caizhiqiu3;
-					ccccc[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
-					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  threeMaterials[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=shuipaoyifu_caizhiqiu3;
+					threeMaterials[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
+					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 			  }
 
 			  if (this.gameObject.GetComponent<Person_muounan1>() && this.gameObject.GetComponent<Person_muounan1>().oldman && this.gameObject.GetComponent<Person_muounan1>().oldman.name=="fj")
@@ -690,18 +690,18 @@ public class neiyi_huanse : MonoBehaviour{
 					jiangjunshoutao.GetComponent <SkinnedMeshRenderer>().material =shoutao_caizhiqiu;
 					// Slot 0 of jiangjunzj01 takes the shoulder material and slot 1 the shoe
 					// material, replacing whatever materials it had.
-					cccccjz[0]=jianjia_caizhiqiu;
-					cccccjz[1]=xie_caizhiqiu;
-					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=cccccjz;
+					twoMaterials[0]=jianjia_caizhiqiu;
+					twoMaterials[1]=xie_caizhiqiu;
+					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=twoMaterials;
 				}
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin27_2==1)
 			  {
 					jiangjunjianjia.GetComponent <SkinnedMeshRenderer>().material =jianjia_caizhiqiu_yin;
 					jiangjunpiaodaiguge.GetComponent <SkinnedMeshRenderer>().material =jianjia_caizhiqiu_yin;
 					jiangjunshoutao.GetComponent <SkinnedMeshRenderer>().material =shoutao_caizhiqiu_yin;
-					cccccjz[0]=jianjia_caizhiqiu_yin;
-					cccccjz[1]=xie_caizhiqiu_yin;
-					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=cccccjz;
+					twoMaterials[0]=jianjia_caizhiqiu_yin;
+					twoMaterials[1]=xie_caizhiqiu_yin;
+					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=twoMaterials;
 			  }
 
 			  // In this networked branch the youbi helpers are always switched off, even during
@@ -760,10 +760,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  // option 4.
 			  if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin30_1==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu1;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu1;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
@@ -772,10 +772,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin30_2==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu2;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu2;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
@@ -784,10 +784,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin30_3==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu3;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu3;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
@@ -796,10 +796,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin30_4==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu4;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu4;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
@@ -856,10 +856,10 @@ public class neiyi_huanse : MonoBehaviour{
 
 			  if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin31_1==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu1;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu1;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
@@ -868,10 +868,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin31_2==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu2;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu2;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
@@ -880,10 +880,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin31_3==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu3;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu3;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
@@ -892,10 +892,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (this.gameObject.transform.parent.gameObject.GetComponent<Person_lianwang_wanjia>().shipin31_4==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu4;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu4;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
@@ -1156,10 +1156,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  // three materials.
 			  if (zhuangtai.shipin22_1==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu1;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu1;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
@@ -1168,10 +1168,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_2==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu2;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu2;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
@@ -1180,10 +1180,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_3==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu3;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu3;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
@@ -1192,10 +1192,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_4==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu4;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu4;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
@@ -1204,10 +1204,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_5==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu5;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu5;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu5;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu5;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu5;
@@ -1216,10 +1216,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_6==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu6;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu6;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu6;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu6;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu6;
@@ -1228,10 +1228,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_7==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu7;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu7;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu7;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu7;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu7;
@@ -1240,10 +1240,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin22_8==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu8;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu8;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu8;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu8;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu8;
@@ -1300,10 +1300,10 @@ public class neiyi_huanse : MonoBehaviour{
 				  NeiKu.GetComponent <SkinnedMeshRenderer>().material =NeiKu_caizhiqiu1;
 				  // Slots 0 and 2 of jiaosheng are kept and slot 1 takes the robe colour. At least
 				  // three materials must already exist.
-				  ccccc[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=shuipaoyifu_caizhiqiu1;
-					ccccc[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
-					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  threeMaterials[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=shuipaoyifu_caizhiqiu1;
+					threeMaterials[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
+					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 			  }
 			  else if (zhuangtai.shipin28_2==1)
 			  {
@@ -1312,10 +1312,10 @@ public class neiyi_huanse : MonoBehaviour{
 				  YuPao3.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu2;
 				  NeiYi.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu2;
 				  NeiKu.GetComponent <SkinnedMeshRenderer>().material =NeiKu_caizhiqiu2;
-				  ccccc[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=shuipaoyifu_caizhiqiu2;
-					ccccc[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
-					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  threeMaterials[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=shuipaoyifu_caizhiqiu2;
+					threeMaterials[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
+					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 			  }
 			  else if (zhuangtai.shipin28_3==1)
 			  {
@@ -1324,10 +1324,10 @@ public class neiyi_huanse : MonoBehaviour{
 				  YuPao3.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu3;
 				  NeiYi.GetComponent <SkinnedMeshRenderer>().material =shuipaoyifu_caizhiqiu3;
 				  NeiKu.GetComponent <SkinnedMeshRenderer>().material =NeiKu_caizhiqiu3;
-				  ccccc[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=shuipaoyifu_caizhiqiu3;
-					ccccc[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
-					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+				  threeMaterials[0]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=shuipaoyifu_caizhiqiu3;
+					threeMaterials[2]=jiaosheng.GetComponent<SkinnedMeshRenderer>().materials[2];
+					jiaosheng.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 			  }
 
 			  if (this.gameObject.GetComponent<Person_muounan1>() && this.gameObject.GetComponent<Person_muounan1>().oldman && this.gameObject.GetComponent<Person_muounan1>().oldman.name=="fj")
@@ -1391,18 +1391,18 @@ public class neiyi_huanse : MonoBehaviour{
 					jiangjunshoutao.GetComponent <SkinnedMeshRenderer>().material =shoutao_caizhiqiu;
 					// jiangjunzj01 is left with exactly two materials: the shoulder material
 					// first, then the shoe material.
-					cccccjz[0]=jianjia_caizhiqiu;
-					cccccjz[1]=xie_caizhiqiu;
-					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=cccccjz;
+					twoMaterials[0]=jianjia_caizhiqiu;
+					twoMaterials[1]=xie_caizhiqiu;
+					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=twoMaterials;
 				}
 			  else if (zhuangtai.shipin27_2==1)
 			  {
 					jiangjunjianjia.GetComponent <SkinnedMeshRenderer>().material =jianjia_caizhiqiu_yin;
 					jiangjunpiaodaiguge.GetComponent <SkinnedMeshRenderer>().material =jianjia_caizhiqiu_yin;
 					jiangjunshoutao.GetComponent <SkinnedMeshRenderer>().material =shoutao_caizhiqiu_yin;
-					cccccjz[0]=jianjia_caizhiqiu_yin;
-					cccccjz[1]=xie_caizhiqiu_yin;
-					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=cccccjz;
+					twoMaterials[0]=jianjia_caizhiqiu_yin;
+					twoMaterials[1]=xie_caizhiqiu_yin;
+					jiangjunzj01.GetComponent<SkinnedMeshRenderer>().materials=twoMaterials;
 			  }
 
 			  // Unlike the other branches, this owner check also accepts a UI preview object. That
@@ -1477,10 +1477,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  // siwa_caizhiqiu2 for option 4.
 			  if (zhuangtai.shipin30_1==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu1;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu1;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
@@ -1489,10 +1489,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin30_2==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu2;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu2;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
@@ -1501,10 +1501,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin30_3==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu3;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu3;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
@@ -1513,10 +1513,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin30_4==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu4;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu4;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
@@ -1572,10 +1572,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  // Slot 2 takes the colour and slots 0 and 1 are preserved from the current renderer.
 			  if (zhuangtai.shipin31_1==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu1;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu1;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu1;
@@ -1584,10 +1584,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin31_2==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu2;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu2;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu2;
@@ -1596,10 +1596,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin31_3==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu3;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu3;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu3;
@@ -1608,10 +1608,10 @@ public class neiyi_huanse : MonoBehaviour{
 			  }
 			  else if (zhuangtai.shipin31_4==1)
 			  {
-					ccccc[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
-				  ccccc[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
-				  ccccc[2]=qipao_caizhiqiu4;
-				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=ccccc;
+					threeMaterials[0]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[0];
+				  threeMaterials[1]=qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials[1];
+				  threeMaterials[2]=qipao_caizhiqiu4;
+				  qipao_moxing1.GetComponent<SkinnedMeshRenderer>().materials=threeMaterials;
 				  qipao_moxing2.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing3.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
 				  qipao_moxing4.GetComponent<SkinnedMeshRenderer>().material=qipao_caizhiqiu4;
