@@ -28,8 +28,8 @@ public class waiguajiance : MonoBehaviour
     private float timeccc_life;
     private float timeccc_nuqi;
     private float timeccc_wudi;
-    private bool ppppp; //判定开关
-    private float timepppp;
+    private bool speedCheckStarted; //判定开关
+    private float speedCheckTime;
     private float timeccc_ceng;
 
     public bool duishoushigua;
@@ -77,14 +77,14 @@ public class waiguajiance : MonoBehaviour
             return;
         }
 
-        // The speed check starts once, 22 s after the first non-UI frame. After that the ppppp
+        // The speed check starts once, 22 s after the first non-UI frame. After that the speedCheckStarted
         // flag keeps it from being started or hooked again.
-        timepppp += Time.deltaTime;
-        if (ppppp == false)
+        speedCheckTime += Time.deltaTime;
+        if (speedCheckStarted == false)
         {
-            if (timepppp > 22)
+            if (speedCheckTime > 22)
             {
-                ppppp = true;
+                speedCheckStarted = true;
                 MyAntiCheat.Instance.BeginSpeedCheck(true);
                 MyAntiCheat.Instance.Act_OnChecked = () =>
                 {
