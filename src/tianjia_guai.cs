@@ -360,9 +360,9 @@ public class tianjia_guai : MonoBehaviour
 
             // The spawned enemy takes this panel object's rotation, because the zero offset leaves
             // the angles unchanged.
-            Vector3 sssssssss = transform.rotation.eulerAngles;
-            sssssssss = sssssssss + new Vector3(0, 0, 0);
-            cc.eulerAngles = sssssssss;
+            Vector3 euler = transform.rotation.eulerAngles;
+            euler = euler + new Vector3(0, 0, 0);
+            cc.eulerAngles = euler;
 
             // The prefab order must match the label list in OnGUI, for example index 30 is
             // zhaotufu and 32 is zhaofj.
