@@ -25,7 +25,7 @@ namespace Start
             scroll.content = (RectTransform)content.transform;
             list.scrollRect = scroll;
             list.rtCellsRoot = (RectTransform)Kit.Ui("Cells", content.transform).transform;
-            list.rtSelectedBg = (RectTransform)Kit.Image("imgSelectedBg", go.transform, Color.white).transform;
+            list.rtSelectedBg = Kit.Image("imgSelectedBg", go.transform, Color.white).rectTransform;
             list.prefabCell = Resources.RegisterPrefab("prefab/cell_" + name, c =>
             {
                 c.AddComponent<RectTransform>().sizeDelta = new Vector2(600f, 60f);
@@ -291,7 +291,7 @@ namespace Start
             var content = Kit.Ui("Content", Kit.Ui("Viewport", screen.scrollRect.transform).transform);
             screen.scrollRect.content = (RectTransform)content.transform;
             screen.rtBtnSkillRoot = (RectTransform)Kit.Ui("Runes", content.transform).transform;
-            screen.rtSelectedSkillBg = (RectTransform)Kit.Image("imgSelectedBg", go.transform, Color.white).transform;
+            screen.rtSelectedSkillBg = Kit.Image("imgSelectedBg", go.transform, Color.white).rectTransform;
             screen.rtSelectedSkillBg.gameObject.AddComponent<DOTweenAnimation>();
             screen.prefabCell = Resources.RegisterPrefab("prefab/cell_rune", c =>
             {
@@ -322,7 +322,7 @@ namespace Start
             {
                 Kit.Label("txtKey" + i, keyboard, keys[i]);
                 Kit.Label("txtKey" + i, pad, buttons[i]);
-                setting.rtRightPanelImages[i] = (RectTransform)Kit.Image("imgRune", Kit.Image("imgSlot" + i, setting.transform, Color.white).transform, Color.white, false).transform;
+                setting.rtRightPanelImages[i] = Kit.Image("imgRune", Kit.Image("imgSlot" + i, setting.transform, Color.white).transform, Color.white, false).rectTransform;
             }
             Kit.Ui("BtnTips", setting.transform).AddComponent<UI_BtnTips>();
             screen.btnSetting = setting;

@@ -173,7 +173,7 @@ namespace Start
                 panel.camUI = camUI;
                 panel.txtScore = Kit.Label("score", panelGo.transform, "0");
                 panel.txtTime = Kit.Label("time", panelGo.transform, "50");
-                panel.rtAim = (RectTransform)Kit.Image("aim", panelGo.transform, Color.white).transform;
+                panel.rtAim = Kit.Image("aim", panelGo.transform, Color.white).rectTransform;
                 panel.txtGameOver = Kit.Label("gameOver", panelGo.transform, "Time is up!", false);
                 var reward = Kit.Ui("reward", panelGo.transform);
                 reward.AddComponent<UI_RatReward>();
@@ -351,7 +351,7 @@ namespace Start
             scroll.content = (RectTransform)content.transform;
             select.scrollRect = scroll;
             select.rtCellsRoot = (RectTransform)Kit.Ui("Cells", content.transform).transform;
-            select.rtSelectedBg = (RectTransform)Kit.Image("imgSelectedBg", go.transform, Color.white).transform;
+            select.rtSelectedBg = Kit.Image("imgSelectedBg", go.transform, Color.white).rectTransform;
             select.prefabCell = Resources.RegisterPrefab("prefab/cell_equipSelect", cell =>
             {
                 cell.AddComponent<RectTransform>().sizeDelta = new Vector2(600f, 60f);

@@ -272,7 +272,7 @@ namespace Start
             scroll.content = (RectTransform)content.transform;
             lb.scrollRect = scroll;
             lb.rtCellsRoot = (RectTransform)Kit.Ui("Cells", content.transform).transform;
-            lb.rtSelectedBg = (RectTransform)Kit.Image("imgSelectedBg", go.transform, Color.white).transform;
+            lb.rtSelectedBg = Kit.Image("imgSelectedBg", go.transform, Color.white).rectTransform;
             lb.prefabCell = Resources.RegisterPrefab("prefab/cell_leaderboard", cell =>
             {
                 var rt = cell.AddComponent<RectTransform>();

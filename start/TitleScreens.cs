@@ -204,7 +204,7 @@ namespace Start
             scroll.content = (RectTransform)content.transform;
             screen.scrollRect = scroll;
             screen.rtCellsRoot = (RectTransform)Kit.Ui("Cells", content.transform).transform;
-            screen.rtSelectedBg = (RectTransform)Kit.Image("imgSelectedBg", screen.transform, Color.white).transform;
+            screen.rtSelectedBg = Kit.Image("imgSelectedBg", screen.transform, Color.white).rectTransform;
             screen.prefabCell = Resources.RegisterPrefab(prefabPath, go =>
             {
                 go.AddComponent<RectTransform>().sizeDelta = new Vector2(800f, 60f);

@@ -109,7 +109,7 @@ namespace EnhancedUI.EnhancedScroller
             }
             if (view == null)
             {
-                var go = (GameObject)Instantiate(cellPrefab.gameObject);
+                var go = Instantiate(cellPrefab.gameObject);
                 view = go.GetComponent<EnhancedScrollerCellView>();
                 view.cellIdentifier = cellPrefab.cellIdentifier;
             }

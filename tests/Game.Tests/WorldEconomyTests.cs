@@ -62,8 +62,8 @@ namespace Game.Tests
             Level();
             zhuangtai.life_nan1 = 10f;
             zhuangtai.nuqi_nan1 = 0f;
-            var life = (GameObject)UnityEngine.Object.Instantiate(Orb("jiaxue", true), new Vector3(0.5f, 0.3f, 0.5f), Quaternion.identity);
-            var rage = (GameObject)UnityEngine.Object.Instantiate(Orb("nuqi", false), new Vector3(3f, 0.3f, 3f), Quaternion.identity);
+            var life = UnityEngine.Object.Instantiate(Orb("jiaxue", true), new Vector3(0.5f, 0.3f, 0.5f), Quaternion.identity);
+            var rage = UnityEngine.Object.Instantiate(Orb("nuqi", false), new Vector3(3f, 0.3f, 3f), Quaternion.identity);
             Assert.True(RunUntil(() => life == null && rage == null, 900), "both drops reached the hero\n" + Errors);
             Assert.Equal(13.5f, zhuangtai.life_nan1);
             Assert.Equal(4f, zhuangtai.nuqi_nan1);

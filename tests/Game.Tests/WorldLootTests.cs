@@ -48,7 +48,7 @@ namespace Game.Tests
         public void PickingUpAKeyCountsIt()
         {
             Level();
-            var key = (GameObject)Object.Instantiate(DropPrefab("yaoshi", false), new Vector3(0, 0.2f, 0.8f), Quaternion.identity);
+            var key = Object.Instantiate(DropPrefab("yaoshi", false), new Vector3(0, 0.2f, 0.8f), Quaternion.identity);
             // It glows once it has settled; then E picks it up.
             Assert.True(RunUntil(() => key.GetComponent<wupindiaoluo>().texiao.activeSelf, 120), "the drop glows\n" + Errors);
             int keys = zhuangtai.menyaoshi;
@@ -61,7 +61,7 @@ namespace Game.Tests
             Assert.Equal(1, Item.GetItemCount(10009));
 
             // Out of reach, E does not stoop.
-            var far = (GameObject)Object.Instantiate(DropPrefab("yaoshi", false), new Vector3(0, 0.2f, 4f), Quaternion.identity);
+            var far = Object.Instantiate(DropPrefab("yaoshi", false), new Vector3(0, 0.2f, 4f), Quaternion.identity);
             PlayerLoop.Frames(120);
             Input.SetKey(KeyCode.E, true);
             PlayerLoop.Frame();
@@ -76,7 +76,7 @@ namespace Game.Tests
         {
             Level();
             int money = Item.GetItemCount(10001);
-            var orb = (GameObject)Object.Instantiate(DropPrefab("jingyuan", true), new Vector3(2, 0.5f, 2), Quaternion.identity);
+            var orb = Object.Instantiate(DropPrefab("jingyuan", true), new Vector3(2, 0.5f, 2), Quaternion.identity);
             Assert.True(RunUntil(() => orb == null, 900), "the orb reached the hero: " + (orb ? orb.transform.position.ToString() : "") + "\n" + Errors);
             Assert.Equal(money + 5, Item.GetItemCount(10001));
         }
