@@ -20,7 +20,7 @@ namespace Start
     public static class Program
     {
         /// <summary>The game's Steam app id (its store page, src/ralretix/UI_ADv.cs).</summary>
-        const uint SteamAppId = 991780;
+        internal const uint SteamAppId = 991780;
 
         public static int Main(string[] args)
         {

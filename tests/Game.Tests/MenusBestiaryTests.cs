@@ -51,7 +51,7 @@ namespace Game.Tests
             Assert.Equal(2, screen.rtCellsRoot.childCount);
             Assert.Equal(ore.title, screen.txtTitle.text);
             Assert.Equal("3", screen.txtNum.text);
-            Assert.Equal(((int)(ore.listBuyInfo[0].Value * 0.3f)).ToString(), screen.txtSell0Value.text);
+            Assert.Equal(((int)(ore.listBuyInfo[0].Value * UI_Shop_SellItems.sellPricePercent)).ToString(), screen.txtSell0Value.text);
             Press(KeyCode.DownArrow);
             Assert.Equal("250", screen.txtNum.text);
 

@@ -188,7 +188,7 @@ namespace Game.Tests
         public void SellItems_ByTheCountOnTheSlider()
         {
             StartGame("sence_chengzhen1", BuildShop);
-            var goods = Item.listAll.First(i => i.id != 10001 && i.listBuyInfo.Count > 0 && (int)(i.listBuyInfo[0].Value * 0.3f) > 0);
+            var goods = Item.listAll.First(i => i.id != 10001 && i.listBuyInfo.Count > 0 && (int)(i.listBuyInfo[0].Value * UI_Shop_SellItems.sellPricePercent) > 0);
             Item.ChangeItemCount(goods.id, 5, false);
             OpenShopList(3);
             Assert.Same(goods, sellItems.GetSelectedObj());
@@ -199,7 +199,7 @@ namespace Game.Tests
             Press(KeyCode.RightArrow);
             Answer(1);
             Assert.Equal(2, Item.GetItemCount(goods.id));
-            Assert.Equal(3 * (int)(goods.listBuyInfo[0].Value * 0.3f), Money);
+            Assert.Equal(3 * (int)(goods.listBuyInfo[0].Value * UI_Shop_SellItems.sellPricePercent), Money);
 
             // Money (10001) is listed but a confirm on it opens no trade.
             for (int i = 0; i < 3 && sellItems.GetSelectedObj().id != 10001; i++)

@@ -17,7 +17,7 @@ namespace Game.Tests
     public abstract class MenusWorld : TestWorld
     {
         /// <summary>The game's Steam app id (its store page, UI_ADv).</summary>
-        protected const uint AppId = 991780;
+        protected const uint AppId = Start.Program.SteamAppId;
 
         protected Facepunch.Steamworks.Client steam;
         protected MsgBox msgBox;

@@ -53,7 +53,7 @@ namespace Game.Tests
         void Launch()
         {
             Start.Scenes.RegisterAll();
-            new Facepunch.Steamworks.Client(991780);
+            new Facepunch.Steamworks.Client(Start.Program.SteamAppId);
             SceneManager.LoadScene("_ui_firstScene");
             Assert.True(RunUntil(() => MoviePlay_FirstS.isMoviePlaying), "the intro movie plays\n" + Errors);
             Type("key K down", "key K up");

@@ -36,7 +36,7 @@ namespace Game.Tests
             Start.Scenes.RegisterAll();
             CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
             Assert.True(Start.OnlineServers.Start(), "the master server listens");
-            new Facepunch.Steamworks.Client(991780);
+            new Facepunch.Steamworks.Client(Start.Program.SteamAppId);
             commands = new Start.Commands(output, false);
         }
 
@@ -172,10 +172,10 @@ namespace Game.Tests
             Assert.True(Shows("联机"), "the enter-game menu has online: " + Screen);
             Type("click Btn_EnterGame_4", "wait 5");
             Assert.Equal("_GameClient_Start", Scene);
-            Assert.Equal("76561190000000001,Player", GameObject.Find("InputName").GetComponent<InputField>().text);
+            Assert.Equal(Facepunch.Steamworks.Client.DefaultSteamId + ",Player", GameObject.Find("InputName").GetComponent<InputField>().text);
             Type("click Btn_NetGameMenu_0");
             Assert.True(RunUntilNet(() => Scene == "_GameClient_Lobby" && Shows("创建房间")), "logged in, the lobby\n" + Screen);
-            Assert.Equal("76561190000000001,Player", MyClientApi.Instance.masterServerClient.username);
+            Assert.Equal(Facepunch.Steamworks.Client.DefaultSteamId + ",Player", MyClientApi.Instance.masterServerClient.username);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Game.Tests
         {
             Start.Scenes.RegisterAll();
             CloudSave.CloudSaveServer.Start(GameStatics.CloudPort);
-            new Facepunch.Steamworks.Client(991780);
+            new Facepunch.Steamworks.Client(Start.Program.SteamAppId);
             commands = new Start.Commands(output, false);
         }
 

@@ -19,7 +19,7 @@ namespace Game.Tests
         void Prologue()
         {
             Start.Scenes.RegisterAll();
-            new Facepunch.Steamworks.Client(991780);
+            new Facepunch.Steamworks.Client(Start.Program.SteamAppId);
             ConstData.SetUserId(Facepunch.Steamworks.Client.Instance.SteamId);
             new GameObject("DataMgr").AddComponent<DataMgr>();
             SceneManager.LoadScene("sence_xu");

@@ -96,7 +96,7 @@ namespace Game.Tests
         public static void Basics()
         {
             loadTables = true;
-            new Facepunch.Steamworks.Client(991780);
+            new Facepunch.Steamworks.Client(Start.Program.SteamAppId);
             ConstData.SetUserId(Facepunch.Steamworks.Client.Instance.SteamId);
             var dm = new GameObject("DataMgr");
             dm.AddComponent<DataMgr>();
