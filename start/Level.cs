@@ -174,8 +174,7 @@ namespace Start
             cc.height = 2f;
             cc.radius = 0.3f;
             cc.center = new Vector3(0f, 1f, 0f);
-            var anim = fj.AddComponent<Animation>();
-            Kit.AddClips(anim, Clips.Hero);
+            Kit.AddClips(fj.AddComponent<Animation>(), Clips.Hero);
             fj.AddComponent<NavMeshAgent>();
             fj.AddComponent<AudioSource>();
             fj.AddComponent<LegAnimator>().enabled = false;
@@ -263,8 +262,7 @@ namespace Start
             cc.height = 2.1f;
             cc.radius = 0.3f;
             cc.center = new Vector3(0f, 1.05f, 0f);
-            var anim = js.AddComponent<Animation>();
-            Kit.AddClips(anim, Clips.Js);
+            Kit.AddClips(js.AddComponent<Animation>(), Clips.Js);
             js.AddComponent<NavMeshAgent>();
             js.AddComponent<AudioSource>();
             var ai = js.AddComponent<JsCaozuo>();

@@ -99,8 +99,7 @@ namespace Start
 
         static InputField InputBox(string name, Transform parent)
         {
-            var field = Kit.Ui(name, parent).AddComponent<InputField>();
-            return field;
+            return Kit.Ui(name, parent).AddComponent<InputField>();
         }
 
         static Dropdown DropdownBox(string name, Transform parent)
@@ -267,8 +266,7 @@ namespace Start
         static void Room()
         {
             var canvas = UiScene("Canvas");
-            var mgr = Kit.Go("NetMgr").AddComponent<NetMgr>();
-            mgr.arrItems = new GameObject[0];
+            Kit.Go("NetMgr").AddComponent<NetMgr>().arrItems = new GameObject[0];
 
             var go = Kit.Ui("UI_Room", canvas);
             go.AddComponent<Net_discovery>();

@@ -33,8 +33,7 @@ namespace Start
         static void Splash()
         {
             Kit.Go("Main Camera").AddComponent<Camera>().tag = "MainCamera";
-            var s = Kit.Go("startload").AddComponent<startload>();
-            s.loadname = "_ui_firstScene";
+            Kit.Go("startload").AddComponent<startload>().loadname = "_ui_firstScene";
         }
 
         /// <summary>A loading scene: a random tip, then the asynchronous load of <paramref name="next"/>.</summary>

@@ -109,8 +109,7 @@ namespace EnhancedUI.EnhancedScroller
             }
             if (view == null)
             {
-                var go = Instantiate(cellPrefab.gameObject);
-                view = go.GetComponent<EnhancedScrollerCellView>();
+                view = Instantiate(cellPrefab.gameObject).GetComponent<EnhancedScrollerCellView>();
                 view.cellIdentifier = cellPrefab.cellIdentifier;
             }
             view.transform.SetParent(Container, false);

@@ -68,8 +68,7 @@ namespace Game.Tests
         {
             // The game fixed its save folders (ConstData.localPath, localPath_backup) when its code
             // loaded: this run uses that folder.
-            string root = Path.GetFullPath(Path.Combine(ConstData.localPath, ".."));
-            Application.SetDataRoot(root);
+            Application.SetDataRoot(Path.GetFullPath(Path.Combine(ConstData.localPath, "..")));
             ClearSaveFolders();
             try
             {

@@ -24,8 +24,7 @@ namespace Game.Tests
             btns.transform.SetParent(root.transform);
             for (int i = 0; i < 9; i++)
             {
-                var b = Child<Button>(btns, "btn" + i);
-                Child<Text>(b.gameObject, "label");
+                Child<Text>(Child<Button>(btns, "btn" + i).gameObject, "label");
             }
             pauseMenu.btnsRoot = btns.transform;
             pauseMenu.imgBtnSelected = Child<Image>(root, "selected");
@@ -52,8 +51,7 @@ namespace Game.Tests
             hero.SetProgress(12);
             hero.SetStage(4);
             Item.ChangeItemCount(10001, 700);
-            var sword = Equipment.PickEquip(1010102, false);
-            Equipment.listDressed[0] = sword;
+            Equipment.listDressed[0] = Equipment.PickEquip(1010102, false);
             RuneSkill.LearnSkill(10028);
             WeaponMastery.ChangeMastery(2, 15);
             int skill = WeaponSkill.ListAll[0].First(s => !s.bLearned).id;

@@ -38,8 +38,7 @@ namespace Game.Tests
 
             SceneManager.RegisterScene(sceneName, () =>
             {
-                var mgr = new GameObject("DataMgr");
-                mgr.AddComponent<DataMgr>();
+                new GameObject("DataMgr").AddComponent<DataMgr>();
                 var ui = new GameObject("UI_Global");
                 var sound = new GameObject("SoundMgr");
                 sound.AddComponent<AudioSource>();

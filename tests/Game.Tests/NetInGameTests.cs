@@ -189,8 +189,7 @@ namespace Game.Tests
             {
                 WorldScene.Basics();
                 var fj = WorldScene.Hero(Vector3.zero);
-                var go = new GameObject("zhulinroubo_luoji");
-                brawl = go.AddComponent<zhulinroubo_luoji>();
+                brawl = new GameObject("zhulinroubo_luoji").AddComponent<zhulinroubo_luoji>();
                 brawl.fj = fj;
                 brawl.skin = ScriptableObject.CreateInstance<GUISkin>();
                 brawl.huangguan_zhujue = Off("huangguan_zhujue", fj.transform);

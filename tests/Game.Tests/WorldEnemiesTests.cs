@@ -406,8 +406,7 @@ namespace Game.Tests
             xunluo_zhulin patrol = null;
             Level(() =>
             {
-                var monster = Kind("Taldenix", new Vector3(20, 0, 20));
-                patrol = monster.AddComponent<xunluo_zhulin>();
+                patrol = Kind("Taldenix", new Vector3(20, 0, 20)).AddComponent<xunluo_zhulin>();
                 patrol.fj = new[] { fj };
                 patrol.pos = new[] { new GameObject("pos").transform };
                 patrol.pos[0].position = new Vector3(20, 0, 26);

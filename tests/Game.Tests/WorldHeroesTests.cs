@@ -451,8 +451,7 @@ namespace Game.Tests
         [Fact]
         public void Nv1ChargedIceSpikeHitsJs()
         {
-            var nv1 = Level(() => Welnetro(Vector3.zero), 5f);
-            var attack = nv1.GetComponent<PersonAttack_nv1>();
+            var attack = Level(() => Welnetro(Vector3.zero), 5f).GetComponent<PersonAttack_nv1>();
             var hit = js.GetComponent<JsHit>();
             PlayerLoop.Frames(30);
             float life = hit.life;
@@ -471,8 +470,7 @@ namespace Game.Tests
         [Fact]
         public void Nv1ClickInAFrameWithoutAFixedStepAttacks()
         {
-            var nv1 = Level(() => Welnetro(Vector3.zero), 5f);
-            var attack = nv1.GetComponent<PersonAttack_nv1>();
+            var attack = Level(() => Welnetro(Vector3.zero), 5f).GetComponent<PersonAttack_nv1>();
             PlayerLoop.Frames(30);
 
             // A click held for one frame that runs no fixed step still starts the combo.

@@ -100,8 +100,7 @@ namespace Game.Tests
             {
                 WorldScene.Basics();
                 var fj = WorldScene.Hero(Vector3.zero);
-                var go = new GameObject("jingsu");
-                race = go.AddComponent<jingsu_guanqia>();
+                race = new GameObject("jingsu").AddComponent<jingsu_guanqia>();
                 wall = new GameObject("kongqiqiang");
                 race.kongqiqiang = wall;
                 race.kongqiqiang_zb = new GameObject("kongqiqiang_zb");
