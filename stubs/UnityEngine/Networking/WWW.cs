@@ -19,7 +19,7 @@ namespace UnityEngine
         Dictionary<string, string> m_ResponseHeaders = new Dictionary<string, string>();
         Texture2D m_Texture;
 
-        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
         public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
