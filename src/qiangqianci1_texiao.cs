@@ -78,18 +78,18 @@ public class qiangqianci1_texiao : MonoBehaviour
             }
 
             Camera.main.GetComponent<CameraShake>().Shake(gameObject, 1.5f, 6);
-            GameObject yxxxx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao1;
-            if (yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+            GameObject yx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao1;
+            if (yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
-                yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
+                yx.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
             }
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().minDistance = 5f;
-            yxxxx.GetComponent<yinxiaoover>().ren = fj;
-            yxxxx.GetComponent<yinxiaoover>().animationname = "qianci_qiang01";
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().minDistance = 5f;
+            yx.GetComponent<yinxiaoover>().ren = fj;
+            yx.GetComponent<yinxiaoover>().animationname = "qianci_qiang01";
             shoubing_shake.Shake(gameObject, 1.6f, 0.9f, true);
         }
         else if (fj.GetComponent<Animation>()["qianci_qiang01"].time > 1.16f && fj.GetComponent<Animation>()["qianci_qiang01"].time < 1.35f&&!chufa)
@@ -150,21 +150,21 @@ public class qiangqianci1_texiao : MonoBehaviour
             sc11 = transform.rotation.eulerAngles;
             sc11 = sc11 + new Vector3(75, 23, 229);
             cc.eulerAngles = sc11;
-            GameObject yxxxx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao2;
-            if (yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+            GameObject yx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = yinxiao2;
+            if (yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
-                yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
+                yx.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
             }
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
             // The clip starts 0.1 s in. Its audible range is wider (minDistance 7) than the first
             // hit's 5.
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0.1f;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().minDistance = 7f;
-            yxxxx.GetComponent<yinxiaoover>().ren = fj;
-            yxxxx.GetComponent<yinxiaoover>().animationname = "qianci_qiang01";
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0.1f;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1f;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().minDistance = 7f;
+            yx.GetComponent<yinxiaoover>().ren = fj;
+            yx.GetComponent<yinxiaoover>().animationname = "qianci_qiang01";
 
 
             shoubing_shake.Shake(gameObject, 1.9f, 0.9f);
@@ -176,18 +176,18 @@ public class qiangqianci1_texiao : MonoBehaviour
         else if(fj.GetComponent<Animation>()["qianci_qiang01"].time > 2.38f && fj.GetComponent<Animation>()["qianci_qiang01"].time < 2.55f && !chufa)
         {
             chufa = true;
-            GameObject yxxxx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shoudao;
-            if (yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+            GameObject yx = Instantiate(yinxiao, gameObject.transform.position, gameObject.transform.rotation);
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().clip = shoudao;
+            if (yx.GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
             {
-                yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
+                yx.GetComponent<AudioSource>().GetComponent<AudioSource>().Stop();
             }
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0.65f;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1.3f;
-            yxxxx.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1;
-            yxxxx.GetComponent<yinxiaoover>().ren = fj;
-            yxxxx.GetComponent<yinxiaoover>().animationname = "qianci_qiang01";
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().time = 0.65f;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().volume = zhuangtai.yinxiao * 1.3f;
+            yx.GetComponent<AudioSource>().GetComponent<AudioSource>().pitch = 1;
+            yx.GetComponent<yinxiaoover>().ren = fj;
+            yx.GetComponent<yinxiaoover>().animationname = "qianci_qiang01";
         }
         else if( fj.GetComponent<Animation>()["qianci_qiang01"].time < 0.48f ||( fj.GetComponent<Animation>()["qianci_qiang01"].time > 0.65f && fj.GetComponent<Animation>()["qianci_qiang01"].time < 1.16f )|| (fj.GetComponent<Animation>()["qianci_qiang01"].time > 1.35f && fj.GetComponent<Animation>()["qianci_qiang01"].time < 2.38f) || fj.GetComponent<Animation>()["qianci_qiang01"].time > 2.55f)
         {
