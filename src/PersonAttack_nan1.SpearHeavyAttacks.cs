@@ -12,20 +12,17 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		base.gameObject.GetComponent<Animation>().CrossFade("qiang_kongzhonggongji2", 0.2f);
 		// Hit-pause only applies to the object named "fj" while its caozuo_nan1 is enabled; any
 		// other object ignores the shared static dazhong flag and plays straight through.
-		bool flag2 = base.gameObject.GetComponent<caozuo_nan1>().enabled && base.gameObject.name == "fj";
-		if (flag2)
+		if (base.gameObject.GetComponent<caozuo_nan1>().enabled && base.gameObject.name == "fj")
 		{
 			// The reset check comes before the pause check, so the pause lasts until dazhongtime
 			// passes 0.1. With ysbs = dundao = 1 at 60 fps, each paused frame adds about 0.0467,
 			// so three frames reach 0.14 and the fourth call clears dazhong and resumes.
-			bool flag3 = this.dazhongtime > 0.1f;
-			if (flag3)
+			if (this.dazhongtime > 0.1f)
 			{
 				PersonAttack_nan1.dazhong = false;
 				this.dazhongtime = 0f;
 			}
-			bool flag4 = PersonAttack_nan1.dazhong;
-			if (flag4)
+			if (PersonAttack_nan1.dazhong)
 			{
 				// A speed of 0.01 almost freezes the clip without stopping it, which keeps its
 				// time from jumping when normal speed returns.
@@ -42,8 +39,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				return;
 			}
 		}
-		bool flag5 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.5f;
-		if (flag5)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.5f)
 		{
 			// Every speed is multiplied by zhuangtai.shijianzanting_shadan, so a global slow or
 			// stop scales all phases alike.
@@ -53,21 +49,18 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].speed = 0.9f * zhuangtai.shijianzanting_shadan;
 		}
-		bool flag6 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 0.2f;
-		if (flag6)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 0.2f)
 		{
 			this.lookat();
 		}
-		bool flag7 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.05f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 0.65f;
-		if (flag7)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.05f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 0.65f)
 		{
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 0.5f;
 		}
 		else
 		{
-			bool flag8 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.85f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 1.5f;
-			if (flag8)
+			if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.85f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 1.5f)
 			{
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 2f;
 			}
@@ -78,38 +71,32 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		// The attack ends slightly before the clip does; fps.ccyanchi pulls the exit earlier.
 		// Example: length 1.5 and ccyanchi 0 exit at 1.3.
-		bool flag9 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].length - 0.2f - fps.ccyanchi;
-		if (flag9)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].length - 0.2f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan1.Hero_Attack.attack0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.jumpdaiji;
 		}
 		// attackLock is released later than attackLockjn (0.7 against 0.6), so the flag cleared at
 		// 0.6 opens first.
-		bool flag10 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.7f;
-		if (flag10)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.7f)
 		{
 			this.attackLock = false;
 		}
-		bool flag11 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.6f;
-		if (flag11)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.6f)
 		{
 			this.attackLockjn = false;
 		}
 		// Active hit window. It only opens while dazhong_pz is false, so after a hit-pause the
 		// collider stays off until the window closes.
-		bool flag12 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.35f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 0.5f;
-		if (flag12)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0.35f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 0.5f)
 		{
-			bool flag13 = !this.dazhong_pz;
-			if (flag13)
+			if (!this.dazhong_pz)
 			{
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
 			}
 			// Against a boss (PKboss) the box keeps whatever size it already has instead of being
 			// enlarged.
-			bool flag14 = !this.PKboss;
-			if (flag14)
+			if (!this.PKboss)
 			{
 				this.wuqi.GetComponent<BoxCollider>().size = new Vector3(2.5f, 2.5f, 4.1f);
 			}
@@ -123,8 +110,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		// One of the two spear models is always active, never both: the spear model shows while
 		// the clip is before 1.05 s, the other one outside that span.
-		bool flag15 = base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 1.05f;
-		if (flag15)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_kongzhonggongji2"].time < 1.05f)
 		{
 			this.wuqiqiang_model.SetActive(true);
 			this.wuqiqianghb_model.SetActive(false);
@@ -148,25 +134,21 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		this.dajigan(0.15f, 0.06f);
 		// Before 0.25 s any buffered follow-up input is cleared, so presses made during the
 		// wind-up do not chain.
-		bool flag = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.25f;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.25f)
 		{
 			this.state_yushe = PersonAttack_nan1.Hero_Attack_yushe.attack0;
 		}
 		this.attackLock = true;
 		this.attackLockjn = true;
 		base.gameObject.GetComponent<Animation>().CrossFade("qiang_zhonggongji", 0.2f);
-		bool flag3 = base.gameObject.GetComponent<caozuo_nan1>().enabled && base.gameObject.name == "fj";
-		if (flag3)
+		if (base.gameObject.GetComponent<caozuo_nan1>().enabled && base.gameObject.name == "fj")
 		{
-			bool flag4 = this.dazhongtime > 0.1f;
-			if (flag4)
+			if (this.dazhongtime > 0.1f)
 			{
 				PersonAttack_nan1.dazhong = false;
 				this.dazhongtime = 0f;
 			}
-			bool flag5 = PersonAttack_nan1.dazhong;
-			if (flag5)
+			if (PersonAttack_nan1.dazhong)
 			{
 				base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].speed = 0.01f;
 				// Accumulates 0.9 times as fast as the other attacks, so the pause here lasts a
@@ -185,15 +167,13 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		// A three-step speed ramp: a slow wind-up (0.318) before 0.18 s, 0.66 up to 0.4 s, then
 		// 1.1 for the rest.
-		bool flag6 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.18f;
-		if (flag6)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.18f)
 		{
 			base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].speed = 0.318f * zhuangtai.shijianzanting_shadan;
 		}
 		else
 		{
-			bool flag7 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.4f;
-			if (flag7)
+			if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.4f)
 			{
 				base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].speed = 0.66f * zhuangtai.shijianzanting_shadan;
 			}
@@ -202,15 +182,13 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].speed = 1.1f * zhuangtai.shijianzanting_shadan;
 			}
 		}
-		bool flag8 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.138f;
-		if (flag8)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.138f)
 		{
 			this.lookat();
 		}
 		this.huanyuanjiaodu();
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-		bool flag9 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.15f;
-		if (flag9)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.15f)
 		{
 			// Forward motion is scaled by the clip speed, so the distance covered follows the
 			// slowed or paused playback instead of real time.
@@ -218,8 +196,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		else
 		{
-			bool flag10 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0.15f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.3f;
-			if (flag10)
+			if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0.15f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.3f)
 			{
 				// The lunge: 11 units/s times clip speed between 0.15 and 0.3 s, while the clip
 				// runs at 0.318 then 0.66.
@@ -227,8 +204,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 			else
 			{
-				bool flag11 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 1.1f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 1.38f;
-				if (flag11)
+				if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 1.1f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 1.38f)
 				{
 					base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 1.2f * base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].speed;
 				}
@@ -238,8 +214,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				}
 			}
 		}
-		bool flag12 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].length - 0.1f - fps.ccyanchi;
-		if (flag12)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan1.Hero_Attack.attack0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
@@ -247,18 +222,15 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		// Both lock releases are measured back from the clip end. attackLockjn (length - 1.66)
 		// opens before attackLock (length - 1.38). Example: with length 2 and ccyanchi 0 they open
 		// at 0.34 and 0.62.
-		bool flag13 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].length - 1.38f - fps.ccyanchi;
-		if (flag13)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].length - 1.38f - fps.ccyanchi)
 		{
 			this.attackLock = false;
 		}
-		bool flag14 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].length - 1.66f - fps.ccyanchi;
-		if (flag14)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].length - 1.66f - fps.ccyanchi)
 		{
 			this.attackLockjn = false;
 		}
-		bool flag15 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 1.7f;
-		if (flag15)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 1.7f)
 		{
 			this.wuqiqiang_model.SetActive(true);
 			this.wuqiqianghb_model.SetActive(false);
@@ -268,14 +240,12 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		bool flag16 = base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0.22f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.33f;
-		if (flag16)
+		if (base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time > 0.22f && base.gameObject.GetComponent<Animation>()["qiang_zhonggongji"].time < 0.33f)
 		{
 			// Camera and controller shake are re-triggered every frame inside the window, not once
 			// per swing.
 			Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 2.8f, 7f);
-			bool flag17 = !this.dazhong_pz;
-			if (flag17)
+			if (!this.dazhong_pz)
 			{
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
 			}
@@ -305,19 +275,16 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].speed = 1f * zhuangtai.shijianzanting_shadan;
 		}
-		bool flag2 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.5f;
-		if (flag2)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.5f)
 		{
 			this.lookat();
 		}
-		bool flag3 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.6f;
-		if (flag3)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.6f)
 		{
 			// kongzhongjibianzhaopd picks the approach. Without it the character does not advance;
 			// with it the character closes in on target_guai, or advances at a fixed 8.5 units/s
 			// when there is no target. kongzhongjibianzhaopd1 mirrors which branch ran.
-			bool flag4 = !this.kongzhongjibianzhaopd;
-			if (flag4)
+			if (!this.kongzhongjibianzhaopd)
 			{
 				this.kongzhongjibianzhaopd1 = false;
 				base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 1.5f * 0f;
@@ -325,13 +292,11 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			else
 			{
 				this.kongzhongjibianzhaopd1 = true;
-				bool flag5 = base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai;
-				if (flag5)
+				if (base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai)
 				{
 					// Squared distance against 25 means 5 units: farther away the dash is fast
 					// (14), closer it is slow (2.5), so the character does not overshoot.
-					bool flag6 = Vector3.SqrMagnitude(base.gameObject.transform.position - base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) > 25f;
-					if (flag6)
+					if (Vector3.SqrMagnitude(base.gameObject.transform.position - base.gameObject.GetComponent<PersonAnimation_nan1>().target_guai.position) > 25f)
 					{
 						base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 14f;
 					}
@@ -349,8 +314,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		else
 		{
-			bool flag7 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0.6f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 1.3f;
-			if (flag7)
+			if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0.6f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 1.3f)
 			{
 				// The dive: a strong downward pull between 0.6 and 1.3 s with no forward motion.
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 25f;
@@ -358,8 +322,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			}
 			else
 			{
-				bool flag8 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 1.35f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 1.6f;
-				if (flag8)
+				if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 1.35f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 1.6f)
 				{
 					base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 					base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 1.5f;
@@ -371,27 +334,23 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				}
 			}
 		}
-		bool flag9 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].length - 0.15f - fps.ccyanchi;
-		if (flag9)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].length - 0.15f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan1.Hero_Attack.attack0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 		}
-		bool flag10 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].length - 1.58f - fps.ccyanchi;
-		if (flag10)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].length - 1.58f - fps.ccyanchi)
 		{
 			this.attackLock = false;
 		}
 		// kongzhongjibianzhaopd is cleared here, at the same point the skill lock opens, so the
 		// approach mode holds only for this use.
-		bool flag11 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].length - 1.99f - fps.ccyanchi;
-		if (flag11)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].length - 1.99f - fps.ccyanchi)
 		{
 			this.kongzhongjibianzhaopd = false;
 			this.attackLockjn = false;
 		}
-		bool flag12 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0.35f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.5f;
-		if (flag12)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0.35f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.5f)
 		{
 			this.wuqi.GetComponent<BoxCollider>().enabled = false;
 			this.wuqi.GetComponent<BoxCollider>().size = new Vector3(1.8f, 1.9f, 2.5f);
@@ -400,13 +359,11 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			// The real strike window is 0.62 to 0.82 s. It ignores dazhong_pz because hit-pause is
 			// always off for this attack.
-			bool flag13 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0.62f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.82f;
-			if (flag13)
+			if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0.62f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 0.82f)
 			{
 				Camera.main.GetComponent<CameraShake1>().Shake(base.gameObject, 2.6f, 7f);
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
-				bool flag14 = !this.PKboss;
-				if (flag14)
+				if (!this.PKboss)
 				{
 					this.wuqi.GetComponent<BoxCollider>().size = new Vector3(3.9f, 3.9f, 4.9f);
 				}
@@ -421,8 +378,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		// Clears the shared flag every frame, so no hit-pause set while this attack plays carries
 		// over.
 		PersonAttack_nan1.dazhong = false;
-		bool flag15 = base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 2.33f;
-		if (flag15)
+		if (base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_kongzhongji"].time < 2.33f)
 		{
 			this.wuqiqiang_model.SetActive(true);
 			this.wuqiqianghb_model.SetActive(false);
@@ -438,17 +394,14 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		this.attackLock = true;
 		this.attackLockjn = true;
 		base.gameObject.GetComponent<Animation>().CrossFade("qiang_tingdungongji1_1", 0.2f);
-		bool flag = base.gameObject.GetComponent<caozuo_nan1>().enabled && base.gameObject.name == "fj";
-		if (flag)
+		if (base.gameObject.GetComponent<caozuo_nan1>().enabled && base.gameObject.name == "fj")
 		{
-			bool flag2 = this.dazhongtime > 0.1f;
-			if (flag2)
+			if (this.dazhongtime > 0.1f)
 			{
 				PersonAttack_nan1.dazhong = false;
 				this.dazhongtime = 0f;
 			}
-			bool flag3 = PersonAttack_nan1.dazhong;
-			if (flag3)
+			if (PersonAttack_nan1.dazhong)
 			{
 				base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].speed = 0.01f;
 				this.dazhongtime += Time.deltaTime * 2.8f * zhuangtai.ysbs * zhuangtai.dundao * 1f;
@@ -460,14 +413,12 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				return;
 			}
 		}
-		bool flag4 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0.25f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.65f;
-		if (flag4)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0.25f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.65f)
 		{
 			// tingdun1_1canying is set to 1 only when it is 0 on entering the window, so a value
 			// changed elsewhere during the window is kept. Outside the window it always returns to
 			// 0.
-			bool flag5 = this.tingdun1_1canying == 0;
-			if (flag5)
+			if (this.tingdun1_1canying == 0)
 			{
 				this.tingdun1_1canying = 1;
 			}
@@ -478,15 +429,13 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		// A flat speed for the whole clip, still scaled by the global time factor.
 		base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].speed = 1f * zhuangtai.shijianzanting_shadan;
-		bool flag6 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.3f;
-		if (flag6)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.3f)
 		{
 			this.lookat();
 		}
 		this.huanyuanjiaodu();
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-		bool flag7 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0.3f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.5f;
-		if (flag7)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0.3f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.5f)
 		{
 			base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 7.5f * 1f;
 		}
@@ -494,26 +443,22 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 		}
-		bool flag8 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].length - 0.1f - fps.ccyanchi;
-		if (flag8)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan1.Hero_Attack.attack0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 		}
 		// attackLock opens at length - 1 and attackLockjn at length - 1.66, so the earlier lock is
 		// attackLockjn.
-		bool flag9 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].length - 1f - fps.ccyanchi;
-		if (flag9)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].length - 1f - fps.ccyanchi)
 		{
 			this.attackLock = false;
 		}
-		bool flag10 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].length - 1.66f - fps.ccyanchi;
-		if (flag10)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].length - 1.66f - fps.ccyanchi)
 		{
 			this.attackLockjn = false;
 		}
-		bool flag11 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 1.65f;
-		if (flag11)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 1.65f)
 		{
 			this.wuqiqiang_model.SetActive(true);
 			this.wuqiqianghb_model.SetActive(false);
@@ -523,11 +468,9 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		bool flag12 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0.33f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.53f;
-		if (flag12)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time > 0.33f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_1"].time < 0.53f)
 		{
-			bool flag13 = !this.dazhong_pz;
-			if (flag13)
+			if (!this.dazhong_pz)
 			{
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
 			}
@@ -548,11 +491,9 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		// The follow-up steps of this chain never pause on hit; clearing dazhong each frame also
 		// drops a pause left over from step 1_1.
 		PersonAttack_nan1.dazhong = false;
-		bool flag = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0.05f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.45f;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0.05f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.45f)
 		{
-			bool flag2 = this.tingdun1_2canying == 0;
-			if (flag2)
+			if (this.tingdun1_2canying == 0)
 			{
 				this.tingdun1_2canying = 1;
 			}
@@ -562,15 +503,13 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.tingdun1_2canying = 0;
 		}
 		base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].speed = 0.8f * zhuangtai.shijianzanting_shadan;
-		bool flag3 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.2f;
-		if (flag3)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.2f)
 		{
 			this.lookat();
 		}
 		this.huanyuanjiaodu();
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-		bool flag4 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.25f;
-		if (flag4)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.25f)
 		{
 			base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 8.5f * 1f;
 		}
@@ -578,24 +517,20 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		{
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 		}
-		bool flag5 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].length - 0.1f - fps.ccyanchi;
-		if (flag5)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan1.Hero_Attack.attack0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 		}
-		bool flag6 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].length - 1f - fps.ccyanchi;
-		if (flag6)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].length - 1f - fps.ccyanchi)
 		{
 			this.attackLock = false;
 		}
-		bool flag7 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].length - 1.55f - fps.ccyanchi;
-		if (flag7)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].length - 1.55f - fps.ccyanchi)
 		{
 			this.attackLockjn = false;
 		}
-		bool flag8 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 1.35f;
-		if (flag8)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 1.35f)
 		{
 			this.wuqiqiang_model.SetActive(true);
 			this.wuqiqianghb_model.SetActive(false);
@@ -606,11 +541,9 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.wuqiqianghb_model.SetActive(true);
 		}
 		// A short, early window (0.1 to 0.23 s) that matches the 0 to 0.25 s forward dash.
-		bool flag9 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0.1f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.23f;
-		if (flag9)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time > 0.1f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_2"].time < 0.23f)
 		{
-			bool flag10 = !this.dazhong_pz;
-			if (flag10)
+			if (!this.dazhong_pz)
 			{
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
 			}
@@ -629,11 +562,9 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		this.attackLockjn = true;
 		base.gameObject.GetComponent<Animation>().CrossFade("qiang_tingdungongji1_3", 0.2f);
 		PersonAttack_nan1.dazhong = false;
-		bool flag = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.25f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.65f;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.25f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.65f)
 		{
-			bool flag2 = this.tingdun1_3canying == 0;
-			if (flag2)
+			if (this.tingdun1_3canying == 0)
 			{
 				this.tingdun1_3canying = 1;
 			}
@@ -643,21 +574,18 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.tingdun1_3canying = 0;
 		}
 		base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].speed = 0.85f * zhuangtai.shijianzanting_shadan;
-		bool flag3 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.15f;
-		if (flag3)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.15f)
 		{
 			this.lookat();
 		}
 		this.huanyuanjiaodu();
 		// Before 0.75 s buffered input is discarded, so chaining is possible only late in this
 		// finisher.
-		bool flag4 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.75f;
-		if (flag4)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.75f)
 		{
 			this.state_yushe = PersonAttack_nan1.Hero_Attack_yushe.attack0;
 		}
-		bool flag5 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.15f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.3f;
-		if (flag5)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.15f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.3f)
 		{
 			base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 2.5f;
 			// This step lifts the character: positive movey in two phases, then none. It ends in
@@ -666,8 +594,7 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 		}
 		else
 		{
-			bool flag6 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.3f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.5f;
-			if (flag6)
+			if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.3f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.5f)
 			{
 				base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 5.5f;
 				base.GetComponent<PersonAnimation_nan1>().movey = Time.deltaTime * 5f;
@@ -678,26 +605,22 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 0f;
 			}
 		}
-		bool flag7 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].length - 0.1f - fps.ccyanchi;
-		if (flag7)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonAttack_nan1.Hero_Attack.attack0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.jumpdaiji;
 		}
 		// Both locks are measured back from the clip end. attackLockjn opens at length - 0.7, well
 		// before attackLock at length - 0.15.
-		bool flag8 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].length - 0.15f - fps.ccyanchi;
-		if (flag8)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].length - 0.15f - fps.ccyanchi)
 		{
 			this.attackLock = false;
 		}
-		bool flag9 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].length - 0.7f - fps.ccyanchi;
-		if (flag9)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].length - 0.7f - fps.ccyanchi)
 		{
 			this.attackLockjn = false;
 		}
-		bool flag10 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 1.1f;
-		if (flag10)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 1.1f)
 		{
 			this.wuqiqiang_model.SetActive(true);
 			this.wuqiqianghb_model.SetActive(false);
@@ -707,11 +630,9 @@ public partial class PersonAttack_nan1 : MonoBehaviour
 			this.wuqiqiang_model.SetActive(false);
 			this.wuqiqianghb_model.SetActive(true);
 		}
-		bool flag11 = base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.35f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.48f;
-		if (flag11)
+		if (base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time > 0.35f && base.gameObject.GetComponent<Animation>()["qiang_tingdungongji1_3"].time < 0.48f)
 		{
-			bool flag12 = !this.dazhong_pz;
-			if (flag12)
+			if (!this.dazhong_pz)
 			{
 				this.wuqi.GetComponent<BoxCollider>().enabled = true;
 			}

@@ -18,8 +18,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         {
             PersonAttack_nan2.qishoupdccc++;
         }
-        bool flag2 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.1f;
-        if (flag2)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.1f)
         {
             this.lookat();
         }
@@ -27,14 +26,12 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // The 60-per-second forward dash runs only on the first pass and only while the target is
         // more than 1 unit away. Squared distance against 1f is the same test as distance against
         // 1.
-        bool flag3 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.1f && PersonAttack_nan2.qishoupdccc == 0;
-        if (flag3)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.1f && PersonAttack_nan2.qishoupdccc == 0)
         {
             // movey and movez are per-frame amounts, scaled by Time.deltaTime, so the speed does
             // not depend on frame rate. At 60 fps, 60f * 0.0167 gives about 1 unit per frame.
             base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
-            bool flag4 = Vector3.SqrMagnitude(base.gameObject.transform.position - base.GetComponent<PersonAnimation_nan2>().target.position) > 1f;
-            if (flag4)
+            if (Vector3.SqrMagnitude(base.gameObject.transform.position - base.GetComponent<PersonAnimation_nan2>().target.position) > 1f)
             {
                 base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 60f;
             }
@@ -47,8 +44,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // Moving on needs both the clip near its end and more than 1 second of qishoupd. qishoupd
         // counts real frame time, so a clip played faster than 1.4 still waits for that second
         // before qishou1_3 starts.
-        bool flag5 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].length - 0.4f - fps.ccyanchi && this.qishoupd > 1f;
-        if (flag5)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].length - 0.4f - fps.ccyanchi && this.qishoupd > 1f)
         {
             this.qishoupd = 0f;
             base.GetComponent<PersonAnimation_nan2>().movez = 0f;
@@ -56,34 +52,29 @@ public partial class PersonAttack_nan2 : MonoBehaviour
             this.wuqi.GetComponent<BoxCollider>().enabled = false;
             this.state = PersonAttack_nan2.Hero_Attack.qishou1_3;
         }
-        bool flag6 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 2.2f;
-        if (flag6)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 2.2f)
         {
             this.attackLock = false;
         }
-        bool flag7 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 2f;
-        if (flag7)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 2f)
         {
             this.attackLockjn = false;
         }
         // The hit box opens in three windows: 0–0.1 s, 0.2–0.3 s, and the last 0.1 s of the clip.
         // Between them it is closed every frame, so each window can land a separate hit.
-        bool flag8 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 0f && base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.1f;
-        if (flag8)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 0f && base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.1f)
         {
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
         }
         else
         {
-            bool flag9 = base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 0.2f && base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.3f;
-            if (flag9)
+            if (base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time > 0.2f && base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].time < 0.3f)
             {
                 this.wuqi.GetComponent<BoxCollider>().enabled = true;
             }
             else
             {
-                bool flag10 = base.GetComponent<Animation>()["dimianqishou1_2"].time > base.GetComponent<Animation>()["dimianqishou1_2"].length - 0.1f;
-                if (flag10)
+                if (base.GetComponent<Animation>()["dimianqishou1_2"].time > base.GetComponent<Animation>()["dimianqishou1_2"].length - 0.1f)
                 {
                     this.wuqi.GetComponent<BoxCollider>().enabled = true;
                 }
@@ -113,14 +104,12 @@ public partial class PersonAttack_nan2 : MonoBehaviour
             // as hit-stop by slowing the animation to 0.1 rather than changing Time.timeScale. The
             // stall ends when dazhongtime passes 0.3, which takes about 0.3 / 1.8 ≈ 0.17 s of
             // frame time.
-            bool flag11 = PersonAttack_nan2.dazhong;
-            if (flag11)
+            if (PersonAttack_nan2.dazhong)
             {
                 base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].speed = 0.1f;
                 this.dazhongtime += Time.deltaTime * 1.8f;
             }
-            bool flag12 = this.dazhongtime > 0.3f;
-            if (flag12)
+            if (this.dazhongtime > 0.3f)
             {
                 PersonAttack_nan2.dazhong = false;
                 base.gameObject.GetComponent<Animation>()["dimianqishou1_2"].speed = 1.4f;
@@ -136,22 +125,19 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].speed = 1f;
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
-        bool flag = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.2f;
-        if (flag)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.2f)
         {
             base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 6f;
         }
         else
         {
-            bool flag2 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.2f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.4f;
-            if (flag2)
+            if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.2f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.4f)
             {
                 base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 4f;
             }
             else
             {
-                bool flag3 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.4f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.6f;
-                if (flag3)
+                if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.4f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 0.6f)
                 {
                     base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 2f;
                 }
@@ -159,8 +145,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
                 {
                     // From 0.6 to 0.8 s movez falls through to 0, and from 0.8 to 1 s the
                     // character steps back slightly.
-                    bool flag4 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.8f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 1f;
-                    if (flag4)
+                    if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.8f && base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time < 1f)
                     {
                         base.GetComponent<PersonAnimation_nan2>().movez = -Time.deltaTime * 2f;
                     }
@@ -173,19 +158,16 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         }
         // fps.ccyanchi moves every end-of-clip threshold earlier. A larger value hands off to the
         // next state sooner.
-        bool flag5 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].length - 0.1f - fps.ccyanchi;
-        if (flag5)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].length - 0.1f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.attack0;
             base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
         }
-        bool flag6 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.3f;
-        if (flag6)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.3f)
         {
             this.attackLock = false;
         }
-        bool flag7 = base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.1f;
-        if (flag7)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou1_3"].time > 0.1f)
         {
             this.attackLockjn = false;
         }
@@ -198,16 +180,14 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         this.attackLockjn = true;
         base.gameObject.GetComponent<Animation>().CrossFade("dimianqishou", 0.2f);
         base.gameObject.GetComponent<Animation>()["dimianqishou"].speed = 1.2f;
-        bool flag = base.gameObject.GetComponent<Animation>()["dimianqishou"].time < 0.2f;
-        if (flag)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou"].time < 0.2f)
         {
             this.lookat();
             this.state_yushe = PersonAttack_nan2.Hero_Attack_yushe.attack0;
         }
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 1f;
-        bool flag2 = base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 0.05f && base.gameObject.GetComponent<Animation>()["dimianqishou"].time < 1.3f;
-        if (flag2)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 0.05f && base.gameObject.GetComponent<Animation>()["dimianqishou"].time < 1.3f)
         {
             base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 5.5f;
         }
@@ -215,24 +195,20 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         {
             base.GetComponent<PersonAnimation_nan2>().movez = 0f;
         }
-        bool flag3 = base.gameObject.GetComponent<Animation>()["dimianqishou"].time > base.gameObject.GetComponent<Animation>()["dimianqishou"].length - 0.3f - fps.ccyanchi;
-        if (flag3)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou"].time > base.gameObject.GetComponent<Animation>()["dimianqishou"].length - 0.3f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.attack0;
             base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
         }
-        bool flag4 = base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 1.5f;
-        if (flag4)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 1.5f)
         {
             this.attackLock = false;
         }
-        bool flag5 = base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 1.3f;
-        if (flag5)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 1.3f)
         {
             this.attackLockjn = false;
         }
-        bool flag6 = base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 0.3f && base.gameObject.GetComponent<Animation>()["dimianqishou"].time < 1.2f;
-        if (flag6)
+        if (base.gameObject.GetComponent<Animation>()["dimianqishou"].time > 0.3f && base.gameObject.GetComponent<Animation>()["dimianqishou"].time < 1.2f)
         {
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
             bool pKboss = this.PKboss;
@@ -260,8 +236,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         bool enabled2 = base.gameObject.GetComponent<caozuo_nan2>().enabled;
         if (enabled2)
         {
-            bool flag7 = PersonAttack_nan2.dazhong;
-            if (flag7)
+            if (PersonAttack_nan2.dazhong)
             {
                 // Here hit-stop changes the global Time.timeScale, which affects every object. The
                 // restore below must run, or the game stays at a quarter speed. Time.deltaTime is
@@ -272,8 +247,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
             // The reset test sits outside the dazhong check. A dazhongtime left above 0.06 is
             // therefore cleared, and timeScale set back to 1, on the next frame even after dazhong
             // has gone false.
-            bool flag8 = this.dazhongtime > 0.06f;
-            if (flag8)
+            if (this.dazhongtime > 0.06f)
             {
                 PersonAttack_nan2.dazhong = false;
                 Time.timeScale = 1f;
@@ -291,18 +265,15 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         base.GetComponent<PersonAnimation_nan2>().movez = 0f;
-        bool flag = base.GetComponent<Animation>()["dimianzhongji1-1"].time > base.GetComponent<Animation>()["dimianzhongji1-1"].length - 0.45f - fps.ccyanchi;
-        if (flag)
+        if (base.GetComponent<Animation>()["dimianzhongji1-1"].time > base.GetComponent<Animation>()["dimianzhongji1-1"].length - 0.45f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.dmzhongji2;
         }
-        bool flag2 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-1"].time > 1.9f;
-        if (flag2)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-1"].time > 1.9f)
         {
             this.attackLock = false;
         }
-        bool flag3 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-1"].time > 1f;
-        if (flag3)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-1"].time > 1f)
         {
             this.attackLockjn = false;
         }
@@ -325,26 +296,22 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // never extends the charge here. JoyStickMapping.Instance may be null, in which case the
         // pad counts as released.
         bool flag = !Input.GetMouseButton(0) && base.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 0.3f;
-        bool flag2 = flag && !((JoyStickMapping.Instance != null) ? JoyStickMapping.Instance.X_IsPressed : false);
-        if (flag2)
+        if (flag && !((JoyStickMapping.Instance != null) ? JoyStickMapping.Instance.X_IsPressed : false))
         {
             this.state = PersonAttack_nan2.Hero_Attack.dmzhongji3;
         }
         else
         {
-            bool flag3 = base.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 0.3f;
-            if (flag3)
+            if (base.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 0.3f)
             {
                 this.state = PersonAttack_nan2.Hero_Attack.dmzhongji3;
             }
         }
-        bool flag4 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 1.9f;
-        if (flag4)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 1.9f)
         {
             this.attackLock = false;
         }
-        bool flag5 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 1f;
-        if (flag5)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-xuli"].time > 1f)
         {
             this.attackLockjn = false;
         }
@@ -355,32 +322,27 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         this.attackLockjn = true;
         base.gameObject.GetComponent<Animation>().CrossFade("dimianzhongji1-3", 0.2f);
         base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].speed = 1.1f;
-        bool flag = base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time < 0.2f;
-        if (flag)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time < 0.2f)
         {
             this.lookat();
         }
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         base.GetComponent<PersonAnimation_nan2>().movez = 0f;
-        bool flag2 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].length - 0.1f - fps.ccyanchi;
-        if (flag2)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].length - 0.1f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.attack0;
             base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
         }
-        bool flag3 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 1.5f;
-        if (flag3)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 1.5f)
         {
             this.attackLock = false;
         }
-        bool flag4 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 1.3f;
-        if (flag4)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 1.3f)
         {
             this.attackLockjn = false;
         }
-        bool flag5 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 0.35f && base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time < 0.5f;
-        if (flag5)
+        if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 0.35f && base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time < 0.5f)
         {
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
             bool pKboss = this.PKboss;
@@ -406,22 +368,18 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         {
             // Hit-stop is handled only after 0.4 s into the clip. A dazhong raised earlier waits
             // until then, and so does the timeScale reset.
-            bool flag6 = base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 0.4f;
-            if (flag6)
+            if (base.gameObject.GetComponent<Animation>()["dimianzhongji1-3"].time > 0.4f)
             {
-                bool flag7 = PersonAttack_nan2.dazhong;
-                if (flag7)
+                if (PersonAttack_nan2.dazhong)
                 {
                     this.dazhongtime += Time.deltaTime * 1.8f;
-                    bool flag8 = base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai != null;
-                    if (flag8)
+                    if (base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai != null)
                     {
                         // target_guai is checked for null before its name is read. When it is
                         // null, dazhongtime still grows but timeScale is left unchanged. In a boss
                         // fight, targets named "ls", "nvdaoshi" and "xiashi" get the milder 0.2
                         // slow instead of 0.15.
-                        bool flag9 = base.gameObject.GetComponent<caozuo_nan2ai>().pkboss && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "ls" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "nvdaoshi" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "xiashi";
-                        if (flag9)
+                        if (base.gameObject.GetComponent<caozuo_nan2ai>().pkboss && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "ls" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "nvdaoshi" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "xiashi")
                         {
                             Time.timeScale = 0.15f;
                         }
@@ -431,8 +389,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
                         }
                     }
                 }
-                bool flag10 = this.dazhongtime > 0.16f;
-                if (flag10)
+                if (this.dazhongtime > 0.16f)
                 {
                     PersonAttack_nan2.dazhong = false;
                     Time.timeScale = 1f;
@@ -450,36 +407,31 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // shangtiaopd makes lookat run once in the first 0.5 s instead of every frame. It goes
         // back to 0 after 0.5 s so the next use can aim again. A second turn toward the target
         // happens between 0.8 and 0.88 s, just before the hit window at 0.89 s.
-        bool flag = this.shangtiaopd == 0 && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.5f;
-        if (flag)
+        if (this.shangtiaopd == 0 && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.5f)
         {
             this.shangtiaopd = 1;
             this.lookat();
         }
         else
         {
-            bool flag2 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.5f;
-            if (flag2)
+            if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.5f)
             {
                 this.shangtiaopd = 0;
             }
         }
-        bool flag3 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.8f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.88f;
-        if (flag3)
+        if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.8f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.88f)
         {
             this.lookat();
         }
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
-        bool flag4 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.35f;
-        if (flag4)
+        if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.35f)
         {
             base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 7f;
         }
         else
         {
-            bool flag5 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.65f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.9f;
-            if (flag5)
+            if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.65f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 0.9f)
             {
                 base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 2f;
             }
@@ -488,24 +440,20 @@ public partial class PersonAttack_nan2 : MonoBehaviour
                 base.GetComponent<PersonAnimation_nan2>().movez = 0f;
             }
         }
-        bool flag6 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > base.gameObject.GetComponent<Animation>()["dimianshangtiao"].length - 0.1f - fps.ccyanchi;
-        if (flag6)
+        if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > base.gameObject.GetComponent<Animation>()["dimianshangtiao"].length - 0.1f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.attack0;
             base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.idle;
         }
-        bool flag7 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 1.5f;
-        if (flag7)
+        if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 1.5f)
         {
             this.attackLock = false;
         }
-        bool flag8 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 1.3f;
-        if (flag8)
+        if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 1.3f)
         {
             this.attackLockjn = false;
         }
-        bool flag9 = base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.89f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 1.09f;
-        if (flag9)
+        if (base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time > 0.89f && base.gameObject.GetComponent<Animation>()["dimianshangtiao"].time < 1.09f)
         {
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
             bool pKboss = this.PKboss;
@@ -527,15 +475,12 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         bool enabled2 = base.gameObject.GetComponent<caozuo_nan2>().enabled;
         if (enabled2)
         {
-            bool flag10 = PersonAttack_nan2.dazhong;
-            if (flag10)
+            if (PersonAttack_nan2.dazhong)
             {
                 this.dazhongtime += Time.deltaTime * 1.8f;
-                bool flag11 = base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai != null;
-                if (flag11)
+                if (base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai != null)
                 {
-                    bool flag12 = base.gameObject.GetComponent<caozuo_nan2ai>().pkboss && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "ls" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "nvdaoshi" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "xiashi";
-                    if (flag12)
+                    if (base.gameObject.GetComponent<caozuo_nan2ai>().pkboss && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "ls" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "nvdaoshi" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "xiashi")
                     {
                         Time.timeScale = 0.15f;
                     }
@@ -545,8 +490,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
                     }
                 }
             }
-            bool flag13 = this.dazhongtime > 0.1f;
-            if (flag13)
+            if (this.dazhongtime > 0.1f)
             {
                 PersonAttack_nan2.dazhong = false;
                 Time.timeScale = 1f;
@@ -566,8 +510,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         base.GetComponent<PersonAnimation_nan2>().movez = 0f;
-        bool flag = base.gameObject.GetComponent<Animation>()["dazhaopose"].time > base.gameObject.GetComponent<Animation>()["dazhaopose"].length - 0.1f - fps.ccyanchi;
-        if (flag)
+        if (base.gameObject.GetComponent<Animation>()["dazhaopose"].time > base.gameObject.GetComponent<Animation>()["dazhaopose"].length - 0.1f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.dazhao1_1;
         }
@@ -581,8 +524,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         this.lookat();
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
-        bool flag = base.gameObject.GetComponent<Animation>()["dazhao1"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dazhao1"].time < 0.2f;
-        if (flag)
+        if (base.gameObject.GetComponent<Animation>()["dazhao1"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dazhao1"].time < 0.2f)
         {
             base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 1.2f;
         }
@@ -592,26 +534,22 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         }
         // The hand-off to dazhao1_2 happens 2 s before the clip ends, so the tail of dazhao1 never
         // plays. That is why attackLock clears at 1.8 s and attackLockjn at 1.6 s.
-        bool flag2 = base.gameObject.GetComponent<Animation>()["dazhao1"].time > base.gameObject.GetComponent<Animation>()["dazhao1"].length - 2f - fps.ccyanchi;
-        if (flag2)
+        if (base.gameObject.GetComponent<Animation>()["dazhao1"].time > base.gameObject.GetComponent<Animation>()["dazhao1"].length - 2f - fps.ccyanchi)
         {
             this.state = PersonAttack_nan2.Hero_Attack.dazhao1_2;
         }
-        bool flag3 = base.gameObject.GetComponent<Animation>()["dazhao1"].time > 1.8f;
-        if (flag3)
+        if (base.gameObject.GetComponent<Animation>()["dazhao1"].time > 1.8f)
         {
             this.attackLock = false;
         }
-        bool flag4 = base.gameObject.GetComponent<Animation>()["dazhao1"].time > 1.6f;
-        if (flag4)
+        if (base.gameObject.GetComponent<Animation>()["dazhao1"].time > 1.6f)
         {
             this.attackLockjn = false;
         }
         // dazhao1num is reset on every frame of dazhao1_1, so the loop count in dazhao1_2 always
         // starts at 0.
         this.dazhao1num = 0;
-        bool flag5 = base.gameObject.GetComponent<Animation>()["dazhao1"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dazhao1"].time < 0.2f;
-        if (flag5)
+        if (base.gameObject.GetComponent<Animation>()["dazhao1"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dazhao1"].time < 0.2f)
         {
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
         }
@@ -642,8 +580,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         this.huanyuanjiaodu();
         base.GetComponent<PersonAnimation_nan2>().movey = -Time.deltaTime * 5f;
         base.GetComponent<PersonAnimation_nan2>().movez = Time.deltaTime * 2.2f;
-        bool flag = base.gameObject.GetComponent<Animation>()["dazhao2"].time > base.gameObject.GetComponent<Animation>()["dazhao2"].length - 0.1f - fps.ccyanchi;
-        if (flag)
+        if (base.gameObject.GetComponent<Animation>()["dazhao2"].time > base.gameObject.GetComponent<Animation>()["dazhao2"].length - 0.1f - fps.ccyanchi)
         {
             this.dazhao1num++;
             // Setting time to 0 replays dazhao2 by hand and counts each pass in dazhao1num.
@@ -652,20 +589,15 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         // The loop ends only after more than one full pass. R and joystick buttons 8 and 9 must
         // all be up, and the clip must be within its last 0.15 s, so the move always finishes at a
         // pass boundary.
-        bool flag2 = !Input.GetKey(KeyCode.R);
-        if (flag2)
+        if (!Input.GetKey(KeyCode.R))
         {
-            bool flag3 = this.dazhao1num > 1;
-            if (flag3)
+            if (this.dazhao1num > 1)
             {
-                bool flag4 = base.gameObject.GetComponent<Animation>()["dazhao2"].time > base.gameObject.GetComponent<Animation>()["dazhao2"].length - 0.15f - fps.ccyanchi;
-                if (flag4)
+                if (base.gameObject.GetComponent<Animation>()["dazhao2"].time > base.gameObject.GetComponent<Animation>()["dazhao2"].length - 0.15f - fps.ccyanchi)
                 {
-                    bool flag5 = !Input.GetKey(KeyCode.JoystickButton8);
-                    if (flag5)
+                    if (!Input.GetKey(KeyCode.JoystickButton8))
                     {
-                        bool flag6 = !Input.GetKey(KeyCode.JoystickButton9);
-                        if (flag6)
+                        if (!Input.GetKey(KeyCode.JoystickButton9))
                         {
                             this.state = PersonAttack_nan2.Hero_Attack.dazhao1_3;
                         }
@@ -674,13 +606,11 @@ public partial class PersonAttack_nan2 : MonoBehaviour
             }
         }
         // When nuqi_nan2 falls below 10, the loop ends at once whatever the input or pass count.
-        bool flag7 = zhuangtai.nuqi_nan2 < 10f;
-        if (flag7)
+        if (zhuangtai.nuqi_nan2 < 10f)
         {
             this.state = PersonAttack_nan2.Hero_Attack.dazhao1_3;
         }
-        bool flag8 = base.gameObject.GetComponent<Animation>()["dazhao2"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dazhao2"].time < 0.35f;
-        if (flag8)
+        if (base.gameObject.GetComponent<Animation>()["dazhao2"].time > 0.1f && base.gameObject.GetComponent<Animation>()["dazhao2"].time < 0.35f)
         {
             this.wuqi.GetComponent<BoxCollider>().enabled = true;
             bool pKboss = this.PKboss;
@@ -707,15 +637,12 @@ public partial class PersonAttack_nan2 : MonoBehaviour
         bool enabled2 = base.gameObject.GetComponent<caozuo_nan2>().enabled;
         if (enabled2)
         {
-            bool flag9 = PersonAttack_nan2.dazhong;
-            if (flag9)
+            if (PersonAttack_nan2.dazhong)
             {
                 this.dazhongtime += Time.deltaTime * 1.8f;
-                bool flag10 = base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai != null;
-                if (flag10)
+                if (base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai != null)
                 {
-                    bool flag11 = base.gameObject.GetComponent<caozuo_nan2ai>().pkboss && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "ls" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "nvdaoshi" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "xiashi";
-                    if (flag11)
+                    if (base.gameObject.GetComponent<caozuo_nan2ai>().pkboss && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "ls" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "nvdaoshi" && base.gameObject.GetComponent<PersonAnimation_nan2>().target_guai.name != "xiashi")
                     {
                         Time.timeScale = 0.1f;
                     }
@@ -728,8 +655,7 @@ public partial class PersonAttack_nan2 : MonoBehaviour
             // The threshold is only 0.01, and it is tested after adding 1.8 × deltaTime. At 60 fps
             // that is about 0.03 at a timeScale of 1, or under 0.005 when slowed to 0.1, so the
             // slow lasts only about one to three frames.
-            bool flag12 = this.dazhongtime > 0.01f;
-            if (flag12)
+            if (this.dazhongtime > 0.01f)
             {
                 PersonAttack_nan2.dazhong = false;
                 Time.timeScale = 1f;

@@ -19,13 +19,11 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		string text = string.Empty;
 		// Copies named "fj_wanjia" only play the clip; the combo reset, revive window, drift and
 		// bleed below never run for them.
-		bool flag2 = base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia";
-		if (flag2)
+		if (base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia")
 		{
 			// For those copies the weapon comes from their own Person_lianwang_wanjia component,
 			// not from the shared zhuangtai.fjwuqi.
-			bool flag3 = base.gameObject.GetComponent<Person_lianwang_wanjia>().wanjiawuqi == 0;
-			if (flag3)
+			if (base.gameObject.GetComponent<Person_lianwang_wanjia>().wanjiawuqi == 0)
 			{
 				text = "siwang_quan";
 			}
@@ -36,8 +34,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		else
 		{
-			bool flag4 = zhuangtai.fjwuqi == 0;
-			if (flag4)
+			if (zhuangtai.fjwuqi == 0)
 			{
 				text = "siwang_quan";
 			}
@@ -48,13 +45,11 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		// StopAll cuts any other clip, so nothing from a hit or attack layers over the fall.
 		base.gameObject.GetComponent<Animation>().Play(text, PlayMode.StopAll);
-		bool flag5 = base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia";
-		if (!flag5)
+		if (!(base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia"))
 		{
 			// Counters are cleared on every frame of the first 2.5 s, not once, so a combo cannot
 			// restart during the fall.
-			bool flag6 = base.gameObject.GetComponent<Animation>()[text].time < 2.5f && base.GetComponent<caozuo_nan1>().enabled;
-			if (flag6)
+			if (base.gameObject.GetComponent<Animation>()[text].time < 2.5f && base.GetComponent<caozuo_nan1>().enabled)
 			{
 				lianjicc.lianji = 0;
 				lianjicc.lianjidjs = 0f;
@@ -63,13 +58,11 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			// Revive window: 0.9 s to 1.4 s of the clip. Outside it the clip runs at normal speed
 			// and the prompt state is reset.
-			bool flag7 = base.gameObject.GetComponent<Animation>()[text].time > 0.9f && base.gameObject.GetComponent<Animation>()[text].time < 1.4f;
-			if (flag7)
+			if (base.gameObject.GetComponent<Animation>()[text].time > 0.9f && base.gameObject.GetComponent<Animation>()[text].time < 1.4f)
 			{
 				// With revive turned off or in a network game the clip only slows to half speed
 				// through the window; no prompt is shown.
-				bool flag8 = zhuangtai.shixue_fuhuo == 0 || ralretix.NetMgr.isNetGame;
-				if (flag8)
+				if (zhuangtai.shixue_fuhuo == 0 || ralretix.NetMgr.isNetGame)
 				{
 					base.gameObject.GetComponent<Animation>()[text].speed = 0.5f;
 				}
@@ -77,14 +70,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				{
 					// When xuzhangjuqingpd is set the clip freezes at speed 0 and holds until that
 					// flag clears, since time stops advancing.
-					bool flag9 = !fuhuo_ui.xuzhangjuqingpd;
-					if (flag9)
+					if (!fuhuo_ui.xuzhangjuqingpd)
 					{
 						// At speed 0.15 the 0.5 s window lasts about 3.3 s of real play, which is
 						// how long the prompt stays open.
 						base.gameObject.GetComponent<Animation>()[text].speed = 0.15f;
-						bool flag10 = base.gameObject.name == "fj";
-						if (flag10)
+						if (base.gameObject.name == "fj")
 						{
 							shoubing_shake.Shake(base.gameObject, 0.2f, 0.5f, false);
 						}
@@ -97,13 +88,11 @@ public partial class PersonHit_nan1 : MonoBehaviour
 						zhuangtai.zantingtime = 10f;
 						// fuhuonum must sit at exactly 100 for more than 0.3 s in total before the
 						// revive fires; any other value adds no time.
-						bool flag11 = this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f;
-						if (flag11)
+						if (this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f)
 						{
 							this.fuhuo_jihuotime += Time.deltaTime;
 						}
-						bool flag12 = this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f && this.fuhuo_jihuotime > 0.3f;
-						if (flag12)
+						if (this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f && this.fuhuo_jihuotime > 0.3f)
 						{
 							// Revive: full life, hit state cleared, attack state set to the get-up
 							// attack whose clip starts at 0.05 s, and time and bleed overlay
@@ -139,8 +128,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			else
 			{
 				// A look mode of 3 is put back to 1 once the player is outside the revive window.
-				bool flag13 = MouseLookcc.lookcc == 3;
-				if (flag13)
+				if (MouseLookcc.lookcc == 3)
 				{
 					MouseLookcc.lookcc = 1;
 				}
@@ -148,16 +136,14 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				this.dienum = 0;
 				// Past 1.4 s normal time is restored, so a missed prompt does not leave the game
 				// slowed.
-				bool flag14 = base.gameObject.GetComponent<Animation>()[text].time > 1.4f;
-				if (flag14)
+				if (base.gameObject.GetComponent<Animation>()[text].time > 1.4f)
 				{
 					zhuangtai.shijianzanting = 1f;
 					zhuangtai.zantingtime = 0f;
 				}
 				// Before 0.9 s the prompt fill and hold timer are zeroed, so each death starts
 				// from an empty prompt.
-				bool flag15 = base.gameObject.GetComponent<Animation>()[text].time < 0.9f;
-				if (flag15)
+				if (base.gameObject.GetComponent<Animation>()[text].time < 0.9f)
 				{
 					this.siwang.GetComponent<fuhuo_ui>().fuhuonum = 0f;
 					this.fuhuo_jihuotime = 0f;
@@ -166,8 +152,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			// Keeps a small downward push every frame so the body stays grounded while it falls.
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			// Between 1.4 s and 1.8 s the body slides forward slightly as it lands.
-			bool flag16 = base.gameObject.GetComponent<Animation>()[text].time > 1.4f && base.gameObject.GetComponent<Animation>()[text].time < 1.8f;
-			if (flag16)
+			if (base.gameObject.GetComponent<Animation>()[text].time > 1.4f && base.gameObject.GetComponent<Animation>()[text].time < 1.8f)
 			{
 				base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 1.5f;
 			}
@@ -178,17 +163,14 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			// Clears pitch and roll and keeps only the heading, so the body lies level whatever
 			// the hit angle was.
 			base.gameObject.transform.eulerAngles = new Vector3(0f, base.gameObject.transform.eulerAngles.y, 0f);
-			bool flag17 = zhuangtai.red && !ralretix.NetMgr.isNetGame;
-			if (flag17)
+			if (zhuangtai.red && !ralretix.NetMgr.isNetGame)
 			{
 				// Holds the last frame 0.1 s plus fps.ccyanchi before the clip end, and the red
 				// screen fills at 0.9 per second up to 0.99.
-				bool flag18 = base.gameObject.GetComponent<Animation>()[text].time > base.gameObject.GetComponent<Animation>()[text].length - 0.1f - fps.ccyanchi;
-				if (flag18)
+				if (base.gameObject.GetComponent<Animation>()[text].time > base.gameObject.GetComponent<Animation>()[text].length - 0.1f - fps.ccyanchi)
 				{
 					base.gameObject.GetComponent<Animation>()[text].speed = 0f;
-					bool flag19 = BleedBehavior.BloodAmount < 0.99f;
-					if (flag19)
+					if (BleedBehavior.BloodAmount < 0.99f)
 					{
 						BleedBehavior.BloodAmount += Time.deltaTime * 0.9f;
 					}
@@ -198,11 +180,9 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				{
 					// Before the hold, the screen starts reddening at 1.118 s at the slower rate
 					// of 0.7 per second.
-					bool flag20 = base.gameObject.GetComponent<Animation>()[text].time > 1.118f;
-					if (flag20)
+					if (base.gameObject.GetComponent<Animation>()[text].time > 1.118f)
 					{
-						bool flag21 = BleedBehavior.BloodAmount < 0.99f;
-						if (flag21)
+						if (BleedBehavior.BloodAmount < 0.99f)
 						{
 							BleedBehavior.BloodAmount += Time.deltaTime * 0.7f;
 						}
@@ -220,33 +200,27 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	private void die1()
 	{
 		base.gameObject.GetComponent<Animation>().Play("siwang2", PlayMode.StopAll);
-		bool flag = base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia";
-		if (!flag)
+		if (!(base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia"))
 		{
-			bool flag2 = base.gameObject.GetComponent<Animation>()["siwang2"].time < 0.5f && base.GetComponent<caozuo_nan1>().enabled;
-			if (flag2)
+			if (base.gameObject.GetComponent<Animation>()["siwang2"].time < 0.5f && base.GetComponent<caozuo_nan1>().enabled)
 			{
 				lianjicc.lianji = 0;
 				lianjicc.lianjidjs = 0f;
 				lianjicc.pingfen = 0f;
 				lianjicc.pingjiatime = 0f;
 			}
-			bool flag3 = base.gameObject.GetComponent<Animation>()["siwang2"].time > 0.7f && base.gameObject.GetComponent<Animation>()["siwang2"].time < 1.4f;
-			if (flag3)
+			if (base.gameObject.GetComponent<Animation>()["siwang2"].time > 0.7f && base.gameObject.GetComponent<Animation>()["siwang2"].time < 1.4f)
 			{
-				bool flag4 = zhuangtai.shixue_fuhuo == 0 || ralretix.NetMgr.isNetGame;
-				if (flag4)
+				if (zhuangtai.shixue_fuhuo == 0 || ralretix.NetMgr.isNetGame)
 				{
 					base.gameObject.GetComponent<Animation>()["siwang2"].speed = 0.5f;
 				}
 				else
 				{
-					bool flag5 = !fuhuo_ui.xuzhangjuqingpd;
-					if (flag5)
+					if (!fuhuo_ui.xuzhangjuqingpd)
 					{
 						base.gameObject.GetComponent<Animation>()["siwang2"].speed = 0.2f;
-						bool flag6 = base.gameObject.name == "fj";
-						if (flag6)
+						if (base.gameObject.name == "fj")
 						{
 							shoubing_shake.Shake(base.gameObject, 0.2f, 0.5f, false);
 						}
@@ -255,13 +229,11 @@ public partial class PersonHit_nan1 : MonoBehaviour
 						Camera.main.GetComponent<CC_HueSaturationValue>().enabled = true;
 						zhuangtai.shijianzanting = 0.2f;
 						zhuangtai.zantingtime = 10f;
-						bool flag7 = this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f;
-						if (flag7)
+						if (this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f)
 						{
 							this.fuhuo_jihuotime += Time.deltaTime;
 						}
-						bool flag8 = this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f && this.fuhuo_jihuotime > 0.3f;
-						if (flag8)
+						if (this.siwang.GetComponent<fuhuo_ui>().fuhuonum == 100f && this.fuhuo_jihuotime > 0.3f)
 						{
 							zhuangtai.life_nan1 = zhuangtai.lifemax_nan1;
 							this.state = PersonHit_nan1.Hero_Hit.hit0;
@@ -292,29 +264,25 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			else
 			{
-				bool flag9 = MouseLookcc.lookcc == 3;
-				if (flag9)
+				if (MouseLookcc.lookcc == 3)
 				{
 					MouseLookcc.lookcc = 1;
 				}
 				base.gameObject.GetComponent<Animation>()["siwang2"].speed = 1f;
 				this.dienum = 0;
-				bool flag10 = base.gameObject.GetComponent<Animation>()["siwang2"].time > 1.4f;
-				if (flag10)
+				if (base.gameObject.GetComponent<Animation>()["siwang2"].time > 1.4f)
 				{
 					zhuangtai.shijianzanting = 1f;
 					zhuangtai.zantingtime = 0f;
 				}
-				bool flag11 = base.gameObject.GetComponent<Animation>()["siwang2"].time < 0.7f;
-				if (flag11)
+				if (base.gameObject.GetComponent<Animation>()["siwang2"].time < 0.7f)
 				{
 					this.siwang.GetComponent<fuhuo_ui>().fuhuonum = 0f;
 					this.fuhuo_jihuotime = 0f;
 				}
 			}
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-			bool flag12 = base.gameObject.GetComponent<Animation>()["siwang2"].time > 1.4f && base.gameObject.GetComponent<Animation>()["siwang2"].time < 1.8f;
-			if (flag12)
+			if (base.gameObject.GetComponent<Animation>()["siwang2"].time > 1.4f && base.gameObject.GetComponent<Animation>()["siwang2"].time < 1.8f)
 			{
 				// Multiplied by zero, so this variant has no forward slide on landing.
 				base.GetComponent<PersonAnimation_nan1>().movez = Time.deltaTime * 0f;
@@ -324,15 +292,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 			}
 			base.gameObject.transform.eulerAngles = new Vector3(0f, base.gameObject.transform.eulerAngles.y, 0f);
-			bool flag13 = zhuangtai.red && !ralretix.NetMgr.isNetGame;
-			if (flag13)
+			if (zhuangtai.red && !ralretix.NetMgr.isNetGame)
 			{
-				bool flag14 = base.gameObject.GetComponent<Animation>()["siwang2"].time > base.gameObject.GetComponent<Animation>()["siwang2"].length - 0.1f - fps.ccyanchi;
-				if (flag14)
+				if (base.gameObject.GetComponent<Animation>()["siwang2"].time > base.gameObject.GetComponent<Animation>()["siwang2"].length - 0.1f - fps.ccyanchi)
 				{
 					base.gameObject.GetComponent<Animation>()["siwang2"].speed = 0f;
-					bool flag15 = BleedBehavior.BloodAmount < 0.99f;
-					if (flag15)
+					if (BleedBehavior.BloodAmount < 0.99f)
 					{
 						BleedBehavior.BloodAmount += Time.deltaTime * 0.9f;
 					}
@@ -340,11 +305,9 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				}
 				else
 				{
-					bool flag16 = base.gameObject.GetComponent<Animation>()["siwang2"].time > 1.78f;
-					if (flag16)
+					if (base.gameObject.GetComponent<Animation>()["siwang2"].time > 1.78f)
 					{
-						bool flag17 = BleedBehavior.BloodAmount < 0.99f;
-						if (flag17)
+						if (BleedBehavior.BloodAmount < 0.99f)
 						{
 							BleedBehavior.BloodAmount += Time.deltaTime * 0.7f;
 						}
@@ -361,15 +324,13 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	/// </summary>
 	private void ptfangyu()
 	{
-		bool flag = zhuangtai.fjwuqi == 1;
-		if (flag)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			base.gameObject.GetComponent<Animation>().Play("jianfangyuqingshouji");
 			// Scaled by shijianzanting_shadan so the block follows the shared slowdown factor.
 			base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].speed = 1f * zhuangtai.shijianzanting_shadan;
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-			bool flag2 = base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].time < 0.3f;
-			if (flag2)
+			if (base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].time < 0.3f)
 			{
 				// Pushes back for the first 0.3 s at twice z per second; the heavy block uses a
 				// quarter.
@@ -381,8 +342,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			// The type 1 end test has no 0.1 s margin, so it returns one tenth of a second later
 			// than types 2 and 5.
-			bool flag3 = base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].time > base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].length - fps.ccyanchi;
-			if (flag3)
+			if (base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].time > base.gameObject.GetComponent<Animation>()["jianfangyuqingshouji"].length - fps.ccyanchi)
 			{
 				this.state = PersonHit_nan1.Hero_Hit.hit0;
 				base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
@@ -392,14 +352,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		else
 		{
-			bool flag4 = zhuangtai.fjwuqi == 2;
-			if (flag4)
+			if (zhuangtai.fjwuqi == 2)
 			{
 				base.gameObject.GetComponent<Animation>().Play("qiangfangyuqingshouji");
 				base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].speed = 1f * zhuangtai.shijianzanting_shadan;
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-				bool flag5 = base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].time < 0.3f;
-				if (flag5)
+				if (base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].time < 0.3f)
 				{
 					base.GetComponent<PersonAnimation_nan1>().movez = -Time.deltaTime * this.z * 2f;
 				}
@@ -407,8 +365,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				{
 					base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 				}
-				bool flag6 = base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].time > base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].length - 0.1f - fps.ccyanchi;
-				if (flag6)
+				if (base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].time > base.gameObject.GetComponent<Animation>()["qiangfangyuqingshouji"].length - 0.1f - fps.ccyanchi)
 				{
 					this.state = PersonHit_nan1.Hero_Hit.hit0;
 					base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
@@ -417,15 +374,13 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			else
 			{
-				bool flag7 = zhuangtai.fjwuqi == 5;
-				if (flag7)
+				if (zhuangtai.fjwuqi == 5)
 				{
 					base.gameObject.GetComponent<Animation>().Play("shuangchi_fangyuqingshouji");
 					// The dual blade clips run 1.18 times faster than the others.
 					base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].speed = 1.18f * zhuangtai.shijianzanting_shadan;
 					base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-					bool flag8 = base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].time < 0.3f;
-					if (flag8)
+					if (base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].time < 0.3f)
 					{
 						base.GetComponent<PersonAnimation_nan1>().movez = -Time.deltaTime * this.z * 2f;
 					}
@@ -433,8 +388,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 					{
 						base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 					}
-					bool flag9 = base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].time > base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].length - 0.1f - fps.ccyanchi;
-					if (flag9)
+					if (base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].time > base.gameObject.GetComponent<Animation>()["shuangchi_fangyuqingshouji"].length - 0.1f - fps.ccyanchi)
 					{
 						this.state = PersonHit_nan1.Hero_Hit.hit0;
 						base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
@@ -451,14 +405,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	/// </summary>
 	private void zjfangyu()
 	{
-		bool flag = zhuangtai.fjwuqi == 1;
-		if (flag)
+		if (zhuangtai.fjwuqi == 1)
 		{
 			base.gameObject.GetComponent<Animation>().Play("jianfangyuzhongshouji");
 			base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].speed = 1f * zhuangtai.shijianzanting_shadan;
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-			bool flag2 = base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].time < 0.3f;
-			if (flag2)
+			if (base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].time < 0.3f)
 			{
 				base.GetComponent<PersonAnimation_nan1>().movez = -Time.deltaTime * this.z * 0.25f;
 			}
@@ -466,8 +418,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			{
 				base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 			}
-			bool flag3 = base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].time > base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].length - fps.ccyanchi;
-			if (flag3)
+			if (base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].time > base.gameObject.GetComponent<Animation>()["jianfangyuzhongshouji"].length - fps.ccyanchi)
 			{
 				this.state = PersonHit_nan1.Hero_Hit.hit0;
 				base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
@@ -476,14 +427,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		else
 		{
-			bool flag4 = zhuangtai.fjwuqi == 2;
-			if (flag4)
+			if (zhuangtai.fjwuqi == 2)
 			{
 				base.gameObject.GetComponent<Animation>().Play("qiangfangyuzhongshouji");
 				base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].speed = 1f * zhuangtai.shijianzanting_shadan;
 				base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-				bool flag5 = base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].time < 0.3f;
-				if (flag5)
+				if (base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].time < 0.3f)
 				{
 					base.GetComponent<PersonAnimation_nan1>().movez = -Time.deltaTime * this.z * 0.25f;
 				}
@@ -491,8 +440,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 				{
 					base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 				}
-				bool flag6 = base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].time > base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].length - 0.12f - fps.ccyanchi;
-				if (flag6)
+				if (base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].time > base.gameObject.GetComponent<Animation>()["qiangfangyuzhongshouji"].length - 0.12f - fps.ccyanchi)
 				{
 					this.state = PersonHit_nan1.Hero_Hit.hit0;
 					base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
@@ -501,14 +449,12 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			else
 			{
-				bool flag7 = zhuangtai.fjwuqi == 5;
-				if (flag7)
+				if (zhuangtai.fjwuqi == 5)
 				{
 					base.gameObject.GetComponent<Animation>().Play("shuangchi_fangyuzhongshouji");
 					base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].speed = 1.18f * zhuangtai.shijianzanting_shadan;
 					base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
-					bool flag8 = base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].time < 0.3f;
-					if (flag8)
+					if (base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].time > 0f && base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].time < 0.3f)
 					{
 						base.GetComponent<PersonAnimation_nan1>().movez = -Time.deltaTime * this.z * 0.25f;
 					}
@@ -516,8 +462,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 					{
 						base.GetComponent<PersonAnimation_nan1>().movez = 0f;
 					}
-					bool flag9 = base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].time > base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].length - 0.12f - fps.ccyanchi;
-					if (flag9)
+					if (base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].time > base.gameObject.GetComponent<Animation>()["shuangchi_fangyuzhongshouji"].length - 0.12f - fps.ccyanchi)
 					{
 						this.state = PersonHit_nan1.Hero_Hit.hit0;
 						base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.attack;
@@ -535,8 +480,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	private void zhanbai1()
 	{
 		base.gameObject.GetComponent<Animation>().CrossFade("zhanbai_1", 0.2f);
-		bool flag = base.gameObject.GetComponent<Animation>()["zhanbai_1"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["zhanbai_1"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled)
 		{
 			lianjicc.lianji = 0;
 			lianjicc.lianjidjs = 0f;
@@ -545,8 +489,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 8f;
 		base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-		bool flag2 = base.gameObject.GetComponent<Animation>()["zhanbai_1"].time > base.gameObject.GetComponent<Animation>()["zhanbai_1"].length - 0.1f - fps.ccyanchi;
-		if (flag2)
+		if (base.gameObject.GetComponent<Animation>()["zhanbai_1"].time > base.gameObject.GetComponent<Animation>()["zhanbai_1"].length - 0.1f - fps.ccyanchi)
 		{
 			this.state = PersonHit_nan1.Hero_Hit.zhanbai2;
 		}
@@ -561,17 +504,14 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		base.gameObject.GetComponent<Animation>().CrossFade("zhanbai_2", 0.2f);
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 8f;
 		base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-		bool flag = base.gameObject.name == "fj_yadianna";
-		if (!flag)
+		if (base.gameObject.name != "fj_yadianna")
 		{
 			// Only a living character goes on; at zero life the state stays here and the bleed
 			// below keeps building.
-			bool flag2 = zhuangtai.life_nan1 > 0f;
-			if (flag2)
+			if (zhuangtai.life_nan1 > 0f)
 			{
 				// Weapon type 4 skips zhanbai3 and returns to idle at once.
-				bool flag3 = zhuangtai.fjwuqi != 4;
-				if (flag3)
+				if (zhuangtai.fjwuqi != 4)
 				{
 					this.state = PersonHit_nan1.Hero_Hit.zhanbai3;
 				}
@@ -581,16 +521,13 @@ public partial class PersonHit_nan1 : MonoBehaviour
 					base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 				}
 			}
-			bool flag4 = base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia";
-			if (!flag4)
+			if (!(base.gameObject.name == "fj_wanjia(Clone)" || base.gameObject.name == "fj_wanjia"))
 			{
 				// Bleed only rises while hfzhanbai is false, and caps near 0.88 so the screen
 				// never fully reddens here.
-				bool flag5 = base.gameObject.GetComponent<Animation>()["zhanbai_2"].time > 0.88f && !PersonHit_nan1.hfzhanbai;
-				if (flag5)
+				if (base.gameObject.GetComponent<Animation>()["zhanbai_2"].time > 0.88f && !PersonHit_nan1.hfzhanbai)
 				{
-					bool flag6 = BleedBehavior.BloodAmount < 0.88f;
-					if (flag6)
+					if (BleedBehavior.BloodAmount < 0.88f)
 					{
 						BleedBehavior.BloodAmount += Time.deltaTime * 0.38f;
 					}
@@ -609,8 +546,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		base.gameObject.GetComponent<Animation>().CrossFade("zhanbai_3", 0.2f);
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 8f;
 		base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-		bool flag = base.gameObject.GetComponent<Animation>()["zhanbai_3"].time > base.gameObject.GetComponent<Animation>()["zhanbai_3"].length - 0.5f - fps.ccyanchi;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["zhanbai_3"].time > base.gameObject.GetComponent<Animation>()["zhanbai_3"].length - 0.5f - fps.ccyanchi)
 		{
 			this.state = PersonHit_nan1.Hero_Hit.hit0;
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
@@ -624,8 +560,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	private void tuimen()
 	{
 		base.gameObject.GetComponent<Animation>().CrossFade("tuimen", 0.2f);
-		bool flag = base.GetComponent<Animation>()["tuimen"].time < 2f && base.GetComponent<Animation>()["tuimen"].time > 1f;
-		if (flag)
+		if (base.GetComponent<Animation>()["tuimen"].time < 2f && base.GetComponent<Animation>()["tuimen"].time > 1f)
 		{
 			base.gameObject.GetComponent<Animation>()["tuimen"].speed = 0.55f;
 		}
@@ -633,8 +568,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		{
 			base.gameObject.GetComponent<Animation>()["tuimen"].speed = 0.95f;
 		}
-		bool flag2 = base.gameObject.GetComponent<Animation>()["tuimen"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled;
-		if (flag2)
+		if (base.gameObject.GetComponent<Animation>()["tuimen"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled)
 		{
 			lianjicc.lianji = 0;
 			lianjicc.lianjidjs = 0f;
@@ -643,8 +577,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 		base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-		bool flag3 = base.gameObject.GetComponent<Animation>()["tuimen"].time > base.gameObject.GetComponent<Animation>()["tuimen"].length - 0.15f - fps.ccyanchi;
-		if (flag3)
+		if (base.gameObject.GetComponent<Animation>()["tuimen"].time > base.gameObject.GetComponent<Animation>()["tuimen"].length - 0.15f - fps.ccyanchi)
 		{
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 		}
@@ -657,8 +590,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	private void fuhuo()
 	{
 		base.gameObject.GetComponent<Animation>().CrossFade("fuhuo", 0.2f);
-		bool flag = base.gameObject.GetComponent<Animation>()["fuhuo"].time < 0.25f;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["fuhuo"].time < 0.25f)
 		{
 			base.gameObject.GetComponent<Animation>()["fuhuo"].speed = 0.2f;
 		}
@@ -666,8 +598,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		{
 			base.gameObject.GetComponent<Animation>()["fuhuo"].speed = 1f;
 		}
-		bool flag2 = base.gameObject.GetComponent<Animation>()["fuhuo"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled;
-		if (flag2)
+		if (base.gameObject.GetComponent<Animation>()["fuhuo"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled)
 		{
 			lianjicc.lianji = 0;
 			lianjicc.lianjidjs = 0f;
@@ -676,8 +607,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		}
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 		base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-		bool flag3 = base.gameObject.GetComponent<Animation>()["fuhuo"].time > base.gameObject.GetComponent<Animation>()["fuhuo"].length - 0.6f - fps.ccyanchi;
-		if (flag3)
+		if (base.gameObject.GetComponent<Animation>()["fuhuo"].time > base.gameObject.GetComponent<Animation>()["fuhuo"].length - 0.6f - fps.ccyanchi)
 		{
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 		}
@@ -688,12 +618,10 @@ public partial class PersonHit_nan1 : MonoBehaviour
 	/// </summary>
 	private void tuijiguan()
 	{
-		bool flag = zhuangtai.fjwuqi != 4;
-		if (flag)
+		if (zhuangtai.fjwuqi != 4)
 		{
 			base.gameObject.GetComponent<Animation>().CrossFade("kaijiguan", 0.2f);
-			bool flag2 = base.gameObject.GetComponent<Animation>()["kaijiguan"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled;
-			if (flag2)
+			if (base.gameObject.GetComponent<Animation>()["kaijiguan"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled)
 			{
 				lianjicc.lianji = 0;
 				lianjicc.lianjidjs = 0f;
@@ -702,8 +630,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-			bool flag3 = base.gameObject.GetComponent<Animation>()["kaijiguan"].time > base.gameObject.GetComponent<Animation>()["kaijiguan"].length - 0.2f - fps.ccyanchi;
-			if (flag3)
+			if (base.gameObject.GetComponent<Animation>()["kaijiguan"].time > base.gameObject.GetComponent<Animation>()["kaijiguan"].length - 0.2f - fps.ccyanchi)
 			{
 				// Moves to the hold loop, which lasts until the player gives movement input.
 				this.state = PersonHit_nan1.Hero_Hit.tuijiguanxunhuan;
@@ -712,8 +639,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		else
 		{
 			base.gameObject.GetComponent<Animation>().CrossFade("zhouyin_xueyong", 0.2f);
-			bool flag4 = base.gameObject.GetComponent<Animation>()["zhouyin_xueyong"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled;
-			if (flag4)
+			if (base.gameObject.GetComponent<Animation>()["zhouyin_xueyong"].time < 0.2f && base.GetComponent<caozuo_nan1>().enabled)
 			{
 				lianjicc.lianji = 0;
 				lianjicc.lianjidjs = 0f;
@@ -722,8 +648,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 			}
 			base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 			base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-			bool flag5 = base.gameObject.GetComponent<Animation>()["zhouyin_xueyong"].time > base.gameObject.GetComponent<Animation>()["zhouyin_xueyong"].length - 0.2f - fps.ccyanchi;
-			if (flag5)
+			if (base.gameObject.GetComponent<Animation>()["zhouyin_xueyong"].time > base.gameObject.GetComponent<Animation>()["zhouyin_xueyong"].length - 0.2f - fps.ccyanchi)
 			{
 				base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 			}
@@ -739,8 +664,7 @@ public partial class PersonHit_nan1 : MonoBehaviour
 		base.gameObject.GetComponent<Animation>().CrossFade("kaijiguanxunhuan", 0.2f);
 		base.GetComponent<PersonAnimation_nan1>().movey = -Time.deltaTime * 5f;
 		base.GetComponent<PersonAnimation_nan1>().movez = 0f;
-		bool flag = Input.GetKey(KeyCode.W) || Input.GetKey(KeyCode.S) || Input.GetKey(KeyCode.A) || Input.GetKey(KeyCode.D) || ((ralretix.JoyStickMapping.Instance != null) ? ralretix.JoyStickMapping.Instance.LeftJoy_XY.y : 0f) != 0f || ((ralretix.JoyStickMapping.Instance != null) ? ralretix.JoyStickMapping.Instance.LeftJoy_XY.x : 0f) != 0f;
-		if (flag)
+		if (Input.GetKey(KeyCode.W) || Input.GetKey(KeyCode.S) || Input.GetKey(KeyCode.A) || Input.GetKey(KeyCode.D) || ((ralretix.JoyStickMapping.Instance != null) ? ralretix.JoyStickMapping.Instance.LeftJoy_XY.y : 0f) != 0f || ((ralretix.JoyStickMapping.Instance != null) ? ralretix.JoyStickMapping.Instance.LeftJoy_XY.x : 0f) != 0f)
 		{
 			base.gameObject.GetComponent<PersonAnimation_nan1>().state = PersonAnimation_nan1.Hero_State.idle;
 		}

@@ -13,8 +13,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
 		base.GetComponent<PersonAnimation_nv1>().movez = 0f;
 		// Ends 0.2 s plus fps.ccyanchi early so the return to idle happens before the clip fully
 		// stops; e.g. a 2.0 s clip with ccyanchi 0.1 ends at 1.7 s.
-		bool flag = base.gameObject.GetComponent<Animation>()["zhanbai_3"].time > base.gameObject.GetComponent<Animation>()["zhanbai_3"].length - 0.2f - fps.ccyanchi;
-		if (flag)
+		if (base.gameObject.GetComponent<Animation>()["zhanbai_3"].time > base.gameObject.GetComponent<Animation>()["zhanbai_3"].length - 0.2f - fps.ccyanchi)
 		{
 			this.state = PersonHit_nv1.Hero_Hit.hit0;
 			base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.idle;
@@ -24,8 +23,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
 	public void Personhit1()
 	{
 		base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.hit;
-		bool flag = this.state == PersonHit_nv1.Hero_Hit.hit1;
-		if (flag)
+		if (this.state == PersonHit_nv1.Hero_Hit.hit1)
 		{
 			// Rewinding only when already in hit1 restarts the clip for a repeated blow; a fresh
 			// hit leaves the cross-fade to start it.
@@ -34,8 +32,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
 		this.state = PersonHit_nv1.Hero_Hit.hit1;
 		// Only the player's character carries caozuo_nv1, so only its hits count toward the
 		// rating.
-		bool flag2 = base.gameObject.GetComponent<caozuo_nv1>();
-		if (flag2)
+		if (base.gameObject.GetComponent<caozuo_nv1>())
 		{
 			zhuangtai.pingjia_shouji++;
 		}
@@ -44,14 +41,12 @@ public partial class PersonHit_nv1 : MonoBehaviour
 	public void Personhit2_kong()
 	{
 		base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.hit;
-		bool flag = this.state == PersonHit_nv1.Hero_Hit.hit2;
-		if (flag)
+		if (this.state == PersonHit_nv1.Hero_Hit.hit2)
 		{
 			base.gameObject.GetComponent<Animation>()["kongzhongshouzhongji"].time = 0f;
 		}
 		this.state = PersonHit_nv1.Hero_Hit.hit2;
-		bool flag2 = base.gameObject.GetComponent<caozuo_nv1>();
-		if (flag2)
+		if (base.gameObject.GetComponent<caozuo_nv1>())
 		{
 			zhuangtai.pingjia_shouji++;
 		}
@@ -60,14 +55,12 @@ public partial class PersonHit_nv1 : MonoBehaviour
 	public void Personhit2_di()
 	{
 		base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.hit;
-		bool flag = this.state == PersonHit_nv1.Hero_Hit.hit3;
-		if (flag)
+		if (this.state == PersonHit_nv1.Hero_Hit.hit3)
 		{
 			base.gameObject.GetComponent<Animation>()["shouzhongji"].time = 0f;
 		}
 		this.state = PersonHit_nv1.Hero_Hit.hit3;
-		bool flag2 = base.gameObject.GetComponent<caozuo_nv1>();
-		if (flag2)
+		if (base.gameObject.GetComponent<caozuo_nv1>())
 		{
 			zhuangtai.pingjia_shouji++;
 		}
@@ -76,14 +69,12 @@ public partial class PersonHit_nv1 : MonoBehaviour
 	public void Personhit4()
 	{
 		base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.hit;
-		bool flag = this.state == PersonHit_nv1.Hero_Hit.hit4;
-		if (flag)
+		if (this.state == PersonHit_nv1.Hero_Hit.hit4)
 		{
 			base.gameObject.GetComponent<Animation>()["kongzhongputongshouji"].time = 0f;
 		}
 		this.state = PersonHit_nv1.Hero_Hit.hit4;
-		bool flag2 = base.gameObject.GetComponent<caozuo_nv1>();
-		if (flag2)
+		if (base.gameObject.GetComponent<caozuo_nv1>())
 		{
 			zhuangtai.pingjia_shouji++;
 		}
@@ -102,8 +93,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
 	public void Personptfangyu()
 	{
 		base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.hit;
-		bool flag = this.state == PersonHit_nv1.Hero_Hit.putongfangyu;
-		if (flag)
+		if (this.state == PersonHit_nv1.Hero_Hit.putongfangyu)
 		{
 			base.gameObject.GetComponent<Animation>()["fangyu-shouji"].time = 0f;
 		}
@@ -113,8 +103,7 @@ public partial class PersonHit_nv1 : MonoBehaviour
 	public void Personzjfangyu()
 	{
 		base.gameObject.GetComponent<PersonAnimation_nv1>().state = PersonAnimation_nv1.Hero_State.hit;
-		bool flag = this.state == PersonHit_nv1.Hero_Hit.zhongjifangyu;
-		if (flag)
+		if (this.state == PersonHit_nv1.Hero_Hit.zhongjifangyu)
 		{
 			base.gameObject.GetComponent<Animation>()["fangyu-shouzhongji"].time = 0f;
 		}

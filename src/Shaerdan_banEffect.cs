@@ -17,8 +17,7 @@ public class Shaerdan_banEffect : MonoBehaviour
 		{
 			// Only colliders with a Rigidbody on the same GameObject can be pushed; other hits are
 			// skipped.
-			bool flag2 = collider.GetComponent<Rigidbody>();
-			if (flag2)
+			if (collider.GetComponent<Rigidbody>())
 			{
 				// VelocityChange ignores mass, so light and heavy bodies get the same velocity
 				// change. Force falls off with distance from the centre, and height lifts the push
@@ -65,8 +64,7 @@ public class Shaerdan_banEffect : MonoBehaviour
 				else
 				{
 					// flag is always true in this branch, so the last test reduces to time > 1.6.
-					bool flag2 = base.gameObject.GetComponent<Animation>()["gongji02"].time < 1f || (base.gameObject.GetComponent<Animation>()["gongji02"].time > 1.2f && base.gameObject.GetComponent<Animation>()["gongji02"].time < 1.4f) || (base.gameObject.GetComponent<Animation>()["gongji02"].time > 1.6f && flag);
-					if (flag2)
+					if (base.gameObject.GetComponent<Animation>()["gongji02"].time < 1f || (base.gameObject.GetComponent<Animation>()["gongji02"].time > 1.2f && base.gameObject.GetComponent<Animation>()["gongji02"].time < 1.4f) || (base.gameObject.GetComponent<Animation>()["gongji02"].time > 1.6f && flag))
 					{
 						this.chufa = false;
 					}
@@ -124,8 +122,7 @@ public class Shaerdan_banEffect : MonoBehaviour
 				}
 				else
 				{
-					bool flag3 = base.gameObject.GetComponent<Animation>()["chuchang"].time < 0.85f || (base.gameObject.GetComponent<Animation>()["chuchang"].time > 1f && base.gameObject.GetComponent<Animation>()["chuchang"].time < 2.4f) || (base.gameObject.GetComponent<Animation>()["chuchang"].time > 2.6f && base.gameObject.GetComponent<Animation>()["chuchang"].time < 5.2f) || (base.gameObject.GetComponent<Animation>()["chuchang"].time > 5.4f && flag);
-					if (flag3)
+					if (base.gameObject.GetComponent<Animation>()["chuchang"].time < 0.85f || (base.gameObject.GetComponent<Animation>()["chuchang"].time > 1f && base.gameObject.GetComponent<Animation>()["chuchang"].time < 2.4f) || (base.gameObject.GetComponent<Animation>()["chuchang"].time > 2.6f && base.gameObject.GetComponent<Animation>()["chuchang"].time < 5.2f) || (base.gameObject.GetComponent<Animation>()["chuchang"].time > 5.4f && flag))
 					{
 						this.chufa = false;
 					}
@@ -156,8 +153,7 @@ public class Shaerdan_banEffect : MonoBehaviour
 				}
 				else
 				{
-					bool flag4 = base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 0.95f || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 1.15f && base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 2.35f) || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 2.6f && base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 4.12f) || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 4.4f && base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 5.12f) || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 5.4f && flag);
-					if (flag4)
+					if (base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 0.95f || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 1.15f && base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 2.35f) || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 2.6f && base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 4.12f) || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 4.4f && base.gameObject.GetComponent<Animation>()["chaiqiao"].time < 5.12f) || (base.gameObject.GetComponent<Animation>()["chaiqiao"].time > 5.4f && flag))
 					{
 						this.chufa = false;
 					}

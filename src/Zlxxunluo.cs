@@ -230,8 +230,7 @@ public partial class Zlxxunluo : MonoBehaviour
         Vector3 from = gameObject.GetComponent<ZlxCaozuo>().target.position - transform.position;
         // Sight cone is 85 degrees either side of the guard's forward, 170 degrees in total.
         // Anything behind that only decays the detection meter.
-        bool flag2 = Vector3.Angle(from, transform.forward) < 85f;
-        if (flag2)
+        if (Vector3.Angle(from, transform.forward) < 85f)
         {
             // The target must also be within 3 units above or below the guard, so players on a
             // different floor are not spotted.
@@ -557,8 +556,7 @@ public partial class Zlxxunluo : MonoBehaviour
                 // Investigating: once within 4.2 units of the alert point, the guard plays the
                 // shrug clip and ends the investigation when the clip ends.
                 float num6 = Vector3.SqrMagnitude(gameObject.transform.position - faxianpos);
-                bool flag3 = num6 < 4.2f*4.2f;
-                if (flag3)
+                if (num6 < 4.2f*4.2f)
                 {
                     gameObject.GetComponent<NavMeshAgent>().enabled = false;
                     gameObject.GetComponent<Animation>().CrossFade("wunai", 0.2f);

@@ -191,8 +191,7 @@ public class caozuo_nan1 : MonoBehaviour
         }
         // gamenum 4 stops the regen countdown. The first tick comes 5 s after spawn, then one
         // every 0.5 s.
-        bool flag = maincc.gamenum != 4;
-        if (flag)
+        if (maincc.gamenum != 4)
         {
             this.lifetime -= Time.deltaTime;
         }
