@@ -55,7 +55,7 @@ namespace ralretix
             {
                 txtSell0.text = item.listBuyInfo[0].Key;
                 // Shown as 30% of the first buy price, truncated: a price of 25 shows 7.
-                txtSell0Value.text = string.Empty + (int)(item.listBuyInfo[0].Value * 0.3f);
+                txtSell0Value.text = string.Empty + (int)(item.listBuyInfo[0].Value * UI_Shop_SellItems.sellPricePercent);
             }
             else
             {
