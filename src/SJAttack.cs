@@ -1009,7 +1009,7 @@ public class SJAttack : MonoBehaviour
         GetComponent<SJAnimation>().movey = -Time.deltaTime * 5;
         GetComponent<SJAnimation>().movez = 0;
         // The follow-up starts 0.2 before the dodge clip ends. Which move it chains into depends
-        // on zhonglei: 1 to 4 each pick their own move, and any other value returns to idle.
+        // on zhonglei: 1 and 2 each pick their own move, and any other value returns to idle.
         if (this.gameObject.GetComponent<Animation>()["duoshan_zuo"].time > this.gameObject.GetComponent<Animation>()["duoshan_zuo"].length - 0.2f - fps.ccyanchi)
         {
             // *****************************************下面是闪身后的接续动作
@@ -1052,6 +1052,7 @@ public class SJAttack : MonoBehaviour
                 {
                     state = Hero_Attack.attack10;
                     this.gameObject.GetComponent<Animation>()["gongji10"].time = 1f;
+                    this.gameObject.GetComponent<SJAnimation>().state = SJAnimation.Hero_State.idle;
                 }
             }
             else if (this.gameObject.GetComponent<SJCaozuo>().zhonglei == 4)
@@ -1063,6 +1064,7 @@ public class SJAttack : MonoBehaviour
                 else
                 {
                     state = Hero_Attack.attack14;
+                    this.gameObject.GetComponent<SJAnimation>().state = SJAnimation.Hero_State.idle;
                 }
             }
             else
@@ -1130,6 +1132,7 @@ public class SJAttack : MonoBehaviour
                 else
                 {
                     state = Hero_Attack.attack11;
+                    this.gameObject.GetComponent<SJAnimation>().state = SJAnimation.Hero_State.idle;
                 }
             }
             else if (this.gameObject.GetComponent<SJCaozuo>().zhonglei == 4)
@@ -1141,6 +1144,7 @@ public class SJAttack : MonoBehaviour
                 else 
                 {
                     state = Hero_Attack.attack16;
+                    this.gameObject.GetComponent<SJAnimation>().state = SJAnimation.Hero_State.idle;
                 }
             }
             else
