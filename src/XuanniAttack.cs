@@ -292,7 +292,8 @@ public class XuanniAttack : MonoBehaviour
 			{
 				// Follow-up choice for the computer opponent. Distance 10–20 picks attack1 or
 				// attack2, under 10 picks attack3 or attack4. At 20 or more, or exactly 10, state
-				// is unchanged, so the fighter stays in attack and replays this move.
+				// is unchanged on levels 1 and 2, so the fighter stays in attack and rolls again
+				// next step; level 3 returns to idle.
 				float num = Vector3.Distance(base.gameObject.transform.position, base.gameObject.GetComponent<XuanniCaozuo>().target.position);
 				if (zhuangtai.hard == 1)
 				{
@@ -391,6 +392,10 @@ public class XuanniAttack : MonoBehaviour
 								this.state = XuanniAttack.Hero_Attack.attack4;
 								base.gameObject.GetComponent<Animation>()["gongji04"].time = 1f;
 							}
+						}
+						else
+						{
+							base.gameObject.GetComponent<XuanniAnimation>().state = XuanniAnimation.Hero_State.idle;
 						}
 					}
 					else
