@@ -670,8 +670,8 @@ public class MhxhqAttack : MonoBehaviour
         // returns 0 to 9, so the checks below 6 / 8 / 10 pass 60% / 80% / 100% of the time on hard
         // 1 / 2 / 3. A failed roll returns to idle. Between 7 and 20 units the fighter uses
         // attack1 or attack2 with even odds. Between 0 and 7 units it uses attack4_1. At exactly 7
-        // units, at 20 units or more, or on a hard value other than 1 to 3, nothing changes and
-        // the state stays houkongfan.
+        // units or at 20 units or more, hard 3 returns to idle, while hard 1 or 2 (or a hard value
+        // other than 1 to 3) changes nothing and the state stays houkongfan.
         if (gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].time > gameObject.GetComponent<Animation>()["kongzhongzhengtuo"].length - 0.1f-fps.ccyanchi)
         {
             // This distance is measured to MhxhqCaozuo.target, not to the target in
@@ -749,6 +749,10 @@ public class MhxhqAttack : MonoBehaviour
                     else if (mm > 0 && mm < 7)
                     {
                         state = Hero_Attack.attack4_1;
+                    }
+                    else
+                    {
+                        gameObject.GetComponent<MhxhqAnimation>().state = MhxhqAnimation.Hero_State.idle;
                     }
                 }
                 else
