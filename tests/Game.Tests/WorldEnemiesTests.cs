@@ -104,6 +104,8 @@ namespace Game.Tests
                 }) },
             // The mesh its hit flash colours.
             { "Taldenix", ("", go => WorldScene.Child<SkinnedMeshRenderer>(WorldScene.Child<Transform>(go.transform, "dijimoyao_new"), "XiaoMoYao")) },
+            // Only the clip of its back flip.
+            { "Mhxhq", ("kongzhongzhengtuo", go => { }) },
             // The prefabs of its spells: the blades know it through HouziQuantou, the pulling field through xishou.
             { "Fenggongzi", ("dimianqishou1_2 fangyu fangyushouji gongji03 gongji04 gongji05:5 kongzhongzhengtuo:2 yunxuan",
                 go =>
@@ -317,6 +319,26 @@ namespace Game.Tests
             Assert.Contains("diaoluo_jingyuan(Clone)", names);
             Assert.Contains("diaoluo_jiaxue(Clone)", names);
             Assert.True(Errors == "", Errors);
+        }
+
+        /// <summary>
+        /// On the hardest level a back flip (houkongfan) of Xuanni or Mhxhq, ending with the hero
+        /// 20 or more away, has no follow-up there and goes back to idle.
+        /// </summary>
+        [Theory]
+        [InlineData("Xuanni")]
+        [InlineData("Mhxhq")]
+        public void BackFlipFarFromTheHeroGoesIdle(string kind)
+        {
+            zhuangtai.hard = 3;
+            GameObject enemy = null;
+            Level(() => enemy = Kind(kind, new Vector3(0, 0, 25f)));
+            PlayerLoop.Frames(2);
+            ((Behaviour)enemy.GetComponent(kind + "Caozuo")).enabled = false;
+            dynamic anim = enemy.GetComponent(kind + "Animation"), attack = enemy.GetComponent(kind + "Attack");
+            anim.state = Enum.Parse(anim.state.GetType(), "attack");
+            attack.state = Enum.Parse(attack.state.GetType(), "houkongfan");
+            Assert.True(RunUntil(() => anim.state.ToString() == "idle", 180), anim.state + " " + enemy.transform.position + "\n" + Errors);
         }
 
         /// <summary>
