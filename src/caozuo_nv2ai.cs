@@ -310,25 +310,25 @@ public class caozuo_nv2ai : MonoBehaviour
                             }
                         }
                     }
+                }
 
                 
 
 
-                    // The combo kind is rolled only when a new attack begins. Random.Range(0, 10)
-                    // gives 0 to 9, so the scripted chain is picked 80% of the time and the random
-                    // combo 20%.
-                    if (this.gameObject.GetComponent<PersonAnimation_nv2>().state != PersonAnimation_nv2.Hero_State.attack)
-                    {
-                        attackzhonglei_suiji = Random.Range(0, 10);
-                    }
-                    if (attackzhonglei_suiji < 8)
-                    {
-                        attack_AI2();
-                    }
-                    else if (attackzhonglei_suiji >= 8)
-                    {
-                        attack_AI1();
-                    }
+                // The combo kind is rolled only when a new attack begins. Random.Range(0, 10)
+                // gives 0 to 9, so the scripted chain is picked 80% of the time and the random
+                // combo 20%.
+                if (this.gameObject.GetComponent<PersonAnimation_nv2>().state != PersonAnimation_nv2.Hero_State.attack)
+                {
+                    attackzhonglei_suiji = Random.Range(0, 10);
+                }
+                if (attackzhonglei_suiji < 8)
+                {
+                    attack_AI2();
+                }
+                else if (attackzhonglei_suiji >= 8)
+                {
+                    attack_AI1();
                 }
                 
             }
