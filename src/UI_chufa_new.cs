@@ -112,10 +112,10 @@ public class UI_chufa_new : MonoBehaviour {
     void guanbi()
     {
         zhuangtai.ui = false;
+        zhuangtai.duihuapd_net = false;
         if (zhuangtai.hard < 15)
         {
             zhuangtai.Zantingpd = false;
-            zhuangtai.duihuapd_net = false;
         }
     }
 
