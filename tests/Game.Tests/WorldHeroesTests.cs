@@ -672,6 +672,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Nv2AllyAttacksInAOneToOneBossFight()
+        {
+            BossFight();
+            js.GetComponent<JsCaozuo>().enabled = false;
+            lh.GetComponent<caozuo_nan2ai>().enabled = false;
+            welnetro.GetComponent<caozuo_nv1ai>().enabled = false;
+            var attack = qy.GetComponent<PersonAttack_nv2>();
+
+            // A one-to-one boss fight (what shuaguai's bosspk sets): qy's AI picks its combos too;
+            // the chain opens with attack1.
+            qy.GetComponent<caozuo_nv2ai>().pkboss = true;
+            Assert.True(RunUntil(() => attack.state == PersonAttack_nv2.Hero_Attack.attack1, 900), "qy's combo: " + qy.transform.position + " " + attack.state + "\n" + Errors);
+        }
+
+        [Fact]
         public void DogFormRunsAndBites()
         {
             GameObject fj = null;
