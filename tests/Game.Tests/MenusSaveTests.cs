@@ -84,6 +84,23 @@ namespace Game.Tests
             Assert.Empty(Exceptions());
         }
 
+        /// <summary>At difficulty 15 (the pause menu opens over a running game) it opens again after Escape closed it.</summary>
+        [Fact]
+        public void PauseMenuAtHard15_OpensAgainAfterClosing()
+        {
+            StartLevel();
+            zhuangtai.hard = 15;
+            // Past the UI root's 1.58 s block on the pause menu.
+            PlayerLoop.Frames(120);
+            Press(KeyCode.Escape, 10);
+            Assert.True(zhuangtai.ui);
+            Press(KeyCode.Escape, 10);
+            Assert.False(zhuangtai.ui);
+            Press(KeyCode.Escape, 10);
+            Assert.True(zhuangtai.ui);
+            Assert.Empty(Exceptions());
+        }
+
         /// <summary>
         /// A save whose steamID tag names another account (a save copied from another player) loads
         /// as no save: every table starts fresh and is written again under this account.
