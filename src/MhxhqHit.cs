@@ -526,14 +526,11 @@ public class MhxhqHit : MonoBehaviour
         {
             switch (this.state)
             {
-                // hit1 and hit2 are dispatched to each other's routines. hit1 therefore plays
-                // beiji02 and hit2 plays beiji01, while Houzihit1 and Houzihit2 still seek beiji01
-                // and beiji02 respectively.
                 case Hero_Hit.hit1:
-                    this.hit2();
+                    this.hit1();
                     break;
                 case Hero_Hit.hit2:
-                    this.hit1();
+                    this.hit2();
                     break;
                 case Hero_Hit.hit3:
                     this.hit3();
