@@ -413,16 +413,14 @@ public partial class Torvero111Hit : MonoBehaviour {
 		if((GetComponent<TorveroAnimation>().state == TorveroAnimation.Hero_State.hit))
 		{	
 			
-			// The mapping is crossed here. State hit1 runs hit2(), which plays beiji02, and state
-			// hit2 runs hit1(), which plays beiji01. The reactions only advance while TorveroAnimation
-			// is in the hit state.
+			// The reactions only advance while TorveroAnimation is in the hit state.
 			switch(state)
 			{
 			case Hero_Hit.hit1:
-				hit2();
+				hit1();
 				break;
 			case Hero_Hit.hit2:
-				hit1();
+				hit2();
 				break;
 			case Hero_Hit.hit3:
 				hit3();
