@@ -45,6 +45,7 @@ public class PersonHit : MonoBehaviour
     /// cannot register every physics step.
     /// </summary>
     bool tmpd;
+    bool qishenanjian;//起身按键
     public bool qianhoupd;
     float luodilianzhao = 0.35f;
     public GameObject texiao1, texiao2;
@@ -63,6 +64,7 @@ public class PersonHit : MonoBehaviour
     void FixedUpdate()
     {
         AttackUpdate();
+        qishenanjian = false;
         // tm stops growing once it passes mintime, so it stays small until the next hit resets it.
         if (tm > mintime)
         {
@@ -71,6 +73,14 @@ public class PersonHit : MonoBehaviour
         else
         {
             tm += Time.deltaTime;
+        }
+    }
+
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.LeftShift))
+        {
+            qishenanjian = true;
         }
     }
 
@@ -178,7 +188,7 @@ public class PersonHit : MonoBehaviour
             lianjicc.lianji = 0;
             lianjicc.lianjidjs = 0;
         }
-        else if (Input.GetKeyDown(KeyCode.LeftShift))
+        else if (qishenanjian)
         {
             state = PersonHit.Hero_Hit.hit0;
             base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.attack;
@@ -255,7 +265,7 @@ public class PersonHit : MonoBehaviour
             lianjicc.lianji = 0;
             lianjicc.lianjidjs = 0;
         }
-        else if (Input.GetKeyDown(KeyCode.LeftShift))
+        else if (qishenanjian)
         {
             state = PersonHit.Hero_Hit.hit0;
             base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.attack;
