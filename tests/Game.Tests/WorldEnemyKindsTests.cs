@@ -288,6 +288,29 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// BTaldenix of type 2 or 3 staggered with its counter gauge (fytime) full while the hero
+        /// charges his heavy blow (dmzhongji2): it counters with its combo, not with a block.
+        /// </summary>
+        [Theory]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void BTaldenixDoesNotBlockAChargingHero(int zhonglei)
+        {
+            Load("BTaldenix");
+            var ai = enemy.GetComponent<BTaldenixCaozuo>();
+            ai.zhonglei = zhonglei;
+            ai.target = fj.transform;
+            ai.enabled = true;
+            PlayerLoop.Frames(30);
+            hit.Houzihit1();
+            ai.fytime = 5f;
+            fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.dmzhongji2;
+            PlayerLoop.Frame();
+            Assert.Equal(0f, ai.fytime);
+            Assert.True(ai.fycishu == 0f, "it blocked\n" + Errors);
+        }
+
+        /// <summary>
         /// Xn on guard (fangyu) only flinches on its guard, with no combo, and takes the blow on its
         /// wings (life_dunpai), whose end its Update turns into a stun, not on its life.
         /// </summary>
