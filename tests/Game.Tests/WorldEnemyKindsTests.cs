@@ -77,7 +77,7 @@ namespace Game.Tests
                 orbs.jinghua_num = 3;
                 foreach (var part in new[] { "Animation", "Attack", "Caozuo", "Hit" })
                     hit = Parts(enemy.AddComponent(typeof(zhuangtai).Assembly.GetType(kind + part)));
-                Kinds[kind](enemy);
+                Kinds.GetValueOrDefault(kind)?.Invoke(enemy);
                 ((Behaviour)enemy.GetComponent(kind + "Caozuo")).enabled = false;
                 hit.jingyuan = orbs.gameObject;
                 g.houzi = new[] { enemy };
@@ -308,6 +308,28 @@ namespace Game.Tests
             PlayerLoop.Frame();
             Assert.Equal(0f, ai.fytime);
             Assert.True(ai.fycishu == 0f, "it blocked\n" + Errors);
+        }
+
+        /// <summary>
+        /// A light stagger (Houzihit1, which nv2's rope grab also holds) plays beiji01 on Mhxhq and
+        /// on the practice dummy's hit script (Torvero111Hit, on Torvero's model), not beiji02.
+        /// </summary>
+        [Theory]
+        [InlineData("Mhxhq")]
+        [InlineData("Torvero")]
+        public void ALightStaggerPlaysBeiji01(string kind)
+        {
+            Load(kind);
+            if (kind == "Torvero")
+            {
+                hit = Parts(enemy.AddComponent<Torvero111Hit>());
+                hit.shoujiyinxiaopeiyin.AddComponent<AudioSource>();
+                hit.shoujiyinxiaopeiyin.AddComponent<shouji_muiscpeiyin>();
+                PlayerLoop.Frame();
+            }
+            hit.Houzihit1();
+            PlayerLoop.Frames(3);
+            Assert.True(enemy.GetComponent<Animation>().IsPlaying("beiji01"), Errors);
         }
 
         /// <summary>
