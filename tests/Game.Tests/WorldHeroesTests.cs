@@ -467,6 +467,16 @@ namespace Game.Tests
             Assert.Equal(life - 20f, hit.life);
         }
 
+        /// <summary>Holds <paramref name="key"/> down for one frame that runs no fixed step.</summary>
+        static void PressInAFrameWithoutAFixedStep(KeyCode key)
+        {
+            while (Time.fixedTime + Time.fixedDeltaTime <= Time.time + PlayerLoop.frameStep * Time.timeScale + 1e-6f)
+                PlayerLoop.Frame();
+            Input.SetKey(key, true);
+            PlayerLoop.Frame();
+            Input.SetKey(key, false);
+        }
+
         [Fact]
         public void Nv1ClickInAFrameWithoutAFixedStepAttacks()
         {
@@ -474,11 +484,7 @@ namespace Game.Tests
             PlayerLoop.Frames(30);
 
             // A click held for one frame that runs no fixed step still starts the combo.
-            while (Time.fixedTime + Time.fixedDeltaTime <= Time.time + PlayerLoop.frameStep * Time.timeScale + 1e-6f)
-                PlayerLoop.Frame();
-            Input.SetKey(KeyCode.Mouse0, true);
-            PlayerLoop.Frame();
-            Input.SetKey(KeyCode.Mouse0, false);
+            PressInAFrameWithoutAFixedStep(KeyCode.Mouse0);
             Assert.True(RunUntil(() => attack.state == PersonAttack_nv1.Hero_Attack.attack1, 5), attack.state + "\n" + Errors);
         }
 
@@ -551,6 +557,30 @@ namespace Game.Tests
             Assert.True(attack.state == PersonAttack.Hero_Attack.attack1, attack.state + "\n" + Errors);
             Assert.True(RunUntil(() => hit.life < 100, 60), "the blow landed\n" + Errors);
             Assert.Equal(90, hit.life);
+        }
+
+        /// <summary>
+        /// The legacy hero knocked down on the ground (PersonHit's hit3): a Shift press in a frame
+        /// without a fixed step cancels it into the dodge.
+        /// </summary>
+        [Fact]
+        public void LegacyHeroDodgesOutOfAHeavyHit()
+        {
+            GameObject ren = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                new GameObject("target");
+                ren = LegacyHero(Vector3.zero);
+                ren.AddComponent<PersonHit>();
+            });
+            var hit = ren.GetComponent<PersonHit>();
+            ren.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.hit;
+            hit.state = PersonHit.Hero_Hit.hit3;
+            PlayerLoop.Frames(15);
+            PressInAFrameWithoutAFixedStep(KeyCode.LeftShift);
+            Assert.True(RunUntil(() => hit.state == PersonHit.Hero_Hit.hit0, 5), hit.state + "\n" + Errors);
+            Assert.Equal(PersonAttack.Hero_Attack.daodimiss, ren.GetComponent<PersonAttack>().state);
         }
 
         [Fact]
