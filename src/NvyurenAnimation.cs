@@ -288,9 +288,10 @@ public partial class NvyurenAnimation : MonoBehaviour
     {
         this.gameObject.GetComponent<Animation>()["zouqian"].speed = 1.1f * bingdongtime;
         this.gameObject.GetComponent<Animation>().CrossFade("zouqian",0.2f);
-        // Local z per frame is scaled by deltaTime here and again by Move, and by bingdongtime so
-        // freeze slows both walk and animation; y of -2 keeps it pressed to the ground.
-        moveDirection = new Vector3(0, -2, Time.deltaTime * 0.7f * bingdongtime);
+        // Local z is the step a frame of 1/60 s made, taken per second (Move scales by deltaTime),
+        // and by bingdongtime so freeze slows both walk and animation; y of -2 keeps it pressed
+        // to the ground.
+        moveDirection = new Vector3(0, -2, 0.7f / 60f * bingdongtime);
         zhuan();
         // Wraps clip time manually so a looping walk does not run past its length.
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
@@ -303,7 +304,7 @@ public partial class NvyurenAnimation : MonoBehaviour
     {
         this.gameObject.GetComponent<Animation>()["zouqian"].speed = 2f * bingdongtime;
         this.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-        moveDirection = new Vector3(0, -2, Time.deltaTime * 1.6f * bingdongtime);
+        moveDirection = new Vector3(0, -2, 1.6f / 60f * bingdongtime);
         zhuan();
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
         {
@@ -315,7 +316,7 @@ public partial class NvyurenAnimation : MonoBehaviour
     {
         this.gameObject.GetComponent<Animation>()["zouhou"].speed = 0.9f * bingdongtime * 1.2f;
         this.gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
-        moveDirection = new Vector3(0, -2, -Time.deltaTime * 0.4f * bingdongtime*1.2f);
+        moveDirection = new Vector3(0, -2, -0.4f / 60f * bingdongtime*1.2f);
         zhuan();
         if (GetComponent<Animation>()["zouhou"].time > GetComponent<Animation>()["zouhou"].length)
         {
@@ -327,7 +328,7 @@ public partial class NvyurenAnimation : MonoBehaviour
     {
         this.gameObject.GetComponent<Animation>()["zouzuo"].speed = 1.1f * bingdongtime;
         this.gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
-        moveDirection = new Vector3(Time.deltaTime*0.3f * bingdongtime, -2, 0);
+        moveDirection = new Vector3(0.3f / 60f * bingdongtime, -2, 0);
         zhuan();
         if (GetComponent<Animation>()["zouzuo"].time > GetComponent<Animation>()["zouzuo"].length)
         {
@@ -339,7 +340,7 @@ public partial class NvyurenAnimation : MonoBehaviour
     {
         this.gameObject.GetComponent<Animation>()["zouyou"].speed = 1.1f * bingdongtime;
         this.gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
-        moveDirection = new Vector3(-Time.deltaTime*0.5f*bingdongtime, -2, 0);
+        moveDirection = new Vector3(-0.5f / 60f*bingdongtime, -2, 0);
         zhuan();
         if (GetComponent<Animation>()["zouyou"].time > GetComponent<Animation>()["zouyou"].length)
         {
