@@ -127,8 +127,8 @@ public partial class ShitouAnimation : MonoBehaviour
 			{
                 this.runqiankuai();
 			}
-			// Local direction becomes world space and then is scaled; the run methods already fold
-			// in deltaTime, and Move multiplies by deltaTime again.
+			// Local direction becomes world space and then is scaled; the run methods give the
+			// step a frame of 1/60 s made, and Move multiplies by deltaTime.
 			this.moveDirection = base.transform.TransformDirection(this.moveDirection);
 			this.moveDirection *= this.speed;
 		}
@@ -271,7 +271,7 @@ public partial class ShitouAnimation : MonoBehaviour
 	{
 		base.gameObject.GetComponent<Animation>()["zouqian"].speed = 0.9f * this.bingdongtime;
         base.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-        this.moveDirection = new Vector3(0f, -2f, Time.deltaTime * 0.7f * this.bingdongtime);
+        this.moveDirection = new Vector3(0f, -2f, 0.7f / 60f * this.bingdongtime);
 		this.zhuan();
 		// Keeps the clip time inside one loop length, so that checks on time stay inside the clip.
 		if (base.GetComponent<Animation>()["zouqian"].time > base.GetComponent<Animation>()["zouqian"].length)
@@ -284,7 +284,7 @@ public partial class ShitouAnimation : MonoBehaviour
 	{
         base.gameObject.GetComponent<Animation>()["zouqian"].speed = 1.8f * this.bingdongtime;
         base.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-        this.moveDirection = new Vector3(0f, -2f, Time.deltaTime * 1.6f * this.bingdongtime);
+        this.moveDirection = new Vector3(0f, -2f, 1.6f / 60f * this.bingdongtime);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouqian"].time > base.GetComponent<Animation>()["zouqian"].length)
 		{
@@ -296,7 +296,7 @@ public partial class ShitouAnimation : MonoBehaviour
 	{
 		base.gameObject.GetComponent<Animation>()["zouhou"].speed = 0.7f * this.bingdongtime * 1.2f;
         base.gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
-        this.moveDirection = new Vector3(0f, -2f, -Time.deltaTime * 0.4f * this.bingdongtime * 1.2f);
+        this.moveDirection = new Vector3(0f, -2f, -0.4f / 60f * this.bingdongtime * 1.2f);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouhou"].time > base.GetComponent<Animation>()["zouhou"].length)
 		{
@@ -308,7 +308,7 @@ public partial class ShitouAnimation : MonoBehaviour
 	{
         base.gameObject.GetComponent<Animation>()["zouzuo"].speed = 0.9f * this.bingdongtime;
         base.gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
-        this.moveDirection = new Vector3(-Time.deltaTime * 0.3f * this.bingdongtime, -2f, 0f);
+        this.moveDirection = new Vector3(-0.3f / 60f * this.bingdongtime, -2f, 0f);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouzuo"].time > base.GetComponent<Animation>()["zouzuo"].length)
 		{
@@ -320,7 +320,7 @@ public partial class ShitouAnimation : MonoBehaviour
 	{
         base.gameObject.GetComponent<Animation>()["zouyou"].speed = 0.9f * this.bingdongtime;
         base.gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
-        this.moveDirection = new Vector3(Time.deltaTime * 0.5f * this.bingdongtime, -2f, 0f);
+        this.moveDirection = new Vector3(0.5f / 60f * this.bingdongtime, -2f, 0f);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouyou"].time > base.GetComponent<Animation>()["zouyou"].length)
 		{
