@@ -126,7 +126,7 @@ public partial class YsAnimation : MonoBehaviour
 				this.runqiankuai();
 			}
 			// The local direction becomes world space and is then scaled; the run states feed in
-			// distances already multiplied by deltaTime.
+			// the distances a frame of 1/60 s made.
 			this.moveDirection = base.transform.TransformDirection(this.moveDirection);
 			this.moveDirection *= this.speed;
 		}
@@ -152,8 +152,7 @@ public partial class YsAnimation : MonoBehaviour
 		// Movement waits about half a second after spawn, while movebug builds up.
 		if (this.movebug > 0.5f)
 		{
-			// Move is passed deltaTime times 0.3 on top of the per-frame values, so the run speeds
-			// depend on deltaTime twice.
+			// Move is passed deltaTime times 0.3, so the run speeds hold at any frame rate.
 			this.controller.Move(this.moveDirection * Time.deltaTime * 0.3f);
 		}
 		else
@@ -272,7 +271,7 @@ public partial class YsAnimation : MonoBehaviour
 		// animation and the movement together.
 		base.gameObject.GetComponent<Animation>()["zouqian"].speed = 1.1f * this.bingdongtime;
 		base.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-		this.moveDirection = new Vector3(0f, -2f, Time.deltaTime * 0.7f * this.bingdongtime);
+		this.moveDirection = new Vector3(0f, -2f, 0.7f / 60f * this.bingdongtime);
 		this.zhuan();
 		// Manually wraps the clip time so the walk loops even if the clip is not set to loop.
 		if (base.GetComponent<Animation>()["zouqian"].time > base.GetComponent<Animation>()["zouqian"].length)
@@ -285,7 +284,7 @@ public partial class YsAnimation : MonoBehaviour
 	{
 		base.gameObject.GetComponent<Animation>()["zouqian"].speed = 2f * this.bingdongtime;
 		base.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-		this.moveDirection = new Vector3(0f, -2f, Time.deltaTime * 1.6f * this.bingdongtime);
+		this.moveDirection = new Vector3(0f, -2f, 1.6f / 60f * this.bingdongtime);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouqian"].time > base.GetComponent<Animation>()["zouqian"].length)
 		{
@@ -298,7 +297,7 @@ public partial class YsAnimation : MonoBehaviour
 		base.gameObject.GetComponent<Animation>()["zouhou"].speed = 0.9f * this.bingdongtime * 1.2f;
 		base.gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
 		// The negative z gives backward motion; 0.9 times 1.2 gives an animation speed of 1.08.
-		this.moveDirection = new Vector3(0f, -2f, -Time.deltaTime * 0.4f * this.bingdongtime * 1.2f);
+		this.moveDirection = new Vector3(0f, -2f, -0.4f / 60f * this.bingdongtime * 1.2f);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouhou"].time > base.GetComponent<Animation>()["zouhou"].length)
 		{
@@ -310,7 +309,7 @@ public partial class YsAnimation : MonoBehaviour
 	{
 		base.gameObject.GetComponent<Animation>()["zouzuo"].speed = 1.1f * this.bingdongtime;
 		base.gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
-		this.moveDirection = new Vector3(-Time.deltaTime * 0.3f * this.bingdongtime, -2f, 0f);
+		this.moveDirection = new Vector3(-0.3f / 60f * this.bingdongtime, -2f, 0f);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouzuo"].time > base.GetComponent<Animation>()["zouzuo"].length)
 		{
@@ -322,7 +321,7 @@ public partial class YsAnimation : MonoBehaviour
 	{
 		base.gameObject.GetComponent<Animation>()["zouyou"].speed = 1.1f * this.bingdongtime;
 		base.gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
-		this.moveDirection = new Vector3(Time.deltaTime * 0.5f * this.bingdongtime, -2f, 0f);
+		this.moveDirection = new Vector3(0.5f / 60f * this.bingdongtime, -2f, 0f);
 		this.zhuan();
 		if (base.GetComponent<Animation>()["zouyou"].time > base.GetComponent<Animation>()["zouyou"].length)
 		{
