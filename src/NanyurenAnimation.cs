@@ -143,7 +143,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
             }
 
             // Local movement is turned into world space, then scaled by speed. With speed 600 and
-            // movez at deltaTime * 1.2, one 0.016 s frame gives about 11.5 before the Move
+            // movez at 1.2 / 60, one 0.016 s frame gives about 11.5 before the Move
             // scaling.
             moveDirection = transform.TransformDirection(moveDirection);
             moveDirection *= speed;
@@ -294,7 +294,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
         gameObject.GetComponent<Animation>()["zouqian"].speed = 1.6f * bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
         // The -2 in y keeps the controller pressed down so isGrounded stays true while walking.
-        moveDirection = new Vector3(0, -2, Time.deltaTime * 1.2f * bingdongtime);
+        moveDirection = new Vector3(0, -2, 1.2f / 60f * bingdongtime);
         zhuan();
         // Manual wrap keeps the walk cycle looping even if the clip is not set to loop.
         if (gameObject.GetComponent<Animation>()["zouqian"].time > gameObject.GetComponent<Animation>()["zouqian"].length)
@@ -306,7 +306,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
     {
         gameObject.GetComponent<Animation>()["zouqian"].speed = 2f * bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-        moveDirection = new Vector3(0, -2, Time.deltaTime * 1.6f * bingdongtime);
+        moveDirection = new Vector3(0, -2, 1.6f / 60f * bingdongtime);
         zhuan();
         if (gameObject.GetComponent<Animation>()["zouqian"].time > gameObject.GetComponent<Animation>()["zouqian"].length)
         {
@@ -317,7 +317,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
     {
         gameObject.GetComponent<Animation>()["zouhou"].speed = 0.9f * bingdongtime * 1.2f;
         gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
-        moveDirection = new Vector3(0, -2, -Time.deltaTime * 0.4f * bingdongtime * 1.2f);
+        moveDirection = new Vector3(0, -2, -0.4f / 60f * bingdongtime * 1.2f);
         zhuan();
         
         if (gameObject.GetComponent<Animation>()["zouhou"].time > gameObject.GetComponent<Animation>()["zouhou"].length)
@@ -331,7 +331,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
         gameObject.GetComponent<Animation>()["zouzuo"].speed = 1.1f * bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
         // Strafe step uses 0.3 here but 0.5 in runyou, so the two sides move at different speeds.
-        moveDirection = new Vector3(Time.deltaTime * 0.3f * bingdongtime, -2, 0);
+        moveDirection = new Vector3(0.3f / 60f * bingdongtime, -2, 0);
         zhuan();
         if (gameObject.GetComponent<Animation>()["zouzuo"].time > gameObject.GetComponent<Animation>()["zouzuo"].length)
         {
@@ -343,7 +343,7 @@ public partial class NanyurenAnimation : MonoBehaviour {
     {
         gameObject.GetComponent<Animation>()["zouyou"].speed = 1.1f * bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
-        moveDirection = new Vector3(-Time.deltaTime * 0.5f * bingdongtime, -2, 0);
+        moveDirection = new Vector3(-0.5f / 60f * bingdongtime, -2, 0);
         zhuan();
         if (gameObject.GetComponent<Animation>()["zouyou"].time > gameObject.GetComponent<Animation>()["zouyou"].length)
         {
