@@ -345,9 +345,9 @@ public partial class JsAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouqian"].speed = 1.8f * bingdongtime*0.7f;
         gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-        // deltaTime is used here and again in Update, so distance per frame goes with deltaTime
-        // squared; freezing scales both speed and animation.
-        moveDirection = new Vector3(0, -2, Time.deltaTime * 1.4f * bingdongtime * 4f * 0.7f);
+        // The step is the one a frame of 1/60 s made, and Update scales it by deltaTime, so
+        // distance per frame goes with deltaTime; freezing scales both speed and animation.
+        moveDirection = new Vector3(0, -2, 1.4f / 60f * bingdongtime * 4f * 0.7f);
         zhuan();
         // Wraps clip time by one length so it keeps looping.
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
@@ -359,7 +359,7 @@ public partial class JsAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouqian"].speed = 2f*bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
-        moveDirection = new Vector3(0, -2, Time.deltaTime *1.6f* bingdongtime*4f);
+        moveDirection = new Vector3(0, -2, 1.6f / 60f* bingdongtime*4f);
         zhuan();
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
         {
@@ -371,7 +371,7 @@ public partial class JsAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouhou"].speed = 0.9f * bingdongtime * 1.2f;
         gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
-        moveDirection = new Vector3(0, -2, -Time.deltaTime * 0.4f * bingdongtime * 1.2f*4f);
+        moveDirection = new Vector3(0, -2, -0.4f / 60f * bingdongtime * 1.2f*4f);
         zhuan();
         if (GetComponent<Animation>()["zouhou"].time > GetComponent<Animation>()["zouhou"].length)
         {
@@ -383,7 +383,7 @@ public partial class JsAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouzuo"].speed = 1.1f*bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
-        moveDirection = new Vector3(-Time.deltaTime * 0.3f * bingdongtime*4f, -2, 0);
+        moveDirection = new Vector3(-0.3f / 60f * bingdongtime*4f, -2, 0);
         zhuan();
         if (GetComponent<Animation>()["zouzuo"].time > GetComponent<Animation>()["zouzuo"].length)
         {
@@ -395,7 +395,7 @@ public partial class JsAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouyou"].speed = 1.1f*bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
-        moveDirection = new Vector3(Time.deltaTime * 0.5f*bingdongtime*4f, -2, 0);
+        moveDirection = new Vector3(0.5f / 60f*bingdongtime*4f, -2, 0);
         zhuan();
         if (GetComponent<Animation>()["zouyou"].time > GetComponent<Animation>()["zouyou"].length)
         {
