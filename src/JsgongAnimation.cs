@@ -335,7 +335,7 @@ public partial class JsgongAnimation : MonoBehaviour
         gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
         // A constant -2 in y keeps the controller pressed onto the ground; forward distance scales
         // with the freeze factor.
-        moveDirection = new Vector3(0.0f, -2, Time.deltaTime * 0.8f * bingdongtime * 4);
+        moveDirection = new Vector3(0.0f, -2, 0.8f / 60f * bingdongtime * 4);
         zhuan();
         // The clip time is wrapped by hand so it stays within one clip length.
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
@@ -349,7 +349,7 @@ public partial class JsgongAnimation : MonoBehaviour
         gameObject.GetComponent<Animation>()["zouqian"].speed = 1 * bingdongtime * 2;
         gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
         // Fast run doubles both the animation speed and the forward step of runqian.
-        moveDirection = new Vector3(0.0f, -2, Time.deltaTime * 0.8f * bingdongtime * 2 * 4);
+        moveDirection = new Vector3(0.0f, -2, 0.8f / 60f * bingdongtime * 2 * 4);
         zhuan();
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
         {
@@ -362,7 +362,7 @@ public partial class JsgongAnimation : MonoBehaviour
 
         gameObject.GetComponent<Animation>()["zouhou"].speed = 0.9f * bingdongtime * 1.2f;
         gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
-        moveDirection = new Vector3(0.0f, -2, -Time.deltaTime * 0.4f * bingdongtime * 1.2f * 4);
+        moveDirection = new Vector3(0.0f, -2, -0.4f / 60f * bingdongtime * 1.2f * 4);
         zhuan();
         if (GetComponent<Animation>()["zouhou"].time > GetComponent<Animation>()["zouhou"].length)
         {
@@ -373,7 +373,7 @@ public partial class JsgongAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouzuo"].speed = 1.1f * bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
-        moveDirection = new Vector3(-Time.deltaTime * 0.3f * bingdongtime * 4.0f, -2, 0);
+        moveDirection = new Vector3(-0.3f / 60f * bingdongtime * 4.0f, -2, 0);
         zhuan();
         if (GetComponent<Animation>()["zouzuo"].time > GetComponent<Animation>()["zouzuo"].length)
         {
@@ -385,7 +385,7 @@ public partial class JsgongAnimation : MonoBehaviour
     {
         gameObject.GetComponent<Animation>()["zouyou"].speed = 1.1f * bingdongtime;
         gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
-        moveDirection = new Vector3(Time.deltaTime * 0.5f * bingdongtime * 4.0f, -2, 0);
+        moveDirection = new Vector3(0.5f / 60f * bingdongtime * 4.0f, -2, 0);
         zhuan();
         if (GetComponent<Animation>()["zouyou"].time > GetComponent<Animation>()["zouyou"].length)
         {
