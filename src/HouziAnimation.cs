@@ -351,7 +351,7 @@ public partial class HouziAnimation : MonoBehaviour
 
     /// <summary>
     /// All run methods scale clip speed and step size by bingdongtime, so a freeze slows animation
-    /// and motion together. The step already holds deltaTime; Update multiplies by deltaTime again.
+    /// and motion together. The step is the one a frame of 1/60 s made; Update multiplies by deltaTime.
     /// </summary>
     private void runqian()
     {
@@ -359,7 +359,7 @@ public partial class HouziAnimation : MonoBehaviour
 
         base.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
 
-        this.moveDirection = new Vector3(0f, -2f, Time.deltaTime * 1f * this.bingdongtime);
+        this.moveDirection = new Vector3(0f, -2f, 1f / 60f * this.bingdongtime);
 
         this.zhuan();
 
@@ -377,7 +377,7 @@ public partial class HouziAnimation : MonoBehaviour
 
         base.gameObject.GetComponent<Animation>().CrossFade("zouqian", 0.2f);
 
-        this.moveDirection = new Vector3(0f, -2f, Time.deltaTime * 2f * this.bingdongtime);
+        this.moveDirection = new Vector3(0f, -2f, 2f / 60f * this.bingdongtime);
 
         this.zhuan();
 
@@ -393,7 +393,7 @@ public partial class HouziAnimation : MonoBehaviour
 
         base.gameObject.GetComponent<Animation>().CrossFade("zouhou", 0.2f);
 
-        this.moveDirection = new Vector3(0f, -2f, -Time.deltaTime * 0.6f * this.bingdongtime);
+        this.moveDirection = new Vector3(0f, -2f, -0.6f / 60f * this.bingdongtime);
 
         this.zhuan();
 
@@ -409,7 +409,7 @@ public partial class HouziAnimation : MonoBehaviour
 
         base.gameObject.GetComponent<Animation>().CrossFade("zouzuo", 0.2f);
 
-        this.moveDirection = new Vector3(-Time.deltaTime * 0.9f * this.bingdongtime, -2f, 0f);
+        this.moveDirection = new Vector3(-0.9f / 60f * this.bingdongtime, -2f, 0f);
 
         this.zhuan();
 
@@ -425,7 +425,7 @@ public partial class HouziAnimation : MonoBehaviour
 
         base.gameObject.GetComponent<Animation>().CrossFade("zouyou", 0.2f);
 
-        this.moveDirection = new Vector3(Time.deltaTime * 0.9f * this.bingdongtime, -2f, 0f);
+        this.moveDirection = new Vector3(0.9f / 60f * this.bingdongtime, -2f, 0f);
 
         this.zhuan();
 
