@@ -234,19 +234,19 @@ public partial class NiaorenAnimation : MonoBehaviour {
         {
             if (gameObject.transform.position.y>target.position.y)
             {
-                // Vertical steps already include deltaTime and bingdongtime, so a freeze slows the
+                // Vertical steps (a frame of 1/60 s) include bingdongtime, so a freeze slows the
                 // climb as well as the animation.
-                moveDirection = new Vector3(0, -Time.deltaTime * 0.5f*bingdongtime, 0);
+                moveDirection = new Vector3(0, -0.5f / 60f*bingdongtime, 0);
             }
             else
             {
-                moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, 0);
+                moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, 0);
             }
         }
 
         else if(Mathf.Abs(gameObject.transform.position.y - target.position.y)< height-1f)
         {
-            moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, 0);
+            moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, 0);
         }
         else
         {
@@ -311,22 +311,22 @@ public partial class NiaorenAnimation : MonoBehaviour {
         {
             if (gameObject.transform.position.y > target.position.y)
             {
-                moveDirection = new Vector3(0, -Time.deltaTime * 0.5f*bingdongtime, Time.deltaTime * 1.4f * bingdongtime);
+                moveDirection = new Vector3(0, -0.5f / 60f*bingdongtime, 1.4f / 60f * bingdongtime);
             }
             else
             {
-                moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 1.4f * bingdongtime);
+                moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, 1.4f / 60f * bingdongtime);
             }
         }
 
         else if (Mathf.Abs(gameObject.transform.position.y - target.position.y) < height - 1f)
         {
-            moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 1.4f*bingdongtime);
+            moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, 1.4f / 60f*bingdongtime);
         }
         else
         {
             // Forward speed 1.4 per frame unit, vertical adjustment as in idle.
-            moveDirection = new Vector3(0, 0, Time.deltaTime * 1.4f * bingdongtime);
+            moveDirection = new Vector3(0, 0, 1.4f / 60f * bingdongtime);
         }
         zhuan();
         // Keeps the clip time inside one length for a looping walk, so timing checks elsewhere see
@@ -345,21 +345,21 @@ public partial class NiaorenAnimation : MonoBehaviour {
         {
             if (gameObject.transform.position.y > target.position.y)
             {
-                moveDirection = new Vector3(0, -Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 1.6f * bingdongtime);
+                moveDirection = new Vector3(0, -0.5f / 60f * bingdongtime, 1.6f / 60f * bingdongtime);
             }
             else
             {
-                moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 1.6f * bingdongtime);
+                moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, 1.6f / 60f * bingdongtime);
             }
         }
 
         else if (Mathf.Abs(gameObject.transform.position.y - target.position.y) < height - 1f)
         {
-            moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 1.6f * bingdongtime);
+            moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, 1.6f / 60f * bingdongtime);
         }
         else
         {
-            moveDirection = new Vector3(0, 0, Time.deltaTime * 1.6f * bingdongtime);
+            moveDirection = new Vector3(0, 0, 1.6f / 60f * bingdongtime);
         }
         zhuan();
         if (GetComponent<Animation>()["zouqian"].time > GetComponent<Animation>()["zouqian"].length)
@@ -376,23 +376,23 @@ public partial class NiaorenAnimation : MonoBehaviour {
         {
             if (gameObject.transform.position.y > target.position.y)
             {
-                moveDirection = new Vector3(0, -Time.deltaTime * 0.5f*bingdongtime, -Time.deltaTime * 0.4f * bingdongtime);
+                moveDirection = new Vector3(0, -0.5f / 60f*bingdongtime, -0.4f / 60f * bingdongtime);
             }
             else
             {
-                moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, -Time.deltaTime * 0.4f * bingdongtime);
+                moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, -0.4f / 60f * bingdongtime);
             }
         }
 
         else if (Mathf.Abs(gameObject.transform.position.y - target.position.y) < height - 1f)
         {
-            moveDirection = new Vector3(0, Time.deltaTime * 0.5f * bingdongtime, -Time.deltaTime * 0.4f * bingdongtime);
+            moveDirection = new Vector3(0, 0.5f / 60f * bingdongtime, -0.4f / 60f * bingdongtime);
         }
         else
         {
             // Only this in-band case adds the extra 1.2 factor to backward speed; the other cases
             // use 0.4 unscaled.
-            moveDirection = new Vector3(0, 0, -Time.deltaTime * 0.4f * bingdongtime*1.2f);
+            moveDirection = new Vector3(0, 0, -0.4f / 60f * bingdongtime*1.2f);
         }
         zhuan();
         if (GetComponent<Animation>()["zouhou"].time > GetComponent<Animation>()["zouhou"].length)
@@ -412,21 +412,21 @@ public partial class NiaorenAnimation : MonoBehaviour {
             {
                 // Leftward is 0.3 per unit while rightward in runyou is 0.5, so the two sides move
                 // at different speeds.
-                moveDirection = new Vector3(-Time.deltaTime * 0.3f * bingdongtime, -Time.deltaTime * 0.5f*bingdongtime, 0);
+                moveDirection = new Vector3(-0.3f / 60f * bingdongtime, -0.5f / 60f*bingdongtime, 0);
             }
             else
             {
-                moveDirection = new Vector3(-Time.deltaTime * 0.3f * bingdongtime, Time.deltaTime * 0.5f * bingdongtime, 0);
+                moveDirection = new Vector3(-0.3f / 60f * bingdongtime, 0.5f / 60f * bingdongtime, 0);
             }
         }
 
         else if (Mathf.Abs(gameObject.transform.position.y - target.position.y) < height - 1f)
         {
-            moveDirection = new Vector3(-Time.deltaTime * 0.3f * bingdongtime, Time.deltaTime * 0.5f * bingdongtime, 0);
+            moveDirection = new Vector3(-0.3f / 60f * bingdongtime, 0.5f / 60f * bingdongtime, 0);
         }
         else
         {
-            moveDirection = new Vector3(-Time.deltaTime * 0.3f * bingdongtime, 0, 0);
+            moveDirection = new Vector3(-0.3f / 60f * bingdongtime, 0, 0);
         }
         zhuan();
         if (GetComponent<Animation>()["zouzuo"].time > GetComponent<Animation>()["zouzuo"].length)
@@ -443,21 +443,21 @@ public partial class NiaorenAnimation : MonoBehaviour {
         {
             if (gameObject.transform.position.y > target.position.y)
             {
-                moveDirection = new Vector3(Time.deltaTime * 0.5f * bingdongtime, -Time.deltaTime * 0.5f*bingdongtime, 0);
+                moveDirection = new Vector3(0.5f / 60f * bingdongtime, -0.5f / 60f*bingdongtime, 0);
             }
             else
             {
-                moveDirection = new Vector3(Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 0.5f * bingdongtime, 0);
+                moveDirection = new Vector3(0.5f / 60f * bingdongtime, 0.5f / 60f * bingdongtime, 0);
             }
         }
 
         else if (Mathf.Abs(gameObject.transform.position.y - target.position.y) < height - 1f)
         {
-            moveDirection = new Vector3(Time.deltaTime * 0.5f * bingdongtime, Time.deltaTime * 0.5f * bingdongtime, 0);
+            moveDirection = new Vector3(0.5f / 60f * bingdongtime, 0.5f / 60f * bingdongtime, 0);
         }
         else
         {
-            moveDirection = new Vector3(Time.deltaTime * 0.5f * bingdongtime, 0, 0);
+            moveDirection = new Vector3(0.5f / 60f * bingdongtime, 0, 0);
         }
         zhuan();
         if (GetComponent<Animation>()["zouyou"].time > GetComponent<Animation>()["zouyou"].length)
