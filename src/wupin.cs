@@ -23,8 +23,8 @@ public class wupin : MonoBehaviour {
         if (UnityEngine.Random.Range(0, 100) * 0.01f < gailv)
         {
 
-            // The exclusive upper bound with Length - 1 means the last entry is never picked.
-            GameObject tex = wupincc[UnityEngine.Random.Range(0, wupincc.Length - 1)];
+            // The upper bound is exclusive, so Length lets every entry, the last too, be picked.
+            GameObject tex = wupincc[UnityEngine.Random.Range(0, wupincc.Length)];
             // Rolling the entry named "wupin1" spawns nothing.
             if (tex.name != "wupin1")
             {
