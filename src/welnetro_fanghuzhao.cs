@@ -16,11 +16,12 @@ public partial class welnetro_fanghuzhao : MonoBehaviour
     public GameObject targetfl;
 
     float fanghutime;
+    float glow;
     Vector3 targetpos;
     // Use this for initialization
     void Start()
     {
-
+        glow = qiu.GetComponent<Renderer>().material.GetFloat("_GlowStrength");
     }
 
     // Update is called once per frame
@@ -90,6 +91,8 @@ public partial class welnetro_fanghuzhao : MonoBehaviour
             }
 
             qiu.GetComponent<Renderer>().enabled = true;
+            // The glow the fade-out below took away comes back to the material's own strength.
+            qiu.GetComponent<Renderer>().material.SetFloat("_GlowStrength", Mathf.Lerp(qiu.GetComponent<Renderer>().material.GetFloat("_GlowStrength"), glow, Time.deltaTime * 10f));
 
             // pd makes the burst play only once per activation. It is reset together with the
             // timers when the shield ends.
