@@ -103,7 +103,34 @@ namespace Game.Tests
             Assert.True(js.transform.position.z < 4f, "came close: " + js.transform.position);
             Assert.Equal(JsAttack.Hero_Attack.attack1, attack.state);
         }
-    
+
+        /// <summary>At 30 frames a second the stone creature walks as far as at 60: 2.1 a second.</summary>
+        [Fact]
+        public void StoneCreatureWalksAsFarAtAnyFrameRate()
+        {
+            ShitouAnimation stone = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(new Vector3(0, 0, 20));
+                var go = new GameObject("shitou");
+                WorldScene.Animated(go);
+                go.AddComponent<CharacterController>().center = new Vector3(0, 1.47f, 0);
+                go.AddComponent<ShitouHit>().enabled = false;
+                var ai = go.AddComponent<ShitouCaozuo>();
+                ai.enabled = false;
+                ai.target = fj.transform;
+                stone = go.AddComponent<ShitouAnimation>();
+                stone.target = fj.transform;
+                stone.body = WorldScene.Child<SkinnedMeshRenderer>(go.transform, "body").gameObject;
+            });
+            PlayerLoop.Frames(60);
+            stone.state = ShitouAnimation.Hero_State.runqian;
+            PlayerLoop.frameStep = 1f / 30f;
+            PlayerLoop.Frames(30);
+            Assert.InRange(stone.transform.position.z, 1.9f, 2.3f);
+        }
+
         [Fact]
         public void GuardNoticesTheHeroInViewUnlessAWallHidesHim()
         {
