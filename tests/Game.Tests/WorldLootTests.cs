@@ -9,7 +9,7 @@ namespace Game.Tests
     /// Loot: picking up a drop (wupindiaoluo: E near a glowing drop, the hero stoops, the item
     /// is counted), essence orbs flying to the hero (money), the loot roll (wupin.open),
     /// chests (kaibaoxiang: E in front of a chest, the hero opens it, out come its orbs and
-    /// its ambush).
+    /// its ambush), the shield bubble's glow (welnetro_fanghuzhao).
     /// </summary>
     public class WorldLootTests : WorldTest
     {
@@ -131,6 +131,27 @@ namespace Game.Tests
             Assert.Equal(4, Object.FindObjectsOfType<Transform>().Count(t => t.name == "jinghuaqishou(Clone)"));
         }
 
+        /// <summary>A shield bubble (welnetro_fanghuzhao) faded out while there is no shield; a new shield glows again as its material does.</summary>
+        [Fact]
+        public void ShieldGlowsAgainAfterFadingOut()
+        {
+            Level();
+            var shield = new GameObject("fanghuzhao").AddComponent<welnetro_fanghuzhao>();
+            shield.qiu = WorldScene.Child<MeshRenderer>(shield.transform, "qiu").gameObject;
+            var glow = shield.qiu.GetComponent<Renderer>().material;
+            glow.SetFloat("_GlowStrength", 0.5f);
+            shield.lizi1 = WorldScene.Child<ParticleEmitter>(shield.transform, "lizi1").gameObject;
+            shield.lizi2 = WorldScene.Child<ParticleEmitter>(shield.transform, "lizi2").gameObject;
+            shield.lizibaofa = WorldScene.Child<ParticleSystem>(shield.transform, "lizibaofa").gameObject;
+            shield.lizibaofaloop = WorldScene.Child<ParticleSystem>(shield.transform, "lizibaofaloop").gameObject;
+            shield.targetfj = shield.targetfl = fj;
+            PlayerLoop.Frames(60);
+            Assert.True(glow.GetFloat("_GlowStrength") < 0.01f, "faded out");
+            zhuangtai.fanghuzhaonum = 3;
+            PlayerLoop.Frames(60);
+            Assert.InRange(glow.GetFloat("_GlowStrength"), 0.45f, 0.5f);
+        }
+
         [Fact]
         public void LootRoll()
         {
@@ -139,11 +160,13 @@ namespace Game.Tests
             table.wupincc = new[] { DropPrefab("yaoshi", false), Resources.RegisterPrefab("test/wupin1", p => { }), DropPrefab("canye", false) };
             int Drops() => Object.FindObjectsOfType<wupindiaoluo>().Length;
 
-            // A sure roll drops from the table each time, except that the entry "wupin1" drops nothing.
+            // A sure roll drops from the table each time, except that the entry "wupin1" drops nothing; the last entry drops too.
+            Random.InitState(1);
             for (int i = 0; i < 20; i++) table.open(fj.transform, 1f);
             var dropped = Object.FindObjectsOfType<wupindiaoluo>();
             Assert.InRange(dropped.Length, 1, 19);
             Assert.All(dropped, d => Assert.Contains(d.name, new[] { "yaoshi", "canye" }));
+            Assert.Contains(dropped, d => d.name == "canye");
             Assert.DoesNotContain(Object.FindObjectsOfType<Transform>(), t => t.name == "wupin1(Clone)");
 
             // A zero chance or a table marked budiao drops nothing.
