@@ -427,6 +427,12 @@ namespace ralretix
         [Command]
         public void Cmd_KickByHost(string nameToKick)
         {
+            // Only the host, the room's first player, may kick.
+            MyGameServer myGameServer = FindObjectOfType<MyGameServer>();
+            if (myGameServer == null || myGameServer.players.FindIndex(p => p.connection == connectionToClient) != 0)
+            {
+                return;
+            }
             DataForSync[] allDs = FindObjectsOfType<DataForSync>();
             foreach (var ds in allDs)
             {
@@ -486,6 +492,12 @@ namespace ralretix
         [Command]
         public void Cmd_OnClientDisconnected(string playerName)
         {
+            // A player may only say that he himself left, not another player still in the room.
+            MyGameServer myGameServer = FindObjectOfType<MyGameServer>();
+            if (myGameServer != null && myGameServer.players.Exists(p => p.name == playerName && p.connection != connectionToClient))
+            {
+                return;
+            }
             RemovePlayerInGameServer(playerName);
 
             CallRpc_OnOtherClientDisconnected(playerName);
