@@ -82,6 +82,27 @@ namespace Game.Tests
             NoExceptions();
         }
 
+        /// <summary>
+        /// The other player's kick or leave command naming the host reaches the room's server
+        /// (here, on the other's sync object) and is refused; the host's own kick sends him out.
+        /// </summary>
+        [Fact]
+        public void OnlyTheHostKicks_AndAPlayerCanSayOnlyHeHimselfLeft()
+        {
+            BothToLobby();
+            CreateRoom();
+            other.Type("click Btn_JoinRandomRoom");
+            Assert.True(RunBoth(() => Shows("Other")), "the other player came into the room\n" + Screen);
+            var others = UnityEngine.Object.FindObjectsOfType<DataForSync>().First(d => !d.isLocalPlayer);
+            string host = MyClientApi.Instance.gameClient.username;
+            others.Cmd_KickByHost(host);
+            others.Cmd_OnClientDisconnected(host);
+            Assert.False(RunBoth(() => Scene != "_GameClient_Room" || !UnityEngine.Object.FindObjectOfType<MyGameServer>().players.Exists(p => p.name == host), 2), "the host stays in his room\n" + Screen);
+            Type("click Btn_Kick1");
+            Assert.True(OtherShows("入侵游戏"), "the kicked player is back in his lobby\n" + Screen);
+            NoExceptions();
+        }
+
         [Fact]
         public void ALineTypedInTheRoomChat_ShowsInTheOtherPlayersChat()
         {
