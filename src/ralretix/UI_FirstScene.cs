@@ -429,9 +429,9 @@ namespace ralretix
         /// </summary>
         IEnumerator DelayShowDownFromCloud()
         {
-            inputReady = false;
             if (isFirstTimeEnter)
             {
+                inputReady = false;
                 isFirstTimeEnter = false;
                 yield return new WaitForSeconds(0.6f);
                 bool steamReady = false;
