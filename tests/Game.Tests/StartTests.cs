@@ -66,5 +66,27 @@ namespace Game.Tests
             Type("click Btn_Quit");
             Assert.True(RunUntilNet(() => Application.quitRequested, 20), "choosing quit ends the program\n" + Errors);
         }
+
+        /// <summary>With the intro movie turned off (ResolutionReset.txt), the title entered again still answers the keys.</summary>
+        [Fact]
+        public void Title_without_the_movie_entered_again_answers_the_keys()
+        {
+            string file = Application.streamingAssetsPath + "/ResolutionReset.txt";
+            Directory.CreateDirectory(Application.streamingAssetsPath);
+            File.WriteAllLines(file, new[] { "", "DisplayMovie_false" });
+            try
+            {
+                SceneManager.LoadScene("_ui_firstScene");
+                Assert.True(RunUntilNet(() => Shows("进入游戏") && Shows("确定"), 30), "the title and the opening panel\n" + Errors);
+                Type("click Btn_ADv_0", "wait 30");
+                SceneManager.LoadScene("_ui_firstScene");
+                Type("wait 30", "key Return down", "key Return up", "wait 30");
+                Assert.True(Shows("新游戏"), "Return opens the enter-game menu: " + string.Join(" / ", UnityEngine.UI.ScreenText.Lines()) + output);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
