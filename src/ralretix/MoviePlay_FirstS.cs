@@ -145,9 +145,16 @@ namespace ralretix
                     _mediaImg.raycastTarget = false;
                     Debug.LogError("===+++" + e.Message);
 
-                    // The failure path calls ShowMovie(false) again; if Stop keeps throwing, this
-                    // recursion does not end.
-                    ShowMovie(false);
+                    // Stop is tried once more here, not through ShowMovie(false), which would recurse
+                    // for as long as Stop throws.
+                    try
+                    {
+                        _mediaPlayer.Control.Stop();
+                    }
+                    catch (Exception e2)
+                    {
+                        Debug.LogError("===+++" + e2.Message);
+                    }
                     UI_FirstScene.Instance.ShowDownFromCloud();
                 }
                 Cursor.visible = true;
