@@ -31,7 +31,7 @@ namespace ralretix
 
         public bool IsFrontUI
         {
-            get { return stackUI.Count > 0 && stackUI.Peek() == this; }
+            get { return stackUI != null && stackUI.Count > 0 && stackUI.Peek() == this; }
         }
 
         public bool CanOperate()
