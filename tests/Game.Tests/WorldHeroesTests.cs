@@ -581,6 +581,7 @@ namespace Game.Tests
             PressInAFrameWithoutAFixedStep(KeyCode.LeftShift);
             Assert.True(RunUntil(() => hit.state == PersonHit.Hero_Hit.hit0, 5), hit.state + "\n" + Errors);
             Assert.Equal(PersonAttack.Hero_Attack.daodimiss, ren.GetComponent<PersonAttack>().state);
+            Assert.True(Errors == "", Errors);
         }
 
         [Fact]
