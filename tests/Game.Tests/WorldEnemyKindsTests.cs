@@ -301,7 +301,7 @@ namespace Game.Tests
             ai.zhonglei = zhonglei;
             ai.target = fj.transform;
             ai.enabled = true;
-            PlayerLoop.Frames(30);
+            PlayerLoop.Frames(60);
             hit.Houzihit1();
             ai.fytime = 5f;
             fj.GetComponent<PersonAttack_nan1>().state = PersonAttack_nan1.Hero_Attack.dmzhongji2;
