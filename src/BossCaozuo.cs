@@ -70,7 +70,7 @@ void Start(){
 
 	// smalllife depends on difficulty. Any other value keeps the Inspector value.
 	if (zhuangtai.hard == 1)
-		smalllife = 55f;
+		smalllife = 550f;
 	else if (zhuangtai.hard == 2)
 		smalllife = 700f;
 	else if (zhuangtai.hard == 3)
