@@ -195,13 +195,15 @@ namespace ralretix
 				}
 			}
 						
+			// This action's old binding is read before Escape is parked, as the other action may be
+			// this one (a binding it already holds in another slot).
+			var bindingOld = action.Bindings[index]; 
 			// Escape is parked on the other action first, so that for a moment the new binding is
 			// held by neither action before it is given to this one.
 			actionOther.ReplaceBinding(actionOther.Bindings[index], new KeyBindingSource(Key.Escape));
 			// Index is the slot where the binding was found on the other action, and the same
 			// index is used on this action. This relies on both actions keeping their bindings in
 			// the same order.
-			var bindingOld = action.Bindings[index]; 
 			action.ReplaceBinding(action.Bindings[index], binding);	
 			actionOther.ReplaceBinding(actionOther.Bindings[index],bindingOld);	
 			OnChange.Invoke(true);
