@@ -55,8 +55,8 @@ public partial class powu_qiangqianci2 : MonoBehaviour
 
 
     /// <summary>
-    /// Picks the camera clip: 1 and 3 play "xiangji01" and 2 plays "xiangji02". It cycles 1→2→3→1
-    /// each time the cutscene ends, and the wall checks can override it.
+    /// Picks the camera clip: 1 plays "xiangji01", 2 "xiangji02" and 3 "xiangji03". It cycles
+    /// 1→2→3→1 each time the cutscene ends, and the wall checks can override it.
     /// </summary>
     private int xjdh_suiji = 1;
     /// <summary>
@@ -643,11 +643,9 @@ public partial class powu_qiangqianci2 : MonoBehaviour
         }
         else if (xjdh_suiji == 3)
         {
-            // State 3 plays the same clip as state 1. It differs only in how the wall checks and
-            // the end-of-scene cycle treat it.
-            if (!xj.GetComponent<Animation>().IsPlaying("xiangji01"))
+            if (!xj.GetComponent<Animation>().IsPlaying("xiangji03"))
             {
-                xj.GetComponent<Animation>().Play("xiangji01");
+                xj.GetComponent<Animation>().Play("xiangji03");
 
             }
 
