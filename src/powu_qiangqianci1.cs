@@ -28,7 +28,7 @@ public partial class powu_qiangqianci1 : MonoBehaviour
     public GameObject fj_caozuo; //载具
 
     /// <summary>
-    /// Camera mode: 1 plays xiangji01, and 2 or 3 play xiangji02.
+    /// Camera mode: 1 plays xiangji01, 2 plays xiangji02 and 3 plays xiangji03.
     /// </summary>
     private int xjdh_suiji = 1;//随机相机动画
     private GameObject pifuxlx, pifuxlxobj, pifuxlxobj2, pifuxlxobj3, pifuxlxobj4, pifuzlx, pifuzlxobj, pifuzlxobj2, pifuzlxobj3, pifuzlxobj4, pifuxmy, pifuxmyobj, pifuxmyobj2, pifuxmyobj3, pifuxmyobj4;
@@ -541,8 +541,6 @@ public partial class powu_qiangqianci1 : MonoBehaviour
         }
 
 
-        // Modes 2 and 3 both play xiangji02. xiangji03 only has its speed and time set in this
-        // class and is never started here.
         if (xjdh_suiji == 1)
         {
             if (!xj.GetComponent<Animation>().IsPlaying("xiangji01"))
@@ -561,9 +559,9 @@ public partial class powu_qiangqianci1 : MonoBehaviour
         }
         else if (xjdh_suiji == 3)
         {
-            if (!xj.GetComponent<Animation>().IsPlaying("xiangji02"))
+            if (!xj.GetComponent<Animation>().IsPlaying("xiangji03"))
             {
-                xj.GetComponent<Animation>().Play("xiangji02");
+                xj.GetComponent<Animation>().Play("xiangji03");
             }
 
         }
