@@ -46,6 +46,7 @@ public class PersonHit : MonoBehaviour
     /// </summary>
     bool tmpd;
     bool qishenanjian;//起身按键
+    bool fanjianjian;//反击按键
     public bool qianhoupd;
     float luodilianzhao = 0.35f;
     public GameObject texiao1, texiao2;
@@ -65,6 +66,7 @@ public class PersonHit : MonoBehaviour
     {
         AttackUpdate();
         qishenanjian = false;
+        fanjianjian = false;
         // tm stops growing once it passes mintime, so it stays small until the next hit resets it.
         if (tm > mintime)
         {
@@ -81,6 +83,10 @@ public class PersonHit : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.LeftShift))
         {
             qishenanjian = true;
+        }
+        if (Input.GetMouseButtonDown(0))
+        {
+            fanjianjian = true;
         }
     }
 
@@ -432,7 +438,7 @@ public class PersonHit : MonoBehaviour
 
         // A left click at any point in the block counters. The overlay is flashed, and
         // putonggongji_3 is started at 0.56s so the counter skips its wind-up.
-        if (Input.GetMouseButtonDown(0))
+        if (fanjianjian)
         {
             setvlaue(1);
             base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.attack;
@@ -474,7 +480,7 @@ public class PersonHit : MonoBehaviour
                 base.gameObject.GetComponent<PersonAttack>().state = PersonAttack.Hero_Attack.fangyu3;
             }
         }
-        if (Input.GetMouseButtonDown(0) && base.gameObject.GetComponent<Animation>()["zhongjfangyui"].time > 0.32f)
+        if (fanjianjian && base.gameObject.GetComponent<Animation>()["zhongjfangyui"].time > 0.32f)
         {
             setvlaue(1);
             base.gameObject.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.attack;
