@@ -18,6 +18,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	{
 		this.AttackUpdate();
 		this.qishenanjian = false;
+		this.fanjianjian = false;
 		if (this.tm > this.mintime)
 		{
 			this.tmpd = true;
@@ -37,6 +38,10 @@ public partial class PersonHit_nan2 : MonoBehaviour
 		if (Input.GetKeyDown(KeyCode.LeftShift) || (JoyStickMapping.Instance != null && JoyStickMapping.Instance.RightBumper_WasPressed))
 		{
 			this.qishenanjian = true;
+		}
+		if (Input.GetMouseButtonDown(0))
+		{
+			this.fanjianjian = true;
 		}
 		if (base.gameObject.GetComponent<caozuo_nan2>().enabled)
 		{
@@ -622,7 +627,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
 		}
 		// A left click at any point during the block counters straight into attack3, starting that
 		// clip at 0.56 s.
-		if (Input.GetMouseButtonDown(0))
+		if (this.fanjianjian)
 		{
 			this.setvlaue(1f);
 			base.gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.attack;
@@ -652,6 +657,8 @@ public partial class PersonHit_nan2 : MonoBehaviour
 	private bool tmpd;
 
 	private bool qishenanjian;//起身按键
+
+	private bool fanjianjian;//反击按键
 
 	public bool qianhoupd;
 
