@@ -39,7 +39,7 @@ public partial class PersonHit_nan2 : MonoBehaviour
         // A left click after 0.32 s counters into dmhuali2 started at 1.55 s into its clip. This
         // check follows the end-of-clip check, so a click in the same frame overrides the guard
         // state set above.
-        if (Input.GetMouseButtonDown(0) && gameObject.GetComponent<Animation>()["zhongjfangyui"].time > 0.32f)
+        if (fanjianjian && gameObject.GetComponent<Animation>()["zhongjfangyui"].time > 0.32f)
         {
             setvlaue(1f);
             gameObject.GetComponent<PersonAnimation_nan2>().state = PersonAnimation_nan2.Hero_State.attack;
