@@ -84,6 +84,14 @@ public class jiguanchufa : MonoBehaviour
             {
                 jiechu.GetComponent<jiguanjiechu>().nan2pd = false;
             }
+            if (other.gameObject.name == "welnetro")
+            {
+                jiechu.GetComponent<jiguanjiechu>().nv1pd = false;
+            }
+            if (other.gameObject.name == "qy")
+            {
+                jiechu.GetComponent<jiguanjiechu>().nv2pd = false;
+            }
         }
         else
         {
