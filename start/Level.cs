@@ -141,6 +141,7 @@ namespace Start
             cam.AddComponent<BeautifyEffect.Beautify>();
             cam.AddComponent<CC_BrightnessContrastGamma>();
             cam.AddComponent<CC_HueSaturationValue>().enabled = false;
+            cam.AddComponent<UnityStandardAssets.ImageEffects.ScreenOverlay>();
             // The shakes the hero's moves and hit reactions ask for (CameraShake1, CameraShake).
             cam.AddComponent<Thinksquirrel.CShake.CameraShake_new>();
             cam.AddComponent<CameraShake>();

@@ -31,6 +31,12 @@ namespace UnityStandardAssets.ImageEffects
 
     public class Bloom : PostEffectsBase { }
 
+    /// <summary>The overlay the hit scripts flash: they find it by name and set intensity by reflection.</summary>
+    public class ScreenOverlay : PostEffectsBase
+    {
+        public float intensity;
+    }
+
     public class ColorCorrectionCurves : PostEffectsBase
     {
         public float saturation = 1f;
