@@ -241,6 +241,40 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PlateSendsWelnetroBackToTheSwitch()
+        {
+            jiguanjiechu sw = null;
+            GameObject blocker = null, welnetro = null;
+            Level(Vector3.zero, () =>
+            {
+                sw = WorldScene.Trigger("jiguanjiechu", new Vector3(0, 1, 3), new Vector3(4, 2, 2)).AddComponent<jiguanjiechu>();
+                sw.nan1 = true;
+                sw.nv1 = true;
+                blocker = Go("jiguanzudang", new Vector3(0, 0, 8));
+                sw.jiguanzudang = blocker;
+                WorldScene.Trigger("jiguanchufa", new Vector3(8, 1, -4), new Vector3(2, 2, 2)).AddComponent<jiguanchufa>().jiechu = sw.gameObject;
+                welnetro = Go("welnetro", new Vector3(1, 0, 3));
+                welnetro.AddComponent<CharacterController>().center = new Vector3(0, 1, 0);
+            });
+            maincc.gamenum = 1;
+            PlayerLoop.Frames(3);
+            Assert.True(sw.nv1pd);
+
+            welnetro.transform.position = new Vector3(8, 0, -4);
+            PlayerLoop.Frames(3);
+            Assert.Equal(3, maincc.gamenum);
+            fj.transform.position = new Vector3(-1, 0, 3);
+            PlayerLoop.Frames(3);
+            Assert.True(blocker.activeSelf, "welnetro has to come back to the switch");
+            Assert.Equal(3, maincc.gamenum);
+
+            welnetro.transform.position = new Vector3(1, 0, 3);
+            PlayerLoop.Frames(3);
+            Assert.False(blocker.activeSelf, "the way opens\n" + Errors);
+            Assert.Equal(1, maincc.gamenum);
+        }
+
+        [Fact]
         public void LiftCarriesTheHeroUp()
         {
             GameObject lift = null;
