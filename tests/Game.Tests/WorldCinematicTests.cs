@@ -284,6 +284,47 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void SpearThrustExecutionWithAWallBehindPlaysTheThirdCameraClip()
+        {
+            GameObject root = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                fj = WorldScene.Hero(Vector3.zero);
+                root = new GameObject("QTE_qianci_qiang");
+                var play = root.AddComponent<powu_qiangqianci2>();
+                play.fj = Model("fj_qte", root.transform, "qianci_qiang02", 3f);
+                play.taldenix1 = Model("taldenix1", root.transform, "qianci_qiang02", 3f);
+                play.taldenix2 = Model("taldenix2", root.transform, "qianci_qiang02", 3f);
+                play.taldenix3 = Model("taldenix3", root.transform, "qianci_qiang02", 3f);
+                play.taldenix4 = Model("taldenix4", root.transform, "qianci_qiang02", 3f);
+                play.xlx1 = Model("xlx1", root.transform, "qianci_qiang02", 3f);
+                play.xlx2 = Model("xlx2", root.transform, "qianci_qiang02", 3f);
+                play.xlx3 = Model("xlx3", root.transform, "qianci_qiang02", 3f);
+                play.xlx4 = Model("xlx4", root.transform, "qianci_qiang02", 3f);
+                play.zlx1 = Model("zlx1", root.transform, "qianci_qiang02", 3f);
+                play.zlx2 = Model("zlx2", root.transform, "qianci_qiang02", 3f);
+                play.zlx3 = Model("zlx3", root.transform, "qianci_qiang02", 3f);
+                play.zlx4 = Model("zlx4", root.transform, "qianci_qiang02", 3f);
+                play.xj = Model("xiangji", root.transform, "xiangji01", 3f);
+                play.xj.GetComponent<Animation>().AddClip(new AnimationClip("xiangji02", 3f), "xiangji02");
+                play.xj.GetComponent<Animation>().AddClip(new AnimationClip("xiangji03", 3f), "xiangji03");
+                play.qtecamera = new GameObject("qtecamera");
+                play.fj_caozuo = fj;
+            });
+
+            // The set away from the hero, a wall 3 units behind its hero model (facing +z).
+            root.transform.position = new Vector3(10, 0, 0);
+            var wall = new GameObject("qiang");
+            wall.transform.position = new Vector3(10, 1.5f, -3);
+            wall.AddComponent<BoxCollider>().size = new Vector3(4, 3, 0.5f);
+            root.SetActive(true);
+            PlayerLoop.Frames(10);
+            Assert.True(root.GetComponent<powu_qiangqianci2>().xj.GetComponent<Animation>().IsPlaying("xiangji03"), "the camera clip turns away from the wall\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
+        [Fact]
         public void BackStabExecutionEndsAndHandsTheHeroBackOnAPlainMainCamera()
         {
             // The level's main camera has no DepthOfField; the zlx models play beici_jian_new.
