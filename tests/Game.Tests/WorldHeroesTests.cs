@@ -584,6 +584,31 @@ namespace Game.Tests
             Assert.True(Errors == "", Errors);
         }
 
+        /// <summary>
+        /// The legacy hero in a light block (PersonHit's putongfangyu): a click in a frame without
+        /// a fixed step counters into the third blow.
+        /// </summary>
+        [Fact]
+        public void LegacyHeroCountersOutOfABlock()
+        {
+            GameObject ren = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                Camera.main.gameObject.AddComponent<UnityStandardAssets.ImageEffects.ScreenOverlay>();
+                new GameObject("target");
+                ren = LegacyHero(Vector3.zero);
+                ren.AddComponent<PersonHit>();
+            });
+            var hit = ren.GetComponent<PersonHit>();
+            ren.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.hit;
+            hit.state = PersonHit.Hero_Hit.putongfangyu;
+            PlayerLoop.Frames(5);
+            PressInAFrameWithoutAFixedStep(KeyCode.Mouse0);
+            Assert.True(RunUntil(() => ren.GetComponent<PersonAttack>().state == PersonAttack.Hero_Attack.attack3, 5), ren.GetComponent<PersonAttack>().state + " " + hit.state + "\n" + Errors);
+            Assert.True(Errors == "", Errors);
+        }
+
         [Fact]
         public void LegacyHeroComboReachesItsThirdBlow()
         {
