@@ -311,6 +311,24 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The boss's small form (smallniubi) on the easiest difficulty starts with its full life:
+        /// its health bar (xuetiao_boss_small) shows about 100.
+        /// </summary>
+        [Fact]
+        public void TheSmallBossStartsWithAFullBarOnEasy()
+        {
+            zhuangtai.hard = 1;
+            Load("Boss");
+            var bar = enemy.AddComponent<xuetiao_boss_small>();
+            var ai = enemy.GetComponent<BossCaozuo>();
+            ai.smallniubi = true;
+            enemy.GetComponent<BossAnimation>().target = fj.transform;
+            ai.enabled = true;
+            PlayerLoop.Frames(2);
+            Assert.InRange(bar.life, 99f, 101f);
+        }
+
+        /// <summary>
         /// A light stagger (Houzihit1, which nv2's rope grab also holds) plays beiji01 on Mhxhq and
         /// on the practice dummy's hit script (Torvero111Hit, on Torvero's model), not beiji02.
         /// </summary>
