@@ -135,6 +135,35 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// Lock_Switch_Left's pad binding rebound (row confirmed with the pad's A) to the mouse wheel
+        /// down, which the action already holds as its key binding: the swap offered keeps the
+        /// wheel there, not Escape.
+        /// </summary>
+        [Fact]
+        public void RebindToABindingTheActionHolds_KeepsIt()
+        {
+            StartGame(build: BuildSettings);
+            Open(input);
+            var pad = new InControl.InputDevice("pad");
+            InControl.InputManager.AttachDevice(pad);
+            var lockLeft = Setting_Input.Instance.PlayerActions.RSL;
+            var wheel = lockLeft.Bindings[0];
+            Down(9);
+            pad.SetValue(InControl.InputControlType.Action1, 1f);
+            PlayerLoop.Frame();
+            pad.SetValue(InControl.InputControlType.Action1, 0f);
+            PlayerLoop.Frames(2);
+            Assert.Equal(MsgTips.Dic["setting_ChangeController"], input.txtInfo.text);
+            Input.SetMouseScrollDelta(new Vector2(0f, -1f));
+            PlayerLoop.Frames(2);
+            Assert.Equal(MsgTips.Dic["setting_sureExchange"], msgBox.txtMsg.text);
+            Answer(1);
+            PlayerLoop.Frames(2);
+            Assert.Equal(wheel.Name, lockLeft.Bindings[0].Name);
+            Assert.Empty(Exceptions());
+        }
+
+        /// <summary>
         /// A key that answers a dialog over the controls page (reset all keys?) is not taken by
         /// the page below: Enter starts no rebinding, Escape leaves the page open (the next one
         /// leaves it).
