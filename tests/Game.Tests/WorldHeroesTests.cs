@@ -560,23 +560,34 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The legacy hero with his hit script (PersonHit) in <paramref name="reaction"/>, on a
+        /// camera with the overlay his counters flash.
+        /// </summary>
+        static GameObject LegacyHeroHit(PersonHit.Hero_Hit reaction)
+        {
+            GameObject ren = null;
+            WorldScene.Load("sence_test", () =>
+            {
+                WorldScene.Basics();
+                Camera.main.gameObject.AddComponent<UnityStandardAssets.ImageEffects.ScreenOverlay>();
+                new GameObject("target");
+                ren = LegacyHero(Vector3.zero);
+                ren.AddComponent<PersonHit>();
+            });
+            ren.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.hit;
+            ren.GetComponent<PersonHit>().state = reaction;
+            return ren;
+        }
+
+        /// <summary>
         /// The legacy hero knocked down on the ground (PersonHit's hit3): a Shift press in a frame
         /// without a fixed step cancels it into the dodge.
         /// </summary>
         [Fact]
         public void LegacyHeroDodgesOutOfAHeavyHit()
         {
-            GameObject ren = null;
-            WorldScene.Load("sence_test", () =>
-            {
-                WorldScene.Basics();
-                new GameObject("target");
-                ren = LegacyHero(Vector3.zero);
-                ren.AddComponent<PersonHit>();
-            });
+            var ren = LegacyHeroHit(PersonHit.Hero_Hit.hit3);
             var hit = ren.GetComponent<PersonHit>();
-            ren.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.hit;
-            hit.state = PersonHit.Hero_Hit.hit3;
             PlayerLoop.Frames(15);
             PressInAFrameWithoutAFixedStep(KeyCode.LeftShift);
             Assert.True(RunUntil(() => hit.state == PersonHit.Hero_Hit.hit0, 5), hit.state + "\n" + Errors);
@@ -591,18 +602,8 @@ namespace Game.Tests
         [Fact]
         public void LegacyHeroCountersOutOfABlock()
         {
-            GameObject ren = null;
-            WorldScene.Load("sence_test", () =>
-            {
-                WorldScene.Basics();
-                Camera.main.gameObject.AddComponent<UnityStandardAssets.ImageEffects.ScreenOverlay>();
-                new GameObject("target");
-                ren = LegacyHero(Vector3.zero);
-                ren.AddComponent<PersonHit>();
-            });
+            var ren = LegacyHeroHit(PersonHit.Hero_Hit.putongfangyu);
             var hit = ren.GetComponent<PersonHit>();
-            ren.GetComponent<PersonAnimation>().state = PersonAnimation.Hero_State.hit;
-            hit.state = PersonHit.Hero_Hit.putongfangyu;
             PlayerLoop.Frames(5);
             PressInAFrameWithoutAFixedStep(KeyCode.Mouse0);
             Assert.True(RunUntil(() => ren.GetComponent<PersonAttack>().state == PersonAttack.Hero_Attack.attack3, 5), ren.GetComponent<PersonAttack>().state + " " + hit.state + "\n" + Errors);
